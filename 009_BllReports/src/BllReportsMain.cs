@@ -1,0 +1,177 @@
+using BllCompute;
+using BllCompute.Main;
+using BllComputeReports;
+using BllSummarize;
+using Common;
+using BllRead;
+using DbAccess;
+using DTOs;
+using ObneBex;
+using static BllCompute.ProjectCompute;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using static BllReports.ReportUtilities;
+using static BllReports.ReportUtilities.WhichNtns;
+using System;
+using System.Runtime;
+
+namespace BllReports
+{
+    public class BllReportsMain
+    {
+        /// <summary>
+        /// Returns false when no builder exists for the report type, null when the builder produced
+        /// no data, and true once the data has been assigned to the report object.
+        /// </summary>
+        public async Task<bool?> BuildReportDataEx(ComputeProject project, object devexreport, OptionsCompute options, OptionsReport rptOptions, ReportTypes rt, List<int> ids, List<ComputeStand> stands)
+        {
+            // The handler is disposed when this block exits, so every database read done by the
+            // builder has to finish before the await returns.
+            using (DbHandler dbh = new DbHandler(WhichDb.dbOne8))
+            {
+                // A fresh builder is made for each call because builders keep per-run state (ids,
+                // stands, epilog) in their fields.
+                ReportBase rpt = buildReporter(rt);
+                if (rpt == null) return false;
+                ReportData data = await rpt.Build(dbh, project, options, rptOptions, ids, stands);
+                // RunResult is set even when the build failed, so after a null result it holds
+                // null rather than the previous run's data.
+                RunResult = data;
+                if (data == null) return null;
+                // Assign reads state the builder stored during Build, so it must run on the same
+                // instance that built the data.
+                rpt.Assign(devexreport, data);
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Same contract as BuildReportDataEx, but it combines already-built report data instead of
+        /// stands and does not update RunResult.
+        /// </summary>
+        public async Task<bool?> BuildSpecialReportDataEx(ComputeProject cpProject, object devexreport, OptionsCompute options, OptionsReport rptOptions, ReportTypes rt, List<int> ids, List<ReportData> data)
+        {
+            using (DbHandler dbh = new DbHandler(WhichDb.dbOne8))
+            {
+                ReportBase rpt = buildSpecialReporter(rt);
+                if (rpt == null) return false;
+                ReportData rdata = await rpt.BuildSpecial(dbh, cpProject, options, rptOptions, ids, data);
+                if (rdata == null) return null;
+                rpt.Assign(devexreport, rdata);
+                return true;
+            }
+        }
+
+        #region Utility
+        public ReportData RunResult { get; private set; }
+        /// <summary>
+        /// Each of these option queries creates a throwaway builder just to read one flag; an
+        /// unknown report type answers false.
+        /// </summary>
+        public static bool CanCombine(ReportTypes rt) => buildReporter(rt)?.CombineCapable ?? false;
+        public static bool SpecialCombine(ReportTypes rt) => buildSpecialReporter(rt)?.SpecialCombine ?? false;
+        public static bool AlwaysCombined(ReportTypes rt) => buildReporter(rt)?.AlwaysCombined ?? false;
+        public static bool ExcludeNtns(ReportTypes rt) => ExcludeNtns(buildReporter(rt));
+        public static bool ExcludeNtns(ReportBase rpt) => rpt?.ExcludeNtns ?? false;
+        public static bool TopmostOnly(ReportTypes rt) => TopmostOnly(buildReporter(rt));
+        public static bool TopmostOnly(ReportBase rpt) => rpt?.TopmostOnly ?? false;
+        public static bool CruisedOnly(ReportTypes rt) => CruisedOnly(buildReporter(rt));
+        public static bool CruisedOnly(ReportBase rpt) => rpt?.CruisedOnly ?? false;
+        public static bool AlwaysAll(ReportTypes rt) => AlwaysAll(buildReporter(rt));
+        public static bool AlwaysAll(ReportBase rpt) => rpt?.AlwaysSelectAll ?? false;
+        public static bool AlwaysAddendum(ReportTypes rt) => AlwaysAddendum(buildReporter(rt));
+        public static bool AlwaysAddendum(ReportBase rpt) => rpt?.AlwaysOverridesAddendum ?? false;
+        /// <summary>
+        /// Several report types can share one builder, for example both plot tree list volume types
+        /// or all four age class charts, so a builder cannot tell which of its types was requested.
+        /// </summary>
+        public static ReportBase buildReporter(ReportTypes rt)
+        {
+            switch (rt)
+            {
+                case ReportTypes.ptltVolume:
+                case ReportTypes.ptltVolumeWithCodes:
+                    return new RptPlotTreeListVolume();
+                case ReportTypes.ptltDetails:
+                    return new RptPlotTreeListDetails();
+                case ReportTypes.tsVolume:
+                    return new RptTreeSegmentVolume();
+                case ReportTypes.standList:
+                    return new RptStandList();
+                case ReportTypes.standSummary:
+                    return new RptStandSummary();
+                case ReportTypes.standSummarySizeClass:
+                    return new RptStandSummarySizeClass();
+                case ReportTypes.ptltCatalog:
+                    return new RptCatalogSpeciesAgeVolume();
+                case ReportTypes.logTally:
+                    return new RptPolesAndPilings();
+                case ReportTypes.estvalAnalysis:
+                    return new RptTimberValueAnalysis();
+                case ReportTypes.estvalAnalysisMulti:
+                    return new RptTimberValueAnalysisMulti();
+                case ReportTypes.speciesVolumeRelations:
+                    return new RptSpeciesVolumeRelations();
+                case ReportTypes.speciesPercents:
+                case ReportTypes.speciesPercentsAc:
+                    return new RptSpeciesPercents();
+                case ReportTypes.statistics:
+                    return new RptStatistics();
+                case ReportTypes.stockmap:
+                    return new RptLogStock<ComputeLogStockMbf>();
+                case ReportTypes.stockmapCCF:
+                    return new RptLogStock<ComputeLogStockCcf>();
+                case ReportTypes.stockmapTONS:
+                    return new RptLogStock<ComputeLogStockTons>();
+                case ReportTypes.speciesSortsGrade:
+                    return new RptSpeciesSortGradeLen<ComputeSpeciesSortGradeLenMbf>();
+                case ReportTypes.speciesSortsGradeCCF:
+                    return new RptSpeciesSortGradeLen<ComputeSpeciesSortGradeLenCcf>();
+                case ReportTypes.speciesSortsGradeNL:
+                    return new RptSpeciesSortGrade<ComputeSpeciesSortGradeMbf>();
+                case ReportTypes.speciesSortsGradeNLCCF:
+                    return new RptSpeciesSortGrade<ComputeSpeciesSortGradeCcf>();
+                case ReportTypes.tractSummary:
+                    return new RptTractSummary();
+                case ReportTypes.ownershipReport:
+                    return new RptOwnership();
+                case ReportTypes.ntnsReport:
+                    return new RptNtns();
+                case ReportTypes.atmReport:
+                    return new RptAtm();
+                case ReportTypes.ageClassBySpcRpt:
+                    return new RptAgeClass(false);
+                case ReportTypes.ageClassBySpcRptxForest:
+                    return new RptAgeClass(true);
+                case ReportTypes.reforest:
+                    return new RptReforest();
+                case ReportTypes.growthBySpcRpt:
+                    return new RptGrowthBySpecies();
+                case ReportTypes.growth50YrRpt:
+                    return new RptGrowth50Year();
+                case ReportTypes.ageClassGraph:
+                case ReportTypes.growth50ByAgeClassGraph:
+                case ReportTypes.ageClassNoSpecies50YrGraph:
+                case ReportTypes.ageClassNoSpeciesGraph:
+                    return new ChartAgeClass();
+                case ReportTypes.speciesGraph:
+                    return new ChartSpecies();
+                default:
+                    return null;
+            }
+        }
+        /// <summary>
+        /// No report type has a special builder yet, so BuildSpecialReportDataEx always returns
+        /// false and SpecialCombine is always false.
+        /// </summary>
+        private static ReportBase buildSpecialReporter(ReportTypes rt)
+        {
+            switch (rt)
+            {
+                default:
+                    return null;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Db_Two2;
+using DbAccess;
+using Xfer;
+
+namespace XferImportPrivira {
+	/// <summary>
+	/// Adds yield groups keyed by species abbreviation not yet in the target.
+	/// </summary>
+	class OhOneGroupSpeciesYield : XferImporter< GroupSpeciesYield > {
+		/// required overrides ///
+		protected override int getcount( DbHandler ohOne, int id_ImporterStatus )
+			=> ohOne._FlipHandler.T_SPECy.Count();
+
+		protected override Func<GroupSpeciesYield, string> getTrackingPredicate()
+			=> ( x ) => x.CompanyFolderId + ":" + x.Abbrev;
+
+		protected override int copycount( DbHandler ohOne, int id_ImporterStatus )
+			=> 1;
+
+		protected override List<GroupSpeciesYield> copy( DbHandler ohOne, int id_ImporterStatus )
+			=> base.copyFoldered<GroupSpeciesYield>( ohOne, id_ImporterStatus );
+
+		protected override List<GroupSpeciesYield> get( DbHandler ohOne, int id_ImporterStatus ) {
+			var FolderId = ohOne._ImportHandler.ImportStatus.FolderId( id_ImporterStatus );
+			if(FolderId == null) return null;
+
+			var source = ohOne._FlipHandler.T_SPECy.ReadAll().ToList()
+				.Where( l => l.Abrv != null )
+				.Select( l => l.Abrv.Trim() )
+				.GroupBy( src => src )
+				.Select( src => src.Key );
+
+			// Existing abbreviations are read from every folder, so one present anywhere is not
+			// added.
+			var x2 = ohOne._One8Handler.YieldSpeciesGroups.ReadAll()
+				.Select( x => x.Abbrev ).ToList();
+
+			return source.Except( x2 )
+				.Select( x => new GroupSpeciesYield() {
+					CompanyFolderId = FolderId.Value,
+					Abbrev = x
+				} ).ToList();
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using BllComputeHelpers;
+using BllSummarize;
+using Db_Two2;
+using DTOs;
+using System.Linq;
+
+using DIMT = Db_Two2.ClassesLogLength;
+namespace BllComputeReports
+{
+    /// <summary>
+    /// Cubic variant: percents and totals are based on net CCF, with net MBF as the alternate
+    /// figure.
+    /// </summary>
+    public class ComputeSpeciesSortGradeLenCcf : ComputeSpeciesSortGradeLenBase<SpeciesLogRecord>
+    {
+        float _primaryTotal;
+
+        public override ISummarize<SpeciesLogRecord, SpeciesLogRecord> GetInnerSummarizer(float Acres)
+        {
+            return new SummarizeSpeciesSortGradeLen(nDiaClasses, Acres);
+        }
+
+        public override ISummarize<SpeciesLogRecord, SpeciesLogRecord> GetOuterSummarizer(float Acres)
+        {
+            return new SummarizeOuterSpeciesSortGradeLen(nDiaClasses, Acres);
+        }
+
+        /// <summary>
+        /// Primary total is net CCF over all stored rows plus the count row; it must be set before
+        /// result records are updated.
+        /// </summary>
+        public override void initPrimaryTotal(SsgLenStore storage)
+        {
+            float total = storage.Store.Values().Sum(x => x.TotalVolumes.TotalNettCcf);
+            total += storage.CountRow.TotalVolumes.TotalNettCcf;
+            _primaryTotal = total;
+        }
+
+        public override float getPrimaryTotal()
+        {
+            return _primaryTotal;
+        }
+
+        protected override void updateResultRecord(SpeciesLogRecord row, float acres, HelperLogStock diaVolumes, DIMT lenclass, float total_lineal)
+        {
+            base.updateResultRecord(row, acres, diaVolumes, lenclass, total_lineal);
+            // Diameter percents are shares of the primary CCF total, so 3 CCF out of 30 gives 10.
+            row.DiaMetrics = diaVolumes.GetNetCcfPercents(_primaryTotal);
+        }
+
+        /// <summary>
+        /// Net total converted from CCF to cubic feet.
+        /// </summary>
+        public override float getNetMini(HelperLogStock stock)   { return (float)Common.ComputeCore.Cvt2Cuft(getNetTotal(stock)); }
+        public override float getNetTotal(HelperLogStock stock)  { return (stock.TotalVolumes.TotalNettCcf); }
+        public override float getGrossTotal(HelperLogStock stock){ return (stock.TotalVolumes.TotalGrosCcf); }
+        public override float getNetAlt(HelperLogStock stock)    { return (stock.TotalVolumes.TotalNettMbf); }
+
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DbAcc = DbAccess;
+using Common;
+using Db_Two2;
+using Db = Db_Two2;
+using Oss = ObneBex.Statuses.Os;
+using x = Db_Two2;
+
+using static System.Linq.Expressions.Expression;
+using static Db_One8.DbExtension;
+using static ImportSetup.ImportSetupExtension;
+using D = Db_One8.DbExtension;
+using N = ObneBex.Names;
+using ObneBex;
+using XferImportSa20;
+
+namespace XferImportSa22 {
+  public abstract class TwoOhGroupSpeciesGrp<Grp>:BaseImportSa20<Grp> where Grp:class,Ided,IFolder,IGroup,ITableName,new() {
+    protected override List<Grp>get(DbAccess.DbHandler ohOne,int id_ImporterStatus) {
+      if(!prep(ohOne,id_ImporterStatus)){return null;}
+
+      var exgs=ohOne._One8Handler.ReadFoldered<Grp>(_folderId);
+      var agi=exgs.Select(x=>x.Abbrev).ToList();
+
+      var csv=ohOne._One8CsvHandler.Get<Grp>();
+      var cgi=csv?.Select(x=>x.Abbrev)?.Where(x=>x!=null)?.ToList();
+      // Comparison is by Abbrev only, case-sensitive. Existing abbreviations are skipped, and a
+      // null CSV list throws here despite the null-conditional calls above.
+      var list=cgi.Except(agi).ToList();
+      if(list?.Count<=0){return new List<Grp>();}
+
+      // A CSV abbreviation that appears twice yields two new rows, because Except deduplicates
+      // only the list and not csv.
+      var xfer=csv.Where(x=>list.Contains(x.Abbrev)).Select(y=>{
+        var x=new Grp();
+        // Only folder, Abbrev and Name are copied. Ids and any other columns come from new Grp()
+        // defaults.
+        x.CompanyFolderId=_folderId;
+        x.Abbrev=y.Abbrev;
+        x.Name=y.Name;
+        return x;});
+      return xfer.ToList();
+
+    }
+
+  }
+}

@@ -1,0 +1,29 @@
+using DbDrivers;
+using System.Data.Entity;
+using System.Data.OleDb;
+using Db_Oh8;
+using Common;
+
+namespace DbRepo_Oh8
+{
+    /// <summary>
+    /// Reads tree-source codes and their descriptions.
+    /// </summary>
+    public class TTreeSrcReader : AdoReader<TTreeSrc>
+    {
+        public TTreeSrcReader(string cstr) : base(cstr, "TTreeSrc") { }
+
+        /// <summary>
+        /// Columns are positional: table name, code, description.
+        /// </summary>
+        protected override TTreeSrc parseRow(OleDbDataReader row, int rownumber)
+        {
+            return new TTreeSrc()
+            {
+                Table_Name = row.safeGetString(0),
+                Code = row.safeGetString(1),
+                Description = row.safeGetString(2)
+            };
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using Common;
+
+namespace Db_Two2
+{
+    /// <summary>
+    /// A log sort rule. It keeps the same fields as ClassesLogGrade, so a change to one usually
+    /// belongs in the other.
+    /// </summary>
+    public class ClassesLogSort : IShadow, Ided, IGroupedSortGrade, ILinkOld, ITableName
+    {
+        /// <summary>
+        /// Starts empty so that new sorts can hold segments at once.
+        /// </summary>
+        public ClassesLogSort()
+        {
+            DataTreeSegments = new HashSet<DataTreeSegment>();
+        }
+
+        public int Id { get; set; }
+        public int ShadowId { get; set; }
+
+        /// <summary>
+        /// S3
+        /// </summary>
+        public string Abbreviation { get; set; }
+
+        /// <summary>
+        /// S4
+        /// </summary>
+        public string InputCode { get; set; }
+
+        /// <summary>
+        /// S5
+        /// </summary>
+        public string Description { get; set; }
+        /// <summary>
+        /// S6
+        /// </summary>
+        public string MarketingCategory { get; set; }
+        /// <summary>
+        /// S7
+        /// </summary>
+        public int? MinimumDiameter { get; set; }
+        /// <summary>
+        /// S8
+        /// </summary>
+        public int? MinimumLength { get; set; }
+        /// <summary>
+        /// S9
+        /// </summary>
+        public int? MaximumDiameter { get; set; }
+        /// <summary>
+        /// S10
+        /// </summary>
+        public int? MinimumBDFTPerLog { get; set; }
+        /// <summary>
+        /// S11
+        /// </summary>
+        public byte? MinimumRingsPerInch { get; set; }
+        /// <summary>
+        /// S12
+        /// </summary>
+        public byte? PercentSurfaceClear { get; set; }
+        /// <summary>
+        /// S13
+        /// </summary>
+        public string MaximumKnotSizePerInch { get; set; }
+        /// <summary>
+        /// S14
+        /// </summary>
+        public byte? KnotsPerFoot { get; set; }
+        /// <summary>
+        /// S15
+        /// </summary>
+        public double? SlopeOfGrain { get; set; }
+        /// <summary>
+        /// S16
+        /// </summary>
+        public string ProductRecoveryMinimum { get; set; }
+        /// <summary>
+        /// S17
+        /// </summary>
+        public int? MaximumButtDiameter { get; set; }
+        /// <summary>
+        /// S18
+        /// </summary>
+        public int? ZZv2d4_GroupSpeciesSortGradeId { get; set; }
+        public int? InternalCopyId { set; get; }
+        /// <summary>
+        /// Nullable; null means no weight is set.
+        /// </summary>
+        public double? LbsPerCcf { get; set; }
+
+        public double? Cords { get; set; }
+        public string CordType { get; set; }
+
+        /// <summary>
+        /// The navigation is named SpeciesGroups but points to one GroupSpeciesSortGrade row.
+        /// </summary>
+        public virtual GroupSpeciesSortGrade SpeciesGroups { get; set; }
+        public virtual Shadow Shadow { get; set; }
+        public virtual ICollection<DataTreeSegment> DataTreeSegments { get; set; }
+        public string TableName() => "ClassesLogSort";
+    }
+}

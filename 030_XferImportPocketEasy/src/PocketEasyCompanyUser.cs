@@ -1,0 +1,99 @@
+#region Usings
+
+using System.Collections.Generic;
+using System.Linq;
+
+using Common;
+
+using DbAccess;
+
+using Db_Two2;
+
+using Xfer;
+
+#endregion
+
+namespace XferImportPocketEasy
+{
+	internal class PocketEasyCompanyUser : XferImporter<CompanyUser>
+	{
+		protected override int getcount(DbHandler ohOne, int id_ImporterStatus)
+		{
+			var users=base.Get(ohOne, id_ImporterStatus);
+			return users.Count();
+		}
+
+		protected override System.Func<CompanyUser, string>
+				getTrackingPredicate()
+		{
+			return x => x.Code + ":" + x.FirstName + ":" + x.LastName;
+		}
+
+		protected override List<CompanyUser> get(DbHandler ohOne,
+				int id_ImporterStatus)
+		{
+			// Cruiser names come from the cruiser groups and from the plot locations.
+			// A name made of a first name <space> last name that matches an existing user is taken as that person.
+			int CompanyId = ohOne._ImportHandler.ImportStatus
+					.CompanyId(id_ImporterStatus).Value;
+			int? ProjectId = ohOne._ImportHandler.ImportStatus.FolderId(
+					id_ImporterStatus);
+			if(ProjectId == null)
+				return null;
+			var users = ohOne._One8Handler.Users.GetUsers(CompanyId);//all the users that exist
+			var allcgs = ohOne._One8Handler.CruiserGroups.GetNames(ProjectId.Value);
+			IEnumerable<string> cruisers=null;
+			foreach(var cgi in allcgs)
+			{
+				var words=cgi.Name.Split(' ');
+				var ucs=parseNewUsers(users, words);
+				// Union drops duplicate codes, so a cruiser named in several groups or plots is
+				// added once.
+				cruisers=cruisers == null ? ucs : cruisers.Union(ucs);
+
+			}
+			
+			var clists=ohOne._PocketEasyHandler.P_PlotLoc.Cache.Select(pm => pm.Cruiser);
+			// Every plot location cruiser is passed as one word array, so the two-word name check
+			// only applies when exactly two plots exist.
+			var dthis=clists == null ? null : parseNewUsers(users, clists.ToArray());
+			if(dthis != null)
+				cruisers=cruisers == null ? dthis : cruisers.Union(dthis);
+			
+			// When no cruiser group or plot location yields a name, an empty list is returned
+			// rather than null.
+			var nul=cruisers == null ? new List<CompanyUser>() : cruisers.Select(
+					x => new CompanyUser { Code=x, CompanyMainId=CompanyId });
+			return nul.ToList();
+		}
+
+		/// <summary>
+		/// Returns null when the words are a known first and last name, otherwise each word not
+		/// already used as a user code.
+		/// </summary>
+		private List<string> parseNewUsers(IEnumerable<CompanyUser> users, string[] words)
+		{
+			if(words == null)
+				return null;
+			// A two-word name matching an existing first and last name means the person exists, so
+			// nothing new is added.
+			if(words.Length == 2)
+			{
+				var wout = users.Where(x => x.FirstName == words[0]
+					&& x.LastName == words[1]);
+				if(wout.Any())
+					return null;
+			}
+
+			var dua = new List<string>();
+			foreach(var word in words)
+			{
+				var wout = users.Where(x => x.Code == word);
+				if(!wout.Any())
+					dua.Add(word);
+			}
+			return dua;
+		}
+	}
+
+}

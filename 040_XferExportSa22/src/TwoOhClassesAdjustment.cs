@@ -1,0 +1,15 @@
+using Common;
+using DbAccess;
+using ObneBex;
+using Db_Two2;
+
+namespace XferExportSa22
+{
+    /// <summary>
+    /// Exports every class row, unscoped by company, project or stand.
+    /// </summary>
+    public class TwoOhClassesAdjustment : TwoOhAll<ClassesAdjustment>
+    {
+
+    }
+}
