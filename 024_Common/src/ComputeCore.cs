@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ParseCore;
+using static Common.ParseCore;
 
 
 /// <summary>
@@ -19,7 +19,7 @@ namespace Common {
    /// No database or other object pulls
    /// No units anywhere but standard computations for stuff like BA/Ac, CCF, Tons, etc.
    /// </summary>
-   public class ComputeCore {
+   public static class ComputeCore {
       const double INCHES_PER_FOOT = 12.0;
       const float CUFT_PER_CCF = 100f;
       const float BDFT_PER_MBF = 1000f;
@@ -49,7 +49,7 @@ namespace Common {
       /// <param name="CruisedDate"></param>
       /// <param name="GrownDate"></param>
       /// <returns></returns>
-      public static int ComputeGrownBy(DateTime? CruisedDate, DateTime? GrownDate) {
+      public static int ComputeGrownBy(this DateTime? CruisedDate, DateTime? GrownDate) {
          // A missing date on either side counts as no growth, not an error.
          if (!CruisedDate.HasValue || !GrownDate.HasValue) { return 0; }
          int cruisedTo = ComputeGrowthYear(CruisedDate);
@@ -60,13 +60,13 @@ namespace Common {
       /// Same as above, but the target is already a growth year, so only the cruise date is
       /// adjusted.
       /// </summary>
-      public static int ComputeGrownBy(DateTime? CruisedDate, int? GrownTo) {
+      public static int ComputeGrownBy(this DateTime? CruisedDate, int? GrownTo) {
          if (!CruisedDate.HasValue || !GrownTo.HasValue) { return 0; }
          int cruisedTo = ComputeGrowthYear(CruisedDate);
          return GrownTo.Value - cruisedTo;
       }
 
-      public static int ComputeGrowthYear(DateTime? CruisedDate) {
+      public static int ComputeGrowthYear(this DateTime? CruisedDate) {
          if (!CruisedDate.HasValue) { return 0; }
          // Growth years turn on the first of July, so a cruise in August 2020 counts as growth
          // year 2021.
@@ -119,7 +119,7 @@ namespace Common {
          return inInches / INCHES_PER_FOOT;
       }
 
-      public static float? Cvt2Ccf(float? CuFt) {
+      public static float? Cvt2Ccf(this float? CuFt) {
          return CuFt / CUFT_PER_CCF;
       }
 
@@ -135,7 +135,7 @@ namespace Common {
          return Mbf * BDFT_PER_MBF;
       }
 
-      public static float? Cvt2Mbf(float? BdFt) {
+      public static float? Cvt2Mbf(this float? BdFt) {
          return BdFt / BDFT_PER_MBF;
       }
 
@@ -225,7 +225,7 @@ namespace Common {
          return standTpa * nPlots;
       }
 
-      public static float? ComputeQuadraticMeanDbh(float? bapa, float? tpa) {
+      public static float? ComputeQuadraticMeanDbh(this float? bapa, float? tpa) {
          float tr = Math.Abs(tpa ?? 0);
          float ba = Math.Abs(bapa ?? 0);
          // Both inputs are taken as absolute values; a zero or vanishing quotient gives null to
@@ -374,7 +374,7 @@ namespace Common {
       /// <param name="range"></param>
       /// <param name="mid"></param>
       /// <returns></returns>
-      public static double? Interpolate(double? before, double? after, double range, double mid) {
+      public static double? Interpolate(this double? before, double? after, double range, double mid) {
          // When only one end is present, that end is returned unchanged.
          if (before == null && after == null) {
             return null;
@@ -434,7 +434,7 @@ namespace Common {
          return (int)((d?? 0) + 0.5);
       }
 
-      public static float Round(float? f, float scaler) {
+      public static float Round(this float? f, float scaler) {
          if(f == null) { return 0f; }
          // scaler sets the precision: 100 keeps two decimals, so 1.236 gives 1.24.
          return (int)((f * scaler + 0.5f)) / scaler;
@@ -451,25 +451,25 @@ namespace Common {
          return (int)((d * scaler + 0.5)) / scaler;
       }
 
-      public static int RoundUp(float? f) {
+      public static int RoundUp(this float? f) {
          // A null value throws when cast; 2.1 gives 3 and 2.0 stays 2.
          int res1 = (int) f;
          return (f > res1 ? res1 + 1 : res1);
       }
 
-      public static int RoundUp(double? d) {
+      public static int RoundUp(this double? d) {
          int res1 = (int)d;
          return (d > res1 ? res1 + 1 : res1);
       }
 
-      public static float multIf(float item, float? scaling) {
+      public static float multIf(this float item, float? scaling) {
 
          // A missing or zero scaling leaves the item as it is, not zeroed.
          if (isZero(scaling)) { return item; }
          return item * (float)scaling;
       }
 
-      public static double multIf(double item, float? scaling) {
+      public static double multIf(this double item, float? scaling) {
          if (isZero(scaling)) { return item; }
          return item * (float)scaling;
       }

@@ -311,4 +311,10 @@ namespace Common
         public const int LANDADEX_MISSING_SPECIES = 101; // LANDADEX treelist contains species not found in SA
 
     }
+
+    /// <summary>The Jet provider that JET_ADO_PROVIDER names.</summary>
+    public static class ASEntity
+    {
+        public const string JET_ENTITY_PROVIDER = "Microsoft.Jet.OLEDB.4.0";
+    }
 }

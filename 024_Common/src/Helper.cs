@@ -54,7 +54,7 @@ namespace Common
 		/// <param name="age"></param>
 		/// <param name="Year"></param>
 		/// <returns></returns>
-		public static double BuildKbdInputId(int LandadexSpcsId, string statuscode, int age, int Year) => cvt_zd($"{LandadexSpcsId:D4}" +
+		public static double BuildKbdInputId(int LandadexSpcsId, string statuscode, int age, int Year) => ConvertExtensions.cvt_zd($"{LandadexSpcsId:D4}" +
 																										   $"{(statuscode == "D" ? '9' : '0')}" +
 																										   $"{age:D3}" +
 																										   $"{Year:D4}"
@@ -65,7 +65,7 @@ namespace Common
 		/// <param name="DtdmId"></param>
 		/// <param name="Year"></param>
 		/// <returns></returns>
-		public static double BuildPseudoInputId(int DtdmId, int Year) => cvt_zd($"{DtdmId}" +
+		public static double BuildPseudoInputId(int DtdmId, int Year) => ConvertExtensions.cvt_zd($"{DtdmId}" +
 																			    $"{Year:D4}"
 																			   );
         /// <summary>
@@ -82,7 +82,7 @@ namespace Common
 			var len = n.Length;
 			if(len < 5)
 				return null;
-			return cvt_zi(n.Substring(0, (len - 4)));
+			return ConvertExtensions.cvt_zi(n.Substring(0, (len - 4)));
         }
 		/// <summary>
 		/// Produces a key as an integer by concatenating the following data fields:
@@ -95,7 +95,7 @@ namespace Common
 		/// <param name="statuscode"></param>
 		/// <param name="age"></param>
 		/// <returns></returns>
-		public static int BuildKbdInputId(int SpcsId, string statuscode, int age) => cvt_zi($"{SpcsId:D4}" +
+		public static int BuildKbdInputId(int SpcsId, string statuscode, int age) => ConvertExtensions.cvt_zi($"{SpcsId:D4}" +
 																							$"{(statuscode == "D" ? '9' : '0')}" +
 																							$"{age:D3}"
 																						   );
@@ -112,7 +112,7 @@ namespace Common
 		/// <param name="statuscode"></param>
 		/// <param name="age"></param>
 		/// <returns></returns>
-		public static double BuildKbdInputId(int StandId, int LandadexSpcsId, string statuscode, int age) => cvt_zd($"{StandId}" +
+		public static double BuildKbdInputId(int StandId, int LandadexSpcsId, string statuscode, int age) => ConvertExtensions.cvt_zd($"{StandId}" +
 																											 $"{LandadexSpcsId:D4}" +
 																											 $"{(statuscode == "D" ? '9' : '0')}" +
 																											 $"{age:D3}"
@@ -121,7 +121,7 @@ namespace Common
 		/// The tree id is written as StandId, then TreeId as two digits, then a decimal point and
 		/// the species as three digits; e.g. 57, 3, 12 gives 5703.012.
 		/// </summary>
-		public static double BuildLandadexTreeId(int StandId, int TreeId, int StaticSpcsId) => cvt_zd($"{StandId}" +
+		public static double BuildLandadexTreeId(int StandId, int TreeId, int StaticSpcsId) => ConvertExtensions.cvt_zd($"{StandId}" +
 																								  $"{TreeId:D2}" +
 																								  $".{StaticSpcsId:D3}"
 																								 );
@@ -140,11 +140,11 @@ namespace Common
 			if (len < 9)
 				return null;
 			var final8 = s.Substring(len - 8); //0000019910480
-			var StandId = cvt_zi(s.Substring(0, len - 8));
-			var LandadexSpcsId = cvt_zi(final8.Substring(0, 4));
+			var StandId = ConvertExtensions.cvt_zi(s.Substring(0, len - 8));
+			var LandadexSpcsId = ConvertExtensions.cvt_zi(final8.Substring(0, 4));
 			// Only a status digit of 9 maps back to "D"; all other digits become null.
 			var statuscode = final8[4] == '9' ? "D" : null;
-			var age = cvt_zi(final8.Substring(5, 3));
+			var age = ConvertExtensions.cvt_zi(final8.Substring(5, 3));
 			return (StandId, LandadexSpcsId, statuscode, age);
 		}
         /// <summary>
@@ -161,9 +161,9 @@ namespace Common
 			if (len < 5)
 				return null;
             var final4 = s.Substring(len - 4); //00104
-            var LandadexSpcsId = cvt_zi(s.Substring(0, len - 4));
+            var LandadexSpcsId = ConvertExtensions.cvt_zi(s.Substring(0, len - 4));
             var statuscode = final4[0] == '9' ? "D" : null;
-            var age = cvt_zi(final4.Substring(1, 3));
+            var age = ConvertExtensions.cvt_zi(final4.Substring(1, 3));
             return (LandadexSpcsId, statuscode, age);
         }
 
