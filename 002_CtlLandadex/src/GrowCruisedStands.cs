@@ -228,7 +228,7 @@ namespace CtlLandadex
             //do computations on existing stands BEFORE creating new stands with LANDADEX
             _crudder.DeleteStandGrownKeyboard(handlerOne, StandIds.ToArray());
 
-            using (var handlerGrown = new DbHandler(WhichDb.Db_Growth))
+            using (var handlerGrown = new DbHandler(WhichDb.SuperAceGrowth))
             {
                 //1 - delete existing grown data because the shapefile is loaded every time, so DbIds will change
                 handlerGrown.ToggleAutoDetect(false);

@@ -162,7 +162,7 @@ namespace CtlLandadex
 
             try
             {
-                using (var landadexInput = new DbHandler(WhichDb.Keyfile)._SaToLandadexHandler)
+                using (var landadexInput = new DbHandler(WhichDb.SaToLandadex)._SaToLandadexHandler)
                 {
                     // The input tables are emptied first so rows from an earlier batch are not
                     // simulated again.

@@ -35,7 +35,7 @@ namespace ObneBex
         public List<Grown> GetOriginalSegmentsForStand(One8Handler db, int StandId)
         {
             SqlParameter id = new SqlParameter("@StandId", SqlDbType.Int); id.Value = StandId;
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SQLsvr).ConvertParameters( id );
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters( id );
 
             // Rows come back sorted by tree, then segment number. On a query error the helper logs
             // it and returns null, not an empty list.
@@ -91,7 +91,7 @@ order by seg.DataTreeMainId, seg.Id
         public DAL GetOne(int segId)
         {
             SqlParameter id = new SqlParameter("@Id", SqlDbType.Int); id.Value = segId;
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SQLsvr).ConvertParameters(id);
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth).ConvertParameters(id);
 
             return _growth.ExecuteSqlQueryScalarNonTransactional<DAL>("SELECT * FROM DataTreeSegment s WHERE s.Id = @Id", parms);
 
@@ -104,7 +104,7 @@ order by seg.DataTreeMainId, seg.Id
         public List<DAL> GetFromParent(int treeId)
         {
             SqlParameter id = new SqlParameter("@DataTreeMainId", treeId);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SQLsvr).ConvertParameters(id);
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth).ConvertParameters(id);
 
             return _growth.ExecuteSqlQueryNonTransactional<DAL>("SELECT * FROM DataTreeSegment s WHERE s.DataTreeMainId = @DataTreeMainId", parms);
 
@@ -117,7 +117,7 @@ order by seg.DataTreeMainId, seg.Id
         public IEnumerable<DAL> GetGrownSegmentsForStand(int StandId)
         {
             SqlParameter id = new SqlParameter("@StandId", SqlDbType.Int); id.Value = StandId;
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.Sa22Growth).ConvertParameters(id);
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth).ConvertParameters(id);
 
             return _growth.ExecuteSqlQueryNonTransactional<DAL>(
 @"
@@ -236,7 +236,7 @@ UPDATE DataTreeSegment
 
             // The conversion always targets the growth connector, whatever database the caller's
             // context points at.
-            DbBase connector = ConnectorFactory._connectors.GetConnector(WhichDb.Sa22Growth);
+            DbBase connector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             if (!bAddId) return connector.ConvertParameters(
                     Id, DataTreeMainId, ClassesLogSortId, ClassesLogGradeId, GradeCode, SortCode,
                     IsLengthDashDash, Length, BdFtLD, BdFtDD, CuFtLD, CuFtDD, Comments, BdFtPD,

@@ -29,7 +29,7 @@ namespace ObneBex
         {
             var db = _growth;
             var p1 = new SqlParameter("@StandId", StandId);
-            var con = ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             DbParameter[] parms = con.ConvertParameters(new SqlParameter[]{p1});
             var trees = db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_read_for_stand, parms);
             return trees;
@@ -106,19 +106,19 @@ SELECT * FROM _trees
         {
             // The growth connector supplies only its file name, which is bound to @GrowthDb for
             // ATTACH. The parameters are converted for the aci3 connector that runs the query.
-            DbDrivers.DbBase aci2Con = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            DbDrivers.DbBase aci2Con = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             var p1 = new SqlParameter("@ProjectId", SqlDbType.Int){ Value = ProjectId };
             var p2 = new SqlParameter("@GrowthDb", aci2Con.DbFilename);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.aci3).ConvertParameters(new SqlParameter[]{p1, p2});
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[]{p1, p2});
             return db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_keyboard_trees_for_project, parms);
         }
 
         public List<DataTreeGrown> SpeedReadKeyboardTreesForStand(One8Handler db, int StandId)
         {
-            DbDrivers.DbBase aci2Con = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            DbDrivers.DbBase aci2Con = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             var p1 = new SqlParameter("@StandId", SqlDbType.Int){ Value = StandId };
             var p2 = new SqlParameter("@GrowthDb", aci2Con.DbFilename);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.aci3).ConvertParameters(new SqlParameter[]{p1, p2});
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[]{p1, p2});
             return db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_keyboard_trees_for_stand, parms);
         }
 
@@ -126,11 +126,11 @@ SELECT * FROM _trees
         {
             // An empty or null list returns null, not an empty list.
             if (sids == null || sids.Length == 0) return null;
-            DbDrivers.DbBase aci2Con = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            DbDrivers.DbBase aci2Con = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             string csv = Helper.BuildCsv(sids);
             var p1 = new SqlParameter("@id_list", csv);
             var p2 = new SqlParameter("@GrowthDb", aci2Con.DbFilename);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.aci3).ConvertParameters(new SqlParameter[]{p1, p2});
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[]{p1, p2});
             return db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_keyboard_trees_for_id_list, parms);
         }
 
@@ -141,7 +141,7 @@ SELECT * FROM _trees
         public List<IdName> GetOriginalTreeSpecies(One8Handler db, int StandId)
         {
             var p1 = new SqlParameter("@StandId", SqlDbType.Int){ Value = StandId };
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.aci3).ConvertParameters(new SqlParameter[]{p1});
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[]{p1});
             return db.ExecuteSqlQueryNonTransactional<IdName>(@"
 SELECT t.Id, t.SpcsAbrv AS 'Name' FROM DataTreeMain t
 INNER JOIN DataPlotMain p ON p.Id = t.DataPlotMainId

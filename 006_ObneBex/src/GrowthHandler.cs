@@ -32,7 +32,7 @@ namespace ObneBex
         public Repository<MapSpeciesSiteIndexGroup> SiGroupMaps { get; private set; }
         public Repository<StaticsSpeciesSiteIndex> SpcsSiteIndices { get; private set; }
 
-        public GrowthHandler(Sa22Growth context): base(Common.WhichDb.Sa22Growth, context)
+        public GrowthHandler(Sa22Growth context): base(Common.WhichDb.SuperAceGrowth, context)
         {
             LandadexStand = new LandadexStandsRepo(this);
             LandadexLocations = new Repository<StateCountyLocation>(this);

@@ -27,7 +27,7 @@ namespace ObneBex
         #endregion
 
         #region constructor and initialization
-        public ImportHandler(Db_Importer context): base(Common.WhichDb.Importer, context)
+        public ImportHandler(Db_Importer context): base(Common.WhichDb.Import, context)
         {
             Companies = new RepoImportCompany( context );
             Projects = new RepoImporterDataProject( context );

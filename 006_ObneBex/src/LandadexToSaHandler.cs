@@ -17,7 +17,7 @@ namespace ObneBex
         public IRepository<LANDADEX_TreeList> LandadexInTrees { get; private set; }
 
         public LandadexToSaHandler(Db_LandadexIn.LandadexToSa context)
-            : base(Common.WhichDb.landadexIn, context)
+            : base(Common.WhichDb.LandadexToSa, context)
         {
             LandadexInSummary = new ObneBex.Repository<LANDADEX_Summary2>(this);
             LandadexInTrees = new ObneBex.Repository<LANDADEX_TreeList>(this);

@@ -24,7 +24,7 @@ namespace ObneBex
         public (int, int) ReadGrowthRange(int[] StandIds)
         {
             var db = _growth;
-            var con = ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
 
             // convert sql params and run
             string csv = Helper.BuildCsv(StandIds);
@@ -50,7 +50,7 @@ namespace ObneBex
         public (int, int) ReadInterpolationRange(int GrowTo, int StandId)
         {
             var db = _growth;
-            var con = ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
 
             // convert sql params and run
             var sid = new SqlParameter("@StandId", StandId);
@@ -82,7 +82,7 @@ namespace ObneBex
         public List<int> NeedLandadexCompute(int[] StandIds)
         {            
             var db = _growth;
-            var con = ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
 
             // convert sql params and run
             string csv = Helper.BuildCsv(StandIds);
@@ -106,7 +106,7 @@ namespace ObneBex
             var db = _growth;
             var p1 = new SqlParameter("@GrowTo", GrowTo);
             var p2 = new SqlParameter("@StandId", StandId);
-            var con = ConnectorFactory._connectors.GetConnector(WhichDb.grw);
+            var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             DbParameter[] parms = con.ConvertParameters(new SqlParameter[]{p1, p2});
             var trees = db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_trees_on, parms);
             return trees;

@@ -107,7 +107,7 @@ ORDER BY sh.name
             var p1 = new SqlParameter("@LengthShadowId", LengthShadowId);
             // Parameters are converted by the dbTwo2 connector so the query runs against that
             // database's provider.
-            var pram = ConnectorFactory._connectors.GetConnector(WhichDb.dbTwo2).ConvertParameters(p1);
+            var pram = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(p1);
             return _one8.ExecuteSqlQueryNonTransactional<string>(sql, pram);
 
 
@@ -128,7 +128,7 @@ WHERE clp.ShadowId = @PricingShadowId
 ORDER BY sh.name
 ";
             var p1 = new SqlParameter("@PricingShadowId", PricingShadowId);
-            var pram = ConnectorFactory._connectors.GetConnector(WhichDb.dbTwo2).ConvertParameters(p1);
+            var pram = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(p1);
             return _one8.ExecuteSqlQueryNonTransactional<IdName>(sql, pram);
         }
 
@@ -147,7 +147,7 @@ WHERE
     AND (ssd.ClassesLogPricingShadowId IS NOT NULL);
 ";
             var p1 = new SqlParameter("@ProjectId", ProjectId);
-            var pram = ConnectorFactory._connectors.GetConnector(WhichDb.dbTwo2).ConvertParameters(p1);
+            var pram = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(p1);
             return _one8.ExecuteSqlQueryNonTransactional<IdNumber>(sql, pram);
         }
     }

@@ -227,7 +227,7 @@ GROUP BY lth.[Lower], lth.[Upper];
 
             // The SqlParameters are passed through the Std connector's ConvertParameters before
             // execution, so the same named parameters must appear in the SQL text above.
-            var sqlParams = ConnectorFactory._connectors.GetConnector(WhichDb.Std).ConvertParameters
+            var sqlParams = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters
             (
                 paramLengthShadowId,
                 paramGradeShadowId,
@@ -293,7 +293,7 @@ FROM (
             SqlParameter paramSpecSpeciesComboCode = new SqlParameter("@SpecSpeciesComboId", SpecSpeciesComboId);
 
 
-            var sqlParams = ConnectorFactory._connectors.GetConnector(WhichDb.Std).ConvertParameters
+            var sqlParams = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters
             (
                 paramLengthShadowId,
                 paramGradeShadowId,

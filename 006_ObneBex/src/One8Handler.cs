@@ -121,7 +121,7 @@ namespace ObneBex
         /// another property of this handler.
         /// </summary>
         public One8Handler(SuperAceDb context)
-            : base(Common.WhichDb.Two2, context)
+            : base(Common.WhichDb.SuperAce22, context)
         {
             #region Construct Repositories
             #region Project

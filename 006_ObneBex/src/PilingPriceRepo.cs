@@ -55,7 +55,7 @@ namespace ObneBex
 			// before running.
 			var par_ProjectId = new SqlParameter("@ProjectId", ProjectId);
 
-			var parms = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.Two2).ConvertParameters(
+			var parms = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(
 			  new[] { par_ProjectId }
 			);
 

@@ -120,7 +120,7 @@ namespace ObneBex
 			var par_GradeShadowId = new SqlParameter("@GradeShadowId", GradeShadowId);
 			var par_SpecSpeciesComboId = new SqlParameter("@SpecSpeciesComboId", SpecSpeciesComboId);
 
-			var parms = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.Two2).ConvertParameters(
+			var parms = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(
 			  new[] { par_LengthShadowId, par_GradeShadowId, par_SpecSpeciesComboId }
 			);
 

@@ -45,7 +45,7 @@ namespace ObneBex
 			// The id is bound as a parameter, never pasted into the SQL text.
 			var par_ProjectId = new SqlParameter("@ProjectId", ProjectId);
 
-			var parms = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.Two2).ConvertParameters(
+			var parms = DbDrivers.ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(
 			  new[] { par_ProjectId }
 			);
 

@@ -56,7 +56,7 @@ WHERE (s.DataProjectMainId = @ProjectId) AND (t.Id IS NULL);
 
             // Parameters go through the connector for the run database so they suit that provider
             // before the query executes.
-            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.db_One8Run);
+            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
             return _one8.ExecuteSqlQueryNonTransactional<string>(sql, cleansed_parameters);
@@ -207,7 +207,7 @@ or  ((@ShowZmzp = 0) and
                 new SqlParameter("@ShowZmzp", SqlDbType.Bit)  { Value = IncludeZmzpStands }
             }.ToArray();
 
-            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.db_One8Run);
+            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
             return _one8.ExecuteSqlQueryScalarNonTransactional<int>(sql, cleansed_parameters);
@@ -233,7 +233,7 @@ and ((nt.Id IS NOT NULL) or (ns.Id IS NOT NULL))
                 new SqlParameter("@ProjectId", SqlDbType.Int) { Value = ProjectId },
             }.ToArray();
 
-            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.db_One8Run);
+            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
             return _one8.ExecuteSqlQueryNonTransactional<int>(sql, cleansed_parameters);
@@ -263,7 +263,7 @@ WHERE (s.DataProjectMainId = @ProjectId) AND (s2.Id IS NULL)
                 new SqlParameter("@ProjectId", SqlDbType.Int) { Value = ProjectId },
             }.ToArray();
 
-            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.db_One8Run);
+            var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
             return _one8.ExecuteSqlQueryNonTransactional<int>(sql, cleansed_parameters);

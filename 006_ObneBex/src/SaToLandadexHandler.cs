@@ -19,7 +19,7 @@ namespace ObneBex
         public IRepository<LANDADEX_TreeInit> LandadexOutTrees { get; private set; }
 
         public SaToLandadexHandler(Db_LandadexOut.SaToLandadex context)
-            : base(Common.WhichDb.landadex, context)
+            : base(Common.WhichDb.SaToLandadex, context)
         {
             LandadexOutStands = new ObneBex.Repository<LANDADEX_StandInit>(this);
             LandadexOutPlots = new ObneBex.Repository<LANDADEX_PlotInit>(this);

@@ -29,7 +29,7 @@ SELECT grp.Id, grp.Abbrev, stp.SpcsAbrv AS CsvSpecies
 ";
             var inFolderId = new SqlParameter("@FolderId", FolderId);
 
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(inFolderId);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inFolderId);
 
             var query = _one8.ExecuteSqlQueryNonTransactional<DTOs.FormsGroupSpeciesSortGradeRecord>(sql, connected_parameters);
             // This is true for both a null result and an empty one.
@@ -114,7 +114,7 @@ WHERE grp.CompanyFolderId = @FolderId
 ORDER BY grp.Abbrev;
 ";
             var inFolderId = new SqlParameter("@FolderId", FolderId);
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(inFolderId);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inFolderId);
             return _one8.ExecuteSqlQueryNonTransactional<DTOs.FormsOtherSpeciesSortGradeRecord>(
                 sql,
                 connected_parameters).ToList();
@@ -148,7 +148,7 @@ where spc.ShadowId = @ShadowId;
             inShadowId.Value = ShadowId;
 
             var sp = new SqlParameter[] { inShadowId };
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(sp);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
 
             return _context.Database.SqlQuery<ClassesTreeSpecy>(sql, connected_parameters).ToList();
         }
@@ -169,7 +169,7 @@ SELECT [StaticsSpeciesId] as ID, max(spc.[Description]) AS Name
 ";
             // SQL Server spells the string-length function len and SQLite spells it length;
             // otherwise the two queries are identical.
-            string command_text = (ConnectorFactory._connectors.GetMechanism(WhichDb.Inv) == DbMechanism.SQLite ? sql_lite : sql_sql);
+            string command_text = (ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) == DbMechanism.EF6_SQLITE ? sql_lite : sql_sql);
             return _context.Database.SqlQuery<IdName>(command_text).ToList();
         }
     }  // ends class SpeciesRepo
@@ -182,8 +182,8 @@ SELECT [StaticsSpeciesId] as ID, max(spc.[Description]) AS Name
         public List<RulesYield> getYieldRows(int ClassesSpeciesId, int age, int SI)
         {
             // The scripts are chosen per engine, but both take the same three parameters.
-            var command_text = ConnectorFactory._connectors.GetMechanism(WhichDb.Inv) ==
-                DbMechanism.SQLite ?
+            var command_text = ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) ==
+                DbMechanism.EF6_SQLITE ?
                 SqlScripts.get_normality_rows_lite :
                 SqlScripts.get_normality_rows_sql;
             var inClId = new SqlParameter("@cl_spid", System.Data.SqlDbType.Int);
@@ -193,7 +193,7 @@ SELECT [StaticsSpeciesId] as ID, max(spc.[Description]) AS Name
             inAge.Value = age;
             inSi.Value = SI;
             var sp = new SqlParameter[] { inClId, inAge, inSi };
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(sp);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
             return _context.RulesYields.SqlQuery(command_text, connected_parameters).ToList();
         }
 
@@ -208,7 +208,7 @@ SELECT [StaticsSpeciesId] as ID, max(spc.[Description]) AS Name
             inAge.Value = age;
             inSi.Value = SI;
             var sp = new SqlParameter[] { inClId, inAge, inSi };
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(sp);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
             return _context.RulesYields.SqlQuery(command_text, connected_parameters).ToList();
         }
     }

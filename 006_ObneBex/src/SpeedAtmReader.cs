@@ -102,7 +102,7 @@ SELECT atm.Id,
         /// Returns null unless the mechanism is Lite. Callers must handle that null.
         /// </summary>
         public string sql_atm_without_where_clause { get {
-                if (_parent.Mechanism != DbMechanism.Lite) { return null; }
+                if (_parent.Mechanism != DbMechanism.EF6_SQLITE) { return null; }
                 return sql_atm_without_where_clause_lite;
             } }
 
@@ -110,7 +110,7 @@ SELECT atm.Id,
         {
             get
             {
-                if (_parent.Mechanism != DbMechanism.Lite) { return null; }
+                if (_parent.Mechanism != DbMechanism.EF6_SQLITE) { return null; }
                 return sql_atm_for_stand_ids_lite;
             }
         }

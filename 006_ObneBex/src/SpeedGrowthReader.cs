@@ -111,7 +111,7 @@ inner join DataStandMain std on std.Id = dsm.DataStandMainId
         {
             var parms = new SqlParameter[2]
             {
-                ProjectId, new SqlParameter("@GrowthDb", ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth3).DbFilename)
+                ProjectId, new SqlParameter("@GrowthDb", ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth).DbFilename)
             };
             var sql = sql_get_keyboard_input_for_project(Grown);
             return ReadSql(sql, parms);
@@ -125,7 +125,7 @@ inner join DataStandMain std on std.Id = dsm.DataStandMainId
         {
             var parms = new SqlParameter[2]
             {
-                StandIds, new SqlParameter("@GrowthDb", ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth3).DbFilename)
+                StandIds, new SqlParameter("@GrowthDb", ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth).DbFilename)
             };
             var sql = sql_get_keyboard_input_for_id_list(Grown);
             return ReadSql(sql, parms);
@@ -136,7 +136,7 @@ inner join DataStandMain std on std.Id = dsm.DataStandMainId
         {
             var parms = new SqlParameter[2]
             {
-                StandId, new SqlParameter("@GrowthDb", ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth3).DbFilename)
+                StandId, new SqlParameter("@GrowthDb", ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth).DbFilename)
             };
             var sql = sql_get_keyboard_input_for_stand(Grown);
             return ReadSql(sql, parms);

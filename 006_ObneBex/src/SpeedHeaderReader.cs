@@ -158,7 +158,7 @@ group by s.DataProjectMainId;
             get
             {
                 // Every mechanism other than SqLite gets the SQL Server text.
-                if (_parent.Mechanism != Common.DbMechanism.SqLite) return sql_headers_ms;
+                if (_parent.Mechanism != Common.DbMechanism.EF6_SQLITE) return sql_headers_ms;
                 else return sql_headers_lite;
             }
         }
@@ -268,7 +268,7 @@ left outer join (
         {
             get
             {
-                if (_parent.Mechanism != Common.DbMechanism.SqLite) return sql_epilog_ms;
+                if (_parent.Mechanism != Common.DbMechanism.EF6_SQLITE) return sql_epilog_ms;
                 else return sql_epilog_lite;
             }
         }

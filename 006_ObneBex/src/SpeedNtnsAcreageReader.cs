@@ -118,7 +118,7 @@ order by cat_nt.id, nt.id;
         /// <summary>
         /// Any mechanism other than Lite gets the server SQL.
         /// </summary>
-        public string DefaultSql { get { if (_parent.Mechanism != DbMechanism.Lite) {
+        public string DefaultSql { get { if (_parent.Mechanism != DbMechanism.EF6_SQLITE) {
                     return sql_ntns_ms;
                 }
                 return sql_ntns_lite; } }

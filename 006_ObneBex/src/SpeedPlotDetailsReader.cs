@@ -213,7 +213,7 @@ LEFT JOIN (
         /// The choice is made on each read from the parent's mechanism, so the same reader works on
         /// either database.
         /// </summary>
-        public string sql => _parent.Mechanism == DbMechanism.SqLite ? sql_lite : sql_ms;
+        public string sql => _parent.Mechanism == DbMechanism.EF6_SQLITE ? sql_lite : sql_ms;
 
 
         /// <summary>

@@ -75,8 +75,8 @@ namespace ObneBex
         /// </summary>
         public SpeedReader(GrowthHandler db)
         {
-            Mechanism = ConnectorFactory._connectors.GetMechanism( Common.WhichDb.Grow );
-            var connect = ConnectorFactory._connectors.GetConnector( Common.WhichDb.Grow );
+            Mechanism = ConnectorFactory._connectors.GetMechanism( Common.WhichDb.SuperAceGrowth );
+            var connect = ConnectorFactory._connectors.GetConnector( Common.WhichDb.SuperAceGrowth );
             // The connection must be open before init, because each reader takes it from this
             // parent on its first query.
             _connection = getConnection( connect );
@@ -85,8 +85,8 @@ namespace ObneBex
 
         public SpeedReader(One8Handler db)
         {
-            Mechanism = ConnectorFactory._connectors.GetMechanism( Common.WhichDb.Two2 );
-            var connect = ConnectorFactory._connectors.GetConnector( Common.WhichDb.Two2 );
+            Mechanism = ConnectorFactory._connectors.GetMechanism( Common.WhichDb.SuperAce22 );
+            var connect = ConnectorFactory._connectors.GetConnector( Common.WhichDb.SuperAce22 );
             _connection = getConnection( connect );
             init( connect );
         }

@@ -87,7 +87,7 @@ ORDER BY x.TractName
         /// <summary>
         /// Any mechanism other than Lite gets the server SQL.
         /// </summary>
-        public string DefaultSql { get { if (_parent.Mechanism != DbMechanism.Lite) { return sql_tractacres_ms; } return sql_tractacres_lite; } }
+        public string DefaultSql { get { if (_parent.Mechanism != DbMechanism.EF6_SQLITE) { return sql_tractacres_ms; } return sql_tractacres_lite; } }
 
         protected override ReadTract parseRow(DbDataReader row, int rownumber)
         {

@@ -67,7 +67,7 @@ namespace ObneBex
             // The SqlParameter is converted through the db_two2 connector before it is handed to
             // the SQLite query. The raw SqlParameter is not passed here, unlike the Speedy readers
             // below.
-            var conn = ConnectorFactory._connectors.GetConnector(WhichDb.db_two2);
+            var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var csv = Helper.BuildCsv(StandIds);
             var csv_param = new SqlParameter("@id_list", csv);
             var ps = conn.ConvertParameters(csv_param);
@@ -139,7 +139,7 @@ INNER JOIN _Ids ids ON s.Id = ids.csv
 
         public (int, int) ReadGrownRange(One8Handler db, int[] StandIds)
         {
-            var conn = ConnectorFactory._connectors.GetConnector(WhichDb.db_two2);
+            var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var csv = Helper.BuildCsv(StandIds);
             var csv_param = new SqlParameter("@id_list", csv);
             var ps = conn.ConvertParameters(csv_param);
@@ -1016,10 +1016,10 @@ SELECT distinct DataStandMainId FROM DataStandMetric dsm
 -- PRAGMA DATABASE_LIST;
 ";
             var project_param = new SqlParameter("@ProjectId", SqlDbType.Int) { Value = ProjectId };
-            var growth = ConnectorFactory._connectors.GetConnector(WhichDb.db_growth);
+            var growth = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             var path_param = new SqlParameter("@GrowthDb", growth.DbFilename);
             var ps = ConnectorFactory._connectors
-                        .GetConnector(WhichDb.db_two2)
+                        .GetConnector(WhichDb.SuperAce22)
                         .ConvertParameters(project_param, path_param);
             return _one8.ExecuteSqlQueryNonTransactional<int>(qry, ps);
         }

@@ -34,7 +34,7 @@ where sd.ShadowId = @ShadowId
             var inShadowId = new SqlParameter("@ShadowId", System.Data.SqlDbType.Int);
             inShadowId.Value = ShadowId;
             var sp = new SqlParameter[] { inTitle, inShadowId };
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(sp);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
             return _context.SupplementaryDatas.SqlQuery(sql, connected_parameters).ToList();
         }
 
@@ -57,7 +57,7 @@ inner join (
             var inTitle = new SqlParameter("@TitleName", System.Data.SqlDbType.VarChar);
             inTitle.Value = TitleName;
             var sp = new SqlParameter[] { inTitle };
-            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(sp);
+            var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
             return _context.SupplementaryDatas.SqlQuery(sql, connected_parameters).ToList();
         }
 
@@ -105,12 +105,12 @@ FROM (
 GROUP BY Id
 ;
 ";
-            string sql = (ConnectorFactory._connectors.GetMechanism(WhichDb.Inv) == DbMechanism.SQLite ? sql_lite : sql_sql);
+            string sql = (ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) == DbMechanism.EF6_SQLITE ? sql_lite : sql_sql);
 
             var inShadowId = new SqlParameter("@ShadowId", ShadowId);
 
             // change user parameters to provider-specific types
-            DbParameter[] connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.Inv).ConvertParameters(inShadowId);
+            DbParameter[] connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inShadowId);
 
             // Have to use non-transactional because trying to cast DTO as table entity in transaction
             var namesQuery = _one8.ExecuteSqlQueryNonTransactional<IdName>(sql, connected_parameters);

@@ -27,7 +27,7 @@ namespace BllReports
         {
             // The handler is disposed when this block exits, so every database read done by the
             // builder has to finish before the await returns.
-            using (DbHandler dbh = new DbHandler(WhichDb.dbOne8))
+            using (DbHandler dbh = new DbHandler(WhichDb.SuperAce22))
             {
                 // A fresh builder is made for each call because builders keep per-run state (ids,
                 // stands, epilog) in their fields.
@@ -51,7 +51,7 @@ namespace BllReports
         /// </summary>
         public async Task<bool?> BuildSpecialReportDataEx(ComputeProject cpProject, object devexreport, OptionsCompute options, OptionsReport rptOptions, ReportTypes rt, List<int> ids, List<ReportData> data)
         {
-            using (DbHandler dbh = new DbHandler(WhichDb.dbOne8))
+            using (DbHandler dbh = new DbHandler(WhichDb.SuperAce22))
             {
                 ReportBase rpt = buildSpecialReporter(rt);
                 if (rpt == null) return false;

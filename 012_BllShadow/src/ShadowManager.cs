@@ -73,7 +73,7 @@ namespace BllShadow
             {
                 // The new row is added and saved through a separate core-db handler, so it is
                 // committed at once and does not depend on any later Save of the caller's db.
-                using (var editdb = new DbHandler(WhichDb.CoreDb)._One8Handler)
+                using (var editdb = new DbHandler(WhichDb.SuperAce22)._One8Handler)
                 {
                     ftb = new Shadow { Name = name, CompanyFolderId = folderid };
                     editdb.Shadows.Add(ftb);
@@ -534,7 +534,7 @@ namespace BllShadow
             string sql = null;
             // The yarding delete needs a different script for Sqlite than for the other engine, so
             // the engine type is resolved before the switch.
-            DbMechanism mech = ConnectorFactory._connectors.GetMechanism(WhichDb.CoreDb);
+            DbMechanism mech = ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22);
 
             switch (shadowclass)
             {
@@ -578,7 +578,7 @@ namespace BllShadow
             // The parameter is built as a SqlClient parameter and then converted by the core
             // connector, so the same code runs against either engine.
             var connectedparameter = new SqlParameter("@ShadowId", ShadowId);
-            var converted = ConnectorFactory._connectors.GetConnector(WhichDb.CoreDb).ConvertParameters(connectedparameter);
+            var converted = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(connectedparameter);
             db.ExecuteSqlTransactional(sql, converted);
          
             return true;
@@ -593,7 +593,7 @@ namespace BllShadow
         {
             var sParm = new SqlParameter("@ShadowId", ShadowId);
             var tParm = new SqlParameter("@TitleId", TitleId);
-            var converted = ConnectorFactory._connectors.GetConnector(WhichDb.CoreDb).ConvertParameters(sParm, tParm);
+            var converted = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sParm, tParm);
             db.ExecuteSqlTransactional(SqlScripts.del_suppleshadowentries_sql, converted);
         }
 
@@ -735,7 +735,7 @@ namespace BllShadow
             {
                 return;
             }
-            var mech = ConnectorFactory._connectors.GetMechanism(WhichDb.CoreDb);
+            var mech = ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22);
 
             // The growth-db frame stays null on every path shown, so the second block runs only if
             // a branch assigns it.
@@ -756,14 +756,14 @@ namespace BllShadow
      
             var projectIdParam = new SqlParameter("@ProjectId", projectId);
             var shadowIdParam = new SqlParameter("@nooId", nooShadowId);
-            var DbConnector = ConnectorFactory._connectors.GetConnector(WhichDb.CoreDb);
+            var DbConnector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var params_core = DbConnector.ConvertParameters(projectIdParam, shadowIdParam);
             // This runs in its own transaction as soon as it is called. It does not wait for the
             // handler's Save.
             db.ExecuteSqlTransactional(sqlFrameCore, params_core);
             if (sqlFrameGrowth != null)
             {
-                var GrowthDbConnector = ConnectorFactory._connectors.GetConnector(WhichDb.GrowthDb);
+                var GrowthDbConnector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
                 var growthDbFileName = new SqlParameter("@GrowthDb", GrowthDbConnector.DbFilename);
                 // The growth database file name is passed as a parameter next to the project and
                 // shadow ids.
@@ -860,7 +860,7 @@ namespace BllShadow
         public void RelinkStand(One8Handler db, int standId, ShadowedObject shadowclass, int nooShadowId)
         {
             string sql = null;
-            DbMechanism mech = ConnectorFactory._connectors.GetMechanism(WhichDb.CoreDb);
+            DbMechanism mech = ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22);
 
             if (shadowclass == ShadowedObject.SpeciesTable)
             {
@@ -873,7 +873,7 @@ namespace BllShadow
             
             var projectIdParam = new SqlParameter("@StandId", standId);
             var shadowIdParam = new SqlParameter("@nooId", nooShadowId);
-            var DbConnector = ConnectorFactory._connectors.GetConnector(WhichDb.CoreDb);
+            var DbConnector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var params_core = DbConnector.ConvertParameters(projectIdParam, shadowIdParam);
             db.ExecuteSqlTransactional(sql, params_core);
        }
@@ -1421,7 +1421,7 @@ namespace BllShadow
         /// </summary>
         string upd_standspeciesid_sql(DbMechanism mech)
         {
-            if (mech== DbMechanism.Sqlite)
+            if (mech== DbMechanism.EF6_SQLITE)
                 return SqlScripts.upd_standspeciesid_sql_lite;
             return SqlScripts.upd_standspeciesid_sql_ms;
         }
@@ -1430,7 +1430,7 @@ namespace BllShadow
         /// </summary>
         string upd_projectspeciesid_sql(DbMechanism mech)
         {
-            if (mech == DbMechanism.Sqlite)
+            if (mech == DbMechanism.EF6_SQLITE)
                 return SqlScripts.upd_projectspeciesid_sql_lite;
             return SqlScripts.upd_projectspeciesid_sql_ms;
         }
@@ -1439,7 +1439,7 @@ namespace BllShadow
         /// </summary>
         string upd_projectyardingid_sql(DbMechanism mech)
         {
-            if (mech == DbMechanism.Sqlite)
+            if (mech == DbMechanism.EF6_SQLITE)
                 return SqlScripts.upd_projectyardingid_sql_sqlite;
             return SqlScripts.upd_projectyardingid_sql_ms;
         }
@@ -1448,7 +1448,7 @@ namespace BllShadow
         /// </summary>
         string del_yarding_sql(DbMechanism mech)
         {
-            if (mech == DbMechanism.Sqlite)
+            if (mech == DbMechanism.EF6_SQLITE)
                 return SqlScripts.del_yarding_sql_lite;
             return SqlScripts.del_yarding_sql_ms;
         }

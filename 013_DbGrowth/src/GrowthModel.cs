@@ -58,10 +58,10 @@ namespace Db_Growth
         {
             switch (mech)
             {
-                case DbMechanism.SqlServer:
+                case DbMechanism.EF6_MSSQQL:
                     // A null connection string falls back to the configured named connection.
                     return connectionString != null ? new Sa22Growth(connectionString) : new Sa22Growth();
-                case DbMechanism.Sqlite:
+                case DbMechanism.EF6_SQLITE:
                     // SQLite always takes the given string; here null does not fall back to the
                     // configured one.
                     return new Sa22GrowthSqliteStub(connectionString);

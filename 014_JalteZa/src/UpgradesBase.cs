@@ -40,7 +40,7 @@ namespace JalteZa
         protected string getVersion()
         {
             try {
-                using (One8Handler db = new DbHandler(WhichDb.data)._One8Handler) {
+                using (One8Handler db = new DbHandler(WhichDb.SuperAce22)._One8Handler) {
                     string sql = "SELECT [Version] from Version LIMIT 1";
                     object v = SqlScripts.ExecuteScalar(db, sql);
                     ErrorHandler.LogMessage($"Checking version {v}.");
@@ -88,13 +88,13 @@ namespace JalteZa
         protected bool updateVersioning(string version)
         {
             try {
-                using (One8Handler db = new DbHandler(WhichDb.data)._One8Handler) {
+                using (One8Handler db = new DbHandler(WhichDb.SuperAce22)._One8Handler) {
 
                     // No WHERE clause: every row of Version is set to the new value.
                     string sql = "UPDATE Version SET Version = @Version";
                     // Parameters are built as SqlClient objects and converted to the connector's
                     // own type for the data database.
-                    var parms = ConnectorFactory._connectors.GetConnector(WhichDb.data).ConvertParameters(new SqlParameter[] { new SqlParameter("@Version", version ?? "") });
+                    var parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { new SqlParameter("@Version", version ?? "") });
                     db.ExecuteScalarRethrow(sql, parms);
                     return true;
                 }
@@ -158,7 +158,7 @@ namespace JalteZa
 SELECT count(*)
 FROM sqlite_master m
 JOIN PRAGMA_table_info(m.name) p{whereClause}";
-            var parms = ConnectorFactory._connectors.GetConnector(WhichDb.data).ConvertParameters(new SqlParameter[] {
+            var parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] {
                 new SqlParameter("@TableName", tablename ?? ""),
                 new SqlParameter("@ColumnName", columnname ?? "")
             });

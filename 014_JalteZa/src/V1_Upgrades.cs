@@ -31,7 +31,7 @@ namespace JalteZa
 
         public bool upgrade_001()
         {
-            using (ImportHandler importerHandler = new DbHandler(WhichDb.import)._ImportHandler) {
+            using (ImportHandler importerHandler = new DbHandler(WhichDb.Import)._ImportHandler) {
                 // Import stage 6, marked as data rather than default.
                 if (! addImportTable(importerHandler, "DataStandHaulingCost", 6, true)) {
                     return false;
@@ -44,7 +44,7 @@ namespace JalteZa
 
         public bool upgrade_002()
         {
-            using (var db = new DbHandler(WhichDb.data)._One8Handler) {
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler) {
 
                 string sql = SqlScripts.Dbfixes__Retro_v1_002_AddGrowthSortEntriesToClassesLogSort;
                 // The two scripts run separately, so if the second fails the first stays applied

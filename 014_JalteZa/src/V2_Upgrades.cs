@@ -39,7 +39,7 @@ namespace JalteZa
 
     public bool upgrade_001()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Runs with no existence check; the species upgrade must come before the LANDADEX abbreviation
         // setup.
@@ -59,7 +59,7 @@ namespace JalteZa
 
     public bool upgrade_002()
     {
-      using (GrowthHandler hand = new DbHandler(WhichDb.Db_Growth)._GrowthHandler)
+      using (GrowthHandler hand = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
       {
         // An existing site index table means the step already ran; the four scripts create the
         // tables, then fill the groups, maps and statics in that order.
@@ -94,7 +94,7 @@ namespace JalteZa
 
     public bool upgrade_003()
     {
-      using (GrowthHandler hand = new DbHandler(WhichDb.Db_Growth)._GrowthHandler)
+      using (GrowthHandler hand = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
       {
         // This one index stands for the whole set added by the script.
         if (doesIndexExist(hand, "DTS_IDX_DataStandMainId"))
@@ -113,7 +113,7 @@ namespace JalteZa
 
     public bool upgrade_004()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // An existing group table means the step already ran. The tables must be created and
         // filled before the columns that reference them are added, and the columns before their
@@ -163,7 +163,7 @@ namespace JalteZa
     /// </summary>
     private bool addTablesToBeImported()
     {
-      using (ImportHandler hand = new DbHandler(WhichDb.Db_Package)._ImportHandler)
+      using (ImportHandler hand = new DbHandler(WhichDb.Import)._ImportHandler)
       {
         if (!addImportTable(hand, "GroupSpeciesSortGrade", 1, false))
         {

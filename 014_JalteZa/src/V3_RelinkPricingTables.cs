@@ -12,7 +12,7 @@ namespace JalteZa
     {
         public bool relink()
         {
-            using (var db = new DbHandler(WhichDb.data)._One8Handler) {
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler) {
                 var sql =@"
 SELECT distinct sh.Id AS Id, sh.Name as Name
 FROM PricesLog pl
@@ -71,7 +71,7 @@ INNER JOIN Shadow sh ON sh.Id = cll.ShadowId
         private List<Lengths> getLengths(One8Handler db, int ShadowId)
         {
             var p = new SqlParameter("@ShadowId", ShadowId);
-            var parms = ConnectorFactory._connectors.GetConnector(WhichDb.data).ConvertParameters(new SqlParameter[] { p });
+            var parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { p });
 
             string sql = @"
 SELECT Id, Lower, Upper FROM ClassesLogLength 
@@ -120,7 +120,7 @@ ORDER BY Lower
 
                         var p1 = new SqlParameter("@OldId", oldLength.Id);
                         var p2 = new SqlParameter("@NewId", newLength.Id);
-                        var parms = ConnectorFactory._connectors.GetConnector(WhichDb.data).ConvertParameters(new SqlParameter[] { p1, p2 });
+                        var parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { p1, p2 });
 
                         string sql = "UPDATE PricesLog SET ClassesLogLengthId = @NewId WHERE ClassesLogLengthId  = @OldId;";
                         count += db.ExecuteSqlTransactional(sql, parms);

@@ -52,7 +52,7 @@ namespace JalteZa
 
     public bool upgrade_001()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // An existing RulesNormality table means the step already ran, which also skips clearing
         // growth and registering the import table.
@@ -78,7 +78,7 @@ namespace JalteZa
 
     public bool upgrade_002()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         if (doesColumnExist(hand, "DataStandMain", "ZZv2d2_StandSourceCode"))
         {
@@ -111,7 +111,7 @@ namespace JalteZa
 
     public bool upgrade_005()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         var successful = SqlScripts.Execute(hand, SqlScripts.Dbfixes__10_06_2021_a_PatchRulesYield);
 
@@ -121,7 +121,7 @@ namespace JalteZa
 
       // The main database patch has to succeed before growth is cleared; the growth work uses a
       // separate handler.
-      using (GrowthHandler hand = new DbHandler(WhichDb.Db_Growth)._GrowthHandler)
+      using (GrowthHandler hand = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
       {
         var successful = SqlScripts.Execute(hand, SqlScripts.Dbfixes__10_06_2021_b_ClearGrowth);
         if (!successful)
@@ -133,7 +133,7 @@ namespace JalteZa
 
     public bool upgrade_006()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Looks to see if WESTSIDE or EASTSIDE are already present in your DataSpplementary table.
         if (hand.ExecuteSqlQueryScalarNonTransactional<int>(@"
@@ -160,7 +160,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
 
     public bool upgrade_007()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Looks to see if any entries need to be patched.
         if (hand.ExecuteSqlQueryScalarNonTransactional<int>("SELECT COUNT(*) from RulesYield where CubicGross > 0 AND  CubicGross < CubicNet") <= 0)
@@ -179,7 +179,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
 
     public bool upgrade_008()
     {
-      using (GrowthHandler hand = new DbHandler(WhichDb.Db_Growth)._GrowthHandler)
+      using (GrowthHandler hand = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
       {
         // Clears the whole DB.
         var successful = SqlScripts.Execute(hand, SqlScripts.Dbfixes__10_06_2021_b_ClearGrowth);
@@ -197,7 +197,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
 
     public bool upgrade_009()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         //Fixes entries in ShadowSetForData, which refer to ShadowSetForDataShadowForLogSortsPVAandLVS, that don't have the assigned Shadow have
         // a 'True' PVAsAndLVS_FC relation flag.
@@ -212,7 +212,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
 
     public bool upgrade_010()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         //Sets the correct precision for Rx Plot Factors, static Plot Factors whereby the assigned value is 37.7358.
         var successful = SqlScripts.Execute(hand, SqlScripts.Dbfixes__05_15_2022_UpdatePrecisionRxPlotFactors);
@@ -226,7 +226,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
 
     public bool upgrade_011()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // With more than one folder, all assignments are moved to the folder with the empty name.
         if (hand.ExecuteSqlQueryScalarNonTransactional<int>(@"select count(*) FROM CompanyFolder") > 1)
@@ -238,7 +238,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
           {
             new SqlParameter("@FixedId", fixedId)
           };
-          var p = ConnectorFactory._connectors.GetConnector(WhichDb.Db_Main).ConvertParameters(parameters);
+          var p = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(parameters);
 
           if (!SqlScripts.ExecuteTransactional(hand, SqlScripts.Dbfixes__06_07_2022_a_FixExtraFolder, p))
             return false;
@@ -252,7 +252,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
           {
             new SqlParameter("@ACI2018Id", aci2018Id)
           };
-          var p = ConnectorFactory._connectors.GetConnector(WhichDb.Db_Main).ConvertParameters(parameters);
+          var p = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(parameters);
 
           if (!SqlScripts.ExecuteTransactional(hand, SqlScripts.Dbfixes__06_07_2022_b_PatchReforestNullsInShadowSet, p))
             return false;
@@ -269,7 +269,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
 
     public bool upgrade_013()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // The marker column shows this step already ran.
         if (doesColumnExist(hand, "ClassesAdjustment", "ZZv3d13_SpcsAbrv"))
@@ -292,7 +292,7 @@ WHERE t.Name = 'WOODTYPE' AND s.Name IN ('WESTSIDE', 'EASTSIDE');
     /// </summary>
     private bool addTablesToBeImported()
     {
-      using (ImportHandler hand = new DbHandler(WhichDb.Db_Package)._ImportHandler)
+      using (ImportHandler hand = new DbHandler(WhichDb.Import)._ImportHandler)
       {
         if (!addImportTable(hand, "RulesNormality", 5, false))
         {

@@ -10,7 +10,7 @@ namespace JalteZa
     {
         public bool process()
         {
-            using (var db = new DbHandler(WhichDb.data)._One8Handler) {
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler) {
 
                 string sql = "SELECT COUNT(Id) FROM Shadow WHERE Name = 'NORLETEC-2023';";
                 var shadowCount = db.ExecuteSqlQueryScalarNonTransactional<int>(sql);
@@ -36,7 +36,7 @@ namespace JalteZa
                 sql = "SELECT Id FROM Shadow WHERE Name = 'NORLETEC-2023';";
                 int shadowId = db.ExecuteSqlQueryScalarNonTransactional<int>(sql);
                 var p1 = new SqlParameter("@ShadowId", shadowId);
-                var parms = ConnectorFactory._connectors.GetConnector(WhichDb.data).ConvertParameters(new SqlParameter[] { p1 });
+                var parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { p1 });
                 
                 sql = SqlScripts.Dbfixes__02_04_2023_PopulateBaselineCostTable;
                 // Unlike the two scripts above, this one runs in a transaction and logs its error.

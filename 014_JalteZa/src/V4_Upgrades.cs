@@ -51,7 +51,7 @@ namespace JalteZa
 
     public bool upgrade_001()
     {
-      using (var hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (var hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Skips the step when no grade rows belong to the three sort shadows, since the scripts
         // below have nothing to rename or add.
@@ -84,7 +84,7 @@ where s.Name IN ('ACI SORTS', 'NW SORTS', 'ACI SORTS-SPECIES')
 
     public bool upgrade_002()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // An existing 'NW Scale Grades' shadow means this step already ran.
         if (hand.ExecuteSqlQueryScalarNonTransactional<int>("SELECT COUNT(*) FROM Shadow WHERE Name='NW Scale Grades'") > 0)
@@ -110,7 +110,7 @@ where s.Name IN ('ACI SORTS', 'NW SORTS', 'ACI SORTS-SPECIES')
 
     public bool upgrade_003()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // More than three rows without a stand are taken to mean the system rows already exist;
         // three or fewer triggers the rebuild.
@@ -142,7 +142,7 @@ where s.Name IN ('ACI SORTS', 'NW SORTS', 'ACI SORTS-SPECIES')
         };
         // Parameters are converted for the main database connector before the script receives
         // them.
-        var p = ConnectorFactory._connectors.GetConnector(WhichDb.Db_Main).ConvertParameters(parameters);
+        var p = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(parameters);
 
         successful2 = SqlScripts.Execute(hand, SqlScripts.Dbfixes__07_29_2023_d_ConsolidateLthsAndDias, p );
 
@@ -155,7 +155,7 @@ where s.Name IN ('ACI SORTS', 'NW SORTS', 'ACI SORTS-SPECIES')
 
     public bool upgrade_004()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Runs unconditionally; setting the stage again gives the same result.
         var successful = SqlScripts.Execute(hand, @"
@@ -174,7 +174,7 @@ UPDATE ImportStages
     //2024-03-10.
     public bool upgrade_005()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Counts every row that is not the lowest Id in its group of identical rows; a non-zero
         // count means duplicates remain.
@@ -201,7 +201,7 @@ WHERE ID NOT IN (
     //2024-04-28.
     public bool upgrade_006()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // The 'OTHER - Road' line item marks that both line items were already added.
         if (hand.ExecuteSqlQueryScalarNonTransactional<int>(@"
@@ -223,7 +223,7 @@ WHERE Description = 'OTHER - Road';
     //2024-07-21.
     public bool upgrade_007()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Counts stands that have more than one ShadowSetForData row.
         if (hand.ExecuteSqlQueryScalarNonTransactional<int>(@"
@@ -256,7 +256,7 @@ FROM (
     //2024-07-28.
     public bool upgrade_008()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // Runs with no check, so the script must be able to run more than once.
         var successful = SqlScripts.Execute(hand, SqlScripts.Dbfixes__2024_07_28_RemoveYardingSystemDuplicates);
@@ -276,7 +276,7 @@ FROM (
     //2024-09-12.
     public bool upgrade_009()
     {
-      using (One8Handler hand = new DbHandler(WhichDb.Db_Main)._One8Handler)
+      using (One8Handler hand = new DbHandler(WhichDb.SuperAce22)._One8Handler)
       {
         // The largest group size of identical SupplementaryData rows; 1 or less means no
         // duplicates, so the dedup script is skipped.

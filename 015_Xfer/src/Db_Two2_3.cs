@@ -33,7 +33,7 @@ namespace Xfer
 
         public int? GetProjectId(int sessionid)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport))
+            using (var oh = new DbHandler(WhichDb.Import))
             {
                 var x = oh._ImportHandler.ImportSessions.GetOne(sessionid);
                 return x?.DataProjectMainId;
@@ -42,7 +42,7 @@ namespace Xfer
 
         public int? GetFolderId(int sessionid)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport))
+            using (var oh = new DbHandler(WhichDb.Import))
             {
                 var x = oh._ImportHandler.ImportSessions.GetOne(sessionid);
                 return x?.CompanyFolderId;
@@ -51,7 +51,7 @@ namespace Xfer
 
         public ImportSession GetSession(int sessionid)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return oh.ImportSessions.GetOne(sessionid);
             }
@@ -64,7 +64,7 @@ namespace Xfer
         /// <returns></returns>
         public virtual int? GetMaxStages(int SessionId)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 // The session id is not used; the maximum depends only on the import group.
                 return oh.ImportStages.GetMaxStages(_importtype);
@@ -78,7 +78,7 @@ namespace Xfer
         /// <returns></returns>
         public virtual int? GetActiveStage(int SessionId)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return oh.ImportStatus.GetStageToDo(SessionId);
             }
@@ -91,7 +91,7 @@ namespace Xfer
         /// <returns></returns>
         public virtual IList<IdName> ReadTablesToDo(int SessionId)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return (IList<IdName>)oh.ImportStatus.GetTablesToDo(SessionId);
             }
@@ -105,7 +105,7 @@ namespace Xfer
         /// <returns></returns>
         public virtual IList<IdName> ReadTablesToDo(int SessionId, int Stage)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return (IList<IdName>)oh.ImportStatus.GetTablesToDo(SessionId, Stage);
             }
@@ -118,7 +118,7 @@ namespace Xfer
         /// <returns></returns>
         public virtual IList<IdName> ReadTablesDone(int SessionId)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return (IList<IdName>)oh.ImportStatus.GetDoneTables(SessionId);
             }

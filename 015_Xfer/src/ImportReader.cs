@@ -28,7 +28,7 @@ namespace Xfer
         /// </summary>
         public static Db_Import.CompanyFolder FindFolder(int companyId, string foldername)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return oh.Folders.ReadOne(x => x.CompanyMainId == companyId && x.Name == foldername);
             }
@@ -41,7 +41,7 @@ namespace Xfer
         /// </summary>
         public static IList<string> GetFolderNamesForCompany(int CompanyId)
         {
-            using (var oh = new DbHandler(WhichDb.Db_Two2)._One8Handler)
+            using (var oh = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 return oh.Folders.ReadAll().Where(x => x.CompanyMainId == CompanyId).Select(y => y.Name).ToList();
             }
@@ -49,7 +49,7 @@ namespace Xfer
 
         public static ImportSession GetSession(int sid)
         {
-            using (var oh = new DbHandler(WhichDb.Db_Two2)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return oh.ImportSessions.GetOne(sid);
             }
@@ -61,7 +61,7 @@ namespace Xfer
         /// </summary>
         public static ImportSessionStatu GetTableInfo(int SessionId, string tablename)
         {
-            using (var oh = new DbHandler(WhichDb.Dbimport)._ImportHandler)
+            using (var oh = new DbHandler(WhichDb.Import)._ImportHandler)
             {
                 return oh.ImportStatus.GetOne(x => x.ImportSessionId == SessionId && x.ImportStage.TableName == tablename);
             }

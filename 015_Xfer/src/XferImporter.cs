@@ -117,7 +117,7 @@ namespace Xfer {
             // The context is replaced after the insert so the loaded entities are not kept tracked
             // into later steps. This renews the One8 context even when Options.UseGrowthDatabase
             // sent the rows elsewhere.
-            ohOne.RenewContext(WhichDb.One8Db);
+            ohOne.RenewContext(WhichDb.SuperAce22);
             ohOne.ToggleAutoDetect(true);
             // A null result from the insert counts as zero rows written.
             int wrote_count = written ?? 0;
@@ -154,7 +154,7 @@ namespace Xfer {
             ohOne.ToggleAutoDetect(false);
             var data = Get(ohOne, id_ImporterStatus);
             var written = putAlternate(ohOne, data);
-            ohOne.RenewContext(WhichDb.One8Db);
+            ohOne.RenewContext(WhichDb.SuperAce22);
             ohOne.ToggleAutoDetect(true);
 
             int wrote_count = written ?? 0;
@@ -212,7 +212,7 @@ namespace Xfer {
             // the stamp.
             var saveCount = sw.ElapsedMilliseconds;
 
-            ohOne.RenewContext(WhichDb.One8Db);
+            ohOne.RenewContext(WhichDb.SuperAce22);
             ohOne.ToggleAutoDetect(true);
 
             int wrote_count = written ?? 0;
@@ -227,7 +227,7 @@ namespace Xfer {
             var data = Get(ohOne);
             var written = putAlternate(ohOne, data);
             // Unlike the session-based paths, this renews whichever database received the rows.
-            ohOne.RenewContext(Options.UseGrowthDatabase ? WhichDb.GrowthDb : WhichDb.One8Db);
+            ohOne.RenewContext(Options.UseGrowthDatabase ? WhichDb.SuperAceGrowth : WhichDb.SuperAce22);
             ohOne.ToggleAutoDetect(true);
 
             int wrote_count = written ?? 0;

@@ -25,9 +25,9 @@ namespace Xfer
             // Lexicon imports read from two databases, Defaults and Flips, on the one Defaults
             // server; if any of the three lookups is null no session is created and null is
             // returned.
-            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.Defaults);
-            var dbDefaults = DbHandler.GetCurrentDbDatabase(WhichDb.Defaults);
-            var dbFlips = DbHandler.GetCurrentDbDatabase(WhichDb.Flips);
+            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.Default);
+            var dbDefaults = DbHandler.GetCurrentDbDatabase(WhichDb.Default);
+            var dbFlips = DbHandler.GetCurrentDbDatabase(WhichDb.Flip);
             if (serverOrPath is not null && dbDefaults is not null && dbFlips is not null)
                 return SetupLexiconImport(CompanyId, FolderName, serverOrPath, dbDefaults, dbFlips);
             return null;
@@ -58,7 +58,7 @@ namespace Xfer
             if (transfer_sess is not null)
                 return transfer_sess.Id;
             // otherwise get source folder data so we can name the new folder
-            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.TwoTwo);
+            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.SuperAce22);
             var folder_sess = db.Folders.ReadOne(x => x.Id == SourceFolderId);
             if (folder_sess is null)
                 return null;
@@ -96,10 +96,10 @@ namespace Xfer
         {
 
             // both databases must be from the same server - use Two One
-            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.TwoOne);
+            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.Client);
             // Project imports take both server and database from TwoOne, so the client database is
             // read on the same server.
-            var dbClient = DbHandler.GetCurrentDbDatabase(WhichDb.TwoOne);
+            var dbClient = DbHandler.GetCurrentDbDatabase(WhichDb.Client);
 
             if (serverOrPath is not null && dbClient is not null)
                 return SetupProjectImport(CompanyId, ProjectName, FolderName, serverOrPath,  dbClient);
@@ -127,7 +127,7 @@ namespace Xfer
                 return transfer_sess.Id;
 
             // otherwise get source project data so we can name the new project
-            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.TwoTwo);
+            var serverOrPath = DbHandler.GetCurrentDbServer(WhichDb.SuperAce22);
             // The source project's name becomes the session's Data database name, and
             // DestProjectName becomes the session's project name.
             var source_proj = db.Projects.ReadOne(x => x.Id == SourceProjectId);

@@ -57,7 +57,7 @@ WITH split(word, str, hascomma) AS(
         /// </summary>
         public int FindOrAddCompany(string CompanyName)
         {
-            using (One8Handler db = new DbHandler(Common.WhichDb.One8)._One8Handler)
+            using (One8Handler db = new DbHandler(Common.WhichDb.SuperAce22)._One8Handler)
             {
                 IEnumerable<CompanyMain> q = db.Companies.ReadAll();
                 int? result = q?.FirstOrDefault(x => x.Name.Equals(CompanyName))?.Id;
@@ -1055,7 +1055,7 @@ WITH split(word, str, hascomma) AS(
         private void speedDeleteStand(One8Handler db, int StandId)
         {
             SqlParameter sql_StandId = new SqlParameter("@StandId", StandId);
-            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(new SqlParameter[] { sql_StandId });
+            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { sql_StandId });
 
             var script = SqlScripts.DeleteStand;
             if (script == null)
@@ -1094,7 +1094,7 @@ WITH split(word, str, hascomma) AS(
         private void speedDeleteProject(One8Handler db, int ProjectId)
         {
             SqlParameter sql_ProjectId = new SqlParameter("@ProjectId", ProjectId);
-            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(new SqlParameter[] { sql_ProjectId });
+            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { sql_ProjectId });
 
             var script = SqlScripts.DeleteProject;
             if (script == null)
@@ -1128,7 +1128,7 @@ WITH split(word, str, hascomma) AS(
         /// </summary>
         public void ClearStandGrowthDates(One8Handler db, int[] StandIds)
         {
-            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth);
 
             //Very bad but appears to work, the true fix is to implement this functionality outside of entity
             string csv = Helper.BuildCsv(StandIds);
@@ -1148,7 +1148,7 @@ WITH split(word, str, hascomma) AS(
         /// </summary>
         public void UpdateGrowthDate(One8Handler db, int[] StandIds, DateTime GrownTo)
         {
-            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth);
 
             //Very bad but appears to work, the true fix is to implement this functionality outside of entity
             string csv = Helper.BuildCsv(StandIds);
@@ -1173,7 +1173,7 @@ INSERT INTO DataStandLandadex (DataStandMainId, Variant, Location)
 VALUES(@StandId, @Variant, @Location);
 SELECT last_insert_rowid();
 ";
-            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth);
 
             SqlParameter s = new SqlParameter("@Location", fvslocation);
             SqlParameter v = new SqlParameter("@Variant", fvsvariant);
@@ -1200,7 +1200,7 @@ UPDATE DataStandLandadex
 SET Location = @Location, Variant = @Variant
 WHERE Id = @Id;
 ";
-            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth);
 
             SqlParameter s = new SqlParameter("@Location", landadex.Location);
             SqlParameter v = new SqlParameter("@Variant", landadex.Variant);
@@ -1261,7 +1261,7 @@ WHERE Id = @Id;
         /// </summary>
         public void DeleteStandGrown(GrowthHandler db, int[] StandIds)
         {
-            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth);
 
             string csv = Helper.BuildCsv(StandIds);
             SqlParameter s = new SqlParameter("@id_list", csv);
@@ -1283,7 +1283,7 @@ WHERE Id = @Id;
         /// </summary>
         public void DeleteStandGrowthAll(GrowthHandler db, int[] StandIds)
         {
-            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAceGrowth);
 
             string csv = Helper.BuildCsv(StandIds);
             SqlParameter s = new SqlParameter("@id_list", csv);
@@ -1311,7 +1311,7 @@ WHERE Id = @Id;
         /// </summary>
         public void DeleteStandGrownKeyboard(One8Handler db, int[] StandIds)
         {
-            var dbconn = ConnectorFactory._connectors.GetConnector(WhichDb.Growth);
+            var dbconn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
 
             string csv = Helper.BuildCsv(StandIds);
             SqlParameter s = new SqlParameter("@id_list", csv);
@@ -1338,14 +1338,14 @@ WHERE Id = @Id;
             else
             {
                 SqlParameter s = new SqlParameter("@StandId", StandId);
-                DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.Growth).ConvertParameters(new SqlParameter[] { s });
+                DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth).ConvertParameters(new SqlParameter[] { s });
                 db.ExecuteSqlTransactional("delete from DataTreeLandadex where DataStandMainId = @StandId;", parms);
             }
         }
 
         public void DeleteGrownTree(GrowthHandler db, int DataTreeMainId, int DataStandMainId)
         {
-            var connector = ConnectorFactory._connectors.GetConnector(WhichDb.Growth);
+            var connector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             SqlParameter s = new SqlParameter("@DataTreeMainId", DataTreeMainId);
             SqlParameter p = new SqlParameter("@DataStandMainId", DataStandMainId);
             DbParameter[] parms = connector.ConvertParameters(new SqlParameter[] { s, p });
@@ -1363,7 +1363,7 @@ delete from DataTreeSegment where (DataTreeMainId = @DataTreeMainId) AND (DataSt
 
         public void DeleteGrownSegment(GrowthHandler db, int SegmentId)
         {
-            var connector = ConnectorFactory._connectors.GetConnector(WhichDb.Growth);
+            var connector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             SqlParameter s = new SqlParameter("@SegmentId", SegmentId);
             DbParameter[] parms = connector.ConvertParameters(new SqlParameter[] { s });
             db.ExecuteSqlTransactional(
@@ -1431,7 +1431,7 @@ delete from LANDADEX_TreeList;
         public void ReconnectPlotFactor(One8Handler db,
             int StandId, int pfId, string InputCode)
         {
-            var connector = ConnectorFactory._connectors.GetConnector(WhichDb.One8);
+            var connector = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             SqlParameter s = new SqlParameter("@StandId", StandId);
             SqlParameter p = new SqlParameter("@pfid", pfId);
             SqlParameter c = new SqlParameter("@PfInput", InputCode);
@@ -1467,7 +1467,7 @@ WHERE Id in (
                 SqlParameter oldcode = new SqlParameter("@OldCode", oldCode);
                 SqlParameter noocode = new SqlParameter("@NooCode", nooCode);
                 SqlParameter nooid = new SqlParameter("@NooId", nooId);
-                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.One8);
+                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
                 DbParameter[] parms = conn.ConvertParameters(new SqlParameter[] 
                         { standid, oldcode, nooid, noocode });
 
@@ -1508,7 +1508,7 @@ WHERE Id in (
                 SqlParameter noocode = new SqlParameter("@NooCode", nooCode);
                 SqlParameter spcsString = new SqlParameter("@SpcsCode", spcsCode);
 
-                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.One8);
+                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
                 DbParameter[] parms = conn.ConvertParameters(new SqlParameter[] 
                     { standid, oldcode, noocode, spcsString });
 
@@ -1516,7 +1516,7 @@ WHERE Id in (
                 db.ExecuteSqlTransactional(script1, parms);
 
                 // make the change for the standGrownSortGroups
-                var conn2 = ConnectorFactory._connectors.GetConnector(WhichDb.Growth);
+                var conn2 = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
                 SqlParameter db2name = new SqlParameter("@GrowthDb", conn2.DbFilename);
                 parms = conn.ConvertParameters(new SqlParameter[] 
                     { db2name, standid, oldcode, noocode, spcsString });
@@ -1543,7 +1543,7 @@ WHERE Id in (
                 SqlParameter oldcode = new SqlParameter("@OldCode", oldCode);
                 SqlParameter noocode = new SqlParameter("@NooCode", nooCode);
                 SqlParameter nooid = new SqlParameter("@NooId", nooId);
-                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.One8);
+                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
                 DbParameter[] parms = conn.ConvertParameters(new SqlParameter[] 
                         { standid, oldcode, nooid, noocode });
 
@@ -1588,7 +1588,7 @@ WHERE Id in (
                 SqlParameter noocode = new SqlParameter("@NooCode", nooCode);
                 SqlParameter spcsString = new SqlParameter("@SpcsCode", spcsCode);
 
-                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.One8);
+                var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
                 DbParameter[] parms = conn.ConvertParameters(new SqlParameter[] 
                     { standid, oldcode, noocode, spcsString });
 
@@ -1596,7 +1596,7 @@ WHERE Id in (
                 db.ExecuteSqlTransactional(script1, parms);
 
                 // make the change for the standGrownSortGroups
-                var conn2 = ConnectorFactory._connectors.GetConnector(WhichDb.Growth);
+                var conn2 = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
                 SqlParameter db2name = new SqlParameter("@GrowthDb", conn2.DbFilename);
                 parms = conn.ConvertParameters(new SqlParameter[] 
                     { db2name, standid, oldcode, noocode, spcsString });
@@ -1625,7 +1625,7 @@ INNER JOIN DataStandMain s ON s.Id = p.DataStandMainId
 LEFT OUTER JOIN DataTreeMain t ON t.DataPlotMainId = p.Id
 WHERE (s.DataProjectMainId = @ProjectId) AND (t.Id IS NULL);";
 
-            var conn = ConnectorFactory._connectors.GetConnector(WhichDb.One8);
+            var conn = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             SqlParameter p = new SqlParameter("@ProjectId", ProjectId);
             DbParameter[] parms = conn.ConvertParameters(new SqlParameter[] { p });
 
@@ -1649,7 +1649,7 @@ WHERE Id = @DataTreeDbhMetricId;
             SqlParameter i = new SqlParameter("@DataTreeDbhMetricId", DataTreeDbhMetricId);
             SqlParameter d = new SqlParameter("@Dbh", dbh);
             SqlParameter t = new SqlParameter("@Tpa", tpa);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(new SqlParameter[] { i, d, t });
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { i, d, t });
 
             db.ExecuteSqlTransactional(sql, parms);
         }
@@ -1663,7 +1663,7 @@ WHERE Id = @DataTreeDbhMetricId;
             SqlParameter shadowSql = new SqlParameter("@ShadowId", Shadow);
             SqlParameter oldCodeSql = new SqlParameter("@oldCode", oldCode);
             SqlParameter nooCodeSql = new SqlParameter("@nooCode", nooCode);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.One8)
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22)
                 .ConvertParameters(new SqlParameter[] {shadowSql, oldCodeSql, nooCodeSql});
 
             db.ExecuteSqlTransactional(
@@ -1689,7 +1689,7 @@ WHERE Id IN (
         {
             SqlParameter shadowSql = new SqlParameter("@ShadowId", Shadow);
             SqlParameter nooCodeSql = new SqlParameter("@nooCode", nooCode);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.One8)
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22)
                 .ConvertParameters(new SqlParameter[] { shadowSql, nooCodeSql });
 
             return db.ExecuteSqlTransactional(
@@ -1709,7 +1709,7 @@ WHERE ShadowId = @ShadowId;
         {
             SqlParameter shadowSql = new SqlParameter("@ShadowId", Shadow);
             SqlParameter nooCodeSql = new SqlParameter("@nooCode", nooCode);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.One8)
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22)
                 .ConvertParameters(new SqlParameter[] { shadowSql, nooCodeSql });
 
             return db.ExecuteSqlTransactional(
@@ -1803,8 +1803,8 @@ UPDATE RulesYield
             string Township = null, string Range = null, string Section = null,
             string Tractname = null, string Standname = null, bool ChangeProfile = false)
         {
-            string script = DbDrivers.ConnectorFactory._connectors.GetMechanism(WhichDb.One8) 
-                == DbMechanism.EntityLite ?
+            string script = DbDrivers.ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) 
+                == DbMechanism.EF6_SQLITE ?
                 SqlScripts.CopyStandSqlLite : SqlScripts.CopyStandMsSql;
             if (script == null)
             {
@@ -1821,7 +1821,7 @@ UPDATE RulesYield
             SqlParameter p7 = new SqlParameter("@Standname", Standname);
             SqlParameter p8 = new SqlParameter("@ChangeProfile", (ChangeProfile ? 1: 0));
 
-            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(
+            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(
                 new SqlParameter[] { oldid, projId, p3, p4, p5, p6, p7, p8 });
 
             int? rv = db.ExecuteSqlQueryScalarNonTransactional<int?>(script, args);
@@ -1860,11 +1860,11 @@ UPDATE RulesYield
         public void CopyPolePricing(One8Handler db, int NooShadowId, int OldShadowId)
         {
             // Copies the pole prices from one shadow to another with the engine's own script.
-            string script = DbDrivers.ConnectorFactory._connectors.GetMechanism(WhichDb.One8) == DbMechanism.EntityLite ?
+            string script = DbDrivers.ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) == DbMechanism.EF6_SQLITE ?
                 SqlScripts.CopyPolePricingSqlLite : SqlScripts.CopyPolePricingMsSql;
             SqlParameter oldSql = new SqlParameter("@OldShadowId", OldShadowId);
             SqlParameter nooSql = new SqlParameter("@NooShadowId", NooShadowId);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(new SqlParameter[] { oldSql, nooSql });
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { oldSql, nooSql });
 
             db.ExecuteSqlQueryScalarNonTransactional<int>(script, parms);
         }
@@ -1872,11 +1872,11 @@ UPDATE RulesYield
         public void CopyPilingPricing(One8Handler db, int NooShadowId, int OldShadowId)
         {
             // Copies the piling prices from one shadow to another with the engine's own script.
-            string script = DbDrivers.ConnectorFactory._connectors.GetMechanism(WhichDb.One8) == DbMechanism.EntityLite ?
+            string script = DbDrivers.ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) == DbMechanism.EF6_SQLITE ?
                 SqlScripts.CopyPilingPricingSqlLite : SqlScripts.CopyPilingPricingMsSql;
             SqlParameter oldSql = new SqlParameter("@OldShadowId", OldShadowId);
             SqlParameter nooSql = new SqlParameter("@NooShadowId", NooShadowId);
-            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(new SqlParameter[] { oldSql, nooSql });
+            DbParameter[] parms = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(new SqlParameter[] { oldSql, nooSql });
 
             db.ExecuteSqlQueryScalarNonTransactional<int>(script, parms);
         }
@@ -1926,7 +1926,7 @@ UPDATE RulesYield
             string csv = SrcStandId.HasValue || SrcPlotIds == null || SrcPlotIds.Length == 0?
                 null : Helper.BuildCsv(SrcPlotIds);
 
-            if (ConnectorFactory._connectors.GetMechanism(WhichDb.One8) != DbMechanism.EntityLite)
+            if (ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22) != DbMechanism.EF6_SQLITE)
                 throw new ApplicationException("MsSql script not functional");
             var script = SqlScripts.MergePlotsSqlLite;
             if (script == null)
@@ -1936,7 +1936,7 @@ UPDATE RulesYield
             SqlParameter idlist = new SqlParameter("@id_list", csv);
             SqlParameter destStand = new SqlParameter("@DestStandId", DestStandId);
 
-            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.One8).ConvertParameters(
+            DbParameter[] args = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(
                 new SqlParameter[] { srcStand, idlist, destStand });
 
             db.ExecuteSqlQueryScalarNonTransactional<int>(script, args);

@@ -162,7 +162,7 @@ namespace VmFalcon {
                 return;
             }
             if (IsGrown) {
-                using (var gdb = new DbHandler(WhichDb.Growth)._GrowthHandler) {
+                using (var gdb = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler) {
                     _crudder.DeleteGrownSegment(gdb, (int)_Id);
                 }
             } else {
@@ -215,7 +215,7 @@ namespace VmFalcon {
             if (gdb != null) {
                 return gdb.GrownSegments.Insert(seg, (int)_mtree._stand._Id);
             } else {
-                using (var gdb_new = new DbHandler(WhichDb.Growth)._GrowthHandler) {
+                using (var gdb_new = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler) {
                     return gdb_new.GrownSegments.Insert(seg, (int)_mtree._stand._Id);
                 }
             }
@@ -251,7 +251,7 @@ namespace VmFalcon {
             if (gdb != null) {
                 return gdb.GrownSegments.Update(_data, (int)_mtree._stand._Id);
             } else {
-                using (var gdb_new = new DbHandler(WhichDb.Growth)._GrowthHandler) {
+                using (var gdb_new = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler) {
                     return gdb_new.GrownSegments.Update(_data, (int)_mtree._stand._Id);
                 }
             }

@@ -395,7 +395,7 @@ namespace VmFalcon
             {
                 // The growth database is opened only for stands with growth and closed at the end
                 // of the block, before the main tree is deleted.
-                using (GrowthHandler dg = new DbHandler(WhichDb.Growth)._GrowthHandler)
+                using (GrowthHandler dg = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
                 {
                     _crudder.DeleteGrownTree(dg, tree.Id, (int)_stand._Id);
                 }

@@ -50,7 +50,7 @@ namespace VmFalcon
             if (one8 != null)
                 return getProjectIdsForCompany(one8);
 
-            using (var db = new DbHandler(WhichDb.One8)._One8Handler)
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 return getProjectIdsForCompany(db);
             }
@@ -84,7 +84,7 @@ namespace VmFalcon
             if (one8 != null)
                 return getProjectIdNames(one8);
 
-            using (var db = new DbHandler(WhichDb.One8)._One8Handler)
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 return getProjectIdNames(db);
             }
@@ -103,7 +103,7 @@ namespace VmFalcon
             if (one8 != null)
                 return getFolderNames(one8);
 
-            using (var db = new DbHandler(WhichDb.One8)._One8Handler)
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 return getFolderNames(db);
             }
@@ -180,7 +180,7 @@ namespace VmFalcon
         {
             // The null-conditional only guards the handler property read; the constructor itself
             // never yields null, so the null check below covers a handler that was not created.
-            using (var growth = new DbHandler(WhichDb.Growth)?._GrowthHandler)
+            using (var growth = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler)
             {
                 if (growth == null)
                     return null;
@@ -299,7 +299,7 @@ namespace VmFalcon
             var standId = id.Value;
             // Unlike ReadGrowthRange, this method has no null check on the handler, so a missing
             // growth handler surfaces when ReadTrees is called.
-            using (var growth = new DbHandler(WhichDb.Growth)?._GrowthHandler)
+            using (var growth = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler)
             {
                 // The cast fixes the element type so ToList builds a List<DataTreeGrown> whatever
                 // type ReadTrees declares.
@@ -313,7 +313,7 @@ namespace VmFalcon
                 return null;
 
             var standId = id.Value;
-            using (var growth = new DbHandler(WhichDb.Growth)?._GrowthHandler)
+            using (var growth = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler)
             {
                 // ToList runs inside the using block so every segment is read before the growth
                 // handler is disposed.

@@ -134,7 +134,7 @@ namespace BllComputeReports
 
             if (growBatch.Count > 0)
             {
-                using (var growthDbh = new DbHandler(WhichDb.DbGrowth)._GrowthHandler)
+                using (var growthDbh = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
                     (year_from, year_to) = growthDbh.LandadexTrees.ReadGrowthRange(growBatch.ToArray());
             }
 

@@ -39,7 +39,7 @@ namespace BllCompute
         /// instance replaces it for all.
         /// </summary>
         protected static List<StandKeyboardInput> _rawGrownKbdStands;
-        protected GrowthHandler _gdb = new DbHandler(WhichDb.gmain)?._GrowthHandler;
+        protected GrowthHandler _gdb = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler;
 
         #endregion
         #region Data

@@ -14,7 +14,7 @@ namespace Db_Two2
             // check the result.
             switch (mech)
             {
-                case DbMechanism.EF6:
+                case DbMechanism.EF6_MSSQQL:
                     {
                         // A null connection string falls back to the configured SuperAceDb entry.
                         // An empty string is still passed through as given.
@@ -24,10 +24,10 @@ namespace Db_Two2
                             return new SuperAceDb();
                     }
 
-                case DbMechanism.FILE_SQLCE:
+                case DbMechanism.EF6_SQLCE:
                     return new SuperAceDbSqlCeStub(connectionString);
 
-                case DbMechanism.FILE_SQLITE:
+                case DbMechanism.EF6_SQLITE:
                     return new SuperAceDbSqliteStub(connectionString);
             }
             return null;

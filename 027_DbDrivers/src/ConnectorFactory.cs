@@ -32,9 +32,9 @@ namespace DbDrivers
             set
             {
                 _one8mechanism = value;
-                SetMechanism(WhichDb.ImportManager, _one8mechanism);
+                SetMechanism(WhichDb.Import, _one8mechanism);
                 SetMechanism(WhichDb.SuperAce22, _one8mechanism);
-                SetMechanism(WhichDb.Sa22Growth, _one8mechanism);
+                SetMechanism(WhichDb.SuperAceGrowth, _one8mechanism);
                 SetMechanism(WhichDb.SaToLandadex, _one8mechanism);
                 SetMechanism(WhichDb.LandadexToSa, _one8mechanism);
             } 
@@ -45,13 +45,13 @@ namespace DbDrivers
             set
             {
                 _oh8mechanism = value;
-                SetMechanism(WhichDb.SaTemplate, _oh8mechanism);
-                SetMechanism(WhichDb.SADatabase, _oh8mechanism);
-                SetMechanism(WhichDb.ImUpdate, _oh8mechanism);
+                SetMechanism(WhichDb.Default, _oh8mechanism);
+                SetMechanism(WhichDb.Client, _oh8mechanism);
+                SetMechanism(WhichDb.Flip, _oh8mechanism);
             }
         }
-        private DbMechanism _one8mechanism = DbMechanism.AdoMsSql;
-        private DbMechanism _oh8mechanism = DbMechanism.AdoMsSql;
+        private DbMechanism _one8mechanism = DbMechanism.EF6_MSSQQL;
+        private DbMechanism _oh8mechanism = DbMechanism.EF6_MSSQQL;
 
 
 
@@ -61,18 +61,18 @@ namespace DbDrivers
         /// </summary>
         public Connectors()
         {
-            SetMechanism(WhichDb.ImportManager, _one8mechanism);
+            SetMechanism(WhichDb.Import, _one8mechanism);
             SetMechanism(WhichDb.SuperAce22, _one8mechanism);
-            SetMechanism(WhichDb.Sa22Growth, _one8mechanism);
+            SetMechanism(WhichDb.SuperAceGrowth, _one8mechanism);
             SetMechanism(WhichDb.SaToLandadex, _one8mechanism);
             SetMechanism(WhichDb.LandadexToSa, _one8mechanism);
-            SetMechanism(WhichDb.SaTemplate, _oh8mechanism);
-            SetMechanism(WhichDb.SADatabase, _oh8mechanism);
-            SetMechanism(WhichDb.ImUpdate, _oh8mechanism);
-            SetMechanism(WhichDb.PocketLandadex, DbMechanism.CsvPocket);
-            SetMechanism(WhichDb.Sa20, DbMechanism.CsvSa20);
-            SetMechanism(WhichDb.LandadexMaster, DbMechanism.CsvLandadex);
-            SetMechanism(WhichDb.Gis, DbMechanism.GisAdo);
+            SetMechanism(WhichDb.Default, _oh8mechanism);
+            SetMechanism(WhichDb.Client, _oh8mechanism);
+            SetMechanism(WhichDb.Flip, _oh8mechanism);
+            SetMechanism(WhichDb.PocketEasy, DbMechanism.PEX_FILE_SYSTEM);
+            SetMechanism(WhichDb.SuperAce2020, DbMechanism.SA20_FILE_SYSTEM);
+            SetMechanism(WhichDb.CsvLandadexIn, DbMechanism.LANDADEX_FILE_SYSTEM);
+            SetMechanism(WhichDb.GisIn, DbMechanism.GIS_JET_ADO_ACCESS);
         }
 
         public void ClearConnectors()
@@ -85,14 +85,14 @@ namespace DbDrivers
             }
             foreach (var x in _mechs.ToList())
             {
-                _mechs[x.Key] = DbMechanism.None;
+                _mechs[x.Key] = DbMechanism.OFF;
             }
         }
 
         public void ClearConnector(WhichDb which)
         {
             _connects[which] = null;
-            _mechs[which] = DbMechanism.None;
+            _mechs[which] = DbMechanism.OFF;
         }
 
         public bool SetDbConnection(WhichDb which, string server, string dbOrFileName)
@@ -101,7 +101,7 @@ namespace DbDrivers
                 return false;
             // A None mechanism has a null connector, and this check keeps the call below from
             // running on it.
-            if (_mechs[which] == DbMechanism.None)
+            if (_mechs[which] == DbMechanism.OFF)
                 return false;
             return _connects[which].SetDbConnector(server, dbOrFileName);
         }
@@ -146,13 +146,13 @@ namespace DbDrivers
             {
                 case WhichDb.SuperAce22:
                     return "SuperAce22";
-                case WhichDb.Sa22Growth:
+                case WhichDb.SuperAceGrowth:
                     return "Sa22Growth";
                 case WhichDb.SaToLandadex:
                     return "SaToLandadex";
                 case WhichDb.LandadexToSa:
                     return "LandadexToSa";
-                case WhichDb.ImportManager:
+                case WhichDb.Import:
                     return "ImportManager";
                 default:
                     return null;
@@ -163,24 +163,24 @@ namespace DbDrivers
         {
             switch (mech)
             {
-                case DbMechanism.None:
+                case DbMechanism.OFF:
                     return null;
-                case DbMechanism.AdoJet:
+                case DbMechanism.JET_ADO_ACCESS:
                     return new DbJetAdo(SsdlBase);
-                case DbMechanism.AdoSqlite:
+                case DbMechanism.EF6_SQLITE:
                     return new DbSqlite(SsdlBase);
-                case DbMechanism.AdoMsSql:
+                case DbMechanism.EF6_MSSQQL:
                     return new DbMsSql(SsdlBase);
-                case DbMechanism.AdoSqlce:
+                case DbMechanism.EF6_SQLCE:
                     return new DbSqlCe(SsdlBase);
 
-                case DbMechanism.CsvPocket:
+                case DbMechanism.PEX_FILE_SYSTEM:
                     return new DbPocketEasyCsv();
-                case DbMechanism.CsvSa20:
+                case DbMechanism.SA20_FILE_SYSTEM:
                     return new DbSa20Csv();
-                case DbMechanism.CsvLandadex:
+                case DbMechanism.LANDADEX_FILE_SYSTEM:
                     return new DbLandadexCsv();
-                case DbMechanism.GisAdo:
+                case DbMechanism.GIS_JET_ADO_ACCESS:
                     return new DbGisAdo();
             }
             // Only reached for enum values not handled above.

@@ -59,11 +59,11 @@ namespace Db_LandadexOut
             // SQLite always uses the stub class. Any other mechanism returns null, so callers must
             // check the result.
             switch (mech) {
-            case DbMechanism.MsSql:
+            case DbMechanism.EF6_MSSQQL:
                 return connectionString == null 
                      ? new SaToLandadex() 
                      : new SaToLandadex(connectionString);
-            case DbMechanism.SQLite:
+            case DbMechanism.EF6_SQLITE:
 				return new SaToLandadexSqliteStub(connectionString);
             default: 
                 return null;

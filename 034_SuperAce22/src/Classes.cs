@@ -294,7 +294,7 @@ public class SaDatabases : ISaDatabase
 	private static void allocate() {
 		_dbhMainFront  = new DbHandler(WhichDb.Both);
 		_dbhMainBack   = new DbHandler(WhichDb.Both);
-		_dbhMainGrowth = new DbHandler(WhichDb.Growth);
+		_dbhMainGrowth = new DbHandler(WhichDb.SuperAceGrowth);
 	}
 	/// <summary>
 	/// Uses the first company found, or adds "Default Company" when there is none. On error the

@@ -120,7 +120,7 @@ namespace SuperAce22
                 return 0;
             int[] stands;
             {
-                using var dbLandadex = new DbHandler(WhichDb.LandadexIn)._LandadexToSaHandler;
+                using var dbLandadex = new DbHandler(WhichDb.LandadexToSa)._LandadexToSaHandler;
                 // Stand ids are stored as strings in the LANDADEX input trees; they are deduplicated
                 // and converted to ints before any growth rows are deleted.
                 stands = dbLandadex.LandadexInTrees.SelectiveRead<string>(x => x.StandID)?.Distinct()?.ToList()
@@ -131,7 +131,7 @@ namespace SuperAce22
             if (stands == null || stands.Length == 0)
                 return 0;
             {
-                using var DbGrowth = new DbHandler(WhichDb.Growth)._GrowthHandler;
+                using var DbGrowth = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler;
                 // Existing growth rows for these stands are removed before importing, so the
                 // import does not stack onto earlier results.
                 _crudder.DeleteStandGrowthAll(DbGrowth, stands);
@@ -154,9 +154,9 @@ namespace SuperAce22
             }
             // The LandadexOut connection is redirected to the chosen csv file before the import reads
             // from it; the check above means a missing file never changes the connection.
-            DbHandler.SetDbConnection(WhichDb.LandadexOut, null, src);
+            DbHandler.SetDbConnection(WhichDb.CsvLandadexIn, null, src);
             {
-                using var DbGrowth = new DbHandler(WhichDb.Growth)._GrowthHandler;
+                using var DbGrowth = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler;
                 _crudder.DeleteStandGrowthAll(DbGrowth, StandIds);
             }
             var count = await new BllImport.vmImport().ImportLandadexProject();

@@ -8,16 +8,16 @@ namespace Db_Import
         {
             switch (mech)
             {
-                case DbMechanism.Real:
+                case DbMechanism.EF6_MSSQQL:
                     // A null string falls back to the named config entry; any other value, even
                     // empty, is passed through as given.
                     if (connectionString != null)
                         return new Db_Importer(connectionString);
                     else
                         return new Db_Importer();
-                case DbMechanism.SqlCe:
+                case DbMechanism.EF6_SQLCE:
                     return new Db_ImporterSqlCeStub(connectionString);
-                case DbMechanism.Sqlite:
+                case DbMechanism.EF6_SQLITE:
                     return new Db_ImporterSqliteStub(connectionString);
             }
 

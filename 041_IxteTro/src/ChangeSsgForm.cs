@@ -99,7 +99,7 @@ namespace IxteTro
             _isProjectLevelChange = bProjectLevel;
             _ProjectFlags = f;
 
-            _dbh = new DbHandler(WhichDb.ResidentDb);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
 
             // A missing shadow set id becomes 0, and that 0 is what the reference reads below
             // receive.

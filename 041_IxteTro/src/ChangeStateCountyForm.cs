@@ -70,7 +70,7 @@ namespace IxteTro
 			_projectid = project.Id;
 			_ProjectFlags = f;
 			_cpproject = cpProject;
-			_dbh = new DbHandler(WhichDb.DataIn);
+			_dbh = new DbHandler(WhichDb.SuperAce22);
 			_binding = new BindingSource(components);
 			gcStaco.DataSource = _binding;
 
@@ -240,7 +240,7 @@ namespace IxteTro
 			if (!(data?.Count > 0))
 				return null;
 
-			using (var ge = new DbHandler(WhichDb.Merged)._GrowthHandler)
+			using (var ge = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
 			{
 				try
 				{

@@ -54,7 +54,7 @@ namespace IxteTro
                : base(project, stand, ProjectFlags)
         {
             _id = cpProject.DbData().Id;
-            _dbh = new DbHandler(WhichDb.One8);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _formHelper = new FormHelper(_dbh, this, this);
             dbProject = _edtr.GetProject(_dbforms, _id);
             folder = _edtr.GetFolderForProject(_dbforms, _id);

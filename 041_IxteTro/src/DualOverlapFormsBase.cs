@@ -45,7 +45,7 @@ namespace IxteTro
             // The project id keys the project, folder and stand lookups below, so it must be set
             // first.
             _id = cpProject.DbData().Id;
-            _dbh = new DbHandler(WhichDb.One8);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _formHelper = new FormHelper(_dbh, this, this);
             dbProject = _edtr.GetProject(_dbforms, _id);
             folder = _edtr.GetFolderForProject(_dbforms, _id);

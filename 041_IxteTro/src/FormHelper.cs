@@ -18,7 +18,7 @@ namespace IxteTro
         ContainerControl _container;
         ICloser _closer;
         One8Handler _dbforms => _dbh._One8Handler;
-        private void renewContext() => _dbh.RenewContext(WhichDb.Db_Forms);
+        private void renewContext() => _dbh.RenewContext(WhichDb.SuperAce22);
 
         public FormHelper(DbHandler dbh, ContainerControl container, ICloser closer)
         {

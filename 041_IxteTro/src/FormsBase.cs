@@ -50,7 +50,7 @@ namespace IxteTro
         {
             // Needs a non-null project; the parameterless constructor leaves every handler null.
             _projectid = _cpproject.DbData().Id;
-            _dbh = new DbHandler(WhichDb.Db_Forms);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _grid = new ShadowedGrid<T, TShadowed>(_dbh, this, this, this, this);
             _formHelper = new FormHelper(_dbh, this, this);
         }

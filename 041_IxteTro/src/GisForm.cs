@@ -68,7 +68,7 @@ namespace IxteTro
         public GisForm(int ProjectId, IList<IdName> projects, OptionsCompute options, ISync sync, Flags flags, string path, string srcfilename)
         {
             InitializeComponent();
-            _dbh = new DbHandler(WhichDb.Project);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _projectid = ProjectId;
             _projects = projects;
             _options = options;
@@ -145,8 +145,8 @@ namespace IxteTro
             // Points the shared GisLink connection at the chosen file. Later calls that create a
             // DbHandler for GisLink, in btnMatch_Click and btnProcess_Click, read the same file
             // again.
-            DbHandler.SetDbConnection(WhichDb.GisLink, null, filename);
-            using (DbHandler dbh = new DbHandler(WhichDb.GisLink))
+            DbHandler.SetDbConnection(WhichDb.GisIn, null, filename);
+            using (DbHandler dbh = new DbHandler(WhichDb.GisIn))
             {
                 GisInHandler gi = dbh._GisInHandler;
                 // The check "> 0 != true" catches a null handler, a null header and an empty
@@ -265,7 +265,7 @@ namespace IxteTro
             if (m == null) return;
             if (!isBufferDataOk()) return;
 
-            using (DbHandler dbh = new DbHandler(WhichDb.GisLink))
+            using (DbHandler dbh = new DbHandler(WhichDb.GisIn))
             {
                 GisInHandler gh = dbh._GisInHandler;
                 if (!doMatch(m, gh)) return;
@@ -482,7 +482,7 @@ namespace IxteTro
             // null when the column is not mapped, and then those fields are left as they are.
             _colState = getMatchedColumnNumber("State");
             _colCounty = getMatchedColumnNumber("County");
-            using (DbHandler dbh = new DbHandler(WhichDb.GisLink))
+            using (DbHandler dbh = new DbHandler(WhichDb.GisIn))
             {
                 GisInHandler gh = dbh._GisInHandler;
                 int prev_Measured = _updated;

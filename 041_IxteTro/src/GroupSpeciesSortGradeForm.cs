@@ -59,7 +59,7 @@ namespace IxteTro
             _projectid = _cpproject.DbData()
                 .Id;
             _gv = gridView1;
-            _dbh = new DbHandler(WhichDb.forms);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _binding = groupSsgBindingSource;
             // intercept validation and assignment
             gridView1.ValidatingEditor += gv_ValidatingEditor;

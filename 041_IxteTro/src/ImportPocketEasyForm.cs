@@ -63,7 +63,7 @@ namespace IxteTro {
             {
             InitializeComponent();
 
-            _dbh = new DbHandler(Common.WhichDb.One2);
+            _dbh = new DbHandler(Common.WhichDb.SuperAce22);
             // The folder is read here because every dropdown load queries by _folder.Id.
             // CurrentFolderId must have a value, or the cast throws.
             _folder = _dbh._One8Handler.Folders.ReadOne((int)CurrentFolderId);
@@ -480,7 +480,7 @@ namespace IxteTro {
         //
         private bool setDb (string filename) {
             // this won't change the Dbforms
-            return DbHandler.SetDbConnection(Common.WhichDb.GisIn, null, filename);
+            return DbHandler.SetDbConnection(Common.WhichDb.PocketEasy, null, filename);
         }
 
         //

@@ -40,7 +40,7 @@ namespace IxteTro
 
 		public NTNSForm(int StandId, int nCategoryShadowId, int nTimberShadowId, int nStockShadowId)  {
 			InitializeComponent();
-			_dbh = new DbHandler(WhichDb.gis);
+			_dbh = new DbHandler(WhichDb.SuperAce22);
 
 			_standid = StandId;
 			_cat_shadowid = nCategoryShadowId;

@@ -45,7 +45,7 @@ namespace IxteTro {
             // Base class members must point at this form's grid and db handler before any edit
             // handlers run.
             _gv = gridView1;
-            _dbh = new DbHandler(WhichDb.Dbwork);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _binding = ownershipBindingSource;
             gridView1.ValidatingEditor +=  gv_ValidatingEditor;
             this.FormClosing += formClosing;

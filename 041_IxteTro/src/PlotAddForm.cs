@@ -55,7 +55,7 @@ namespace IxteTro
             InitializeComponent();
 
             // This handler is released in Dispose.
-            _dbh = new DbHandler(WhichDb.Test);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
             _plotid = PlotId;
             // The caller keeps this Flags object and reads Changed and Cancelled from it after the
             // dialog closes.

@@ -58,7 +58,7 @@ namespace IxteTro
       _standid = standId;
       _ProjectFlags = NeedRecompute;
 
-      _dbh = new DbHandler(WhichDb.SaMiniSql);
+      _dbh = new DbHandler(WhichDb.SuperAce22);
 
       tbTownship.Tag = "Township";
       tbRange.Tag = "Range";

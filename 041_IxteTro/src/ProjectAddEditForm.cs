@@ -198,7 +198,7 @@ namespace IxteTro
 		{
 			InitializeComponent();
 
-			_dbh = new DbAccess.DbHandler(WhichDb.Project);
+			_dbh = new DbAccess.DbHandler(WhichDb.SuperAce22);
 
 			_projectid = ProjectId;
 			_ProjectFlags = flags;

@@ -52,7 +52,7 @@ namespace IxteTro
             InitializeComponent();
             // The handler is created before Load and disposed in the designer's Dispose override.
             // Load passes it to the helper.
-            _dbh = new DbHandler(WhichDb.Local);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
 
             _projectid = ProjectId;
             _ProjectFlags = flags;

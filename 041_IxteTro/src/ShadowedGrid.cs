@@ -69,7 +69,7 @@ namespace IxteTro
         /// </summary>
         void renewContext()
         {
-            _dbh.RenewContext(WhichDb.TWO);
+            _dbh.RenewContext(WhichDb.SuperAce22);
         }
 
         public ShadowedObject? _shadowing;

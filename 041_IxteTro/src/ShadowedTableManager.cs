@@ -38,7 +38,7 @@ namespace IxteTro
         protected List<Common.IdName> _shadowtables;
 
         void renewContext(){
-            _dbh.RenewContext(WhichDb.One8Db);
+            _dbh.RenewContext(WhichDb.SuperAce22);
         }
 
         public string CurrentDefaultShadowTableName { get; private set; }

@@ -58,7 +58,7 @@ namespace IxteTro
             _stands = stands;
             _ProjectFlags = NeedRecompute;
 
-            _dbh = new(WhichDb.Productiondb);
+            _dbh = new(WhichDb.SuperAce22);
             // Routes grid cell edits through the base-class validate and assign overrides.
             bgvStands.ValidatingEditor += gv_ValidatingEditor;
             FormClosing += new FormClosingEventHandler(formClosing);
@@ -288,7 +288,7 @@ namespace IxteTro
             {
                 _crudder.DeleteStand(_dbforms, item.src.Id);
             }
-            using DbHandler dbh = new(WhichDb.Growthdb);
+            using DbHandler dbh = new(WhichDb.SuperAceGrowth);
             _crudder.DeleteStandGrowthAll(dbh._GrowthHandler, data.Select(x => x.src.Id).ToArray());
         }
 

@@ -9,10 +9,10 @@ namespace Db_LandadexIn
         {
             switch (mech)
             {
-                case DbMechanism.EntityFramework:
+                case DbMechanism.EF6_MSSQQL:
                     // A null connection string falls back to the named configuration entry.
                     return connectionString != null ? new LandadexToSa(connectionString) : new LandadexToSa();
-                case DbMechanism.EntityFrameworkForSqLite:
+                case DbMechanism.EF6_SQLITE:
                     return new LandadexToSaSqliteStub(connectionString);
                 default:
                     // Unknown mechanisms yield null, so callers must check the result.
