@@ -1,6 +1,6 @@
 namespace Licensing
 {
-    class LicensingConstants
+    public class LicensingConstants
     {
         // Confirms license
         public const string QLM_EVAL_MESSAGE   = "Thank you for";

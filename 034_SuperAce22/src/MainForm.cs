@@ -1,0 +1,90 @@
+using System;
+using System.Windows.Forms;
+using Common;
+using DevExpress.XtraEditors;
+using Licensing;
+using QlmLicenseLib;
+using UiForms;
+
+namespace SuperAce22
+{
+    /// <summary>
+    /// The main window. The licence gate runs first in the constructor and decides HasExpired; an
+    /// expired form is built but never run.
+    /// </summary>
+    public partial class MainForm : XtraForm
+    {
+        public bool HasExpired { get; private set; }
+
+        public AppGlobals _AppGlobals { get; } = new AppGlobals();
+
+        public MainForm()
+        {
+            InitializeComponent();
+            HasExpired = !CheckLicence(new LicensingModel(), new QlmLicense(), askActivationKey, showMessage, _AppGlobals);
+        }
+
+        private void InitializeComponent()
+        {
+            Name = "MainForm";
+            Text = "SuperAce " + Constants.VERSION_YEAR;
+        }
+
+        static string askActivationKey()
+        {
+            using (var frm = new frmBasicInput("Activation", "Enter activation key"))
+            {
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                return frm.ShowDialog() == DialogResult.OK ? frm.Result : null;
+            }
+        }
+
+        static void showMessage(string message) => MessageBox.Show(message, "Licence");
+
+        /// <summary>
+        /// The licence gate. Not activated: asks for the activation key (none given ends the start
+        /// without trying) and activates it; a refusal is shown and ends the start. Activated: the
+        /// features are refreshed, falling back to the local copies when offline. The licence flags
+        /// go to the globals; a library licence past its checkout expires.
+        /// </summary>
+        public static bool CheckLicence(LicensingModel lm, QlmLicense lic, Func<string> askKey, Action<string> tell, AppGlobals globals)
+        {
+            var cid = lm.GetComputerId();
+            if (!lm.WasActivated(lic))
+            {
+                var key = askKey();
+                if (string.IsNullOrWhiteSpace(key)) return false;
+                var (ok, err) = lm.Activate(lic, cid, key);
+                if (!ok)
+                {
+                    tell(err);
+                    return false;
+                }
+            }
+            else
+                lm.RefreshFeatures(lic, cid, lm.ReadComputerKey(lic));
+
+            globals.IsLibraryLicensing = lm.IsLibraryLicense(lic) ?? false;
+            globals.HasLicenseForGrowth = lm.HasGrowthModule(lic) ?? false;
+            globals.FieldEntryOnly = lm.IsFieldEntryOnly(lic) ?? false;
+            if (!globals.IsLibraryLicensing) return true;
+
+            var days = lm.ReadDaysLeft(lic);
+            if (days == null)
+                lm.WriteExpiry(lic, DateTime.Today.AddDays(lm.ReadDurationProductProperty(lic) ?? LicensingConstants.DEFAULT_CHECKOUT_DURATION));
+            else if (days < 0)
+            {
+                tell("The library checkout has expired.");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Called after an unhandled exception; the program then carries on from the last project.
+        /// </summary>
+        public void ClearState()
+        {
+        }
+    }
+}
