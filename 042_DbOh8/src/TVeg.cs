@@ -1,0 +1,13 @@
+namespace Db_Oh8
+{
+    /// <summary>
+    /// Code and description row, grouped by Table_Name.
+    /// </summary>
+    public class TVeg
+    {
+        public string Table_Name { get; set; }
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public int Id { get; set; }
+    }
+}
