@@ -6,7 +6,7 @@ namespace DTOs
     /// <summary>
     /// A tree with room for up to three segments.
     /// </summary>
-    public class ComboTree3Seg : ITree, ITreeDetails, ITreeCompute
+    public class ComboTree3Seg : ITreeDetails, ITreeCompute
     {
         public ReadTreeDetails tree { get; set; }
         public CoreMetrics t_computes { get; set; }

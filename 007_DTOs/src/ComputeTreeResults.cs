@@ -1,5 +1,5 @@
 using Common;
-using Common.ParseCore;
+using static Common.ParseCore;
 
 namespace DTOs
 {
@@ -13,10 +13,10 @@ namespace DTOs
 		//---- At minimum, only two fields are required to update a compute result:
 		public int TreeCount { get; set; }       // Always updated
 		/// <summary>
-		/// Created with noMortAndDead set to false, unlike ReadStandView, which uses the default
+		/// Created with doInit set to false, unlike ReadStandView, which uses the default
 		/// CoreMetrics constructor.
 		/// </summary>
-		public CoreMetrics Metrics { get; set; } = new CoreMetrics(noMortAndDead: false);
+		public CoreMetrics Metrics { get; set; } = new CoreMetrics(doInit: false);
 
 		// the remainder of the fields are parental configuration values, and not updated in a compute session
 		public PfType? PlotFactorType { get; set; }

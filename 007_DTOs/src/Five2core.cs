@@ -19,7 +19,7 @@ namespace DTOs
     /// <summary>
     /// A tree with twelve fixed segment slots. anySegments tests whether any of them is filled.
     /// </summary>
-    public class ComboTree12Seg : ITree, ITreeDetails, ITreeCompute
+    public class ComboTree12Seg : ITreeDetails, ITreeCompute
     {
         public ReadTreeDetails tree { get; set; }
         public CoreMetrics t_computes { get; set; }
@@ -36,7 +36,7 @@ namespace DTOs
         public ReadSegDetails seg11 { get; set; }
         public ReadSegDetails seg12 { get; set; }
     }
-    public class ComboTreeSegList : ITree, ITreeDetails, ITreeCompute
+    public class ComboTreeSegList : ITreeDetails, ITreeCompute
     {
         public ReadTreeDetails tree { get; set; }
         public CoreMetrics t_computes { get; set; }
@@ -51,7 +51,7 @@ namespace DTOs
         public ReadSegDetails seg { get; set; }
     }
 
-    public class ComboTreeComputed : ITree, ITreeDetails, ITreeCompute, ISummaryRow<string>, IMetrics
+    public class ComboTreeComputed : ITreeDetails, ITreeCompute, ISummaryRow<string>, IMetrics
     {
         /// <summary>
         /// Created up front, so Metrics is not null on a new instance.

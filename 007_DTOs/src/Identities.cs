@@ -15,6 +15,7 @@ namespace DTOs {
         public ComputesReforestRow Summary { get; set; } = new ComputesReforestRow();
     }
 
+    public enum reforest_values { Overstocked, Stocked, Understocked, Totals }
 
     public class ComputesReforestRecord
     {

@@ -71,7 +71,7 @@ namespace DTOs
 			if (averager != 0 && averager != 1)
 				PerMbf /= averager;
 
-			Total = ComputeRevenue(UnitType.mmbf, mets.TotalMbf ?? 0, 0, 0, PerMbf) ?? 0;
+			Total = ComputeRevenue(UnitType.Mbf, mets.TotalMbf ?? 0, 0, 0, PerMbf) ?? 0;
 			ExplodeFromTotal(mets, null, Acres);
 		}
 
@@ -89,10 +89,10 @@ namespace DTOs
 			// revenue for these units.
 			switch (unit)
 			{
-				case UnitType.logs:
+				case UnitType.Piece:
 					var la_price = price;
 					return la_price * counts?.nLogs;
-				case UnitType.wgt_load:
+				case UnitType.LinealFeet:
 					var last = price;
 					return last * counts?.Length;
 				default:
@@ -113,11 +113,11 @@ namespace DTOs
 		{
 			switch (unit)
 			{
-				case UnitType.mmbf:
+				case UnitType.Mbf:
 					return (price * mbf).multIf(scaling?.ntBd);
-				case UnitType.cc_ccf:
+				case UnitType.Ccf:
 					return (price * ccf).multIf(scaling?.ntCu);
-				case UnitType.tons:
+				case UnitType.Ton:
 					return (price * tons).multIf(scaling?.ntCu);
 			}
 			return null;
