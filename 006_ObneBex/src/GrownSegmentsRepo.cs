@@ -4,7 +4,6 @@ using System.Linq;
 using DAL = Db_Two2.DataTreeSegment;
 using Grown = Db_Growth.DataTreeSeg;
 
-using ClassesLib;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Data;

@@ -1,7 +1,5 @@
 using Common;
-using Common.WebSvc;
 using Db_Growth;  // DataTreeGrown
-using DataAccess;   // for entity extensions
 using DbDrivers;    // for converting param
 using System.Collections.Generic;
 using System.Data; // for sql param type

@@ -1,8 +1,6 @@
-using ClassesLib;
 using Common;
 using Db_Growth;
 using System.Data.Entity;
-using Db_Shared;
 
 namespace ObneBex
 {

@@ -1,8 +1,6 @@
 using Common;
 using System.Data.Entity;
 using Db_Import;
-using Db_Import.Rep;
-using Db_Shared;
 
 namespace ObneBex
 {

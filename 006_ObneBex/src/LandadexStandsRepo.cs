@@ -1,5 +1,4 @@
 using Common;
-using Common.WebSvc;    // ProjectsForClient
 using Db_Growth;
 using Db_Two2;
 using System;
@@ -26,7 +25,7 @@ namespace ObneBex
         {
             // A null DataStandMainId is keyed as 0. Two rows for the same stand make ToDictionary
             // throw on the duplicate key.
-            var rows = getSet()
+            var rows = getSet<DataStandFv>()
             .Where(x => StandIds.Contains(x.DataStandMainId??0))
             .Select(x => x)
             .ToDictionary(x => x.DataStandMainId??0, x => x.Variant);
@@ -51,7 +50,7 @@ namespace ObneBex
                     // row is fetched and edited instead of a new one being added.
                     bool isAdd = !variants.ContainsKey(StandId);
                     DataStandFv fv = isAdd? new DataStandFv(){ DataStandMainId=StandId } :
-                        getSet().FirstOrDefault(x => x.DataStandMainId == StandId);                    
+                        getSet<DataStandFv>().FirstOrDefault(x => x.DataStandMainId == StandId);                    
                     if (isAdd) _growth.LandadexStand.Add(fv);
                     
                     // infer defaults from state / county

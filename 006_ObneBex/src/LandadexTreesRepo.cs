@@ -1,5 +1,4 @@
 using Common;
-using Common.WebSvc;
 using Db_Growth;
 using DbDrivers;
 using System.Collections.Generic;

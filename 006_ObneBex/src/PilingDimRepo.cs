@@ -24,8 +24,8 @@ namespace ObneBex
 		/// </summary>
 		private IQueryable<SpecPilingDim> query(int ShadowId, int LengthShadowId, int GradeShadowId)
 		{
-			var pol = _context.SpecPilingDims;
-			var pri = _context.ClassesPilingPricings;
+			var pol = ((SuperAceDb)_context).SpecPilingDims;
+			var pri = ((SuperAceDb)_context).ClassesPilingPricings;
 
 			var qry = pol
 				// join together the price and pricing records

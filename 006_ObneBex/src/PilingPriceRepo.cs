@@ -15,6 +15,30 @@ namespace ObneBex
 		{
 		}
 
+		/// <summary>
+		/// prices whose dimension row belongs to the pricing table with these length and grade tables
+		/// </summary>
+		private IQueryable<SpecPilingPrice> query(int ShadowId, int LengthShadowId, int GradeShadowId)
+		{
+			return ((SuperAceDb)_context).SpecPilingPrices.Where(x => x.SpecPilingDim.ClassesPilingPricing.ShadowId == ShadowId
+				&& x.SpecPilingDim.ClassesPilingPricing.UnlinkedPilingGradeShadowId == GradeShadowId
+				&& x.SpecPilingDim.ClassesPilingPricing.UnlinkedPilingLengthShadowId == LengthShadowId);
+		}
+
+		private IQueryable<SpecPilingPrice> query(int ShadowId, int LengthShadowId, int GradeShadowId, UnitType unit)
+		{
+			int i_unit = (int)unit;
+			return query(ShadowId, LengthShadowId, GradeShadowId).Where(x => x.StaticsUnitType.EnumValue == i_unit);
+		}
+
+		/// <summary>
+		/// the units the table's prices are given in
+		/// </summary>
+		public List<StaticsUnitType> GetPilingsUnits(int ShadowId, int LengthShadowId, int GradeShadowId)
+		{
+			return query(ShadowId, LengthShadowId, GradeShadowId).Select(x => x.StaticsUnitType).Distinct().ToList();
+		}
+
 		public List<SpecPilingPrice> ShadowRead(int ShadowId, int LengthShadowId, int GradeShadowId)
 		{
 			return query(ShadowId, LengthShadowId, GradeShadowId).AsNoTracking().ToList();
@@ -59,7 +83,7 @@ namespace ObneBex
 			  new[] { par_ProjectId }
 			);
 
-			return _one8.ExecuteSqlQueryNonTransactional<IdName>(qry, parms);
+			return _fenratro.ExecuteSqlQueryNonTransactional<IdName>(qry, parms);
 		}
 	}
 }

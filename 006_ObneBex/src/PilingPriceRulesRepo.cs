@@ -23,13 +23,13 @@ namespace ObneBex
 		public IList<ClassesPilingPricing> LoadSpecsInclusive(int ShadowId)
 		{
 			// Loads every rule of one table with its species combination, untracked.
-			var qry = _context.ClassesPilingPricings.AsNoTracking().Include(t => t.SpecSpeciesCombo).Where(x => x.ShadowId == ShadowId).ToList();
+			var qry = ((SuperAceDb)_context).ClassesPilingPricings.AsNoTracking().Include(t => t.SpecSpeciesCombo).Where(x => x.ShadowId == ShadowId).ToList();
 			return qry;
 		}
 
 		private IQueryable<ClassesPilingPricing> query(int ShadowId, int LengthShadowId, int GradeShadowId)
 		{
-			var pri = _context.ClassesPilingPricings;
+			var pri = ((SuperAceDb)_context).ClassesPilingPricings;
 
 			var qry = pri
 				// filter
@@ -58,8 +58,8 @@ namespace ObneBex
 		/// </summary>
 		private IQueryable<MapSpeciesCombo> speciesQuery(int ShadowId, int LengthShadowId, int GradeShadowId)
 		{
-			var MapSpeciesCombos = _context.MapSpeciesComboes;
-			var ClassesPilingPricings = _context.ClassesPilingPricings;
+			var MapSpeciesCombos = ((SuperAceDb)_context).MapSpeciesComboes;
+			var ClassesPilingPricings = ((SuperAceDb)_context).ClassesPilingPricings;
 
 			var msc = MapSpeciesCombos
 				.Join(ClassesPilingPricings, m => m.SpecSpeciesComboId, c => c.SpecSpeciesComboId, (m, c) => new
@@ -124,7 +124,7 @@ namespace ObneBex
 			  new[] { par_LengthShadowId, par_GradeShadowId, par_SpecSpeciesComboId }
 			);
 
-			var list = _one8.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>(qry, parms);
+			var list = _fenratro.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>(qry, parms);
 			return list;
 		}
 	}

@@ -15,6 +15,18 @@ namespace ObneBex
 		{
 		}
 
+		/// <summary>
+		/// prices in the given unit of the pricing table with these length and grade tables
+		/// </summary>
+		private IQueryable<SpecPolePrice> query(int ShadowId, int LengthShadowId, int GradeShadowId, UnitType unit)
+		{
+			int i_unit = (int)unit;
+			return ((SuperAceDb)_context).SpecPolePrices.Where(x => x.SpecPoleUnitPrice.ClassesPolePricing.ShadowId == ShadowId
+				&& x.SpecPoleUnitPrice.ClassesPolePricing.UnlinkedPoleGradeShadowId == GradeShadowId
+				&& x.SpecPoleUnitPrice.ClassesPolePricing.UnlinkedPoleLengthShadowId == LengthShadowId
+				&& x.SpecPoleUnitPrice.StaticsUnitType.EnumValue == i_unit);
+		}
+
 		public List<SpecPolePrice> ShadowRead(int ShadowId, int LengthShadowId, int GradeShadowId, UnitType unit)
 		{
 			return query(ShadowId, LengthShadowId, GradeShadowId, unit).AsNoTracking().ToList();
@@ -49,7 +61,7 @@ namespace ObneBex
 			  new[] { par_ProjectId }
 			);
 
-			return _one8.ExecuteSqlQueryNonTransactional<IdName>(qry, parms);
+			return _fenratro.ExecuteSqlQueryNonTransactional<IdName>(qry, parms);
 		}
 	}
 }

@@ -25,8 +25,8 @@ namespace ObneBex
 		/// </summary>
 		private IQueryable<SpecPoleUnitPrice> query(int ShadowId, int LengthShadowId, int GradeShadowId)
 		{
-			var pol = _context.SpecPoleUnitPrices;
-			var pri = _context.ClassesPolePricings;
+			var pol = ((SuperAceDb)_context).SpecPoleUnitPrices;
+			var pri = ((SuperAceDb)_context).ClassesPolePricings;
 
 			var qry = pol
 				// join together the price and pricing records

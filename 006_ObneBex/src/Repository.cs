@@ -10,7 +10,7 @@ using System.Collections;
 using System.Reflection;
 
 
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using m = System.Reflection.MethodBase;
 using System.Text;
 using System.Data.Entity.Infrastructure;
@@ -427,6 +427,15 @@ namespace ObneBex
             // The SQL runs as given and returns the rows affected. Any values must already be
             // inside the text, since no parameters are passed.
             return _context.Database.ExecuteSqlCommand(sql);
+        }
+
+        /// <summary>
+        /// forget the ids that copied rows keep of their source; tables without the column are left alone
+        /// </summary>
+        public void ClearCopyId()
+        {
+            if (typeof(ILinkOld).IsAssignableFrom(typeof(TEntity)))
+                _context.Database.ExecuteSqlCommand($"UPDATE {MappingExtensions.TableNameMapper(typeof(TEntity))} SET InternalCopyId = NULL");
         }
     }
 }

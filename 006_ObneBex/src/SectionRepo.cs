@@ -39,7 +39,7 @@ namespace ObneBex
         public List<IdLink> ReadSectionLinks(int ProjectId)
         {
             // A stand with no section gets Parent 0 instead of null.
-            return _context.DataStandMains.Where(x => x.DataProjectMainId == ProjectId).Select(
+            return ((SuperAceDb)_context).DataStandMains.Where(x => x.DataProjectMainId == ProjectId).Select(
                 x => new IdLink
                 {
                     Id = x.Id,

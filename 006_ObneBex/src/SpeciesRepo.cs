@@ -31,7 +31,7 @@ SELECT grp.Id, grp.Abbrev, stp.SpcsAbrv AS CsvSpecies
 
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inFolderId);
 
-            var query = _one8.ExecuteSqlQueryNonTransactional<DTOs.FormsGroupSpeciesSortGradeRecord>(sql, connected_parameters);
+            var query = _fenratro.ExecuteSqlQueryNonTransactional<DTOs.FormsGroupSpeciesSortGradeRecord>(sql, connected_parameters);
             // This is true for both a null result and an empty one.
             if (!(query?.Count > 0))
             {
@@ -115,7 +115,7 @@ ORDER BY grp.Abbrev;
 ";
             var inFolderId = new SqlParameter("@FolderId", FolderId);
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inFolderId);
-            return _one8.ExecuteSqlQueryNonTransactional<DTOs.FormsOtherSpeciesSortGradeRecord>(
+            return _fenratro.ExecuteSqlQueryNonTransactional<DTOs.FormsOtherSpeciesSortGradeRecord>(
                 sql,
                 connected_parameters).ToList();
         }
@@ -194,7 +194,7 @@ SELECT [StaticsSpeciesId] as ID, max(spc.[Description]) AS Name
             inSi.Value = SI;
             var sp = new SqlParameter[] { inClId, inAge, inSi };
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
-            return _context.RulesYields.SqlQuery(command_text, connected_parameters).ToList();
+            return ((SuperAceDb)_context).RulesYields.SqlQuery(command_text, connected_parameters).ToList();
         }
 
         public List<RulesYield> getDualNormalityRows(int ClassesSpeciesId, int age, int SI)
@@ -209,7 +209,7 @@ SELECT [StaticsSpeciesId] as ID, max(spc.[Description]) AS Name
             inSi.Value = SI;
             var sp = new SqlParameter[] { inClId, inAge, inSi };
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
-            return _context.RulesYields.SqlQuery(command_text, connected_parameters).ToList();
+            return ((SuperAceDb)_context).RulesYields.SqlQuery(command_text, connected_parameters).ToList();
         }
     }
 }

@@ -34,6 +34,8 @@ inner join DataStandMain std on std.Id = dsm.DataStandMainId
             : base(parent, connect)
         {}
 
+        protected override string DefaultSql => sql_get_keyboard_input_for_project(false);
+
 
         /// <summary>
         /// Produce SQL for fetching all 'keyboard input' for a specific stand

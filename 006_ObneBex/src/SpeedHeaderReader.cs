@@ -1,5 +1,4 @@
 using Common;
-using DbCommon;
 using DbDrivers;
 using DTOs;
 using System;

@@ -1,6 +1,5 @@
 using System.Data.Common;
 using Common;
-using Dynamic;
 using DTOs;
 using DbDrivers;
 

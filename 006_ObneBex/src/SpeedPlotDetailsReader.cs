@@ -4,7 +4,6 @@ using Db_LandadexOut;
 using Db_Growth;
 using Db_Import;
 using Db_Two2;
-using DbCommon;
 using DbDrivers;
 using DTOs;
 using System.Data.Common;

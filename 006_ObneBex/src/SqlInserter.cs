@@ -1,5 +1,4 @@
 using Common;
-using DbCommon;
 using DbDrivers;
 using System;
 using System.Collections.Generic;
@@ -116,7 +115,7 @@ namespace ObneBex
 				}
 				catch (Exception ex)
 				{
-					ex.BuildErrorMessage(string.Format("Error executing SqlQuery. Finished {0} writes", count));
+					ErrorHandler.BuildErrorMessage(ex, string.Format("Error executing SqlQuery. Finished {0} writes", count));
 					count = 0;
 				}
 				finally

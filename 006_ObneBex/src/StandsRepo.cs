@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Db_Two2;
-using DbCommon;
 using System.Data.Entity;
 using Common;
 using DTOs;
@@ -770,6 +769,20 @@ order by tree.id, seg.Id
             return stand;
         }
 
+        /// <summary>
+        /// non-timbered or non-stocked label of the stand: NT/code as the stand views read it, or
+        /// extended NT: description as the NT/NS form sets it; null for timberland
+        /// </summary>
+        private string updateNtns(int StandId, bool showExtended)
+        {
+            var s = ReadOne(StandId);
+            var id = s?.NonTimberedId ?? s?.NonStockedId;
+            if (id == null) return null;
+            var d = _fenratro.Context.SupplementaryDatas.AsNoTracking().FirstOrDefault(x => x.Id == id);
+            var kind = s.NonTimberedId != null ? "NT" : "NS";
+            return showExtended ? $"{kind}: {d?.Description}" : $"{kind}/{d?.Code}";
+        }
+
         public List<IdName> ReadUsedSpecies(int StandId)
         {
             // Distinct applies to the whole (Id, Name) pair, so one species id with two
@@ -1021,7 +1034,7 @@ SELECT distinct DataStandMainId FROM DataStandMetric dsm
             var ps = ConnectorFactory._connectors
                         .GetConnector(WhichDb.SuperAce22)
                         .ConvertParameters(project_param, path_param);
-            return _one8.ExecuteSqlQueryNonTransactional<int>(qry, ps);
+            return _fenratro.ExecuteSqlQueryNonTransactional<int>(qry, ps);
         }
     }
 }

@@ -35,7 +35,7 @@ where sd.ShadowId = @ShadowId
             inShadowId.Value = ShadowId;
             var sp = new SqlParameter[] { inTitle, inShadowId };
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
-            return _context.SupplementaryDatas.SqlQuery(sql, connected_parameters).ToList();
+            return ((SuperAceDb)_context).SupplementaryDatas.SqlQuery(sql, connected_parameters).ToList();
         }
 
         /// <summary>
@@ -58,19 +58,19 @@ inner join (
             inTitle.Value = TitleName;
             var sp = new SqlParameter[] { inTitle };
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
-            return _context.SupplementaryDatas.SqlQuery(sql, connected_parameters).ToList();
+            return ((SuperAceDb)_context).SupplementaryDatas.SqlQuery(sql, connected_parameters).ToList();
         }
 
         public List<DTOs.FormsSuppleDataRecord> ShadowGetWoodTypeRecords(int ShadowId)
         {
             var tSupplementaryData = getSet<SupplementaryData>();
-            var tSupplementaryTitle = _one8._context.SupplementaryTitles;
+            var tSupplementaryTitle = _fenratro.Context.SupplementaryTitles;
 
             // These are wood-type rows, sorted by TitleId, then Order, then Code. Each one is
             // filled in below with the species that use its code.
             var dataRows = (from d in tSupplementaryData
                             join t in tSupplementaryTitle on d.TitleId equals t.Id
-                            where d.ShadowId == ShadowId && t.Name == SuppleTitles.Woodtypes.ToString()
+                            where d.ShadowId == ShadowId && t.Name == SuppleTitles.WOODTYPE.ToString()
                             orderby d.TitleId, d.Order, d.Code
                             select new DTOs.FormsSuppleDataRecord
                             {
@@ -113,7 +113,7 @@ GROUP BY Id
             DbParameter[] connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inShadowId);
 
             // Have to use non-transactional because trying to cast DTO as table entity in transaction
-            var namesQuery = _one8.ExecuteSqlQueryNonTransactional<IdName>(sql, connected_parameters);
+            var namesQuery = _fenratro.ExecuteSqlQueryNonTransactional<IdName>(sql, connected_parameters);
 
             // A wood type that no species uses is left with WoodTypeSpeciesIncluded set to null.
             foreach (var item in dataRows)

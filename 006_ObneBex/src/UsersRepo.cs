@@ -11,14 +11,14 @@ namespace ObneBex
 
         public IEnumerable<CompanyUser> GetUsers(int CompanyId)
         {
-            return _context.CompanyUsers.Where(x => x.CompanyMainId == CompanyId).ToList();
+            return ((SuperAceDb)_context).CompanyUsers.Where(x => x.CompanyMainId == CompanyId).ToList();
         }
         /// <summary>
         /// Pairs each user Id with its Code for the company, for use as lookup entries.
         /// </summary>
         public IEnumerable<IdName> GetCodes(int CompanyId)
         {
-            return _context.CompanyUsers.Where(x => x.CompanyMainId == CompanyId).Select(x => new IdName { Id = x.Id, Name = x.Code }).ToList();
+            return ((SuperAceDb)_context).CompanyUsers.Where(x => x.CompanyMainId == CompanyId).Select(x => new IdName { Id = x.Id, Name = x.Code }).ToList();
         }
     }
 }
