@@ -51,6 +51,30 @@ namespace ObneBex
         }
 
         /// <summary>
+        /// Prices, with their length classes, of the rules LoadSpecs gives, in the length classes
+        /// of the given length table.
+        /// </summary>
+        public IList<PricesLog> LoadPrices(int ShadowId, int? StaticsSpeciesId, int? LogLengthShadowId)
+        {
+            var specids = LoadSpecs(ShadowId, StaticsSpeciesId).Select(x => x.Id).ToList();
+            return ((SuperAceDb)_context).PricesLogs.AsNoTracking().Include(x => x.ClassesLogLength)
+                .Where(x => specids.Contains(x.ClassesLogPricingId) && x.ClassesLogLength.ShadowId == LogLengthShadowId).ToList();
+        }
+
+        /// <summary>
+        /// The species the rules of a pricing table name, once each; null stands for rules that
+        /// name no species (any species).
+        /// </summary>
+        public List<int?> LoadStaticSpids(int ShadowId)
+        {
+            return (from p in ((SuperAceDb)_context).ClassesLogPricings.Where(x => x.ShadowId == ShadowId)
+                    join grp in ((SuperAceDb)_context).MapSpeciesComboes on p.SpecSpeciesComboId equals grp.SpecSpeciesComboId
+                    into g
+                    from grp in g.DefaultIfEmpty()
+                    select grp == null ? (int?)null : (int?)grp.StaticsSpeciesId).Distinct().ToList();
+        }
+
+        /// <summary>
         /// Returns the rules of a pricing table; the anonymous projection only filters which
         /// PricesLogs are selected alongside, and just the parent rules are returned.
         /// </summary>

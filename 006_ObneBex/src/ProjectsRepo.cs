@@ -436,6 +436,28 @@ WHERE (s.DataProjectMainId = @ProjectId) AND (s2.Id IS NULL)
 
 
         /// <summary>
+        /// Species rows with the codes the species form shows: rule group abbreviations (the hard
+        /// code shows when there is no group), yield table name, board and cubic foot rule names.
+        /// </summary>
+        public IEnumerable<FormsSpeciesRecord> ShadowGetSpeciesFormRecords(int ShadowId)
+        {
+            return getSet<ClassesTreeSpecy>()
+                .Where(s => s.ShadowId == ShadowId)
+                .OrderBy(s => s.SpcsAbrv)
+                .Select(s => new FormsSpeciesRecord
+                {
+                    species = s,
+                    ASubODisplayCode = s.GroupSpeciesASubO != null ? s.GroupSpeciesASubO.Abbrev : null,
+                    FormFactorDisplayCode = s.GroupSpeciesFormFactor != null ? s.GroupSpeciesFormFactor.Abbrev : null,
+                    BarkFactorDisplayCode = s.GroupSpeciesBarkFactor != null ? s.GroupSpeciesBarkFactor.Abbrev : null,
+                    YieldDisplayCode = s.Shadow1 != null ? s.Shadow1.Name : null,
+                    BoardFootDisplayCode = s.RulesBoardFoot != null ? s.RulesBoardFoot.Name : null,
+                    CubicFootDisplayCode = s.RulesCubicFoot != null ? s.RulesCubicFoot.RuleName : null
+                });
+        }
+
+
+        /// <summary>
         /// Sorted by cost type print order, then item print order, species and line item, so the
         /// form shows groups in a fixed order.
         /// </summary>

@@ -434,7 +434,7 @@ namespace ObneBex
         /// </summary>
         public void ClearCopyId()
         {
-            if (typeof(ILinkOld).IsAssignableFrom(typeof(TEntity)))
+            if (typeof(TEntity).GetProperty("InternalCopyId") != null)
                 _context.Database.ExecuteSqlCommand($"UPDATE {MappingExtensions.TableNameMapper(typeof(TEntity))} SET InternalCopyId = NULL");
         }
     }

@@ -880,6 +880,23 @@ order by tree.id, seg.Id
             }
         }
 
+        /// <summary>
+        /// The stand's trees with their first three segments, in plot and tree number order.
+        /// </summary>
+        public List<ComboTree3Seg> ReadTreeDetailsForStand(int StandId)
+        {
+            return SpeedReadTreeSegmentsForStand(_fenratro, StandId)
+                .Select(x => new ComboTree3Seg { tree = x.tree, seg1 = x.seg1, seg2 = x.seg2, seg3 = x.seg3 }).ToList();
+        }
+
+        /// <summary>
+        /// The project's ZM and ZP stands (non-timbered acre corrections per section), tracked.
+        /// </summary>
+        public List<DataStandMain> GetZmzpStands(int ProjectId)
+        {
+            return GetMany(x => x.DataProjectMainId == ProjectId && (x.NtnsSubCode == "ZM" || x.NtnsSubCode == "ZP")).ToList();
+        }
+
         public List<ComboTreeSegList> ReadTreeSegmentArrayForStand(int StandId)
         {
             return null;

@@ -1,0 +1,119 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using Common;
+using Db_Two2;
+using DbDrivers;
+using ObneBex;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The project database's repositories and speed readers, through One8Handler on a SQLite file
+    /// made from the shipped schema. The speed readers take their connection from the global
+    /// connectors, so these tests set it.
+    /// </summary>
+    [Collection("Connectors")]
+    public class ObneBexTests : IDisposable
+    {
+        readonly string _file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+        readonly One8Handler _h;
+        readonly CompanyFolder _folder;
+
+        public ObneBexTests()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(ObneBexTests).Assembly.Location);
+            using (var s = new StreamReader(typeof(SuperAceDb).Assembly.GetManifestResourceStream("DbTwo2.SuperAce22Sqlite.sql")))
+            using (var c = new SQLiteConnection($"Data Source={_file}"))
+            {
+                c.Open();
+                new SQLiteCommand(s.ReadToEnd(), c).ExecuteNonQuery();
+            }
+            var cons = ConnectorFactory._connectors;
+            cons.SetMechanism(WhichDb.SuperAce22, DbMechanism.EF6_SQLITE);
+            cons.SetDbConnection(WhichDb.SuperAce22, null, _file);
+            var connector = cons.GetConnector(WhichDb.SuperAce22);
+            _h = new One8Handler(SuperAceDbFactory.Build(DbMechanism.EF6_SQLITE, connector.Ef6ConnectionString)) { };
+            _h.Speedy = new SpeedReader(_h);
+            _folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+            _h.Folders.Add(_folder);
+        }
+
+        public void Dispose()
+        {
+            _h.Speedy.Dispose();
+            _h.Dispose();
+            File.Delete(_file);
+        }
+
+        [Fact]
+        public void ShadowTablesOfAFolderAreFoundByNameAndByTheRowsTheyOwn()
+        {
+            var general = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _h.Shadows.Add(general);
+            _h.Shadows.Add(new Shadow { Name = "ACI-2018", CompanyFolder = _folder });
+            _h.LogSorts.Add(new ClassesLogSort { Shadow = general, InputCode = "S" });
+            _h.Save();
+
+            Assert.Equal(general.Id, _h.Shadows.GetId(_folder.Id, "GENERAL"));
+            Assert.Null(_h.Shadows.GetId(_folder.Id, "ACI-2023"));
+            Assert.Equal(new[] { "ACI-2018", "GENERAL" }, _h.Shadows.Read(_folder.Id).Select(x => x.Name).OrderBy(x => x));
+            var owners = _h.Shadows.ReadTableIdNamesForShadow<ClassesLogSort>(_folder.Id);
+            Assert.Equal(general.Id, owners.Single().Id);
+            Assert.Equal(new[] { "GENERAL" }, _h.Shadows.ReadTableNamesForShadow<ClassesLogSort>(_folder.Id));
+            Assert.Equal("GENERAL", _h.Shadows.GetIdNameForShadow<ClassesLogSort>(general.Id).Name);
+            Assert.Null(_h.Shadows.GetIdNameForShadow<ClassesLogSort>(null));
+            Assert.Null(_h.Shadows.GetName(null));
+        }
+
+        [Fact]
+        public void SpeedyReadsTheTreesOfAStandWithTheirFirstThreeSegments()
+        {
+            var stand = new DataStandMain { StandName = "S1" };
+            var project = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
+            project.DataStandMains.Add(stand);
+            var plot = new DataPlotMain { PlotNumber = "1" };
+            stand.DataPlotMains.Add(plot);
+            for (short n = 2; n >= 1; n--)
+            {
+                var tree = new DataTreeMain { TreeNumber = n, SpcsAbrv = "DF", Dbh = 10 * n };
+                plot.DataTreeMains.Add(tree);
+                for (byte s = 1; s <= 4; s++)
+                    tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = s, Length = (short)(n * 10 + s), SortCode = "S" });
+            }
+            _h.DataProjects.Add(project);
+            _h.Save();
+
+            var rows = _h.Stands.ReadTreeDetailsForStand(stand.Id);
+            Assert.Equal(new[] { 1, 2 }, rows.Select(x => (int)x.tree.TreeNumber));
+            Assert.Equal(20d, rows[1].tree.Dbh);
+            Assert.Equal(new[] { "21", "22", "23" }, new[] { rows[1].seg1, rows[1].seg2, rows[1].seg3 }.Select(x => x.Length));
+        }
+
+        [Fact]
+        public void ShadowSetsOfAProjectAndItsStandsReadBackWithTheirShadowsAndLoseTheirCopyIds()
+        {
+            var costs = new Shadow { Name = "ACI-2018", CompanyFolder = _folder };
+            var project = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
+            var stand = new DataStandMain { StandName = "S1" };
+            project.DataStandMains.Add(stand);
+            _h.DataProjects.Add(project);
+            _h.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = project, ShadowCostCore = costs, InternalCopyId = 7 });
+            _h.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder, DataStandMain = stand, InternalCopyId = 8 });
+            _h.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder });
+            _h.Save();
+
+            var sets = _h.DataShadows.GetShadowSetForData(project.Id);
+            Assert.Equal(2, sets.Count);
+            Assert.Equal("ACI-2018", sets.Single(x => x.DataProjectMainId == project.Id).ShadowCostCore.Name);
+            Assert.Equal(stand.Id, sets.Single(x => x.DataProjectMainId == null).DataStandMainId);
+
+            // Every table of both passes takes the UPDATE, or is left alone when it keeps no copy id.
+            HouseKeeping.ClearClassesCopyIds(_h);
+            HouseKeeping.ClearDataCopyIds(_h);
+            Assert.All(_h.DataShadows.ReadAll(), x => Assert.Null(x.InternalCopyId));
+        }
+    }
+}
