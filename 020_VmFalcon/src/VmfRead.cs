@@ -191,7 +191,7 @@ namespace VmFalcon
 
         public DataStandMain GetStand(One8Handler db, int id)
         {
-            return db.Stands.GetOne(id);
+            return _reader.GetStand(db, id);
         }
 
         public DataPlotMain GetPlot(One8Handler db, int id)
@@ -293,32 +293,12 @@ namespace VmFalcon
 
         public List<DataTreeGrown> GetStandGrownTrees(int? id)
         {
-            if (!id.HasValue)
-                return null;
-
-            var standId = id.Value;
-            // Unlike ReadGrowthRange, this method has no null check on the handler, so a missing
-            // growth handler surfaces when ReadTrees is called.
-            using (var growth = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler)
-            {
-                // The cast fixes the element type so ToList builds a List<DataTreeGrown> whatever
-                // type ReadTrees declares.
-                return ((IEnumerable<DataTreeGrown>)growth.GrownTrees.ReadTrees(standId)).ToList();
-            }
+            return _reader.GetStandGrownTrees(id);
         }
 
         public List<DataTreeSegment> GetGrownTreeSegmentsForStand(int? id)
         {
-            if (!id.HasValue)
-                return null;
-
-            var standId = id.Value;
-            using (var growth = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler)
-            {
-                // ToList runs inside the using block so every segment is read before the growth
-                // handler is disposed.
-                return growth.GrownSegments.GetGrownSegmentsForStand(standId).ToList();
-            }
+            return _reader.GetGrownTreeSegmentsForStand(id);
         }
 
         public List<IdName> GetYardingSystemsForShadow(One8Handler db, int? id)

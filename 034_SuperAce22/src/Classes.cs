@@ -270,8 +270,8 @@ public class SaDatabases : ISaDatabase
 	public void RenewDatabases()
 	{
 		// Only the front and back handlers are renewed; the growth handler keeps its context.
-		_dbhMainFront.RenewContext(WhichDb.Both);
-		_dbhMainBack.RenewContext(WhichDb.Both);
+		_dbhMainFront.RenewContext();
+		_dbhMainBack.RenewContext();
 	}
 
 	public void Dispose() {
@@ -292,8 +292,8 @@ public class SaDatabases : ISaDatabase
 		return ret;
 	}
 	private static void allocate() {
-		_dbhMainFront  = new DbHandler(WhichDb.Both);
-		_dbhMainBack   = new DbHandler(WhichDb.Both);
+		_dbhMainFront  = new DbHandler(WhichDb.SuperAce22);
+		_dbhMainBack   = new DbHandler(WhichDb.SuperAce22);
 		_dbhMainGrowth = new DbHandler(WhichDb.SuperAceGrowth);
 	}
 	/// <summary>
@@ -304,7 +304,7 @@ public class SaDatabases : ISaDatabase
 	{
 		try
 		{
-			using (var one8Handler = new DbHandler(WhichDb.Both)._One8Handler)
+			using (var one8Handler = new DbHandler(WhichDb.SuperAce22)._One8Handler)
 			{
 				var com = one8Handler.Companies.ReadAll()?.FirstOrDefault();
 				var id = com?.Id;
