@@ -327,7 +327,10 @@ namespace DevExpress.XtraEditors
     public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
 }
 
-namespace DevExpress.XtraEditors.Drawing { }
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class BaseEditPainter { }
+}
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -401,7 +404,7 @@ namespace DevExpress.XtraEditors.Controls
         public void BeginUpdate() => _updates++;
         public void EndUpdate() { if (_updates > 0) _updates--; Notify(); }
         public void AddRange(ICollection items) { foreach (var o in items) base.Add(o); Notify(); }
-        public new void Add(object item) { base.Add(item); Notify(); }
+        public new int Add(object item) { base.Add(item); Notify(); return Count - 1; }
         public new void Clear() { base.Clear(); Notify(); }
     }
 

@@ -1108,7 +1108,41 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     }
 }
 
-namespace DevExpress.XtraGrid.Views.Card { }
-namespace DevExpress.XtraGrid.Views.Card.ViewInfo { }
-namespace DevExpress.XtraGrid.Views.Layout { }
-namespace DevExpress.XtraGrid.Views.WinExplorer { }
+// Card, layout and explorer views show their rows in the same table as a grid view.
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public class CardView : GridView
+    {
+        public CardView() { }
+        public CardView(GridControl grid) : base(grid) { }
+        protected override string ViewName => "CardView";
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Card.ViewInfo
+{
+    public class CardViewInfo : BaseViewInfo
+    {
+        public CardViewInfo(Views.Card.CardView view) : base(view) { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    public class LayoutView : GridView
+    {
+        public LayoutView() { }
+        public LayoutView(GridControl grid) : base(grid) { }
+        protected override string ViewName => "LayoutView";
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.WinExplorer
+{
+    public class WinExplorerView : GridView
+    {
+        public WinExplorerView() { }
+        public WinExplorerView(GridControl grid) : base(grid) { }
+        protected override string ViewName => "WinExplorerView";
+    }
+}

@@ -107,7 +107,10 @@ namespace DevExpress.XtraLayout
     }
 }
 
-namespace DevExpress.XtraLayout.Customization { }
+namespace DevExpress.XtraLayout.Customization
+{
+    public class CustomizationForm : Form { }
+}
 
 namespace DevExpress.XtraDataLayout
 {

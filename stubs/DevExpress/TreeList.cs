@@ -21,6 +21,7 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
     {
+        public TreeListNode() : this(null, null) { }
         internal TreeListNode(object[] values, TreeListNode parent) { Values = values ?? new object[0]; ParentNode = parent; }
         internal readonly object[] Values;
         internal ListViewItem Item;
