@@ -457,7 +457,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_newRowIndex >= count) _newRowIndex = -1;
             int focusIndex = ToListIndex(_focused);
             if (focusIndex < 0 || !_visible.Contains(focusIndex))
-                SetFocusedRow(_visible.Count > 0 ? ToHandle(_visible[Math.Max(0, Math.Min(VisibleIndexNear(focusIndex), _visible.Count - 1))]) : GridControl.InvalidRowHandle, false);
+                SetFocusedRow(_visible.Count > 0 ? ToHandle(_visible[VisibleIndexNear(focusIndex >= 0 ? focusIndex : Math.Max(_focused, 0))]) : GridControl.InvalidRowHandle, false);
             ShowRows();
             UpdateSummaryCore(false);
         }
@@ -655,6 +655,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 _focused = index;
                 RefreshData();
                 ShowFocus();
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(GridControl.NewItemRowHandle, index));
             }
             return true;
         }
@@ -928,8 +929,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 if (_dgv.IsCurrentCellInEditMode) _dgv.CancelEdit();
-                _dgv.RowCount = 0;
-                _dgv.RowCount = VisibleListRows.Count;
+                if (_dgv.RowCount != VisibleListRows.Count)
+                {
+                    _dgv.CurrentCell = null;
+                    _dgv.RowCount = VisibleListRows.Count;
+                }
                 if (CalcRowHeight != null)
                 {
                     int min = (GetViewInfo() as GridViewInfo)?.MinRowHeight ?? 2;
@@ -956,7 +960,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (v < 0 || v >= _dgv.RowCount) return;
             int col = FocusedColumn != null ? _dgv.Columns.Cast<DataGridViewColumn>().ToList().FindIndex(c => c.Tag == FocusedColumn) : 0;
             _syncing = true;
-            try { _dgv.CurrentCell = _dgv[Math.Max(col, 0), v]; } catch (InvalidOperationException) { }
+            try { _dgv.CurrentCell = _dgv[Math.Max(col, 0), v]; } catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException) { }
             finally { _syncing = false; }
         }
 
