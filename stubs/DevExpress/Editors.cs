@@ -165,16 +165,21 @@ namespace DevExpress.XtraEditors
         {
             if (_reverting) return;
             if (Box.Text == _accepted) return;
-            if (!RaiseEditValueChanging(_accepted, Box.Text)) { RevertValue(); return; }
+            if (!RaiseEditValueChanging(_accepted, Box.Text)) { SetBoxText(_accepted); return; }
             _accepted = Box.Text;
             OnTextChanged(EventArgs.Empty);
         }
 
-        protected override void RevertValue()
+        void SetBoxText(string text)
         {
             _reverting = true;
-            try { Box.Text = _accepted; } finally { _reverting = false; }
+            try { Box.Text = text; _accepted = text; } finally { _reverting = false; }
         }
+
+        // An ignored invalid value gives way to the value the editor had when it was entered.
+        string _entered = "";
+        protected override void OnEnter(EventArgs e) { _entered = Text; base.OnEnter(e); }
+        protected override void RevertValue() { SetBoxText(_entered); OnTextChanged(EventArgs.Empty); }
 
         public void SelectAll() => (Box as TextBoxBase)?.SelectAll();
         public void Undo() => (Box as TextBoxBase)?.Undo();
