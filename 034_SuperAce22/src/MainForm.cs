@@ -22,6 +22,21 @@ namespace SuperAce22
         {
             InitializeComponent();
             HasExpired = !CheckLicence(new LicensingModel(), new QlmLicense(), askActivationKey, showMessage, _AppGlobals);
+            if (HasExpired) return;
+            LoadConfiguration();
+        }
+
+        /// <summary>
+        /// The stored settings come first; app.config is read when none are stored, or when it
+        /// asks for a reset, and is then kept in the settings.
+        /// </summary>
+        public static void LoadConfiguration()
+        {
+            if (ManageSettings.ForceConfigRefresh() || !ManageSettings.LoadSettings())
+            {
+                ManageSettings.ReadConfigSettings();
+                Properties.Settings.Default.Save();
+            }
         }
 
         private void InitializeComponent()
