@@ -1,0 +1,1 @@
+UPDATE [ShadowSetForData] SET [ClassesReforestGradeShadowId] = @ACI2018Id WHERE [ClassesReforestGradeShadowId] IS NULL;

@@ -1,0 +1,1 @@
+ALTER TABLE [DataStandMain] ADD COLUMN [ZZv2d2_StandSourceCode] nvarchar;

@@ -1,0 +1,1 @@
+ALTER TABLE [ClassesAdjustment] ADD COLUMN [ZZv3d13_SpcsAbrv] nvarchar;
