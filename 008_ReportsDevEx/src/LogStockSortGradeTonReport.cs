@@ -1,4 +1,3 @@
-using Common.Helpers;
 
 namespace Reports_DevEx {
     /// <summary>

@@ -92,78 +92,78 @@ namespace Reports_DevEx
             // TimberValueAnalysisReport.
             switch (rt)
             {
-                case ReportTypes.PolePilingReport:
+                case ReportTypes.PoleAndPiling:
                     return new PolePilingReport();
-                case ReportTypes.CruiseReport:
-                case ReportTypes.LandadexReport:
+                case ReportTypes.SingleStandTimberValueAnalysis:
+                case ReportTypes.MultiStandTimberValueAnalysis:
                     return new TimberValueAnalysisReport();
-                case ReportTypes.PlotTreeListDetailsReport:
+                case ReportTypes.PlotTreeListDetails:
                     return new PlotTreeListDetailsReport();
-                case ReportTypes.TreeSegmentVolumeReport:
+                case ReportTypes.TreeSegmentVolume:
                     return new TreeSegmentVolumeReport();
-                case ReportTypes.PlotTreeListVolumeReport:
+                case ReportTypes.PlotTreeListByVolume:
                     return new PlotTreeListVolumeReport();
-                case ReportTypes.PlotListVolumeReport:
+                case ReportTypes.PlotListVolume:
                     return new PlotListVolumeReport();
-                case ReportTypes.LogStockSortGradeCcfReport:
+                case ReportTypes.LogStockCcf:
                     return new LogStockSortGradeCcfReport();
-                case ReportTypes.LogStockSortGradeMbfReport:
+                case ReportTypes.LogStockMbf:
                     return new LogStockSortGradeMbfReport();
-                case ReportTypes.LogStockSortGradeTonReport:
+                case ReportTypes.LogStockTon:
                     return new LogStockSortGradeTonReport();
-                case ReportTypes.StandListReport:
+                case ReportTypes.StandList:
                     return new StandListReport();
-                case ReportTypes.StandSummaryReport:
+                case ReportTypes.StandSummary:
                     return new StandSummaryReport();
-                case ReportTypes.StandSummarySizeClassReport:
+                case ReportTypes.StandSummarySizeClass:
                     return new StandSummarySizeClassReport();
-                case ReportTypes.CatalogSpeciesAgeVolumeReport:
+                case ReportTypes.CatalogSpeciesAgeVolume:
                     return new CatalogSpeciesAgeVolumeReport();
-                case ReportTypes.SpeciesVolumeRelationsReport:
+                case ReportTypes.SpeciesVolumeRelations:
                     return new SpeciesVolumeRelationsReport();
-                case ReportTypes.SpeciesSummaryVolumePercentReport:
+                case ReportTypes.SpeciesPercents:
                     return new SpeciesSummaryVolumePercentReport();
-                case ReportTypes.SpeciesSummaryBAQMDReport:
+                case ReportTypes.SpeciesBAQMD:
                     return new SpeciesSummaryBAQMDReport();
-                case ReportTypes.StatisticsReport:
+                case ReportTypes.Statistics:
                     return new StatisticsReport();
                 // The species/sort/grade classes take the report type to pick their variant, so
                 // the same class serves two cases each.
-                case ReportTypes.SpSzGradeMMSV_Report:
-                    return new SpeciesSortGradeLenReport(ReportTypes.SpSzGradeMMSV_Report);
-                case ReportTypes.SpSzGradeNumTree_Report:
-                    return new SpeciesSortGradeLenReport(ReportTypes.SpSzGradeNumTree_Report);
-                case ReportTypes.SpGrMBF_Lob:
-                    return new SpeciesSortGradeReport(ReportTypes.SpGrMBF_Lob);
-                case ReportTypes.SpGrMBF_Sty:
-                    return new SpeciesSortGradeReport(ReportTypes.SpGrMBF_Sty);
-                case ReportTypes.CalculatedCruiseTractSummaryReport:
+                case ReportTypes.SpeciesSortGradeLenMbf:
+                    return new SpeciesSortGradeLenReport(ReportTypes.SpeciesSortGradeLenMbf);
+                case ReportTypes.SpeciesSortGradeLenCcf:
+                    return new SpeciesSortGradeLenReport(ReportTypes.SpeciesSortGradeLenCcf);
+                case ReportTypes.SpeciesSortGradeMbf:
+                    return new SpeciesSortGradeReport(ReportTypes.SpeciesSortGradeMbf);
+                case ReportTypes.SpeciesSortGradeCcf:
+                    return new SpeciesSortGradeReport(ReportTypes.SpeciesSortGradeCcf);
+                case ReportTypes.TractSummary:
                     return new TractSummaryReport();
-                case ReportTypes.OwnershipReport:
+                case ReportTypes.Ownership:
                     return new OwnershipReport();
-                case ReportTypes.NTNSReport:
+                case ReportTypes.Ntns:
                     return new NtnsReport();
-                case ReportTypes.AtmReport:
+                case ReportTypes.AdditionalTreeMeasurements:
                     return new AtmReport();
-                case ReportTypes.ReforestationReport:
+                case ReportTypes.Reforestation:
                     return new ReforestationReport();
-                case ReportTypes.AgeClassReport:
+                case ReportTypes.AgeClass:
                     return new AgeClassReport();
-                case ReportTypes.AgeClassWithSpeciesReport:
+                case ReportTypes.AgeClassWithSpecies:
                     return new AgeClassWithSpeciesReport();
-                case ReportTypes.GrowthBySpeciesReport:
+                case ReportTypes.GrowthBySpecies:
                     return new GrowthBySpeciesReport();
-                case ReportTypes.Growth50YearReport:
+                case ReportTypes.Growth50Year:
                     return new Growth50YearReport();
-                case ReportTypes.Chart_AcresByAgeClass:
+                case ReportTypes.AgeClassChart_Acres:
                     return new Chart_AcresByAgeClass();
-                case ReportTypes.Chart_DbhAndHtByAgeClass:
+                case ReportTypes.AgeClassChart_DbhAndHeight:
                     return new Chart_DbhAndHtByAgeClass();
-                case ReportTypes.Chart_NetVolumesByAgeClass:
+                case ReportTypes.AgeClassChart_NetVolumes:
                     return new Chart_NetVolumesByAgeClass();
-                case ReportTypes.Chart_TpaAndBapaByAgeClass:
+                case ReportTypes.AgeClassChart_TpaAndBapa:
                     return new Chart_TpaAndBapaByAgeClass();
-                case ReportTypes.Chart_SpeciesByMbf:
+                case ReportTypes.SpeciesChart_Mbf:
                     return new Chart_SpeciesByMbf();
 
                 // Unlisted types give null, which TriggerReport treats as nothing to show.
@@ -179,7 +179,7 @@ namespace Reports_DevEx
         {
             switch (rt)
             {
-                case ReportTypes.CatalogSpeciesAgeVolumeReport:
+                case ReportTypes.CatalogSpeciesAgeVolume:
                     return new CatalogSpeciesAddendumReport();
                 default:
                     return null;

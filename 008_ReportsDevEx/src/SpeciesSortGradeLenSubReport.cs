@@ -5,10 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using Common;
-using Common.Models;
-using Common.Controllers;
-using Common.DataServices;
-using Common.util;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting;
 

@@ -72,11 +72,11 @@ namespace Reports_DevEx
 		{
 			switch(rt)
 			{
-				case Common.ReportTypes.LogStockSortGradeSppMbfReport: //20:
+				case Common.ReportTypes.SpeciesSortGradeMbf: //20:
 					_reportVariantType = LogStockSortGradeType.Mbf;
 					Name = GetType().Name + "Mbf"; break;
 
-				case Common.ReportTypes.LogStockSortGradeSppCcfReport: //21:
+				case Common.ReportTypes.SpeciesSortGradeCcf: //21:
 					_reportVariantType = LogStockSortGradeType.Ccf;
 					Name = GetType().Name + "Ccf"; break;
 			}
@@ -95,8 +95,8 @@ namespace Reports_DevEx
 			// header labels change the detail columns.
 			var detailValues = BuildEpilogDetails.buildDetailRow(EpilogHeader.AllControls<XRControl>());
 
-			epilogBand.Controls.AddRange(detailValues.epilogDetails);
-            BuildEpilogDetails.applyPositions(detailValues.epilogDetails, detailValues.widths);
+			epilogBand.Controls.AddRange(detailValues.labels);
+            BuildEpilogDetails.applyPositions(detailValues.labels, detailValues.widths);
 
         }
 

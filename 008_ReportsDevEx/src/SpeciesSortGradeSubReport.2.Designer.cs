@@ -2,11 +2,6 @@ namespace Reports_DevEx
 {
     partial class SpeciesSortGradeSubReport
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Designer generated code
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Reports_DevEx
             // changes the row's labels and positions.
             var details = BuildEpilogDetails.buildDetailRow(EpilogHeader.AllControls<XRControl>());
             epilogBand.Controls.AddRange(details.labels);
-            BuildEpilogDetails.applyPositions(details.labels, details.positions);
+            BuildEpilogDetails.applyPositions(details.labels, details.widths);
         }
 
         private void EpilogReport_DataSourceDemanded(object sender, EventArgs e)
