@@ -36,9 +36,9 @@ namespace UiForms
             // Raise the flag so setting the three radio buttons does not run the change handler
             // for each one; the box is toggled once below.
             isYieldChanging = true;
-            rbUseLandadexGrowth.Checked = Options.GrowthStrategy == GrowthStrategyOption.LANDADEX;
-            rbUseYieldGrowth.Checked = Options.GrowthStrategy == GrowthStrategyOption.YIELD;
-            rbYieldForShortTrees.Checked = Options.GrowthStrategy == GrowthStrategyOption.LANDADEX_YIELD;
+            rbUseLandadexGrowth.Checked = Options.GrowthStrategy == GrowthStrategyOption.ALL_LANDADEX;
+            rbUseYieldGrowth.Checked = Options.GrowthStrategy == GrowthStrategyOption.ALL_YIELD;
+            rbYieldForShortTrees.Checked = Options.GrowthStrategy == GrowthStrategyOption.SHORT_YIELD;
             toggleGrowthMaxHt(rbYieldForShortTrees.Checked);
             isYieldChanging = false;
 
@@ -82,7 +82,7 @@ namespace UiForms
             Options.MinASubOAge = (ckbMinAoAge.Checked) ? 50 : 0;
             Options.ExtrapolateMissingVolumesForPAI = cbFillInVolumes.Checked;
             Options.GrowthStrategy = parseGrowthOption();
-            if (Options.GrowthStrategy == GrowthStrategyOption.LANDADEX_YIELD)
+            if (Options.GrowthStrategy == GrowthStrategyOption.SHORT_YIELD)
             {
                 // The height is written only for the short-tree strategy; otherwise the earlier
                 // stored value stays as it was.
@@ -102,11 +102,11 @@ namespace UiForms
         private GrowthStrategyOption parseGrowthOption()
         {
             if (rbUseLandadexGrowth.Checked)
-                return GrowthStrategyOption.LANDADEX;
+                return GrowthStrategyOption.ALL_LANDADEX;
             else if (rbUseYieldGrowth.Checked)
-                return GrowthStrategyOption.YIELD;
+                return GrowthStrategyOption.ALL_YIELD;
             else
-                return GrowthStrategyOption.LANDADEX_YIELD;
+                return GrowthStrategyOption.SHORT_YIELD;
         }
 
         private void tbYieldGrowthMaxHt_Validating(object sender, CancelEventArgs e)
@@ -114,7 +114,7 @@ namespace UiForms
             Errors errs = new Errors();
             // Accepts 12 to 300 inclusive; for example 11 or 301 shows the joined errors and keeps
             // focus in the box.
-            int? mHtA = Valids.parseValidInt(tbYieldGrowthMaxHt.Text, 12, 300, "MaxHeight", errs, ErrorCategory.landadexRun, null, true);
+            int? mHtA = Valids.parseValidInt(tbYieldGrowthMaxHt.Text, 12, 300, "MaxHeight", errs, ErrorCategory.Landadex, null, true);
             if (mHtA == null)
             {
                 MessageBox.Show(errs.joined, "Error");
