@@ -209,7 +209,7 @@ namespace SuperAce22
         {
             var folder = Settings.Default.LastManualBackupFolder;
             var filename = BACKUP_MAIN_TEMPLATE + SorData.FILETYPE_BACKUP;
-            filename = UiFormsMain.InvokeFileSelector(ConstantData.SuperAceBackup, "Specify backup name and location", filename, ref folder, true, "Bak files (*.bak)", SorData.FILETYPE_BACKUP);
+            filename = UiFormsMain.InvokeFileSelector(ConstantData.SuperAceBackup, "Specify backup name and location", filename, ref folder, true, "Bak files (*.bak)|*.bak", SorData.FILETYPE_BACKUP);
             if (filename == null)
                 return null;
             Settings.Default.LastManualBackupFolder = folder;
@@ -220,7 +220,7 @@ namespace SuperAce22
         {
             var folder = Settings.Default.LastManualBackupFolder;
             var filename = BACKUP_MAIN_TEMPLATE + SorData.FILETYPE_BACKUP;
-            filename = UiFormsMain.InvokeFileSelector(ConstantData.SuperAceRestore, "Specify restore name and location for main db file", filename, ref folder, true, "Bak files (*.bak)", SorData.FILETYPE_BACKUP);
+            filename = UiFormsMain.InvokeFileSelector(ConstantData.SuperAceRestore, "Specify restore name and location for main db file", filename, ref folder, true, "Bak files (*.bak)|*.bak", SorData.FILETYPE_BACKUP);
             if (filename == null)
                 return null;
             Settings.Default.LastManualBackupFolder = folder;
