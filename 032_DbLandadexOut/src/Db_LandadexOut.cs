@@ -353,7 +353,7 @@ namespace Db_LandadexOut
                     UseShellExecute = false,
                     FileName = executable,
                     WindowStyle = ProcessWindowStyle.Hidden,
-                    Arguments = @"--keywordfile=landadex\SuperACE.key"
+                    Arguments = "--keywordfile=landadex/SuperACE.key"
                 };
                 // This call blocks until the simulator exits. KillLandadex, called from elsewhere, is
                 // the way to end it early.
@@ -380,7 +380,7 @@ namespace Db_LandadexOut
         static string getExeName(string variant) {
             string exeName = variant.ToLower();
             // For example, "PN" maps to landadex\qFVSpn.exe, relative to the working directory.
-            return @"landadex\qLANDADEX" + exeName + ".exe";
+            return Path.Combine("landadex", "qLANDADEX" + exeName + ".exe");
         }
     }
 
