@@ -5,8 +5,8 @@
 // per stand), LANDADEX_Summary2 (one row per cycle year) and LANDADEX_TreeList (each live tree per
 // cycle year) to the DSNOut database. The database names are taken relative to the keyword file's
 // folder. Growth is a plain rule over NumCycle cycles of TimeInt years from InvYear: diameter grows
-// 3% a year times the crown ratio, height follows the square root of the diameter's growth, and
-// trees per acre fall by 0.5% a year.
+// half an inch a year times the crown ratio, height above breast height grows by the square root of
+// the diameter's ratio, and trees per acre fall by 0.5% a year.
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -18,7 +18,7 @@ namespace Landadex
 {
     static class Program
     {
-        const double DbhRate = 0.03, MortRate = 0.005, BaFactor = 0.005454154;
+        const double DgRate = 0.5, MortRate = 0.005, BaFactor = 0.005454154;
 
         /// <summary>The keywords of one stand, from StdIdent to Process.</summary>
         class Run
@@ -193,7 +193,7 @@ namespace Landadex
                         left -= Math.Min(left, t.Tpa);
                     }
                     foreach (var t in trees) {
-                        double dbh = t.Dbh * Math.Pow(1 + DbhRate * t.Cr / 100, len);
+                        double dbh = t.Dbh + DgRate * t.Cr / 100 * len;
                         double ht = 4.5 + (t.Ht - 4.5) * Math.Sqrt(dbh / t.Dbh);
                         double tpaNext = t.Tpa * Math.Pow(1 - MortRate, len);
                         mort += (t.Tpa - tpaNext) * volume(t.Dbh, t.Ht);
