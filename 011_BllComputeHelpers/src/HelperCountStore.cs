@@ -228,7 +228,7 @@ public class HelperCountStore
 
 
 		var fin = tree.Results.Revenues;
-		fin.Total = DTOs.CoreFinances.ComputeRevenue(UnitType.ENGLISH, cm.TotalMbf ?? 0, 0f, 0f, total, null) ?? 0;
+		fin.Total = DTOs.CoreFinances.ComputeRevenue(UnitType.Mbf, cm.TotalMbf ?? 0, 0f, 0f, total, null) ?? 0;
 		fin.ExplodeFromTotal(cm, null, tree.Acres);
 	}
 
@@ -258,7 +258,7 @@ public class HelperCountStore
 		// board and cubic feet below.
 		if (ComputeCore.isZero(standtpa))
 		{
-			tree.logError("App error. Per acre metrics were not computed", ErrorCategory.ERROR, TreeErrorId.INTERNAL_ERROR);
+			tree.logError("App error. Per acre metrics were not computed", ErrorCategory.InternalError, TreeErrorId.INTERNAL_ERROR);
 			ErrorHandler.LogError("HelpCountStore::applyCurveFit. Internal Error. Per acre metrics were not computed");
 			return;
 		}
@@ -301,7 +301,7 @@ public class HelperCountStore
 
 
 		var fin = tree.Results.Revenues;
-		fin.Total = DTOs.CoreFinances.ComputeRevenue(UnitType.ENGLISH, cm.TotalMbf ?? 0, 0f, 0f, total ?? 0, null) ?? 0;
+		fin.Total = DTOs.CoreFinances.ComputeRevenue(UnitType.Mbf, cm.TotalMbf ?? 0, 0f, 0f, total ?? 0, null) ?? 0;
 		fin.ExplodeFromTotal(cm, null, acres);
 	}
 }

@@ -37,7 +37,7 @@ namespace BllComputeHelpers
 		public static float PickDominantItem(Domination dom, CoreMetrics mets)
 		{
 			// Under Age dominance every item scores 0, so the first entry always wins.
-			if (dom == Domination.Age) return 0;
+			if (dom == Domination.Unknown) return 0;
 			float[] vals = new float[] { mets.StandTpa ?? 0, mets.Bapa ?? 0, mets.BdFtPa ?? 0, mets.CuFtPa ?? 0 };
 			// The ordinal of dom indexes this array, so the enum's values must follow this order:
 			// TPA, BA, board feet, cubic feet. Any other value throws out of range.

@@ -49,7 +49,7 @@ namespace BllComputeHelpers
 			// Results are cached per species, sort and grade, including null results, so a miss is
 			// not retried.
 			var cacheval = _destination3sort.GetIfContains(spid, sortid, gradeid);
-			if (cacheval.found) return cacheval.item;
+			if (cacheval.Item1) return cacheval.Item2;
 			var specs = filterSpecs(StaticSpeciesId, seg);
 			// filterSpecs orders the most specific rule first, so the first match wins.
 			string val = specs?.Count > 0 ? specs[0].Destination : null;
@@ -70,7 +70,7 @@ namespace BllComputeHelpers
 			var ruleset = getRuleSet(StaticSpeciesId, seg);
 			if (!(ruleset?._goodload == true))
 			{
-				seg.logWarning($"Did not find pricing for {seg.Tree.Species?.SpcsAbrv}, {seg.Sort?.InputCode}, {seg.Grade?.InputCode}", ErrorCategory.FAIR, SegmentErrorId.PRICING_NOT_FOUND);
+				seg.logWarning($"Did not find pricing for {seg.Tree.Species?.SpcsAbrv}, {seg.Sort?.InputCode}, {seg.Grade?.InputCode}", ErrorCategory.PricingRejects, SegmentErrorId.PRICING_NOT_FOUND);
 				return null;
 			}
 			ComputeSegmentResults mets = seg._SG;
@@ -84,7 +84,7 @@ namespace BllComputeHelpers
 			);
 			if (spec == null || spec.Count() <= 0)
 			{
-				seg.logWarning($"Segment diameters do not match prices for {seg.Tree.Species?.SpcsAbrv}, {seg.Sort?.InputCode}, {seg.Grade?.InputCode}", ErrorCategory.FAIR, SegmentErrorId.PRICING_DIAMETERS_NO_MATCH);
+				seg.logWarning($"Segment diameters do not match prices for {seg.Tree.Species?.SpcsAbrv}, {seg.Sort?.InputCode}, {seg.Grade?.InputCode}", ErrorCategory.PricingRejects, SegmentErrorId.PRICING_DIAMETERS_NO_MATCH);
 				return null;
 			}
 			var priceList = new List<PricesLog>();
@@ -100,7 +100,7 @@ namespace BllComputeHelpers
 			}
 			if (priceList == null || priceList.Count() <= 0)
 			{
-				seg.logWarning($"Segment lengths do not match prices for {seg.Tree.Species?.SpcsAbrv}, {seg.Sort?.InputCode}, {seg.Grade?.InputCode}", ErrorCategory.FAIR, SegmentErrorId.PRICING_LENGTHS_NO_MATCH);
+				seg.logWarning($"Segment lengths do not match prices for {seg.Tree.Species?.SpcsAbrv}, {seg.Sort?.InputCode}, {seg.Grade?.InputCode}", ErrorCategory.PricingRejects, SegmentErrorId.PRICING_LENGTHS_NO_MATCH);
 				return null;
 			}
 			// When several prices match, the first wins: the most specific spec, in the order from
@@ -119,7 +119,7 @@ namespace BllComputeHelpers
 		private RuleSet getRuleSet(int spid, IComputeSegment seg)
 		{
 			var cacheval = _pricing3sort.GetIfContains(spid, seg.Sort?.Id ?? 0, seg.Grade?.Id ?? 0);
-			if (cacheval.found) return cacheval.item;
+			if (cacheval.Item1) return cacheval.Item2;
 			var specs = filterSpecs(spid, seg);
 			var ruleset = filterRules(spid, specs);
 			_pricing3sort.Add(ruleset, spid, seg.Sort?.Id ?? 0, seg.Grade?.Id ?? 0);

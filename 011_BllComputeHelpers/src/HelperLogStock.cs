@@ -204,12 +204,12 @@ namespace BllComputeHelpers
             // It is marked finalized before the work, yet nothing here checks the flag; calling
             // twice finalizes again.
             IsFinalized = true;
-            ((CoreMetrics)TotalVolumes).FinalizeAcreWeightedMetrics(Acres, checkTons: true);
+            ((CoreMetrics)TotalVolumes).FinalizeAcreWeightedMetrics(Acres);
             if (_nClasses == 0) return;
 
             for (int i = 0; i < _nClasses; i++)
             {
-                ((CoreMetrics)PerClasses[i]).FinalizeAcreWeightedMetrics(Acres, checkTons: true);
+                ((CoreMetrics)PerClasses[i]).FinalizeAcreWeightedMetrics(Acres);
             }
 
             Counts.FinalizeAverageDimensions(Counts.nLogs);

@@ -90,13 +90,13 @@ namespace BllComputeHelpers
             if (rnd_length < _pilingminlen) {
                 tree.logWarning(
                     $"Seg {segnum} rejected. Length {rnd_length} too short",
-                    ErrorCategory.HARVESTING, TreeErrorId.PRICING_LENGTH_SHORT); return null; }
+                    ErrorCategory.PolesAndPilingsValidation, TreeErrorId.PRICING_LENGTH_SHORT); return null; }
             // A segment at or past the top bound is warned about yet still given the last length
             // class, so pricing continues.
             if (rnd_length >= _pilingmaxlen) { 
                 tree.logWarning(
                     $"Seg {segnum} rejected. Length {rnd_length} too long",
-                    ErrorCategory.HARVESTING, TreeErrorId.PRICING_LENGTH_LONG); return _pilinglengths.Last(); }
+                    ErrorCategory.PolesAndPilingsValidation, TreeErrorId.PRICING_LENGTH_LONG); return _pilinglengths.Last(); }
             // Classes are half-open [Lower, Upper); a length in a gap between classes yields null.
             return _pilinglengths.FirstOrDefault(x => x.Lower <= rnd_length && x.Upper > rnd_length);
         }
@@ -127,7 +127,7 @@ namespace BllComputeHelpers
             {
                 string s = $"Piling reject. Seg {segnum}. " +
                     $"Nonconformant diams [{dxdib:#.00}, {dxdob:#.00} @3' & {topdib:#.00}, {topdob:#.00} @ Top] ";
-                    tree.logWarning(s, ErrorCategory.HARVESTING, TreeErrorId.PNP_DIAMETERS); return null; }
+                    tree.logWarning(s, ErrorCategory.PolesAndPilingsValidation, TreeErrorId.PNP_DIAMETERS); return null; }
             return car.d;
         }
 

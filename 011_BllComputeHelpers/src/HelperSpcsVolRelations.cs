@@ -176,7 +176,7 @@ namespace BllComputeHelpers
             // Segments with no length are logged and left out of the averages.
             if (seg._SG.Length == null)
             {
-                seg.logError("Null segment length.", ErrorCategory.DATA, SegmentErrorId.NULL_SEGMENT_LENGTH);
+                seg.logError("Null segment length.", ErrorCategory.IncorrectInput, SegmentErrorId.NULL_SEGMENT_LENGTH);
                 return;
             }
 
@@ -193,7 +193,7 @@ namespace BllComputeHelpers
             {
                 // This must run once only, after all keys are processed, since it turns the
                 // acre-weighted sums into averages.
-                spm._mets.FinalizeAcreWeightedMetrics(totalacres, checkTons: true);
+                spm._mets.FinalizeAcreWeightedMetrics(totalacres);
                 spm._aveLog.FinalizeAverageDimensions(spm._aveLog.nLogs);
             }
 

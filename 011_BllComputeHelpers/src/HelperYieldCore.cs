@@ -14,19 +14,19 @@ namespace BllComputeHelpers {
                 case DominationExtended.Tpa:
                     return (float)(row.TreesPerAcre ?? 0);
 
-                case DominationExtended.Ba:
+                case DominationExtended.Bapa:
                     return (float)(row.BasalArea ?? 0);
 
-                case DominationExtended.BdFt:
+                case DominationExtended.BdFtPa:
                     return (float)(row.ScribnerNet ?? 0);
 
-                case DominationExtended.CuFt:
+                case DominationExtended.CuFtPa:
                     return (float)(row.CubicNet ?? 0);
 
-                case DominationExtended.GrossBdFt:
+                case DominationExtended.GrossBdFtPa:
                     return (float)(row.ScribnerGross ?? 0);
 
-                case DominationExtended.GrossCuFt:
+                case DominationExtended.GrossCuFtPa:
                     return (float)(row.CubicGross ?? 0);
 
                 case DominationExtended.Dbh:
@@ -49,19 +49,19 @@ namespace BllComputeHelpers {
                 case DominationExtended.Tpa:
                     return (float)(cm.StandTpa ?? 0);
 
-                case DominationExtended.Ba:
+                case DominationExtended.Bapa:
                     return (float)(cm.Bapa ?? 0);
 
-                case DominationExtended.BdFt:
+                case DominationExtended.BdFtPa:
                     return (float)(cm.BdFtPa ?? 0);
 
-                case DominationExtended.CuFt:
+                case DominationExtended.CuFtPa:
                     return (float)(cm.CuFtPa ?? 0);
 
-                case DominationExtended.GrossBdFt:
+                case DominationExtended.GrossBdFtPa:
                     return (float)(cm.GrossBdFtPa ?? 0);
 
-                case DominationExtended.GrossCuFt:
+                case DominationExtended.GrossCuFtPa:
                     return (float)(cm.GrossCuFtPa ?? 0);
 
                 case DominationExtended.Dbh:
@@ -70,7 +70,7 @@ namespace BllComputeHelpers {
                 case DominationExtended.Height:
                     return (float)(cm.Height ?? 0);
 
-                case DominationExtended.Stocking:
+                case DominationExtended.Normality:
                     return (float)(cm.Stocking ?? 0);
 
                 default:
@@ -89,23 +89,23 @@ namespace BllComputeHelpers {
                     cm.StandTpa = value ?? 0;
                     break;
 
-                case DominationExtended.Ba:
+                case DominationExtended.Bapa:
                     cm.Bapa = value ?? 0;
                     break;
 
-                case DominationExtended.BdFt:
+                case DominationExtended.BdFtPa:
                     cm.BdFtPa = value ?? 0;
                     break;
 
-                case DominationExtended.CuFt:
+                case DominationExtended.CuFtPa:
                     cm.CuFtPa = value ?? 0;
                     break;
 
-                case DominationExtended.GrossBdFt:
+                case DominationExtended.GrossBdFtPa:
                     cm.GrossBdFtPa = value ?? 0;
                     break;
 
-                case DominationExtended.GrossCuFt:
+                case DominationExtended.GrossCuFtPa:
                     cm.GrossCuFtPa = value ?? 0;
                     break;
 
@@ -117,7 +117,7 @@ namespace BllComputeHelpers {
                     cm.Height = value ?? 0;
                     break;
 
-                case DominationExtended.Stocking:
+                case DominationExtended.Normality:
                     cm.Stocking = value ?? 0;
                     break;
             }

@@ -106,7 +106,7 @@ namespace BllComputeHelpers
             // The reference metric drives the approach lookup, and the other metrics scale from
             // it.
             DominationExtended refer = HelperYieldRetrieveWithDominance.chooseReferenceValue(row.original);
-            if (refer == DominationExtended.UNKNOWN) //missing seedling : unknown.
+            if (refer == DominationExtended.Unknown) //missing seedling : unknown.
             {
                 return result;
             }
@@ -147,7 +147,7 @@ namespace BllComputeHelpers
             var refvalue = HelperYieldCore.getDomValue(refer, row.original);
             // For STANDTPA the ratio is the fraction itself, because computeResult returns TPA
             // unchanged. A zero original gives 0 so there is no division by zero.
-            var refratio = refer == DominationExtended.STANDTPA ? refFraction : (ComputeCore.isZero(refvalue) ? (float)0 : suborig / refvalue);
+            var refratio = refer == DominationExtended.Tpa ? refFraction : (ComputeCore.isZero(refvalue) ? (float)0 : suborig / refvalue);
             HelperYieldCore.setCoreMetricsValue(result, refer, suborig);
             foreach(DominationComputeSubset subset in System.Enum.GetValues(typeof(DominationComputeSubset)))
             {
@@ -174,7 +174,7 @@ namespace BllComputeHelpers
         private float computeResult(DominationExtended dom, Yielding data, CoreMetrics totals, double dGrownBy, float referFraction = (float)0, float referRatio = (float)0)
         {
             var oval = HelperYieldCore.getDomValue(dom, data.original);
-            if(dom == DominationExtended.STANDTPA)
+            if(dom == DominationExtended.Tpa)
             {
                 return oval;
             }

@@ -27,7 +27,7 @@ namespace BllComputeHelpers
             }
             var yldrows = db.Yield.getYieldRows(cls_spid, age, si.Value);
 
-            var dom_val = HelperYieldCore.getDomValue(dom, mets);
+            var dom_val = HelperYieldCore.getDomValue((DominationExtended)dom, mets);
             // The cast assumes every value of dom maps directly onto DominationExtended.
             var val = HelperYieldRetrieveWithDominance.computeDominanceFraction((DominationExtended)dom, dom_val, age, si, yldrows);
 
@@ -84,11 +84,11 @@ namespace BllComputeHelpers
         /// </summary>
         public static DominationExtended chooseReferenceValue(CoreMetrics data)
         {
-            DominationExtended ret = DominationExtended.Stocking; // arbitrary. 
+            DominationExtended ret = DominationExtended.Normality; // arbitrary. 
 
-            if (!ComputeCore.isZero(data.Stocking)) ret = DominationExtended.Stocking;
-            else if (!ComputeCore.isZero(data.StandTpa)) ret = DominationExtended.StandTpa;
-            else if (ComputeCore.isZero(data.Bapa))  ret = DominationExtended.None;
+            if (!ComputeCore.isZero(data.Stocking)) ret = DominationExtended.Normality;
+            else if (!ComputeCore.isZero(data.StandTpa)) ret = DominationExtended.Tpa;
+            else if (ComputeCore.isZero(data.Bapa))  ret = DominationExtended.Unknown;
             else ret = DominationExtended.Bapa;
 
             return ret;
@@ -109,7 +109,7 @@ namespace BllComputeHelpers
 
             // For stocking, the value is already a percent of normal, so it converts straight to a
             // fraction without yield rows. For example, 85 gives 0.85.
-            if (dom.Equals(DominationExtended.Stocking))
+            if (dom.Equals(DominationExtended.Normality))
             {
                 return (domval / (float)100.0);
             }
@@ -145,7 +145,7 @@ namespace BllComputeHelpers
 
             switch (dom)
             {
-                case DominationExtended.StandTpa:
+                case DominationExtended.Tpa:
                     mets.StandTpa = val;
                     mets.Stocking = mets.Misc1 = ratio * (float)100.0;
                     mets.Bapa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Bapa, age, SI);
@@ -154,7 +154,7 @@ namespace BllComputeHelpers
                     mets.CuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.CuFtPa, age, SI);
                     mets.GrossCuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossCuFtPa, age, SI);
                     mets.Height = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Height, age, SI);
-                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.DBH, age, SI));
+                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Dbh, age, SI));
                     break;
                 case DominationExtended.Bapa:
                     mets.Bapa = val;
@@ -163,9 +163,9 @@ namespace BllComputeHelpers
                     mets.GrossBdFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossBdFtPa, age, SI);
                     mets.CuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.CuFtPa, age, SI);
                     mets.GrossCuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossCuFtPa, age, SI);
-                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.StandTpa, age, SI);
+                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Tpa, age, SI);
                     mets.Height = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Height, age, SI);
-                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.DBH, age, SI));
+                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Dbh, age, SI));
                     break;
                 case DominationExtended.BdFtPa:
                     mets.BdFtPa = val;
@@ -173,9 +173,9 @@ namespace BllComputeHelpers
                     mets.Bapa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Bapa, age, SI);
                     mets.CuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.CuFtPa, age, SI);
                     mets.GrossCuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossCuFtPa, age, SI);
-                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.StandTpa, age, SI);
+                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Tpa, age, SI);
                     mets.Height = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Height, age, SI);
-                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.DBH, age, SI));
+                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Dbh, age, SI));
                     break;
                 case DominationExtended.CuFtPa:
                     mets.CuFtPa = val;
@@ -183,20 +183,20 @@ namespace BllComputeHelpers
                     mets.Bapa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Bapa, age, SI);
                     mets.BdFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.BdFtPa, age, SI);
                     mets.GrossBdFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossBdFtPa, age, SI);
-                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.StandTpa, age, SI);
+                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Tpa, age, SI);
                     mets.Height = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Height, age, SI);
-                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.DBH, age, SI));
+                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Dbh, age, SI));
                     break;
-                case DominationExtended.Stocking:
+                case DominationExtended.Normality:
                     mets.Stocking = mets.Misc1 = ratio * (float)100.0;
                     mets.Bapa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Bapa, age, SI);
                     mets.BdFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.BdFtPa, age, SI);
                     mets.GrossBdFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossBdFtPa, age, SI);
                     mets.CuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.CuFtPa, age, SI);
                     mets.GrossCuFtPa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.GrossCuFtPa, age, SI);
-                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.StandTpa, age, SI);
+                    mets.StandTpa = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Tpa, age, SI);
                     mets.Height = ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Height, age, SI);
-                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.DBH, age, SI));
+                    mets.SetDbh(ratio * interpolateYieldRowsForDomValue(yldrows, DominationExtended.Dbh, age, SI));
                     break;
             }
             return mets;

@@ -39,7 +39,7 @@ namespace BllComputeHelpers
 
             if (seg._SG.Length == null)
             {
-                seg.logError("Null segment length.", ErrorCategory.Programatic, SegmentErrorId.NULL_SEGMENT_LENGTH);
+                seg.logError("Null segment length.", ErrorCategory.InternalError, SegmentErrorId.NULL_SEGMENT_LENGTH);
                 return;
             }
 
@@ -51,7 +51,7 @@ namespace BllComputeHelpers
             int lnIndex = lenClass ?? 0;
             if (lenClass == null)
             {
-                seg.logError($"Segment len ({seg._SG.Length}) out of range of len classes", ErrorCategory.Important, SegmentErrorId.LENGTH_CLASS_OUT_OF_RANGE);
+                seg.logError($"Segment len ({seg._SG.Length}) out of range of len classes", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.LENGTH_CLASS_OUT_OF_RANGE);
                 return;
             }
 
@@ -63,7 +63,7 @@ namespace BllComputeHelpers
             int? diaClass = _parent.GetDiaClassIndex(dia);
             if (diaClass == null)
             {
-                seg.logWarning("Segment dia out of range of dia classes", ErrorCategory.Important, SegmentErrorId.DIAMETER_CLASS_OUT_OF_RANGE);
+                seg.logWarning("Segment dia out of range of dia classes", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.DIAMETER_CLASS_OUT_OF_RANGE);
                 return;
             }
             int diaIndex = diaClass.Value;

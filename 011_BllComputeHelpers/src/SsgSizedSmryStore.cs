@@ -20,14 +20,14 @@ namespace BllComputeHelpers
             int diaIndex = diaClass ?? 0;
             if (diaClass == null)
             {
-                tree.logError($"Tree dbh ({dia}) out of range of dia classes", ErrorCategory.Important, TreeErrorId.DIAMETER_CLASS_OUT_OF_RANGE);
+                tree.logError($"Tree dbh ({dia}) out of range of dia classes", ErrorCategory.SpeciesSortGradeValidation, TreeErrorId.DIAMETER_CLASS_OUT_OF_RANGE);
                 return null;
             }
             // An index past nDiaClasses would address a class the parent does not have, so the
             // tree is logged and skipped.
             if (diaIndex >= _parent.nDiaClasses)
             {
-                tree.logError($"Tree dbh ({dia}) out of range of dia classes", ErrorCategory.Important, TreeErrorId.LENGTH_CLASS_OUT_OF_RANGE);
+                tree.logError($"Tree dbh ({dia}) out of range of dia classes", ErrorCategory.SpeciesSortGradeValidation, TreeErrorId.LENGTH_CLASS_OUT_OF_RANGE);
                 return null;
             }
             return getOrAdd(diaIndex, Acres);

@@ -23,7 +23,7 @@ namespace BllComputeHelpers
         {
             // Other count options are rejected at init, because count trees here are summed as
             // ordinary trees by processCountTree.
-            if (parent.CountOption != CountRatioOption.KeepSeparate) throw new ApplicationException("Invalid configuration");
+            if (parent.CountOption != CountRatioOption.SEPARATE_BOTH) throw new ApplicationException("Invalid configuration");
             base.init(parent, spcscode, statcode, lbsPerCCf);
         }
 

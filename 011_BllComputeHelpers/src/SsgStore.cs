@@ -62,7 +62,7 @@ namespace BllComputeHelpers
 
             if (seg._SG.Length == null)
             {
-                seg.logError("Null segment length.", ErrorCategory.Programatic, SegmentErrorId.NULL_SEGMENT_LENGTH);
+                seg.logError("Null segment length.", ErrorCategory.InternalError, SegmentErrorId.NULL_SEGMENT_LENGTH);
                 return;
             }
 
@@ -77,7 +77,7 @@ namespace BllComputeHelpers
             // totals stay equal.
             if (diaClass == null)
             {
-                seg.logWarning("Segment dia out of range of dia classes", ErrorCategory.Important, SegmentErrorId.DIAMETER_CLASS_OUT_OF_RANGE);
+                seg.logWarning("Segment dia out of range of dia classes", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.DIAMETER_CLASS_OUT_OF_RANGE);
                 return;
             }
             int length = (int)seg._SG.Length.Value;
@@ -85,7 +85,7 @@ namespace BllComputeHelpers
             int lenIndex = lenClass ?? 0;
             if (lenClass == null)
             {
-                seg.logError($"Segment len ({seg._SG.Length}) out of range of len classes", ErrorCategory.Important, SegmentErrorId.LENGTH_CLASS_OUT_OF_RANGE);
+                seg.logError($"Segment len ({seg._SG.Length}) out of range of len classes", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.LENGTH_CLASS_OUT_OF_RANGE);
                 return;
             }
 
