@@ -30,6 +30,8 @@ namespace BllSummarize
         void Clear();
     }
 
+    interface ISummerCm : ISummer<DTOs.CoreMetrics> { }
+
     interface IWorker<T>
     {
         /// <summary>

@@ -28,7 +28,7 @@ namespace BllSummarize
 
             // QMDbh is computed from Bapa and StandTpa already on the result, so the summers that
             // fill those must run before this one.
-            result.Metrics.QMDbh = result?.Metrics.Bapa.GetValueOrDefault().ComputeQuadraticMeanDbh(result?.Metrics.StandTpa.GetValueOrDefault());
+            result.Metrics.QMDbh = ((float?)result?.Metrics.Bapa.GetValueOrDefault()).ComputeQuadraticMeanDbh(result?.Metrics.StandTpa.GetValueOrDefault());
         }
     }
 

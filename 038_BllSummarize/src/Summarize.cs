@@ -16,7 +16,7 @@ namespace BllSummarize
                 new SpeciesSummedMetrics<ComputesSpeciesSummary>(),
                 new SpeciesAge_TpaWtdAverageMetrics<ComputesSpeciesSummary>(),
                 new Species_LogWtdAverageMetrics<ComputesSpeciesSummary>(),
-                new DommerPlusSi<ComputesSpeciesSummary>((dom??Domination.Dominant)),
+                new DommerPlusSi<ComputesSpeciesSummary>((dom??Domination.Tpa)),
                 new SpeciesAge_MiscTotalMetrics<ComputesSpeciesSummary>(),
                 new GenericSpeciesAssigns<ComputesSpeciesSummary>()
             };

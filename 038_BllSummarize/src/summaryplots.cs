@@ -32,7 +32,7 @@ namespace BllSummarize
             // defaults.
             return new ISummer<T>[] //this would be constructor controlled
                     {
-                        new Dommer<T>(dom??Domination.none),
+                        new Dommer<T>(dom??Domination.Unknown),
                         new PlotSumTreePa<T>(),
                         new SummerTree<T>(),
                         new PlotSumVolsPa<T>(),

@@ -29,7 +29,7 @@ namespace BllSummarize
 
         public virtual void ContributeToSummary(CoreMetrics mets, params T[] columrow)
         {
-            if ((int)Domination.none == _dominating) return;
+            if ((int)Domination.Unknown == _dominating) return;
             // Order must match Domination: trees, basal area, board feet, cubic feet per acre.
             float[] dominants = new float[4] { mets?.StandTpa ?? 0, mets?.Bapa ?? 0, mets?.BdFtPa ?? 0, mets?.CuFtPa ?? 0 };
             // A value past these four throws IndexOutOfRange.
@@ -41,7 +41,7 @@ namespace BllSummarize
         {
             T[] retVal = new T[_ncols];
             // With none every entry stays default.
-            if ((int)Domination.none == _dominating) return retVal;
+            if ((int)Domination.Unknown == _dominating) return retVal;
             for (int c = 0; c < _ncols; c++)
                 retVal[c] = _colums[c].max();
             return retVal;
