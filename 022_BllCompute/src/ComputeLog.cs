@@ -100,7 +100,7 @@ namespace BllCompute
                     cuFt = ProcessLogVolumes.huber_cubic(adjustedLength, topDib, buttDib, midDib1);
                     break;
                 default:
-                    logError("Invalid option for Cubic Foot Formula ", Common.ErrorCategory.Error, SegmentErrorId.CubicFormatIssue);
+                    logError("Invalid option for Cubic Foot Formula ", Common.ErrorCategory.InternalError, SegmentErrorId.INVALID_CUBIC_FORMULA);
                     Common.ErrorHandler.LogError("ComputeLog::ComputeCubicFeet. Internal Error. Invalid option for Cubic Foot Formula");
                     // A null return signals an unknown formula, which is distinct from a 0 volume.
                     return null;
@@ -184,7 +184,7 @@ namespace BllCompute
                     bdFt = ProcessLogVolumes.international_eighth_bdft(lengthFp, topDibFp);
                     break;
                 default:
-                    logError("Invalid option for Board Foot Formula ", Common.ErrorCategory.Error, SegmentErrorId.BoardFootFormatIssue);
+                    logError("Invalid option for Board Foot Formula ", Common.ErrorCategory.InternalError, SegmentErrorId.INVALID_BOARD_FORMULA);
                     Common.ErrorHandler.LogError("ComputeLog::ComputeBoardFeet. Internal Error. Invalid option for Board Foot Formula");
                     return null;
             }
@@ -193,7 +193,7 @@ namespace BllCompute
                 var e = errs.GetFirstItem();
                 // Only the first error from the volume routine is logged. The computed value is
                 // still returned.
-                logError(e._message, Common.ErrorCategory.MirrorMessage, e._error_id);
+                logError(e._message, Common.ErrorCategory.General, e._error_id);
             }
             return bdFt;
         }

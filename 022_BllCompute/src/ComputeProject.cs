@@ -275,7 +275,7 @@ namespace BllCompute
             _poleTablenameCaches = new Dictionary<int, string>();
             _poleCaches = new Dictionary<string, HelperPolePricing>();
             // Pole prices default to English units when no report options are given.
-            var units = rptOptions?.Pole_Units ?? UnitType.English;
+            var units = rptOptions?.Pole_Units ?? UnitType.Mbf;
             var overrides = db.PolePrices.GetPricingTablenames(_dbData.Id);
             // Shadow sets are read once for the whole dataset, so each override can find its own
             // set by stand id without another query.
@@ -300,7 +300,7 @@ namespace BllCompute
             _pilingTablenameCaches = new Dictionary<int, string>();
             _pilingCaches = new Dictionary<string, HelperPilingPricing>();
             // Piling prices default to English units when no report options are given.
-            var units = rptOptions?.Piling_Units ?? UnitType.English;
+            var units = rptOptions?.Piling_Units ?? UnitType.Mbf;
             var overrides = db.PilingPrices.GetPricingTablenames(_dbData.Id);
             var dataShadows = db.DataShadows.GetShadowSetForData(_dbData.Id);
             foreach (var oride in overrides)
@@ -626,6 +626,23 @@ namespace BllCompute
         {
             return true;
         }
+
+        protected override bool computeResults(One8Handler one8)
+        {
+            return true;
+        }
+
+        public override IEnumerable<object> GetDetails()
+        {
+            return new List<Tuple<string, string>> { new Tuple<string, string>("Id", _dbData?.Id.ToString()) };
+        }
         #endregion BaseProcess abstracts
+    }
+
+    // key and lowest id of a group
+    internal class c<K, V>
+    {
+        public K k; public V Id;
+        public c(K k, V Id) { this.k = k; this.Id = Id; }
     }
 }

@@ -284,9 +284,9 @@ namespace BllCompute
 		{
 			(_sort, _grade) = LoadClasses(this._tree._stand._project, this._dbData, this._tree.Species?.StaticsSpeciesId ?? 0);
 			if (_sort == null)
-				logError("Missing sort code or not in table.", ErrorCategory.Unrecoverable, SegmentErrorId.SortCodeNotFound);
+				logError("Missing sort code or not in table.", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.MISSING_SORT_CODE);
 			if (_grade == null)
-				logError("Missing grade code or not in table.", ErrorCategory.Unrecoverable, SegmentErrorId.GradeCodeNotFound);
+				logError("Missing grade code or not in table.", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.MISSING_GRADE_CODE);
 			return _sort != null && _grade != null;
 		}
 		protected override bool parseProperties(One8Handler one8)
@@ -296,7 +296,7 @@ namespace BllCompute
 			// Poles and pilings are priced by length and class rule, so any deduction on them is
 			// flagged as a warning while the volumes still compute.
 			if (IsPoleOrPiling() && _adjust != AdjustmentType.NEITHER)
-				logWarning("Do not apply deductions to Pole/Piling segments.", ErrorCategory.Unrecoverable, SegmentErrorId.PoleOrPilingWithDeductions);
+				logWarning("Do not apply deductions to Pole/Piling segments.", ErrorCategory.SpeciesSortGradeValidation, SegmentErrorId.PNP_DEDUCTIONS);
 			return true;
 		}
 		protected override bool computeResults(One8Handler one8)
@@ -479,7 +479,7 @@ namespace BllCompute
 			// Null here makes the later steps skip per-log work and leaves volumes at zero.
 			if (maxLen <= 0 || _tree.BdFtRule?.SplitLogRule == null)
 			{
-				logError($"Invalid BoardFootRule: {_tree.BdFtRule?.Name}. Check maxlen or Top-Down specs", ErrorCategory.Fatal, SegmentErrorId.BadBoardFootRule);
+				logError($"Invalid BoardFootRule: {_tree.BdFtRule?.Name}. Check maxlen or Top-Down specs", ErrorCategory.IncorrectTables, SegmentErrorId.INVALID_BOARD_RULE);
 				return null;
 			}
 			// Cull, do-not-split and short segments stay as one log, which uses the segment's own
@@ -629,7 +629,7 @@ namespace BllCompute
 						return taperOneInX(seglen, topdib, buttdib, nlogs, 8, logs);
 					break;
 				default:
-					logError("Unrecognized or invalid taper rule.", ErrorCategory.Internal, SegmentErrorId.BadTaperRule);
+					logError("Unrecognized or invalid taper rule.", ErrorCategory.InternalError, SegmentErrorId.INVALID_TAPER_RULE);
 					LogError("ProcessSegments::computeTaperedDibs. Internal Error. Unrecognized or invalid taper rule");
 					return null;
 			}
@@ -744,23 +744,23 @@ namespace BllCompute
 		private void postLogError(int ErrorId, double? dataPoint)
 		{
 			logWarning(String.Format(_segErrors[ErrorId], _dbData.SegmentNumber, dataPoint),
-			 			ErrorCategory.Mild, ErrorId);
+			 			ErrorCategory.PricingRejects, ErrorId);
 		}
 		private void postLogError(int ErrorId, int? dataPoint)
 		{
 			logWarning(String.Format(_segErrors[ErrorId], _dbData.SegmentNumber, dataPoint),
-						ErrorCategory.Mild, ErrorId);
+						ErrorCategory.PricingRejects, ErrorId);
 		}
 
 		private void postPnpInfo(int ErrorId, string item, string name, int? nDataPoint, double? fDataPoint)
 		{
 			logInfo(String.Format(_segErrors[ErrorId], item, name, nDataPoint, fDataPoint),
-			 			ErrorCategory.Reward, ErrorId);
+			 			ErrorCategory.PolesAndPilingsInfo, ErrorId);
 		}
 		private void postPnpError(int ErrorId, string item, double? dp0, double? dp1)
 		{
 			logWarning(String.Format(_segErrors[ErrorId], item, _dbData.SegmentNumber, dp0, dp1),
-			 			ErrorCategory.Moderate, ErrorId);
+			 			ErrorCategory.PolesAndPilingsValidation, ErrorId);
 		}
 		private bool validatePolesAndPilings()
 		{

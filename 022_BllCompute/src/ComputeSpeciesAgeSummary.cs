@@ -169,7 +169,7 @@ namespace BllCompute
 
             // The first tree of a group fixes its species code, status code and LbsPerCcf. Later
             // trees in the group only add to the totals.
-            result = new CoreMetrics(Acres: Acres);
+            result = new CoreMetrics(null, Acres);
             result.SummaryKey = Age;
             result.SpeciesCode = tree.Metrics.SpeciesCode;
             result.StatusCode = tree.Metrics.StatusCode;

@@ -359,11 +359,11 @@ namespace BllCompute
             {
                 if (DefaultAcreageOnEmpty)
                 {
-                    logWarning("Stand is missing acreage. Applying default acreage of 1.", ErrorCategory.MissingData);
+                    logWarning("Stand is missing acreage. Applying default acreage of 1.", ErrorCategory.IncorrectInput);
                     _S.ProofedAcres = 1;
                 }
                 else
-                    logWarning("Stand is missing acreage. Will not compute PerAcre metrics", ErrorCategory.IncompleteCompute);
+                    logWarning("Stand is missing acreage. Will not compute PerAcre metrics", ErrorCategory.General);
             }
 
             _nplots = _dbData.Plots ?? 0;
@@ -741,7 +741,7 @@ namespace BllCompute
                 var pf = tree.PlotFactorInput;
                 var type = Common.ParseCore.parsePfType(pf, null, null);
                 //catalog any vplots to the dict prep for tree computes
-                if (type == Common.ParseCore.PfType.VPLOT)
+                if (type == Common.ParseCore.PfType.VariableRadius)
                     _vplotTreeCounts.add(tree.DataPlotMainId, pf, tree.TreeCount);
 
             }
@@ -754,7 +754,7 @@ namespace BllCompute
             var pf = tree.PlotFactorInput;
             var type = Common.ParseCore.parsePfType(pf, null, null);
             //catalog any vplots to the dict prep for tree computes
-            if (type == Common.ParseCore.PfType.VPLOT)
+            if (type == Common.ParseCore.PfType.VariableRadius)
                 _vplotTreeCounts.add(tree.DataPlotMainId, pf, tree.TreeCount);
         }
 
@@ -765,7 +765,7 @@ namespace BllCompute
             var pf = tree.PlotFactorInput;
             var type = Common.ParseCore.parsePfType(pf, null, null);
             //remove any vplots from the dict
-            if (type == Common.ParseCore.PfType.VPLOT)
+            if (type == Common.ParseCore.PfType.VariableRadius)
                 _vplotTreeCounts.remove(tree.DataPlotMainId, pf, tree.TreeCount);
         }
         #endregion vplots

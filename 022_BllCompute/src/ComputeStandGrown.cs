@@ -9,7 +9,6 @@ using BllSummarize;
 using static BllComputeHelpers.HelperYieldRetrieveWithDominance;
 using System;
 using System.Linq;
-using Db_Growth.Extensions;
 using static Common.ParseCore;
 
 namespace BllCompute

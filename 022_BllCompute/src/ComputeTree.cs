@@ -223,7 +223,7 @@ namespace BllCompute
             _bdftrule = _species.RulesBoardFoot;
             if (_bdftrule == null)
             {
-                logError("Missing board foot rule for species", ErrorCategory.DataMissing, TreeErrorId.SpeciesRuleMissing);
+                logError("Missing board foot rule for species", ErrorCategory.IncorrectTables, TreeErrorId.INVALID_BOARD_RULE);
                 return null;
             }
             return _bdftrule;
@@ -236,7 +236,7 @@ namespace BllCompute
             _cuftrule = _species.RulesCubicFoot;
             if (_cuftrule == null)
             {
-                logError("Missing cubic foot rule for species", ErrorCategory.DataMissing, TreeErrorId.SpeciesRuleMissing);
+                logError("Missing cubic foot rule for species", ErrorCategory.IncorrectTables, TreeErrorId.INVALID_CUBIC_RULE);
                 return null;
             }
             return _cuftrule;
@@ -353,7 +353,7 @@ namespace BllCompute
             // For example, an 8-inch top on a 20-inch DBH with form factor 0.8 gives DOB at the
             // form point of 16, so 8*100/16 = 50 percent, truncated to an integer.
             var TDFPercent = (int?)((TdfInches * 100) / DOBFP);
-            if (TDFPercent >= 100 && errs != null) { logWarning("Excessive top diameter", errs, ErrorCategory.Data_Validation, TreeErrorId.ExcessiveTopDia); }
+            if (TDFPercent >= 100 && errs != null) { logWarning("Excessive top diameter", errs, ErrorCategory.IncorrectInput, TreeErrorId.BAD_TOP_DIAM); }
 
             return TDFPercent;
         }
@@ -432,8 +432,8 @@ namespace BllCompute
         {
             _errs.Clear();
             TreatPnpAsLogs = options?.PnpAsLogs ?? false;
-            PolesUnits = UnitType.Pieces;
-            PilingsUnits = UnitType.Pieces;
+            PolesUnits = UnitType.Piece;
+            PilingsUnits = UnitType.Piece;
             UseBarkFormula = options?.UseFormulaicBarkRatios ?? true;
             CapAtBoleHeight = options?.DoNotCapAtBoleHeight != true;
             TruncateCubicFeet = options?.TruncateCubicFractions ?? false;
@@ -450,11 +450,11 @@ namespace BllCompute
 
             if (!(_species.MinDia > 0))
             {
-                logError(string.Format("Species Min Dia for {0} set to 0", _species.SpcsAbrv), ErrorCategory.DataMissing, TreeErrorId.SpeciesMinDiaZero);
+                logError(string.Format("Species Min Dia for {0} set to 0", _species.SpcsAbrv), ErrorCategory.IncorrectTables, TreeErrorId.BAD_SPECIES_DIAMETER);
             }
             if (!(_species.MinLen > 0) || !(_species.MaxLen > 0))
             {
-                logError(string.Format("Species Min or Max Lens for {0} set to 0.", _species.SpcsAbrv), ErrorCategory.DataMissing, TreeErrorId.SpeciesMinMaxLenZero);
+                logError(string.Format("Species Min or Max Lens for {0} set to 0.", _species.SpcsAbrv), ErrorCategory.IncorrectTables, TreeErrorId.BAD_SPECIES_LENGTH);
             }
 
             _TR.Metrics.spid = _species.Id;
@@ -481,7 +481,7 @@ namespace BllCompute
             {
                 if (_bStrictMode)
                 {
-                    this.logWarning("Tree was missing age. Using default of " + 50, ErrorCategory.Data_Warning, TreeErrorId.MissingAge);
+                    this.logWarning("Tree was missing age. Using default of " + 50, ErrorCategory.IncorrectInput, TreeErrorId.MISSING_AGE);
                 }
                 _TR.Metrics.Age = 50;
             }
@@ -496,7 +496,7 @@ namespace BllCompute
                 {
                     if (_bStrictMode)
                     {
-                        this.logWarning("Non-count tree missing heights. Setting BoleHt to MaxFormPoint: " + 50f, ErrorCategory.Data_Validation, TreeErrorId.DataNullTotHt);
+                        this.logWarning("Non-count tree missing heights. Setting BoleHt to MaxFormPoint: " + 50f, ErrorCategory.IncorrectInput, TreeErrorId.MISSING_HEIGHTS);
                     }
                     _TR.BoleHeight = 50f;
                 }
@@ -549,21 +549,21 @@ namespace BllCompute
             _TR.DobFp = getDobFp(_TR.DobBh, _TR.FormFactor, _TR.BoleHeight, _TR.FormPoint, getDobTop(null));
             if (_TR.DobFp == null && !_IsNonVolumeTree && !IsGrownTree)
             {
-                logError("Insufficient data to compute Dob at fp", ErrorCategory.Data_Validation, TreeErrorId.MissingDobFp);
+                logError("Insufficient data to compute Dob at fp", ErrorCategory.IncorrectInput, TreeErrorId.MISSING_FP);
             }
 
             _TR.DobTop = getDobTop(_TR.DobFp);
             if (_TR.DobTop >= _TR.DobFp && _TR.BoleHeight > _TR.FormPoint)
             {
                 var adjusted = _TR.DobFp - ((_TR.BoleHeight ?? _TR.Metrics.CruiserTotalHeight ?? 1f) / 10f);
-                logWarning(string.Format("Top Diameter equals or exceeds Diameter at FP. Adjusted by {0:#.00}", _TR.DobTop - adjusted), ErrorCategory.Data_Warning, TreeErrorId.TopExceedsFpDia);
+                logWarning(string.Format("Top Diameter equals or exceeds Diameter at FP. Adjusted by {0:#.00}", _TR.DobTop - adjusted), ErrorCategory.IncorrectInput, TreeErrorId.BAD_TOP_DOB);
                 _TR.DobTop = adjusted;
             }
 
             var tdfPercent = getTdfPercent(_TR.DobFp);
             _TR.Metrics.TdfPercent = tdfPercent == null ? null : (float?)(int)(tdfPercent.Value * 100d);
 
-            if (_TR.PlotFactorType == PfType.VR)
+            if (_TR.PlotFactorType == PfType.VariableRadius)
             {
                 _TR.Metrics.Height = _TR.Metrics.ComputedHeight = _TR.Metrics.CruiserTotalHeight > 0 ? _TR.Metrics.CruiserTotalHeight : 0;
             }
@@ -686,7 +686,7 @@ namespace BllCompute
             const float FLOAT_PERCENT_DIFF = .9f;
             // An inch TDF is used as given; a percent TDF is a fraction of the DOB at the form
             // point.
-            var topDob = _tdftype.Equals(TdfType.inches) ? _tdfvalue : (_tdfvalue * fpDob);
+            var topDob = _tdftype.Equals(TdfType.Inches) ? _tdfvalue : (_tdfvalue * fpDob);
             var percent90fp = fpDob * FLOAT_PERCENT_DIFF;
 
             // The top may not exceed 90% of the form-point DOB by more than 0.01. Example: fp 20
@@ -695,7 +695,7 @@ namespace BllCompute
 
             if (LogWarning)
             {
-                logWarning(string.Format("Excessive TDF. Trimming by {0:#.00} to 90% of FpDOB", topDob - percent90fp), category: ErrorCategory.Data_Warning, error_id: TreeErrorId.ExcessiveTdf);
+                logWarning(string.Format("Excessive TDF. Trimming by {0:#.00} to 90% of FpDOB", topDob - percent90fp), category: ErrorCategory.IncorrectInput, error_id: TreeErrorId.BAD_TDF_0);
             }
             return percent90fp;
         }
@@ -703,7 +703,7 @@ namespace BllCompute
         protected float? getTdfPercent(float? fpDob)
         {
             double? percent;
-            if (!_tdftype.Equals(TdfType.inches))
+            if (!_tdftype.Equals(TdfType.Inches))
             {
                 var maybperc = _tdfvalue;
                 percent = maybperc == null ? (double?)null : (double)maybperc;
@@ -785,19 +785,19 @@ namespace BllCompute
         {
             // A TDF of zero percent means the tree is measured to its tip, so bole and total
             // height should agree.
-            if (_tdftype.Equals(TdfType.percent) && (_tdfvalue == 0))
+            if (_tdftype.Equals(TdfType.Percent) && (_tdfvalue == 0))
             {
                 if (boleht > 0 && cruTotalHt > 0 && (boleht != cruTotalHt))
                 {
-                    logError("TDF 0 with unequal heights.", ErrorCategory.Data_Validation, TreeErrorId.ExcessiveTdf);
+                    logError("TDF 0 with unequal heights.", ErrorCategory.IncorrectInput, TreeErrorId.BAD_TDF_0);
                 }
             }
             if (boleht > 0) { return boleht; }
             // At zero-percent TDF the cruiser's total height can stand in for a missing bole
             // height.
-            if (_tdftype.Equals(TdfType.percent) && (_tdfvalue == 0)) { return cruTotalHt; }
+            if (_tdftype.Equals(TdfType.Percent) && (_tdfvalue == 0)) { return cruTotalHt; }
 
-            logError("Compute error, missing BoleHeight", ErrorCategory.Data_Validation, TreeErrorId.MissingBoleHt);
+            logError("Compute error, missing BoleHeight", ErrorCategory.IncorrectInput, TreeErrorId.MISSING_BOLE_HEIGHT);
             return null;
         }
         private float? processTopHeight(float? boleHt, float? cruTotalHt, float? lo, float? fp, bool OptionCapAtBole = true)
@@ -819,7 +819,7 @@ namespace BllCompute
             var rule = _species.RulesASubO;
             if (rule == null)
             {
-                if (LogError) { logError(String.Format("Could not retrieve ASubO. ASuboId: {0}", _species.RulesASubOId), ErrorCategory.DataMissing, TreeErrorId.ErrorASubOId); }
+                if (LogError) { logError(String.Format("Could not retrieve ASubO. ASuboId: {0}", _species.RulesASubOId), ErrorCategory.IncorrectTables, TreeErrorId.ASUBO_ERROR); }
                 return null;
             }
             // Age is raised to the option minimum, then clamped to the rule's range before the
@@ -836,13 +836,13 @@ namespace BllCompute
         {
             if (!(ao > 0))
             {
-                if (LogErrors) { logError("Cannot compute LSubO without valid ASubO", ErrorCategory.Data_Validation, TreeErrorId.ErrorLSubONoAsubO); }
+                if (LogErrors) { logError("Cannot compute LSubO without valid ASubO", ErrorCategory.IncorrectInput, TreeErrorId.LSUBO_ERROR); }
                 return null;
             }
 
             if (!(fpDib > 0) || !(topDib >= 0))
             {
-                if (LogErrors) { logError("Don't have valid Dibs to compute LSubO.", ErrorCategory.Data_Validation, TreeErrorId.ErrorLSubONoAsubO); }
+                if (LogErrors) { logError("Don't have valid Dibs to compute LSubO.", ErrorCategory.IncorrectInput, TreeErrorId.LSUBO_ERROR); }
                 return null;
             }
 
@@ -858,7 +858,7 @@ namespace BllCompute
         {
             if (!(fp > 0) || !(bhDib > 0) || !(fpDib > 0) || ao == null)
             {
-                logError("Missing inputs to compute Hyperbola Slope Factors", ErrorCategory.Data_Validation, TreeErrorId.ErrorASubOId);
+                logError("Missing inputs to compute Hyperbola Slope Factors", ErrorCategory.IncorrectInput, TreeErrorId.ASUBO_ERROR);
                 return;
             }
 
@@ -886,7 +886,7 @@ namespace BllCompute
         private void setupVolumeFactors(float? sA, float? sB, float? sC)
         {
             if (sA == null) { 
-                logError("Slope Factors have not been computed prior to volume factors", category: ErrorCategory.General_Error, error_id: TreeErrorId.ErrorVFactInternal);
+                logError("Slope Factors have not been computed prior to volume factors", category: ErrorCategory.InternalError, error_id: TreeErrorId.INTERNAL_ERROR);
                 ErrorHandler.LogError("ProcessTrees::setupVolumeFactors. Internal Error. Slope Factors have not been computed prior to volume factors");
                 return;
             }
@@ -906,7 +906,7 @@ namespace BllCompute
             {
                 if (bStrict)
                 {
-                    logError("Slope Factors have not been setup", category: ErrorCategory.General_Error, error_id: TreeErrorId.ErrorVFactInternal);
+                    logError("Slope Factors have not been setup", category: ErrorCategory.InternalError, error_id: TreeErrorId.INTERNAL_ERROR);
                     ErrorHandler.LogError("ProcessTrees::computeDibAtHeight. Internal Error. Slope Factors have not been setup");
                 }
                 return null;
@@ -916,7 +916,7 @@ namespace BllCompute
             {
                 if (bStrict)
                 {
-                    logError("Invalid inputs to compute Dib", ErrorCategory.Data_Validation, TreeErrorId.HyperbolaMissingInputs);
+                    logError("Invalid inputs to compute Dib", ErrorCategory.IncorrectInput, TreeErrorId.NO_COMPUTE_DIB);
                 }
                 return null;
             }
@@ -940,7 +940,7 @@ namespace BllCompute
             {
                 if (bStrict)
                 {
-                    logError("Slope Factors have not been setup", ErrorCategory.General_Error, error_id: TreeErrorId.ErrorVFactInternal);
+                    logError("Slope Factors have not been setup", ErrorCategory.InternalError, error_id: TreeErrorId.INTERNAL_ERROR);
                     ErrorHandler.LogError("ProcessTrees::computeHeightForDib. Internal Error. Slope Factors have not been setup");
                 }
                 return null;
@@ -950,7 +950,7 @@ namespace BllCompute
             {
                 if (bStrict)
                 {
-                    logError("Invalid inputs to compute Height", ErrorCategory.Data_Validation, TreeErrorId.HeightMissingInputs);
+                    logError("Invalid inputs to compute Height", ErrorCategory.IncorrectInput, TreeErrorId.NO_COMPUTE_HEIGHT);
                 }
                 return null;
             }
@@ -998,7 +998,7 @@ namespace BllCompute
 
             if (species == null)
             {
-                logError("Tree missing or mismatch species. Abbrev: " + _dbData.SpcsAbrv, ErrorCategory.Data_Validation, TreeErrorId.ErrorSpspNull);
+                logError("Tree missing or mismatch species. Abbrev: " + _dbData.SpcsAbrv, ErrorCategory.IncorrectInput, TreeErrorId.MISSING_SPECIES_CODE);
                 return null;
             }
             return species;
@@ -1009,7 +1009,7 @@ namespace BllCompute
             var shadowId = _stand._project.ProjectShadowSet.ClassesTreeSpeciesShadowId ?? 0;
             if (shadowId == 0)
             {
-                logError(string.Format("Species Mismatch. StaticId {0}", spid), ErrorCategory.Data_Validation, TreeErrorId.SpeciesMismatch);
+                logError(string.Format("Species Mismatch. StaticId {0}", spid), ErrorCategory.IncorrectInput, TreeErrorId.MISSING_SPECIES_ABRV);
                 return null;
             }
             var speciesSet = _stand._project.GetSpeciesTable(one8, shadowId);
@@ -1017,7 +1017,7 @@ namespace BllCompute
 
             if (species == null)
             {
-                logError(string.Format("Species Mismatch. StaticId {0}", spid), ErrorCategory.Data_Validation, TreeErrorId.SpeciesMismatch);
+                logError(string.Format("Species Mismatch. StaticId {0}", spid), ErrorCategory.IncorrectInput, TreeErrorId.MISSING_SPECIES_ABRV);
                 return null;
             }
             return species;
@@ -1041,8 +1041,8 @@ namespace BllCompute
 
             switch (pft)
             {
-                case PfType.BAF:
-                case PfType.BAFbig:
+                case PfType.Basal:
+                case PfType.BasalNumeric:
                     // Measured at breast height, or with no form factor, the BAF is used as given.
                     // Measured higher up, it is divided by ff squared because BA scales with
                     // diameter squared.
@@ -1053,27 +1053,27 @@ namespace BllCompute
                     res.StandTpa = basalArea > 0 ? (res.BaPa / basalArea) : 0;
                     res.PlotTpa = res.StandTpa * numPlots;
                     break;
-                case PfType.FIX:
-                case PfType.FIXbig:
-                case PfType.Ocular:
-                    if (!(pfv > 0)) { logWarning(string.Format("Invalid plot-factor values. Setting Trees Per Acre to {0}", 1), ErrorCategory.Data_Warning, TreeErrorId.InvalidPlotFactor); }
+                case PfType.FixedArea:
+                case PfType.Radius:
+                case PfType.Strip:
+                    if (!(pfv > 0)) { logWarning(string.Format("Invalid plot-factor values. Setting Trees Per Acre to {0}", 1), ErrorCategory.IncorrectInput, TreeErrorId.BAD_PF); }
                     // Example: a 1/20-acre fixed plot is factor 0.05, so one tree counts as 20 per
                     // acre.
                     res.StandTpa = !(pfv > 0) ? 1 : (treeCount / pfv) / numPlots;
                     res.PlotTpa = res.StandTpa * numPlots;
                     res.BaPa = res.StandTpa * basalArea;
                     break;
-                case PfType.VR:
+                case PfType.VariableRadius:
                     var TreeCount = _stand.GetVplotTreeCount(plotId, PF);
                     var CONST = 13865.579f;
                     if (!(pfv > 0))
                     {
-                        logWarning(string.Format("Invalid plot-factor values for VR plot. Setting Trees Per Acre to {0}", 1), ErrorCategory.Data_Warning, TreeErrorId.InvalidPlotFactor);
+                        logWarning(string.Format("Invalid plot-factor values for VR plot. Setting Trees Per Acre to {0}", 1), ErrorCategory.IncorrectInput, TreeErrorId.BAD_PF);
                         res.StandTpa = 1;
                     }
                     else if (TreeCount == 0)
                     {
-                        logWarning(string.Format("TreeCount of 0 for V{0} plot. Setting Trees Per Acre to {1}", pfv, 1), ErrorCategory.Data_Warning, TreeErrorId.InvalidPlotFactor);
+                        logWarning(string.Format("TreeCount of 0 for V{0} plot. Setting Trees Per Acre to {1}", pfv, 1), ErrorCategory.IncorrectInput, TreeErrorId.BAD_PF);
                         res.StandTpa = 1;
                     }
                     else
@@ -1087,20 +1087,20 @@ namespace BllCompute
                     res.PlotTpa = res.StandTpa * numPlots;
                     res.BaPa = res.StandTpa * basalArea;
                     break;
-                case PfType.Cruiser:
+                case PfType.StandAlone100:
                     // Cruiser and area types divide by stand acres; acres default to 1 in
                     // SetParentInfo.
                     res.StandTpa = treeCount / _acres;
                     res.PlotTpa = res.StandTpa;
                     res.BaPa = res.StandTpa * basalArea;
                     break;
-                case PfType.Area:
+                case PfType.FixedAreaRectang:
                     res.StandTpa = (treeCount * pfv) / _acres;
                     res.PlotTpa = res.StandTpa;
                     res.BaPa = res.StandTpa * basalArea;
                     break;
                 default:
-                    logError("Invalid Plot Factor option.",ErrorCategory.General_Error,TreeErrorId.ErrorVFactInternal);
+                    logError("Invalid Plot Factor option.",ErrorCategory.InternalError,TreeErrorId.INTERNAL_ERROR);
                     ErrorHandler.LogError("ProcessTrees::derivePerAcreBasics. Internal Error. Invalid Plot Factor option");
                     return null;
             }
@@ -1157,7 +1157,7 @@ namespace BllCompute
             if (_dbData.FormPoint == null && bStrictMode)
             {
 
-                this.logWarning("Missing form point. Defaulting to " + 16, ErrorCategory.Data_Warning, TreeErrorId.ErrorNullFormPt);
+                this.logWarning("Missing form point. Defaulting to " + 16, ErrorCategory.IncorrectInput, TreeErrorId.MISSING_FP);
             }
 
 
@@ -1188,7 +1188,7 @@ namespace BllCompute
             {
                 if (bStrictMode)
                 {
-                    logWarning( string.Format("Invalid Form Factor. Defaulting to {0}", .9f), errs, ErrorCategory.Data_Validation, TreeErrorId.ErrorFFactInvalid);
+                    logWarning( string.Format("Invalid Form Factor. Defaulting to {0}", .9f), errs, ErrorCategory.IncorrectInput, TreeErrorId.MISSING_FF);
                 }
                 // When no form factor source is available, 0.9 is used.
                 return .9f;
@@ -1199,7 +1199,7 @@ namespace BllCompute
             {
                 if (bStrictMode)
                 {
-                    logWarning(string.Format("Need valid Total Height to use Species Form Factor equation. Defaulting to {0}", .9f), errs, ErrorCategory.Data_Validation, TreeErrorId.DataNullTotHt);
+                    logWarning(string.Format("Need valid Total Height to use Species Form Factor equation. Defaulting to {0}", .9f), errs, ErrorCategory.IncorrectInput, TreeErrorId.MISSING_HEIGHTS);
                 }
                 return .9f;
             }
@@ -1274,7 +1274,7 @@ namespace BllCompute
         {
             if (bfcode == null && bfId == null)
             {
-                if (_bStrictMode) { logError("Error. BarkFactor was not set.", ErrorCategory.DataMissing, TreeErrorId.BarkFactorNotSet); }
+                if (_bStrictMode) { logError("Error. BarkFactor was not set.", ErrorCategory.IncorrectTables, TreeErrorId.BARK_FACTOR_ERROR); }
                 return null;
             }
             if (UseBarkFormula && bfId != null)
@@ -1303,7 +1303,7 @@ namespace BllCompute
             // default only applies through other paths.
             if (_acres == null)
             {
-                logWarning("Stand is missing acreage. Applying default acreage of 1.", ErrorCategory.Data_Warning, TreeErrorId.AcreageUnknown);
+                logWarning("Stand is missing acreage. Applying default acreage of 1.", ErrorCategory.IncorrectInput, TreeErrorId.MISSING_ACREAGE);
                 _acres = 1.0f;
             }
 

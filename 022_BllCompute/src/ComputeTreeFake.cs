@@ -5,7 +5,6 @@ using ObneBex;
 using Db_Growth;
 using System;
 using System.Linq;
-using Db_Growth.Extensions;
 using static Common.ParseCore;
 
 namespace BllCompute
@@ -75,7 +74,7 @@ namespace BllCompute
             {
                 _TR.FormPoint = _TR.BoleHeight;
             }
-            _tdftype = TdfType.Empty;
+            _tdftype = null;
             _tdfvalue = 0f;
             // No cruiser form factor exists, so it is derived from species and total height.
             var ff = parseFormFactor(null, _species, _landadexData.TotalHeight);

@@ -4,7 +4,6 @@ using Db_Growth;
 using Db_Two2;
 using DTOs;
 using ObneBex;
-using ObneBex.Extensions;
 using System;
 using System.Collections.Generic;
 using static Common.ParseCore;
@@ -31,8 +30,8 @@ namespace BllCompute
         public bool CapAtBoleHeight { get; set; } = true;
         public bool SkipGrowthLogScaling { get; set; } = true;
         public bool TreatPnpAsLogs { get; set; } = true;
-        public UnitType PolesUnits  { get; set; } = UnitType.Pieces;
-        public UnitType PilingsUnits { get; set; } = UnitType.Pieces;
+        public UnitType PolesUnits  { get; set; } = UnitType.Piece;
+        public UnitType PilingsUnits { get; set; } = UnitType.Piece;
 
         protected override void flushOptions()
         {

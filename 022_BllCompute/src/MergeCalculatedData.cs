@@ -270,7 +270,7 @@ namespace BllCompute
         /// Copies grown tree results onto the row's tree details and does nothing when metrics are
         /// missing.
         /// </summary>
-        internal static void overlayGrownTree(ITree row, ComputeTreeResults t_c)
+        internal static void overlayGrownTree(ITreeDetails row, ComputeTreeResults t_c)
             {
             ReadTreeDetails rTree = row.tree;
             CoreMetrics tCS = t_c?.Metrics;

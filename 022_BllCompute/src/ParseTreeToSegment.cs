@@ -9,12 +9,7 @@ using System.Linq;
 using Common;
 using DTOs;
 using System.Collections;
-using static DTOs.Constants;
 using static Common.ErrorCategory;
-using static Db_Two2.DatabaseAdmin;
-using static DTOs.Constants.DibUpperCap;
-using ErrMsgs = BllComputeHelpers.ErrorMessages;
-using static BllComputeHelpers.ExtensionMethods;
 
 namespace BllCompute
 {
@@ -70,7 +65,7 @@ namespace BllCompute
 
             foreach (var seg in fullsegs)
             {
-                seg.Compute(one8);
+                seg.Compute(one8, null);
             }
             return fullsegs;
         }
@@ -233,7 +228,7 @@ namespace BllCompute
 
             if (tree.Species.Trim == null)
             {
-                tree.logWarning($"Missing species trim for {tree.Species.SpcsAbrv} ", ComputeError, TreeErrorId.MissingTrimSpecies);
+                tree.logWarning($"Missing species trim for {tree.Species.SpcsAbrv} ", IncorrectTables, TreeErrorId.BAD_SPECIES_TRIM);
             }
 
             var rslt = new List<ComputeSegment>();
@@ -247,25 +242,25 @@ namespace BllCompute
                 // bad segment.
                 if (!(s.Length > 0) && !s.IsLengthDashDash)
                 {
-                    tree.logSegError($"Segment {s.SegmentNumber} of tree missing length.", DataError, (int)SegmentErrorId.MissingLength, s.Id);
+                    tree.logSegError($"Segment {s.SegmentNumber} of tree missing length.", IncorrectInput, (int)SegmentErrorId.NULL_SEGMENT_LENGTH, s.Id);
                     return null; //error on this and returning
                 }
 
                 if (s.IsLengthDashDash && i < count)
                 {
-                    tree.logSegError($"Non-last segment (#{s.SegmentNumber}) is marked as --.", DataError, (int)SegmentErrorId.LengthDashDashError, s.Id);
+                    tree.logSegError($"Non-last segment (#{s.SegmentNumber}) is marked as --.", IncorrectInput, (int)SegmentErrorId.BAD_DASH_DASH, s.Id);
                     return null;
                 }
 
                 if (String.IsNullOrEmpty(s.SortCode))
                 {
-                    tree.logSegError($"Missing Sort code. Segment {s.SegmentNumber}.", DataError, (int)SegmentErrorId.MissingSortcode, s.Id);
+                    tree.logSegError($"Missing Sort code. Segment {s.SegmentNumber}.", IncorrectInput, (int)SegmentErrorId.MISSING_SORT_CODE, s.Id);
                     return null;
                 }
 
                 if (String.IsNullOrEmpty(s.GradeCode))
                 {
-                    tree.logSegError($"Missing Grade code. Segment {s.SegmentNumber}.", DataError, (int)SegmentErrorId.MissingGradecode, s.Id);
+                    tree.logSegError($"Missing Grade code. Segment {s.SegmentNumber}.", IncorrectInput, (int)SegmentErrorId.MISSING_GRADE_CODE, s.Id);
                     return null;
                 }
 
@@ -387,7 +382,7 @@ namespace BllCompute
             if ((double?)sgr.ButtDib < sp_mindib)
             {
                 tree.logWarning($"Segment Dib less than species minimums Removing segment # {sgr.SegmentNumber}",
-                    ComputeWarning, TreeErrorId.EjectingSegDibLessThanSpeciesMins);
+                    Adjustments, TreeErrorId.MIN_SEGMENT_DIB);
                 return true;
             }
 
@@ -395,7 +390,7 @@ namespace BllCompute
             if (maxht > 0 && sgr.ButtHeight >= maxht)
             {
                 tree.logWarning($"Segment Butt Ht greater than species TopHt Removing segment # {sgr.SegmentNumber}",
-                    ComputeWarning, TreeErrorId.EjectingSegButtGtSpeciesTopHt);
+                    Adjustments, TreeErrorId.MIN_SEGMENT_BUTT_HT);
                 return true;
             }
 
@@ -471,7 +466,7 @@ namespace BllCompute
             if (!(redoTopSeg(segs, tree, TreatPnpAsLogs)))
             {
                 tree.logSegWarning($"Top segment min dimensions (Diam: {tree.Species.MinDia}, Len: {tree.Species.MinLen}) error. Removing top segment.",
-                    ComputeWarning, (int)SegmentErrorId.RemovingSegTopMinModification, top._DbData.Id);
+                    Adjustments, (int)SegmentErrorId.MIN_DIAMETER_ERROR, top._DbData.Id);
                 return;
             }
 
@@ -504,7 +499,7 @@ namespace BllCompute
                 return;
             }
 
-            split.logWarning($"Top segment min dia ({mindia}) error. Trimming length by ({diff})", ComputeWarning, SegmentErrorId.RemovingSegTopMinDiaError);
+            split.logWarning($"Top segment min dia ({mindia}) error. Trimming length by ({diff})", Adjustments, SegmentErrorId.MIN_DIAMETER_ERROR);
         }
 
         private bool needRedoTopSeg(ComputeTree tree, ComputeSegment top)
@@ -741,9 +736,9 @@ namespace BllCompute
                 var newlen = newHeight - lastHeight - ftrim;
 
                 var ncs = new ComputeSegment(repseg.DbData(), tree,
-                                                    newBoleHt: lastHeight,
-                                                    newLength: (float?)newlen,
-                                                    newTrim: ftrim);
+                                                    buttht: lastHeight,
+                                                    len: (float)newlen,
+                                                    trim: ftrim);
 
                 ncs._SG.SegmentNumber = (i > 0) ? default(byte?) : (repseg._SG.SegmentNumber ?? repseg.DbData().SegmentNumber);
                 ncs.TreatPnpAsLogs = TreatPnpAsLogs;

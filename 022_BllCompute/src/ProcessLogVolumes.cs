@@ -110,7 +110,7 @@ namespace BllCompute {
             // null.
             if (tdib < 5) {
                 if (e != null) {
-                    e.AddError("No Doyle BdFt volumes below 5\" diameters", ErrorCategory.Error);
+                    e.AddError("No Doyle BdFt volumes below 5\" diameters", ErrorCategory.InternalError);
                 }
                 return 0;
             }

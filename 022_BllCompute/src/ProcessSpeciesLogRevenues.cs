@@ -74,7 +74,7 @@ namespace BllCompute
         }
         public void ProcessCountTree(IComputeTree tree, double pricePerMbf)
         {
-            processCountTree(tree, _speciescount, pricePerMbf, UnitType.BdFt);
+            processCountTree(tree, _speciescount, pricePerMbf, UnitType.Mbf);
         }
         public void FinishSpecies(string summarykey)
         {

@@ -95,7 +95,7 @@ namespace BllCompute
 
         private ValueTuple<bool, int> processPnPRecord(int StandId, float acres, IComputeSegment seg, CCoreRatios scaling)
         {
-            var isPole = ComputeSegment.IsPoleOrPiling(seg.Sort);
+            var isPole = seg.IsPole(seg.Sort);
             int lth_class_id;
             int grade_class_id;
             float tdib, tdob, ddib, ddob;
@@ -112,11 +112,11 @@ namespace BllCompute
             {
                 lth_class_id = (int)seg._SG.PnpLengthId;
                 grade_class_id = (int)seg._SG.PnpRuleId;
-                (tdib, tdob, ddib, ddob) = HelperPnpCommon.GetDiameters(isPole, seg);
+                (ddib, ddob, tdib, tdob) = HelperPnpCommon.GetDiameters(isPole, seg);
             }
             else
             {
-                var (succ, _, TopDob, DxDob, lthid, gradeid) = isPole ? _poleHelper.GetPoleSpecs(seg) : _pilingHelper.GetPilingSpecs(seg);
+                var (succ, _, DxDob, TopDob, lthid, gradeid) = isPole ? _poleHelper.GetPoleSpecs(seg) : _pilingHelper.GetPilingSpecs(seg);
                 // On failure the derived length id is still returned so the reject can be placed
                 // in a length class.
                 if (!succ) { return (false, lthid); }
@@ -144,7 +144,7 @@ namespace BllCompute
         private void processRejectRecord(int StandId, float acres, IComputeSegment seg, int lth_class_id, CCoreRatios scaling)
         {
             var isPole = seg.IsPole(seg.Sort);
-            var (tdib, tdob, ddib, ddob) = HelperPnpCommon.GetDiameters(isPole, seg);
+            var (ddib, ddob, tdib, tdob) = HelperPnpCommon.GetDiameters(isPole, seg);
 
             int k1 = isPole ? (int)KONPOLE : (int)KONPILING;
             // Grade key 0 marks the reject row; BuildResults turns it into grade code "RJ", with
@@ -250,7 +250,7 @@ namespace BllCompute
                     // Counts start empty and are filled in below from the helper.
                     var ar = new DTOs.FinanceRevenueRecord(revenue.StandId, prod, new DTOs.CoreCounts(), revenue.Volumes, rfin, revenue.Volumes.ProofedAcres ?? 0)
                     {
-                        RevType = revenue.isPole ? RevenueType.Poles : RevenueType.Piling,
+                        RevType = revenue.isPole ? RevenueType.Poles : RevenueType.Pilings,
                         SummaryKey = revenue.SummaryKey,
                         SpeciesCode = revenue.SpeciesCode,
                         SortCode = (bottomLth?.ToString() ?? ""),

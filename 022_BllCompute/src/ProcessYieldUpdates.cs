@@ -31,7 +31,7 @@ namespace BllCompute
                 return null;
             }
             var prime = findPrimaryActor(row);
-            if (prime.ddl == DominationExtended.none) // all were returned with no value or less than or equal to 0
+            if (prime.ddl == DominationExtended.Unknown) // all were returned with no value or less than or equal to 0
             {
                 return null;
             }
@@ -80,25 +80,25 @@ namespace BllCompute
         {
             if (m.Stocking > 0)
             {
-                return (DominationExtended.stocking, m.Stocking);
+                return (DominationExtended.Normality, m.Stocking);
             }
             if (m.Bapa > 0)
             {
-                return (DominationExtended.bapa, m.Bapa);
+                return (DominationExtended.Bapa, m.Bapa);
             }
             if (m.StandTpa > 0)
             {
-                return (DominationExtended.stand_tpa, m.StandTpa);
+                return (DominationExtended.Tpa, m.StandTpa);
             }
             if (m.CuFtPa > 0)
             {
-                return (DominationExtended.grcuft, m.CuFtPa);
+                return (DominationExtended.GrossCuFtPa, m.CuFtPa);
             }
             if (m.BdFtPa > 0)
             {
-                return (DominationExtended.grbdft, m.BdFtPa);
+                return (DominationExtended.GrossBdFtPa, m.BdFtPa);
             }
-            return (DominationExtended.none, null);
+            return (DominationExtended.Unknown, null);
         }
 
         //cascading assignments, take above where present, take below where still needed
@@ -113,18 +113,18 @@ namespace BllCompute
             row.Bapa = row.Bapa ?? val.Bapa;
             row.Stocking = row.Stocking ?? val.Stocking;
 
-            if (domx == DominationExtended.grbdft)          // assigned directly
+            if (domx == DominationExtended.GrossBdFtPa)          // assigned directly
             { return; }
             row.GrossBdFtPa = val.GrossBdFtPa;      // the yield rows will mainain the same numbers no matter what was computed
             row.BdFtPa = val.BdFtPa;
-            if (domx == DominationExtended.grcuft)          // assigned directly
+            if (domx == DominationExtended.GrossCuFtPa)          // assigned directly
             { return; }
             row.GrossCuFtPa = val.GrossCuFtPa;
             row.CuFtPa = val.CuFtPa;
-            if (domx == DominationExtended.stand_tpa)       // assigned directly
+            if (domx == DominationExtended.Tpa)       // assigned directly
             { return; }
             row.StandTpa = val.StandTpa;
-            if (domx == DominationExtended.bapa)            // assigned directly
+            if (domx == DominationExtended.Bapa)            // assigned directly
             { return; }
             row.Bapa = val.Bapa;
         }

@@ -1,5 +1,4 @@
 using BllCompute;
-using Common.DatabaseIo;
 using DTOs;
 using System;
 using System.Linq;
@@ -61,7 +60,7 @@ namespace BllCompute
                     // tree as measured and applies no top-diameter fraction.
                     _IsCountTree = false;
                     _IsNonVolumeTree = false;
-                    _tdftype = Common.ParseCore.TdfType.NA;
+                    _tdftype = null;
                     _tdfvalue = 0;  // Subordinate to tdf type NA.
                 }
                 // The base parse has to run first, because applyGrownData reads the original
