@@ -100,6 +100,21 @@ namespace BllCompute
             return true;
             }
 
+        /// <summary>
+        /// Puts each row's computed tree metrics on the row and its computed details on the read
+        /// tree; rows without a computed tree are left as read.
+        /// </summary>
+        public static void MergeTreeMetrics<T>(ComputeStand cpstand, List<T> rows) where T : ITreeDetails, ITreeCompute
+            {
+            foreach (T row in rows ?? new List<T>())
+                {
+                ComputeTreeResults t_c = cpstand?.ComputedTrees?.FirstOrDefault(x => x.DbData().Id == row.tree?.TreeId)?.Results;
+                if (t_c == null) continue;
+                row.t_computes = t_c.Metrics;
+                overlayGrownTree(row, t_c);
+                }
+            }
+
         public static void MergeTreeAndSegmentMetrics<T>(ComputeStand cpstand, List<ComboTreeComputed> inputs, List<T> result)
                                                                            where T : ComboTreeComputed, new()
             {
