@@ -51,12 +51,12 @@ namespace SuperAce22.Tests
             Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF"), bkS = sh("BK");
             var stat = new StaticsSpecy { SpcsAbrv = "DF" };
             _h.StaticSpecies.Add(stat);
-            var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula" };
+            var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
             var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
             var bk = new RulesBarkFactor { Shadow = bkS, SpcsAbrv = "DF", Intercept = 0, Slope = 1 };
             _h.BoardFootRules.Add(bd); _h.CubicFootRules.Add(cu); _h.BarkFactor.Add(bk);
             var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = stat,
-                RulesBoardFoot = bd, RulesCubicFoot = cu, RulesBarkFactor = bk, MinDia = 2, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000 };
+                RulesBoardFoot = bd, RulesCubicFoot = cu, RulesBarkFactor = bk, MinDia = 2, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 1.5 };
             _h.Species.Add(df);
             _h.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW" });
             _h.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2S" });
@@ -71,6 +71,8 @@ namespace SuperAce22.Tests
             project.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; project.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id; project.ShadowSetForRule.RulesBarkFactorShadowId = bkS.Id;
             var stand = new DataStandMain { StandName = "S1", NetGeographicAcres = 10, LegalAcres = 10 };
             project.DataStandMains.Add(stand);
+            var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMain = stand };
+            _h.PlotFactors.Add(pf);
             int p = 0;
             foreach (var trees in plots)
             {
@@ -79,7 +81,7 @@ namespace SuperAce22.Tests
                 short tn = 0;
                 foreach (var t in trees)
                 {
-                    var tree = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = ++tn, SpcsAbrv = "DF", PlotFactorInput = "F", TreeCount = 1, Dbh = t.dbh, FormFactor = t.ff, FormPoint = 16,
+                    var tree = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = ++tn, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1, Dbh = t.dbh, FormFactor = t.ff, FormPoint = 16,
                         BoleHeight = t.bole, TopDiameterFractionCode = "0", TreeType = "D" };
                     byte n = 0;
                     foreach (var s in t.segs)
@@ -88,6 +90,9 @@ namespace SuperAce22.Tests
                 }
             }
             _h.DataProjects.Add(project);
+            _h.Save();
+            // The segment reader joins the project's own shadow set.
+            project.ShadowSetForData.DataProjectMainId = project.Id;
             _h.Save();
             return project.Id;
         }
@@ -100,9 +105,21 @@ namespace SuperAce22.Tests
             cp.SetProject(_h, pid, new OptionsReport());
             var standId = _h.Stands.ReadAll().Single().Id;
             var stand = cp.GetComputed(_dbh, new OptionsCompute(), standId);
-            var msgs = stand.GetErrors()?.joined;
             var tree = stand.ComputedTrees.Single();
-            Assert.True(tree.WasComputed, msgs + " | " + tree.DbData().Id + ((BllCompute.ComputeTree)tree).GetErrors().joined);
+            Assert.True(tree.WasComputed, ((ComputeTree)tree).GetErrors().joined);
+            var m = tree.Results.Metrics;
+            // One tree on a 1/10-acre fixed plot stands for 10 trees an acre.
+            Assert.Equal(10f, m.StandTpa);
+            // Doyle on the butt log: ((top dib - 4) / 4)^2 x 16 feet, per tree times 10 an acre;
+            // nothing deducted, so gross equals net.
+            var butt = tree.GetComputeSegments()[0]._SG;
+            var top = butt.TopDibRounded;
+            Assert.Equal((float)Math.Round((top - 4) / 4.0 * ((top - 4) / 4.0) * 16) * 10, butt.Volumes.GrosBdFtPa);
+            Assert.Equal(butt.Volumes.GrosBdFtPa, butt.Volumes.NettBdFtPa);
+            Assert.Equal(butt.Volumes.NettBdFtPa, m.BdFtPa);
+            // The stand of 10 acres holds that per acre volume ten times over.
+            Assert.Equal(m.BdFtPa, stand.StandMetrics.BdFtPa);
+            Assert.Equal((double)(m.BdFtPa * 10 / 1000), (double)stand.StandMetrics.TotalMbf.Value, 2);
         }
     }
 }
