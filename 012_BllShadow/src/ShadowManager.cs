@@ -38,12 +38,12 @@ namespace BllShadow
         {
             // Lengths and diameters are treated as one pair. A change to either one relinks and
             // records both, so both sets end up on the same shadow id.
-            if (shadowclass == ShadowedObject.LogLengths || shadowclass == ShadowedObject.LogDiameters)
+            if (shadowclass == ShadowedObject.LogLength || shadowclass == ShadowedObject.LogDia)
             {
                 // Diameters are handled before lengths. Neither step reads the other's result, so
                 // this order is not required by the code shown.
-                changeShadowLinksForProject(db, projectid, dss, rss, ShadowedObject.LogDiameters, nooShadowId);
-                changeShadowLinksForProject(db, projectid, dss, rss, ShadowedObject.LogLengths, nooShadowId);
+                changeShadowLinksForProject(db, projectid, dss, rss, ShadowedObject.LogDia, nooShadowId);
+                changeShadowLinksForProject(db, projectid, dss, rss, ShadowedObject.LogLength, nooShadowId);
                 // a diameter bucket change requires that length ALSO recompute, so hardwire that change
                 // in..
             }
@@ -104,30 +104,30 @@ namespace BllShadow
         {
             switch (shadowclass)
             {
-                case ShadowedObject.SpeciesTable: return dataset?.ClassesTreeSpeciesShadowId;
-                case ShadowedObject.LogSortTable: return dataset?.ClassesLogSortShadowId;
-                case ShadowedObject.LogGradeTable: return dataset?.ClassesLogGradeShadowId;
-                case ShadowedObject.LogLengths: return dataset?.ClassesLogLengthShadowId;
-                case ShadowedObject.LogDiameters: return dataset?.ClassesLogDiaShadowId;
-                case ShadowedObject.LogPriceClasses: return dataset?.ClassesLogPricingShadowId;
-                case ShadowedObject.PolePriceClasses: return dataset?.ClassesPolePricingShadowId;
-                case ShadowedObject.PoleGradeClasses: return dataset?.ClassesPoleGradeShadowId;
-                case ShadowedObject.PoleLengthClasses: return dataset?.ClassesPoleLengthShadowId;
-                case ShadowedObject.PiecePriceClasses: return dataset?.ClassesPilingPricingShadowId;
-                case ShadowedObject.PieceGradeClasses: return dataset?.ClassesPilingGradeShadowId;
-                case ShadowedObject.PieceLengthClasses: return dataset?.ClassesPilingLengthShadowId;
-                case ShadowedObject.ReforestGradeClasses: return dataset?.ClassesReforestGradeShadowId;
-                case ShadowedObject.CostClasses: return dataset?.ClassesCostCoreShadowId;
-                case ShadowedObject.HaulingCostClasses: return dataset?.ClassesHaulingCostShadowId;
-                case ShadowedObject.ASubOFactor: return ruleset?.RulesASubOShadowId;
+                case ShadowedObject.TreeSpecies: return dataset?.ClassesTreeSpeciesShadowId;
+                case ShadowedObject.LogSort: return dataset?.ClassesLogSortShadowId;
+                case ShadowedObject.LogGrade: return dataset?.ClassesLogGradeShadowId;
+                case ShadowedObject.LogLength: return dataset?.ClassesLogLengthShadowId;
+                case ShadowedObject.LogDia: return dataset?.ClassesLogDiaShadowId;
+                case ShadowedObject.LogPricing: return dataset?.ClassesLogPricingShadowId;
+                case ShadowedObject.PolePricing: return dataset?.ClassesPolePricingShadowId;
+                case ShadowedObject.PoleGrade: return dataset?.ClassesPoleGradeShadowId;
+                case ShadowedObject.PoleLength: return dataset?.ClassesPoleLengthShadowId;
+                case ShadowedObject.PilingPricing: return dataset?.ClassesPilingPricingShadowId;
+                case ShadowedObject.PilingGrade: return dataset?.ClassesPilingGradeShadowId;
+                case ShadowedObject.PilingLength: return dataset?.ClassesPilingLengthShadowId;
+                case ShadowedObject.ReforestGrade: return dataset?.ClassesReforestGradeShadowId;
+                case ShadowedObject.CoreCost: return dataset?.ClassesCostCoreShadowId;
+                case ShadowedObject.HaulingCost: return dataset?.ClassesHaulingCostShadowId;
+                case ShadowedObject.ASubO: return ruleset?.RulesASubOShadowId;
                 case ShadowedObject.BarkFactor: return ruleset?.RulesBarkFactorShadowId;
-                case ShadowedObject.BoardFootFactor: return ruleset?.RulesBoardFootShadowId;
-                case ShadowedObject.CubicFootFactor: return ruleset?.RulesCubicFootShadowId;
+                case ShadowedObject.BdFtRule: return ruleset?.RulesBoardFootShadowId;
+                case ShadowedObject.CuFtRule: return ruleset?.RulesCubicFootShadowId;
                 case ShadowedObject.FormFactor: return ruleset?.RulesFormFactorShadowId;
-                case ShadowedObject.PrioritySelector: return ruleset?.RulesPrioritySelectorShadowId;
-                case ShadowedObject.YieldTable: return ruleset?.RulesYieldShadowId;
-                case ShadowedObject.YardingTable: return dataset?.ClassesYardingSystemShadowId;
-                case ShadowedObject.StandSourceClasses: return dataset?.ClassesStandSourceShadowId;
+                case ShadowedObject.DomPriority: return ruleset?.RulesPrioritySelectorShadowId;
+                case ShadowedObject.Yield: return ruleset?.RulesYieldShadowId;
+                case ShadowedObject.YardingSystem: return dataset?.ClassesYardingSystemShadowId;
+                case ShadowedObject.StandSource: return dataset?.ClassesStandSourceShadowId;
 
                 default:
 
@@ -174,29 +174,29 @@ namespace BllShadow
         {
             switch (title)
             {
-                case SuppleTitles.Aspect: return dataset.SuppleAspectShadowId;
-                case SuppleTitles.Category: return dataset.SuppleCategoryShadowId;
-                case SuppleTitles.Component: return dataset.SuppleComponentShadowId;
-                case SuppleTitles.CrownPosition: return dataset.SuppleCrownPositionShadowId;
-                case SuppleTitles.CrownRatio: return dataset.SuppleCrownRatioShadowId;
-                case SuppleTitles.Damage: return dataset.SuppleDamageShadowId;
-                case SuppleTitles.Environment: return dataset.SuppleEnvironmentShadowId;
-                case SuppleTitles.Landform: return dataset.SuppleLandformShadowId;
-                case SuppleTitles.NonStocked: return dataset.SuppleNonStockedShadowId;
-                case SuppleTitles.NonTimbered: return dataset.SuppleNonTimberedShadowId;
-                case SuppleTitles.Road: return dataset.SuppleRoadShadowId;
-                case SuppleTitles.SeedZone: return dataset.SuppleSeedZoneShadowId;
-                case SuppleTitles.SlashDistribution: return dataset.SuppleSlashDistributionShadowId;
-                case SuppleTitles.Soil: return dataset.SuppleSoilShadowId;
-                case SuppleTitles.Status: return dataset.SuppleStatusShadowId;
-                case SuppleTitles.Stream: return dataset.SuppleStreamShadowId;
-                case SuppleTitles.Tax: return dataset.SuppleTaxShadowId;
-                case SuppleTitles.Treatment: return dataset.SuppleTreatmentShadowId;
-                case SuppleTitles.TreeSource: return dataset.SuppleTreeSourceShadowId;
-                case SuppleTitles.UserDefined: return dataset.SuppleUserDefinedShadowId;
-                case SuppleTitles.Vegetation: return dataset.SuppleVegetationShadowId;
-                case SuppleTitles.Vigor: return dataset.SuppleVigorShadowId;
-                case SuppleTitles.Woodtype: return dataset.SuppleWoodtypeShadowId;
+                case SuppleTitles.ASPECT: return dataset.SuppleAspectShadowId;
+                case SuppleTitles.CATEGORY: return dataset.SuppleCategoryShadowId;
+                case SuppleTitles.COMPONENT: return dataset.SuppleComponentShadowId;
+                case SuppleTitles.CROWNPOSITION: return dataset.SuppleCrownPositionShadowId;
+                case SuppleTitles.CROWNRATIO: return dataset.SuppleCrownRatioShadowId;
+                case SuppleTitles.DAMAGE: return dataset.SuppleDamageShadowId;
+                case SuppleTitles.ENVIRONMENT: return dataset.SuppleEnvironmentShadowId;
+                case SuppleTitles.LANDFORM: return dataset.SuppleLandformShadowId;
+                case SuppleTitles.NONSTOCKED: return dataset.SuppleNonStockedShadowId;
+                case SuppleTitles.NONTIMBERED: return dataset.SuppleNonTimberedShadowId;
+                case SuppleTitles.ROAD: return dataset.SuppleRoadShadowId;
+                case SuppleTitles.SEEDZONE: return dataset.SuppleSeedZoneShadowId;
+                case SuppleTitles.SLASHDISTRIBUTION: return dataset.SuppleSlashDistributionShadowId;
+                case SuppleTitles.SOIL: return dataset.SuppleSoilShadowId;
+                case SuppleTitles.STATUS: return dataset.SuppleStatusShadowId;
+                case SuppleTitles.STREAM: return dataset.SuppleStreamShadowId;
+                case SuppleTitles.TAX: return dataset.SuppleTaxShadowId;
+                case SuppleTitles.TREATMENT: return dataset.SuppleTreatmentShadowId;
+                case SuppleTitles.TREESOURCE: return dataset.SuppleTreeSourceShadowId;
+                case SuppleTitles.USERDEFINED: return dataset.SuppleUserDefinedShadowId;
+                case SuppleTitles.VEGETATION: return dataset.SuppleVegetationShadowId;
+                case SuppleTitles.VIGOR: return dataset.SuppleVigorShadowId;
+                case SuppleTitles.WOODTYPE: return dataset.SuppleWoodtypeShadowId;
                 default: return null;
             }
 
@@ -210,30 +210,30 @@ namespace BllShadow
         {
             switch (shadowclass)
             {
-                case ShadowedObject.SpeciesTable: dataset.ClassesTreeSpeciesShadowId = nooShadowId; break;
-                case ShadowedObject.LogSortTable: dataset.ClassesLogSortShadowId = nooShadowId; break;
-                case ShadowedObject.LogGradeTable: dataset.ClassesLogGradeShadowId = nooShadowId; break;
-                case ShadowedObject.LogLengths: dataset.ClassesLogLengthShadowId = nooShadowId; break;
-                case ShadowedObject.LogDiameters: dataset.ClassesLogDiaShadowId = nooShadowId; break;
-                case ShadowedObject.LogPriceClasses: dataset.ClassesLogPricingShadowId = nooShadowId; break;
-                case ShadowedObject.PolePriceClasses: dataset.ClassesPolePricingShadowId = nooShadowId; break;
-                case ShadowedObject.PoleGradeClasses: dataset.ClassesPoleGradeShadowId = nooShadowId; break;
-                case ShadowedObject.PoleLengthClasses: dataset.ClassesPoleLengthShadowId = nooShadowId; break;
-                case ShadowedObject.PiecePriceClasses: dataset.ClassesPilingPricingShadowId = nooShadowId; break;
-                case ShadowedObject.PieceGradeClasses: dataset.ClassesPilingGradeShadowId = nooShadowId; break;
-                case ShadowedObject.PieceLengthClasses: dataset.ClassesPilingLengthShadowId = nooShadowId; break;
-                case ShadowedObject.ReforestGradeClasses: dataset.ClassesReforestGradeShadowId = nooShadowId; break;
-                case ShadowedObject.CostClasses: dataset.ClassesCostCoreShadowId = nooShadowId; break;
-                case ShadowedObject.HaulingCostClasses: dataset.ClassesHaulingCostShadowId = nooShadowId; break;
-                case ShadowedObject.YardingTable: dataset.ClassesYardingSystemShadowId = nooShadowId; break;
-                case ShadowedObject.StandSourceClasses: dataset.ClassesStandSourceShadowId = nooShadowId; break;
-                case ShadowedObject.ASubOFactor: ruleset.RulesASubOShadowId = nooShadowId; break;
+                case ShadowedObject.TreeSpecies: dataset.ClassesTreeSpeciesShadowId = nooShadowId; break;
+                case ShadowedObject.LogSort: dataset.ClassesLogSortShadowId = nooShadowId; break;
+                case ShadowedObject.LogGrade: dataset.ClassesLogGradeShadowId = nooShadowId; break;
+                case ShadowedObject.LogLength: dataset.ClassesLogLengthShadowId = nooShadowId; break;
+                case ShadowedObject.LogDia: dataset.ClassesLogDiaShadowId = nooShadowId; break;
+                case ShadowedObject.LogPricing: dataset.ClassesLogPricingShadowId = nooShadowId; break;
+                case ShadowedObject.PolePricing: dataset.ClassesPolePricingShadowId = nooShadowId; break;
+                case ShadowedObject.PoleGrade: dataset.ClassesPoleGradeShadowId = nooShadowId; break;
+                case ShadowedObject.PoleLength: dataset.ClassesPoleLengthShadowId = nooShadowId; break;
+                case ShadowedObject.PilingPricing: dataset.ClassesPilingPricingShadowId = nooShadowId; break;
+                case ShadowedObject.PilingGrade: dataset.ClassesPilingGradeShadowId = nooShadowId; break;
+                case ShadowedObject.PilingLength: dataset.ClassesPilingLengthShadowId = nooShadowId; break;
+                case ShadowedObject.ReforestGrade: dataset.ClassesReforestGradeShadowId = nooShadowId; break;
+                case ShadowedObject.CoreCost: dataset.ClassesCostCoreShadowId = nooShadowId; break;
+                case ShadowedObject.HaulingCost: dataset.ClassesHaulingCostShadowId = nooShadowId; break;
+                case ShadowedObject.YardingSystem: dataset.ClassesYardingSystemShadowId = nooShadowId; break;
+                case ShadowedObject.StandSource: dataset.ClassesStandSourceShadowId = nooShadowId; break;
+                case ShadowedObject.ASubO: ruleset.RulesASubOShadowId = nooShadowId; break;
                 case ShadowedObject.BarkFactor: ruleset.RulesBarkFactorShadowId = nooShadowId; break;
-                case ShadowedObject.BoardFootFactor: ruleset.RulesBoardFootShadowId = nooShadowId; break;
-                case ShadowedObject.CubicFootFactor: ruleset.RulesCubicFootShadowId = nooShadowId; break;
+                case ShadowedObject.BdFtRule: ruleset.RulesBoardFootShadowId = nooShadowId; break;
+                case ShadowedObject.CuFtRule: ruleset.RulesCubicFootShadowId = nooShadowId; break;
                 case ShadowedObject.FormFactor: ruleset.RulesFormFactorShadowId = nooShadowId; break;
-                case ShadowedObject.PrioritySelector: ruleset.RulesPrioritySelectorShadowId = nooShadowId; break;
-                case ShadowedObject.YieldTable: ruleset.RulesYieldShadowId = nooShadowId; break;
+                case ShadowedObject.DomPriority: ruleset.RulesPrioritySelectorShadowId = nooShadowId; break;
+                case ShadowedObject.Yield: ruleset.RulesYieldShadowId = nooShadowId; break;
 
                 // HarvestSystemClasses and any other unmapped kind fall through here and nothing
                 // is changed.
@@ -250,58 +250,58 @@ namespace BllShadow
         {
             switch (shadowclass)
             {
-                case ShadowedObject.SpeciesTable:
+                case ShadowedObject.TreeSpecies:
                     // juggleEntries stores null when the stand would repeat the project's id. For
                     // example, project 7 with new 7 stores null and returns false, while project 7
                     // with new 9 stores 9 and returns true.
                     standset.ClassesTreeSpeciesShadowId = juggleEntries(projectset.ClassesTreeSpeciesShadowId, nooShadowId);
                     return standset.ClassesTreeSpeciesShadowId.HasValue;
-                case ShadowedObject.LogSortTable:
+                case ShadowedObject.LogSort:
                     standset.ClassesLogSortShadowId = juggleEntries(projectset.ClassesLogSortShadowId, nooShadowId);
                     return standset.ClassesLogSortShadowId.HasValue;
-                case ShadowedObject.LogGradeTable:
+                case ShadowedObject.LogGrade:
                     standset.ClassesLogGradeShadowId = juggleEntries(projectset.ClassesLogGradeShadowId, nooShadowId);
                     return standset.ClassesLogGradeShadowId.HasValue;
-                case ShadowedObject.LogLengths:
+                case ShadowedObject.LogLength:
                     standset.ClassesLogLengthShadowId = juggleEntries(projectset.ClassesLogLengthShadowId, nooShadowId);
                     return standset.ClassesLogLengthShadowId.HasValue;
-                case ShadowedObject.LogDiameters:
+                case ShadowedObject.LogDia:
                     standset.ClassesLogDiaShadowId = juggleEntries(projectset.ClassesLogDiaShadowId, nooShadowId);
                     return standset.ClassesLogDiaShadowId.HasValue;
-                case ShadowedObject.LogPriceClasses:
+                case ShadowedObject.LogPricing:
                     standset.ClassesLogPricingShadowId = juggleEntries(projectset.ClassesLogPricingShadowId, nooShadowId);
                     return standset.ClassesLogPricingShadowId.HasValue;
-                case ShadowedObject.PolePriceClasses:
+                case ShadowedObject.PolePricing:
                     standset.ClassesPolePricingShadowId = juggleEntries(projectset.ClassesPolePricingShadowId, nooShadowId);
                     return standset.ClassesPolePricingShadowId.HasValue;
-                case ShadowedObject.PoleGradeClasses:
+                case ShadowedObject.PoleGrade:
                     standset.ClassesPoleGradeShadowId = juggleEntries(projectset.ClassesPoleGradeShadowId, nooShadowId);
                     return standset.ClassesPoleGradeShadowId.HasValue;
-                case ShadowedObject.PoleLengthClasses:
+                case ShadowedObject.PoleLength:
                     standset.ClassesPoleLengthShadowId = juggleEntries(projectset.ClassesPoleLengthShadowId, nooShadowId);
                     return standset.ClassesPoleLengthShadowId.HasValue;
-                case ShadowedObject.PiecePriceClasses:
+                case ShadowedObject.PilingPricing:
                     standset.ClassesPilingPricingShadowId = juggleEntries(projectset.ClassesPilingPricingShadowId, nooShadowId);
                     return standset.ClassesPilingPricingShadowId.HasValue;
-                case ShadowedObject.PieceGradeClasses:
+                case ShadowedObject.PilingGrade:
                     standset.ClassesPilingGradeShadowId = juggleEntries(projectset.ClassesPilingGradeShadowId, nooShadowId);
                     return standset.ClassesPilingGradeShadowId.HasValue;
-                case ShadowedObject.PieceLengthClasses:
+                case ShadowedObject.PilingLength:
                     standset.ClassesPilingLengthShadowId = juggleEntries(projectset.ClassesPilingLengthShadowId, nooShadowId);
                     return standset.ClassesPilingLengthShadowId.HasValue;
-                case ShadowedObject.ReforestGradeClasses:
+                case ShadowedObject.ReforestGrade:
                     standset.ClassesReforestGradeShadowId = juggleEntries(projectset.ClassesReforestGradeShadowId, nooShadowId);
                     return standset.ClassesReforestGradeShadowId.HasValue;
-                case ShadowedObject.CostClasses:
+                case ShadowedObject.CoreCost:
                     standset.ClassesCostCoreShadowId = juggleEntries(projectset.ClassesCostCoreShadowId, nooShadowId);
                     return standset.ClassesCostCoreShadowId.HasValue;
-                case ShadowedObject.HaulingCostClasses:
+                case ShadowedObject.HaulingCost:
                     standset.ClassesHaulingCostShadowId = juggleEntries(projectset.ClassesHaulingCostShadowId, nooShadowId);
                     return standset.ClassesHaulingCostShadowId.HasValue;
-                case ShadowedObject.YardingTable:
+                case ShadowedObject.YardingSystem:
                     standset.ClassesYardingSystemShadowId = juggleEntries(projectset.ClassesYardingSystemShadowId, nooShadowId);
                     return standset.ClassesYardingSystemShadowId.HasValue;
-                case ShadowedObject.StandSourceClasses:
+                case ShadowedObject.StandSource:
                     standset.ClassesStandSourceShadowId = juggleEntries(projectset.ClassesStandSourceShadowId, nooShadowId);
                     return standset.ClassesStandSourceShadowId.HasValue;
                 // Rule-set kinds are not overridable per stand, so they return false and leave the
@@ -318,29 +318,29 @@ namespace BllShadow
         {
             switch (title)
             {
-                case SuppleTitles.Aspect: supple.SuppleAspectShadowId = nooShadowId; break;
-                case SuppleTitles.Category: supple.SuppleCategoryShadowId = nooShadowId; break;
-                case SuppleTitles.Component: supple.SuppleComponentShadowId = nooShadowId; break;
-                case SuppleTitles.CrownPosition: supple.SuppleCrownPositionShadowId = nooShadowId; break;
-                case SuppleTitles.CrownRatio: supple.SuppleCrownRatioShadowId = nooShadowId; break;
-                case SuppleTitles.Damage: supple.SuppleDamageShadowId = nooShadowId; break;
-                case SuppleTitles.Environment: supple.SuppleEnvironmentShadowId = nooShadowId; break;
-                case SuppleTitles.Landform: supple.SuppleLandformShadowId = nooShadowId; break;
-                case SuppleTitles.NonStocked: supple.SuppleNonStockedShadowId = nooShadowId; break;
-                case SuppleTitles.NonTimbered: supple.SuppleNonTimberedShadowId = nooShadowId; break;
-                case SuppleTitles.Road: supple.SuppleRoadShadowId = nooShadowId; break;
-                case SuppleTitles.SeedZone: supple.SuppleSeedZoneShadowId = nooShadowId; break;
-                case SuppleTitles.SlashDistribution: supple.SuppleSlashDistributionShadowId = nooShadowId; break;
-                case SuppleTitles.Soil: supple.SuppleSoilShadowId = nooShadowId; break;
-                case SuppleTitles.Status: supple.SuppleStatusShadowId = nooShadowId; break;
-                case SuppleTitles.Stream: supple.SuppleStreamShadowId = nooShadowId; break;
-                case SuppleTitles.Tax: supple.SuppleTaxShadowId = nooShadowId; break;
-                case SuppleTitles.Treatment: supple.SuppleTreatmentShadowId = nooShadowId; break;
-                case SuppleTitles.TreeSource: supple.SuppleTreeSourceShadowId = nooShadowId; break;
-                case SuppleTitles.UserDefined: supple.SuppleUserDefinedShadowId = nooShadowId; break;
-                case SuppleTitles.Vegetation: supple.SuppleVegetationShadowId = nooShadowId; break;
-                case SuppleTitles.Vigor: supple.SuppleVigorShadowId = nooShadowId; break;
-                case SuppleTitles.Woodtype: supple.SuppleWoodtypeShadowId = nooShadowId; break;
+                case SuppleTitles.ASPECT: supple.SuppleAspectShadowId = nooShadowId; break;
+                case SuppleTitles.CATEGORY: supple.SuppleCategoryShadowId = nooShadowId; break;
+                case SuppleTitles.COMPONENT: supple.SuppleComponentShadowId = nooShadowId; break;
+                case SuppleTitles.CROWNPOSITION: supple.SuppleCrownPositionShadowId = nooShadowId; break;
+                case SuppleTitles.CROWNRATIO: supple.SuppleCrownRatioShadowId = nooShadowId; break;
+                case SuppleTitles.DAMAGE: supple.SuppleDamageShadowId = nooShadowId; break;
+                case SuppleTitles.ENVIRONMENT: supple.SuppleEnvironmentShadowId = nooShadowId; break;
+                case SuppleTitles.LANDFORM: supple.SuppleLandformShadowId = nooShadowId; break;
+                case SuppleTitles.NONSTOCKED: supple.SuppleNonStockedShadowId = nooShadowId; break;
+                case SuppleTitles.NONTIMBERED: supple.SuppleNonTimberedShadowId = nooShadowId; break;
+                case SuppleTitles.ROAD: supple.SuppleRoadShadowId = nooShadowId; break;
+                case SuppleTitles.SEEDZONE: supple.SuppleSeedZoneShadowId = nooShadowId; break;
+                case SuppleTitles.SLASHDISTRIBUTION: supple.SuppleSlashDistributionShadowId = nooShadowId; break;
+                case SuppleTitles.SOIL: supple.SuppleSoilShadowId = nooShadowId; break;
+                case SuppleTitles.STATUS: supple.SuppleStatusShadowId = nooShadowId; break;
+                case SuppleTitles.STREAM: supple.SuppleStreamShadowId = nooShadowId; break;
+                case SuppleTitles.TAX: supple.SuppleTaxShadowId = nooShadowId; break;
+                case SuppleTitles.TREATMENT: supple.SuppleTreatmentShadowId = nooShadowId; break;
+                case SuppleTitles.TREESOURCE: supple.SuppleTreeSourceShadowId = nooShadowId; break;
+                case SuppleTitles.USERDEFINED: supple.SuppleUserDefinedShadowId = nooShadowId; break;
+                case SuppleTitles.VEGETATION: supple.SuppleVegetationShadowId = nooShadowId; break;
+                case SuppleTitles.VIGOR: supple.SuppleVigorShadowId = nooShadowId; break;
+                case SuppleTitles.WOODTYPE: supple.SuppleWoodtypeShadowId = nooShadowId; break;
                 default:
                     break;
             }
@@ -354,73 +354,73 @@ namespace BllShadow
         {
             switch (title)
             {
-                case SuppleTitles.Aspect:
+                case SuppleTitles.ASPECT:
                     standsupple.SuppleAspectShadowId = juggleEntries(projectsupple.SuppleAspectShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Category:
+                case SuppleTitles.CATEGORY:
                     standsupple.SuppleCategoryShadowId = juggleEntries(projectsupple.SuppleCategoryShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Component:
+                case SuppleTitles.COMPONENT:
                     standsupple.SuppleComponentShadowId = juggleEntries(projectsupple.SuppleComponentShadowId, nooShadowId);
                     break;
-                case SuppleTitles.CrownPosition:
+                case SuppleTitles.CROWNPOSITION:
                     standsupple.SuppleCrownPositionShadowId = juggleEntries(projectsupple.SuppleCrownPositionShadowId, nooShadowId);
                     break;
-                case SuppleTitles.CrownRatio:
+                case SuppleTitles.CROWNRATIO:
                     standsupple.SuppleCrownRatioShadowId = juggleEntries(projectsupple.SuppleCrownRatioShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Damage:
+                case SuppleTitles.DAMAGE:
                     standsupple.SuppleDamageShadowId = juggleEntries(projectsupple.SuppleDamageShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Environment:
+                case SuppleTitles.ENVIRONMENT:
                     standsupple.SuppleEnvironmentShadowId = juggleEntries(projectsupple.SuppleEnvironmentShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Landform:
+                case SuppleTitles.LANDFORM:
                     standsupple.SuppleLandformShadowId = juggleEntries(projectsupple.SuppleLandformShadowId, nooShadowId);
                     break;
-                case SuppleTitles.NonStocked:
+                case SuppleTitles.NONSTOCKED:
                     standsupple.SuppleNonStockedShadowId = juggleEntries(projectsupple.SuppleNonStockedShadowId, nooShadowId);
                     break;
-                case SuppleTitles.NonTimbered:
+                case SuppleTitles.NONTIMBERED:
                     standsupple.SuppleNonTimberedShadowId = juggleEntries(projectsupple.SuppleNonTimberedShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Road:
+                case SuppleTitles.ROAD:
                     standsupple.SuppleRoadShadowId = juggleEntries(projectsupple.SuppleRoadShadowId, nooShadowId);
                     break;
-                case SuppleTitles.SeedZone:
+                case SuppleTitles.SEEDZONE:
                     standsupple.SuppleSeedZoneShadowId = juggleEntries(projectsupple.SuppleSeedZoneShadowId, nooShadowId);
                     break;
-                case SuppleTitles.SlashDistribution:
+                case SuppleTitles.SLASHDISTRIBUTION:
                     standsupple.SuppleSlashDistributionShadowId = juggleEntries(projectsupple.SuppleSlashDistributionShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Soil:
+                case SuppleTitles.SOIL:
                     standsupple.SuppleSoilShadowId = juggleEntries(projectsupple.SuppleSoilShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Status:
+                case SuppleTitles.STATUS:
                     standsupple.SuppleStatusShadowId = juggleEntries(projectsupple.SuppleStatusShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Stream:
+                case SuppleTitles.STREAM:
                     standsupple.SuppleStreamShadowId = juggleEntries(projectsupple.SuppleStreamShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Tax:
+                case SuppleTitles.TAX:
                     standsupple.SuppleTaxShadowId = juggleEntries(projectsupple.SuppleTaxShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Treatment:
+                case SuppleTitles.TREATMENT:
                     standsupple.SuppleTreatmentShadowId = juggleEntries(projectsupple.SuppleTreatmentShadowId, nooShadowId);
                     break;
-                case SuppleTitles.TreeSource:
+                case SuppleTitles.TREESOURCE:
                     standsupple.SuppleTreeSourceShadowId = juggleEntries(projectsupple.SuppleTreeSourceShadowId, nooShadowId);
                     break;
-                case SuppleTitles.UserDefined:
+                case SuppleTitles.USERDEFINED:
                     standsupple.SuppleUserDefinedShadowId = juggleEntries(projectsupple.SuppleUserDefinedShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Vegetation:
+                case SuppleTitles.VEGETATION:
                     standsupple.SuppleVegetationShadowId = juggleEntries(projectsupple.SuppleVegetationShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Vigor:
+                case SuppleTitles.VIGOR:
                     standsupple.SuppleVigorShadowId = juggleEntries(projectsupple.SuppleVigorShadowId, nooShadowId);
                     break;
-                case SuppleTitles.Woodtype:
+                case SuppleTitles.WOODTYPE:
                     standsupple.SuppleWoodtypeShadowId = juggleEntries(projectsupple.SuppleWoodtypeShadowId, nooShadowId);
                     break;
                 default:
@@ -538,33 +538,32 @@ namespace BllShadow
 
             switch (shadowclass)
             {
-                case ShadowedObject.LogPriceClasses: sql = SqlScripts.del_logpricing_sql; break;
-                case ShadowedObject.LogLengths: sql = SqlScripts.del_loglengths_sql; break;
-                case ShadowedObject.PolePriceClasses: sql = SqlScripts.DeletePoling; break;
-                case ShadowedObject.PiecePriceClasses: sql = SqlScripts.DeletePiling; break;
-                case ShadowedObject.YardingTable: sql = del_yarding_sql(mech); break;
-                case ShadowedObject.YieldTable: sql = SqlScripts.del_normality_yield_sql; break;
+                case ShadowedObject.LogPricing: sql = SqlScripts.del_logpricing_sql; break;
+                case ShadowedObject.LogLength: sql = SqlScripts.del_loglengths_sql; break;
+                case ShadowedObject.PolePricing: sql = SqlScripts.DeletePoling; break;
+                case ShadowedObject.PilingPricing: sql = SqlScripts.DeletePiling; break;
+                case ShadowedObject.YardingSystem: sql = del_yarding_sql(mech); break;
+                case ShadowedObject.Yield: sql = SqlScripts.del_normality_yield_sql; break;
 
 
-                case ShadowedObject.SpeciesTable:
-                case ShadowedObject.LogSortTable:
-                case ShadowedObject.LogGradeTable:
-                case ShadowedObject.LogDiameters:
-                case ShadowedObject.PoleGradeClasses:
-                case ShadowedObject.PoleLengthClasses:
-                case ShadowedObject.PieceGradeClasses:
-                case ShadowedObject.PieceLengthClasses:
-                case ShadowedObject.ReforestGradeClasses:
-                case ShadowedObject.CostClasses:
-                case ShadowedObject.HaulingCostClasses:
-                case ShadowedObject.HarvestSystemClasses:
-                case ShadowedObject.StandSourceClasses:
-                case ShadowedObject.ASubOFactor:
+                case ShadowedObject.TreeSpecies:
+                case ShadowedObject.LogSort:
+                case ShadowedObject.LogGrade:
+                case ShadowedObject.LogDia:
+                case ShadowedObject.PoleGrade:
+                case ShadowedObject.PoleLength:
+                case ShadowedObject.PilingGrade:
+                case ShadowedObject.PilingLength:
+                case ShadowedObject.ReforestGrade:
+                case ShadowedObject.CoreCost:
+                case ShadowedObject.HaulingCost:
+                case ShadowedObject.StandSource:
+                case ShadowedObject.ASubO:
                 case ShadowedObject.BarkFactor:
-                case ShadowedObject.BoardFootFactor:
-                case ShadowedObject.CubicFootFactor:
+                case ShadowedObject.BdFtRule:
+                case ShadowedObject.CuFtRule:
                 case ShadowedObject.FormFactor:
-                case ShadowedObject.PrioritySelector:
+                case ShadowedObject.DomPriority:
                     // One generic script serves these kinds. The table name is formatted into the
                     // SQL text and is not passed as a parameter, so it must come from ToClassname
                     // and never from user input.
@@ -632,51 +631,50 @@ namespace BllShadow
             {
                 // These tables feed the project computation, so the project is recomputed and the
                 // caches are refreshed.
-                case ShadowedObject.LogPriceClasses:
-                case ShadowedObject.LogDiameters:
-                case ShadowedObject.PolePriceClasses:
-                case ShadowedObject.LogGradeTable:
-                case ShadowedObject.LogLengths:
-                case ShadowedObject.LogSortTable:
-                case ShadowedObject.PiecePriceClasses:
-                case ShadowedObject.StandSourceClasses:
+                case ShadowedObject.LogPricing:
+                case ShadowedObject.LogDia:
+                case ShadowedObject.PolePricing:
+                case ShadowedObject.LogGrade:
+                case ShadowedObject.LogLength:
+                case ShadowedObject.LogSort:
+                case ShadowedObject.PilingPricing:
+                case ShadowedObject.StandSource:
 
                     flag.RecomputeProject = true;
                     flag.RefreshCaches = true;
                     break;
                 // Species also feeds the Landadex computation, so it sets that flag on top of the usual
                 // recompute.
-                case ShadowedObject.SpeciesTable:
+                case ShadowedObject.TreeSpecies:
                     flag.LandadexRecomputeProject = true;
                     flag.RecomputeProject = true;
                     flag.RefreshCaches = true;
                     break;
                 // Hauling cost changes refresh the caches only and do not recompute the project.
-                case ShadowedObject.HaulingCostClasses:
+                case ShadowedObject.HaulingCost:
                     flag.RefreshCaches = true;
                     break;
                 // Rule tables change how the computation runs, so both recomputes are flagged and
                 // the rules are reloaded, but the caches are not refreshed.
-                case ShadowedObject.ASubOFactor:
+                case ShadowedObject.ASubO:
                 case ShadowedObject.BarkFactor:
-                case ShadowedObject.BoardFootFactor:
-                case ShadowedObject.CubicFootFactor:
+                case ShadowedObject.BdFtRule:
+                case ShadowedObject.CuFtRule:
                 case ShadowedObject.FormFactor:
-                case ShadowedObject.PrioritySelector:
-                case ShadowedObject.YieldTable:
+                case ShadowedObject.DomPriority:
+                case ShadowedObject.Yield:
                     flag.LandadexRecomputeProject = true;
                     flag.RecomputeProject = true;
                     flag.RefreshRules = true;
                     break;
                 // These kinds need only the base flags set above.
-                case ShadowedObject.CostClasses:
-                case ShadowedObject.ReforestGradeClasses:
-                case ShadowedObject.PoleGradeClasses:
-                case ShadowedObject.PieceGradeClasses:
-                case ShadowedObject.PoleLengthClasses:
-                case ShadowedObject.PieceLengthClasses:
-                case ShadowedObject.HarvestSystemClasses:
-                case ShadowedObject.YardingTable:
+                case ShadowedObject.CoreCost:
+                case ShadowedObject.ReforestGrade:
+                case ShadowedObject.PoleGrade:
+                case ShadowedObject.PilingGrade:
+                case ShadowedObject.PoleLength:
+                case ShadowedObject.PilingLength:
+                case ShadowedObject.YardingSystem:
                     break;
 
                 default:
@@ -691,8 +689,8 @@ namespace BllShadow
             flag.Changed = true;
             switch (supple)
             {
-                case SuppleTitles.NonStocked:
-                case SuppleTitles.NonTimbered:
+                case SuppleTitles.NONSTOCKED:
+                case SuppleTitles.NONTIMBERED:
                      flag.RefreshDbData = true;
                     flag.RecomputeProject = true;
                     break;
@@ -741,10 +739,10 @@ namespace BllShadow
             // a branch assigns it.
             string sqlFrameCore=null, sqlFrameGrowth=null;
 
-            if (shadowclass==ShadowedObject.SpeciesTable) {
+            if (shadowclass==ShadowedObject.TreeSpecies) {
                 sqlFrameCore = upd_projectspeciesid_sql(mech);
             }
-            else if (shadowclass==ShadowedObject.YardingTable)
+            else if (shadowclass==ShadowedObject.YardingSystem)
             {
                 sqlFrameCore = upd_projectyardingid_sql(mech);
             }
@@ -862,7 +860,7 @@ namespace BllShadow
             string sql = null;
             DbMechanism mech = ConnectorFactory._connectors.GetMechanism(WhichDb.SuperAce22);
 
-            if (shadowclass == ShadowedObject.SpeciesTable)
+            if (shadowclass == ShadowedObject.TreeSpecies)
             {
                 sql = upd_standspeciesid_sql(mech);
             }
@@ -911,52 +909,52 @@ namespace BllShadow
 
             switch (title)
             {
-                case SuppleTitles.Aspect:
+                case SuppleTitles.ASPECT:
                     return project.ShadowSetForSupple.ShadowAspect?.Name;
-                case SuppleTitles.Category:
+                case SuppleTitles.CATEGORY:
                     return project.ShadowSetForSupple.ShadowCategory?.Name;
-               case SuppleTitles.Component:
+               case SuppleTitles.COMPONENT:
                     return project.ShadowSetForSupple.ShadowComponent?.Name;
-                case SuppleTitles.CrownPosition:
+                case SuppleTitles.CROWNPOSITION:
                     return project.ShadowSetForSupple.ShadowCrownPosition?.Name;
-                case SuppleTitles.CrownRatio:
+                case SuppleTitles.CROWNRATIO:
                     return project.ShadowSetForSupple.ShadowCrownRatio?.Name;
-                case SuppleTitles.Damage:
+                case SuppleTitles.DAMAGE:
                     return project.ShadowSetForSupple.ShadowDamage?.Name;
-                case SuppleTitles.Environment:
+                case SuppleTitles.ENVIRONMENT:
                     return project.ShadowSetForSupple.ShadowEnvironment?.Name;
-               case SuppleTitles.Landform:
+               case SuppleTitles.LANDFORM:
                     return project.ShadowSetForSupple.ShadowLandform?.Name;
-                case SuppleTitles.NonStocked:
+                case SuppleTitles.NONSTOCKED:
                     return project.ShadowSetForSupple.ShadowNonStocked?.Name;
-               case SuppleTitles.NonTimbered:
+               case SuppleTitles.NONTIMBERED:
                     return project.ShadowSetForSupple.ShadowNonTimbered?.Name;
-                case SuppleTitles.Road:
+                case SuppleTitles.ROAD:
                    return project.ShadowSetForSupple.ShadowRoad?.Name;
-                case SuppleTitles.SeedZone:
+                case SuppleTitles.SEEDZONE:
                     return project.ShadowSetForSupple.ShadowSeedZone?.Name;
-               case SuppleTitles.SlashDistribution:
+               case SuppleTitles.SLASHDISTRIBUTION:
                     return project.ShadowSetForSupple.ShadowSlashDistribution?.Name;
-               case SuppleTitles.Soil:
+               case SuppleTitles.SOIL:
                     return project.ShadowSetForSupple.ShadowSoil?.Name;
-               case SuppleTitles.Status:
+               case SuppleTitles.STATUS:
                     return project.ShadowSetForSupple.ShadowStatus?.Name;
-                case SuppleTitles.Stream:
+                case SuppleTitles.STREAM:
                     return project.ShadowSetForSupple.ShadowStream?.Name;
-                case SuppleTitles.Tax:
+                case SuppleTitles.TAX:
                     return project.ShadowSetForSupple.ShadowTax?.Name;
                     
-                case SuppleTitles.Treatment:
+                case SuppleTitles.TREATMENT:
                     return project.ShadowSetForSupple.ShadowTreatment?.Name;
-               case SuppleTitles.TreeSource:
+               case SuppleTitles.TREESOURCE:
                     return project.ShadowSetForSupple.ShadowTreeSource?.Name;
-                case SuppleTitles.UserDefined:
+                case SuppleTitles.USERDEFINED:
                     return project.ShadowSetForSupple.ShadowUserDefined?.Name;
-                case SuppleTitles.Vegetation:
+                case SuppleTitles.VEGETATION:
                     return project.ShadowSetForSupple.ShadowVegetation?.Name;
-               case SuppleTitles.Vigor:
+               case SuppleTitles.VIGOR:
                     return project.ShadowSetForSupple.ShadowVigor?.Name;
-                case SuppleTitles.Woodtype:
+                case SuppleTitles.WOODTYPE:
                     return project.ShadowSetForSupple.ShadowWoodtype?.Name;
                 default:
                     break;
@@ -985,7 +983,7 @@ namespace BllShadow
         {
             if (typeof(TShadowed) == typeof(ClassesLogDia) || typeof(TShadowed) == typeof(Db_Two2.ClassesLogLength))
             {
-                return customLoadDualShadowTable(db, folderId, ShadowedObject.LogLengths);
+                return customLoadDualShadowTable(db, folderId, ShadowedObject.LogLength);
             }
             return db.Shadows.ReadTableIdNamesForShadow<TShadowed>(folderId);
         }
@@ -998,54 +996,54 @@ namespace BllShadow
                 return new List<string>();
             switch (esso)
             {
-                case ShadowedObject.SpeciesTable:
+                case ShadowedObject.TreeSpecies:
                     return db.Shadows.ReadTableNamesForShadow<ClassesTreeSpecy>(FolderId.Value);
-                case ShadowedObject.LogSortTable:
+                case ShadowedObject.LogSort:
                     return db.Shadows.ReadTableNamesForShadow<ClassesLogSort>(FolderId.Value);
-                case ShadowedObject.LogGradeTable:
+                case ShadowedObject.LogGrade:
                     return db.Shadows.ReadTableNamesForShadow<ClassesLogGrade>(FolderId.Value);
-                case ShadowedObject.LogLengths:
-                case ShadowedObject.LogDiameters:
+                case ShadowedObject.LogLength:
+                case ShadowedObject.LogDia:
                     // Lengths and diameters are listed together, so a name appears only if the
                     // shadow has both tables.
                     return customLoadDualShadowTable(db, FolderId.Value, esso).Select(x => x.Name).ToList();
-                case ShadowedObject.LogPriceClasses:
+                case ShadowedObject.LogPricing:
                     return db.Shadows.ReadTableNamesForShadow<ClassesLogPricing>(FolderId.Value);
-                case ShadowedObject.PolePriceClasses:
+                case ShadowedObject.PolePricing:
                     return db.Shadows.ReadTableNamesForShadow<ClassesPolePricing>(FolderId.Value);
-                case ShadowedObject.PoleGradeClasses:
+                case ShadowedObject.PoleGrade:
                     return db.Shadows.ReadTableNamesForShadow<ClassesPoleGrade>(FolderId.Value);
-                case ShadowedObject.PoleLengthClasses:
+                case ShadowedObject.PoleLength:
                     return db.Shadows.ReadTableNamesForShadow<ClassesPoleLength>(FolderId.Value);
-                case ShadowedObject.PiecePriceClasses:
+                case ShadowedObject.PilingPricing:
                     return db.Shadows.ReadTableNamesForShadow<ClassesPilingPricing>(FolderId.Value);
-                case ShadowedObject.PieceGradeClasses:
+                case ShadowedObject.PilingGrade:
                     return db.Shadows.ReadTableNamesForShadow<ClassesPilingGrade>(FolderId.Value);
-                case ShadowedObject.PieceLengthClasses:
+                case ShadowedObject.PilingLength:
                     return db.Shadows.ReadTableNamesForShadow<ClassesPilingLength>(FolderId.Value);
-                case ShadowedObject.ReforestGradeClasses:
+                case ShadowedObject.ReforestGrade:
                     return db.Shadows.ReadTableNamesForShadow<ClassesReforestGrade>(FolderId.Value);
-                case ShadowedObject.CostClasses:
+                case ShadowedObject.CoreCost:
                     return db.Shadows.ReadTableNamesForShadow<ClassesCost>(FolderId.Value);
-                case ShadowedObject.HaulingCostClasses:
+                case ShadowedObject.HaulingCost:
                     return db.Shadows.ReadTableNamesForShadow<ClassesHaulingCost>(FolderId.Value);
-                case ShadowedObject.YardingTable:
+                case ShadowedObject.YardingSystem:
                     return db.Shadows.ReadTableNamesForShadow<ClassesYardingSystem>(FolderId.Value);
-                case ShadowedObject.StandSourceClasses:
+                case ShadowedObject.StandSource:
                     return db.Shadows.ReadTableNamesForShadow<ClassesStandSource>(FolderId.Value);
-                case ShadowedObject.ASubOFactor:
+                case ShadowedObject.ASubO:
                     return db.Shadows.ReadTableNamesForShadow<RulesASubO>(FolderId.Value);
                 case ShadowedObject.BarkFactor:
                     return db.Shadows.ReadTableNamesForShadow<RulesBarkFactor>(FolderId.Value);
-                case ShadowedObject.BoardFootFactor:
+                case ShadowedObject.BdFtRule:
                     return db.Shadows.ReadTableNamesForShadow<RulesBoardFoot>(FolderId.Value);
-                case ShadowedObject.CubicFootFactor:
+                case ShadowedObject.CuFtRule:
                     return db.Shadows.ReadTableNamesForShadow<RulesCubicFoot>(FolderId.Value);
                 case ShadowedObject.FormFactor:
                     return db.Shadows.ReadTableNamesForShadow<RulesFormFactor>(FolderId.Value);
-                case ShadowedObject.PrioritySelector:
+                case ShadowedObject.DomPriority:
                     return db.Shadows.ReadTableNamesForShadow<RulesPrioritySelector>(FolderId.Value);
-                case ShadowedObject.YieldTable:
+                case ShadowedObject.Yield:
                     return db.Shadows.ReadTableNamesForShadow<RulesYield>(FolderId.Value);
                 default:
                     return null;
@@ -1059,53 +1057,53 @@ namespace BllShadow
                 return new List<IdName>();
             switch (esso)
             {
-                case ShadowedObject.SpeciesTable:
+                case ShadowedObject.TreeSpecies:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesTreeSpecy>(FolderId.Value);
-                case ShadowedObject.LogSortTable:
+                case ShadowedObject.LogSort:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesLogSort>(FolderId.Value);
-                case ShadowedObject.LogGradeTable:
+                case ShadowedObject.LogGrade:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesLogGrade>(FolderId.Value);
-               case ShadowedObject.LogLengths:
+               case ShadowedObject.LogLength:
                     return customLoadDualShadowTable(db, FolderId.Value, esso);
-                case ShadowedObject.LogDiameters:
+                case ShadowedObject.LogDia:
                     return customLoadDualShadowTable(db, FolderId.Value, esso);
-                case ShadowedObject.LogPriceClasses:
+                case ShadowedObject.LogPricing:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesLogPricing>(FolderId.Value);
-                case ShadowedObject.PolePriceClasses:
+                case ShadowedObject.PolePricing:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesPolePricing>(FolderId.Value);
-                case ShadowedObject.PoleGradeClasses:
+                case ShadowedObject.PoleGrade:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesPoleGrade>(FolderId.Value);
-                case ShadowedObject.PoleLengthClasses:
+                case ShadowedObject.PoleLength:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesPoleLength>(FolderId.Value);
-                case ShadowedObject.PiecePriceClasses:
+                case ShadowedObject.PilingPricing:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesPilingPricing>(FolderId.Value);
-                case ShadowedObject.PieceGradeClasses:
+                case ShadowedObject.PilingGrade:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesPilingGrade>(FolderId.Value);
-                case ShadowedObject.PieceLengthClasses:
+                case ShadowedObject.PilingLength:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesPilingLength>(FolderId.Value);
-                case ShadowedObject.ReforestGradeClasses:
+                case ShadowedObject.ReforestGrade:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesReforestGrade>(FolderId.Value);
-                case ShadowedObject.CostClasses:
+                case ShadowedObject.CoreCost:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesCost>(FolderId.Value);
-                case ShadowedObject.HaulingCostClasses:
+                case ShadowedObject.HaulingCost:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesHaulingCost>(FolderId.Value);
-                case ShadowedObject.YardingTable:
+                case ShadowedObject.YardingSystem:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesYardingSystem>(FolderId.Value);
-                case ShadowedObject.StandSourceClasses:
+                case ShadowedObject.StandSource:
                     return db.Shadows.ReadTableIdNamesForShadow<ClassesStandSource>(FolderId.Value);
-                case ShadowedObject.ASubOFactor:
+                case ShadowedObject.ASubO:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesASubO>(FolderId.Value);
                 case ShadowedObject.BarkFactor:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesBarkFactor>(FolderId.Value);
-                case ShadowedObject.BoardFootFactor:
+                case ShadowedObject.BdFtRule:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesBoardFoot>(FolderId.Value);
-                case ShadowedObject.CubicFootFactor:
+                case ShadowedObject.CuFtRule:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesCubicFoot>(FolderId.Value);
                 case ShadowedObject.FormFactor:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesFormFactor>(FolderId.Value);
-                case ShadowedObject.PrioritySelector:
+                case ShadowedObject.DomPriority:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesPrioritySelector>(FolderId.Value);
-                case ShadowedObject.YieldTable:
+                case ShadowedObject.Yield:
                     return db.Shadows.ReadTableIdNamesForShadow<RulesYield>(FolderId.Value);
                 default:
                     return null;
@@ -1117,7 +1115,7 @@ namespace BllShadow
         /// {2,3}.
         /// </summary>
         List<IdName> customLoadDualShadowTable(One8Handler db, int FolderId,ShadowedObject esso) {
-            if (esso != ShadowedObject.LogLengths && esso != ShadowedObject.LogDiameters) {
+            if (esso != ShadowedObject.LogLength && esso != ShadowedObject.LogDia) {
                 // Only the two paired kinds are valid here. Any other kind is a caller error and
                 // throws.
                 throw new ApplicationException("Internal error. Unexpected option");
@@ -1145,53 +1143,53 @@ namespace BllShadow
         {
             switch (shadowclass)
             {
-                case ShadowedObject.SpeciesTable:
+                case ShadowedObject.TreeSpecies:
                     return db.Shadows.GetIdNameForShadow<ClassesTreeSpecy>(data.ClassesTreeSpeciesShadowId);
-                case ShadowedObject.LogSortTable:
+                case ShadowedObject.LogSort:
                     return db.Shadows.GetIdNameForShadow<ClassesLogSort>(data.ClassesLogSortShadowId);
-                case ShadowedObject.LogGradeTable:
+                case ShadowedObject.LogGrade:
                     return db.Shadows.GetIdNameForShadow<ClassesLogGrade>(data.ClassesLogGradeShadowId);
-                case ShadowedObject.LogLengths:
+                case ShadowedObject.LogLength:
                     return db.Shadows.GetIdNameForShadow<ClassesLogLength>(data.ClassesLogLengthShadowId);
-                case ShadowedObject.LogDiameters:
+                case ShadowedObject.LogDia:
                     return db.Shadows.GetIdNameForShadow<ClassesLogDia>(data.ClassesLogDiaShadowId);
-                case ShadowedObject.LogPriceClasses:
+                case ShadowedObject.LogPricing:
                     return db.Shadows.GetIdNameForShadow<ClassesLogPricing>(data.ClassesLogPricingShadowId);
-                case ShadowedObject.PolePriceClasses:
+                case ShadowedObject.PolePricing:
                     return db.Shadows.GetIdNameForShadow<ClassesPolePricing>(data.ClassesPolePricingShadowId);
-                case ShadowedObject.PoleGradeClasses:
+                case ShadowedObject.PoleGrade:
                     return db.Shadows.GetIdNameForShadow<ClassesPoleGrade>(data.ClassesPoleGradeShadowId);
-                case ShadowedObject.PoleLengthClasses:
+                case ShadowedObject.PoleLength:
                     return db.Shadows.GetIdNameForShadow<ClassesPoleLength>(data.ClassesPoleLengthShadowId);
-                case ShadowedObject.PiecePriceClasses:
+                case ShadowedObject.PilingPricing:
                     return db.Shadows.GetIdNameForShadow<ClassesPilingPricing>(data.ClassesPilingPricingShadowId);
-                case ShadowedObject.PieceGradeClasses:
+                case ShadowedObject.PilingGrade:
                     return db.Shadows.GetIdNameForShadow<ClassesPilingGrade>(data.ClassesPilingGradeShadowId);
-                case ShadowedObject.PieceLengthClasses:
+                case ShadowedObject.PilingLength:
                     return db.Shadows.GetIdNameForShadow<ClassesPilingLength>(data.ClassesPilingLengthShadowId);
-                case ShadowedObject.ReforestGradeClasses:
+                case ShadowedObject.ReforestGrade:
                     return db.Shadows.GetIdNameForShadow<ClassesPilingGrade>(data.ClassesReforestGradeShadowId);
-                case ShadowedObject.CostClasses:
+                case ShadowedObject.CoreCost:
                     return db.Shadows.GetIdNameForShadow<ClassesCost>(data.ClassesCostCoreShadowId);
-                case ShadowedObject.HaulingCostClasses:
+                case ShadowedObject.HaulingCost:
                     return db.Shadows.GetIdNameForShadow<ClassesHaulingCost>(data.ClassesHaulingCostShadowId);
-                case ShadowedObject.YardingTable:
+                case ShadowedObject.YardingSystem:
                     return db.Shadows.GetIdNameForShadow<ClassesYardingSystem>(data.ClassesYardingSystemShadowId);
-                case ShadowedObject.StandSourceClasses:
+                case ShadowedObject.StandSource:
                     return db.Shadows.GetIdNameForShadow<ClassesStandSource>(data.ClassesStandSourceShadowId);
-                case ShadowedObject.ASubOFactor:
+                case ShadowedObject.ASubO:
                     return db.Shadows.GetIdNameForShadow<RulesASubO>(rule.RulesASubOShadowId);
                 case ShadowedObject.BarkFactor:
                     return db.Shadows.GetIdNameForShadow<RulesBarkFactor>(rule.RulesBarkFactorShadowId);
-                case ShadowedObject.BoardFootFactor:
+                case ShadowedObject.BdFtRule:
                     return db.Shadows.GetIdNameForShadow<RulesBoardFoot>(rule.RulesBoardFootShadowId);
-                case ShadowedObject.CubicFootFactor:
+                case ShadowedObject.CuFtRule:
                     return db.Shadows.GetIdNameForShadow<RulesCubicFoot>(rule.RulesCubicFootShadowId);
                 case ShadowedObject.FormFactor:
                     return db.Shadows.GetIdNameForShadow<RulesFormFactor>(rule.RulesFormFactorShadowId);
-                case ShadowedObject.PrioritySelector:
+                case ShadowedObject.DomPriority:
                     return db.Shadows.GetIdNameForShadow<RulesPrioritySelector>(rule.RulesPrioritySelectorShadowId);
-                case ShadowedObject.YieldTable:
+                case ShadowedObject.Yield:
                     return db.Shadows.GetIdNameForShadow<RulesYield>(rule.RulesYieldShadowId);
              
                 default:
@@ -1339,73 +1337,73 @@ namespace BllShadow
             System.Linq.Expressions.Expression<Func<ShadowSetForSupple, bool>> linqExpression = null;
             switch (enTitle)
             {
-                case SuppleTitles.Aspect:
+                case SuppleTitles.ASPECT:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleAspectShadowId == ShadowId;
                     break;
-                case SuppleTitles.Category:
+                case SuppleTitles.CATEGORY:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleCategoryShadowId == ShadowId;
                     break;
-                case SuppleTitles.Component:
+                case SuppleTitles.COMPONENT:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleComponentShadowId == ShadowId;
                     break;
-                case SuppleTitles.CrownPosition:
+                case SuppleTitles.CROWNPOSITION:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleCrownPositionShadowId == ShadowId;
                     break;
-                case SuppleTitles.CrownRatio:
+                case SuppleTitles.CROWNRATIO:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleCrownRatioShadowId == ShadowId;
                     break;
-                case SuppleTitles.Damage:
+                case SuppleTitles.DAMAGE:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleDamageShadowId == ShadowId;
                     break;
-                case SuppleTitles.Environment:
+                case SuppleTitles.ENVIRONMENT:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleEnvironmentShadowId == ShadowId;
                     break;
-                case SuppleTitles.Landform:
+                case SuppleTitles.LANDFORM:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleLandformShadowId == ShadowId;
                     break;
-                case SuppleTitles.NonStocked:
+                case SuppleTitles.NONSTOCKED:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleNonStockedShadowId == ShadowId;
                     break;
-                case SuppleTitles.NonTimbered:
+                case SuppleTitles.NONTIMBERED:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleNonTimberedShadowId == ShadowId;
                     break;
-                case SuppleTitles.Road:
+                case SuppleTitles.ROAD:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleRoadShadowId == ShadowId;
                     break;
-                case SuppleTitles.SeedZone:
+                case SuppleTitles.SEEDZONE:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleSeedZoneShadowId == ShadowId;
                     break;
-                case SuppleTitles.SlashDistribution:
+                case SuppleTitles.SLASHDISTRIBUTION:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleSlashDistributionShadowId == ShadowId;
                     break;
-                case SuppleTitles.Soil:
+                case SuppleTitles.SOIL:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleSoilShadowId == ShadowId;
                     break;
-                case SuppleTitles.Status:
+                case SuppleTitles.STATUS:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleStatusShadowId == ShadowId;
                     break;
-                case SuppleTitles.Stream:
+                case SuppleTitles.STREAM:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleStreamShadowId == ShadowId;
                     break;
-                case SuppleTitles.Tax:
+                case SuppleTitles.TAX:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleTaxShadowId == ShadowId;
                     break;
-                case SuppleTitles.Treatment:
+                case SuppleTitles.TREATMENT:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleTreatmentShadowId == ShadowId;
                     break;
-                case SuppleTitles.TreeSource:
+                case SuppleTitles.TREESOURCE:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleTreeSourceShadowId == ShadowId;
                     break;
-                case SuppleTitles.UserDefined:
+                case SuppleTitles.USERDEFINED:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleUserDefinedShadowId == ShadowId;
                     break;
-                case SuppleTitles.Vegetation:
+                case SuppleTitles.VEGETATION:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleVegetationShadowId == ShadowId;
                     break;
-                case SuppleTitles.Vigor:
+                case SuppleTitles.VIGOR:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleVigorShadowId == ShadowId;
                     break;
-                case SuppleTitles.Woodtype:
+                case SuppleTitles.WOODTYPE:
                     linqExpression = (x) => x.DataStandMainId != null && x.SuppleWoodtypeShadowId == ShadowId;
                     break;
                 default:

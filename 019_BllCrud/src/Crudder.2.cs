@@ -1489,11 +1489,11 @@ WHERE Id in (
             string script2 = null;
             switch (shadowclass)
             {
-                case ShadowedObject.Sorts:
+                case ShadowedObject.LogSort:
                     script1 = SqlScripts.upd_stand_sortsid;
                     script2 = SqlScripts.upd_grown_stand_sortsid;
                     break;
-                case ShadowedObject.Grades:
+                case ShadowedObject.LogGrade:
                     script1 = SqlScripts.upd_stand_gradesid;
                     script2 = SqlScripts.upd_grown_stand_gradesid;
                     break;
@@ -1527,7 +1527,7 @@ WHERE Id in (
             }
             catch (Exception ex)
             {
-                string sp = shadowclass == ShadowedObject.Sorts ? "Sort" : "Grade";
+                string sp = shadowclass == ShadowedObject.LogSort ? "Sort" : "Grade";
                 return ErrorHandler.BuildErrorMessage(ex, "Could not change " + sp + " to code '" + spcsCode + ", " + nooCode + "'");
             }
         }
@@ -1569,11 +1569,11 @@ WHERE Id in (
             string script2 = null;
             switch (shadowclass)
             {
-                case ShadowedObject.Sorts:
+                case ShadowedObject.LogSort:
                     script1 = SqlScripts.upd_project_sortsid;
                     script2 = SqlScripts.upd_grown_project_sortsid;
                     break;
-                case ShadowedObject.Grades:
+                case ShadowedObject.LogGrade:
                     script1 = SqlScripts.upd_project_gradesid;
                     script2 = SqlScripts.upd_grown_project_gradesid;
                     break;
@@ -1607,7 +1607,7 @@ WHERE Id in (
             }
             catch (Exception ex)
             {
-                string sp = shadowclass == ShadowedObject.Sorts ? "Sort" : "Grade";
+                string sp = shadowclass == ShadowedObject.LogSort ? "Sort" : "Grade";
                 return ErrorHandler.BuildErrorMessage(ex, "Could not change " + sp + " to code '" + spcsCode + ", " + nooCode + "'");
             }
         }
@@ -1790,7 +1790,7 @@ UPDATE RulesYield
                 projSsdCurrent.ClassesTreeSpeciesShadowId != projSsdDest.ClassesTreeSpeciesShadowId) 
             {
                 sm.RelinkStand(db, NewStandId.Value,
-                    ShadowedObject.Species, projSsdDest.ClassesTreeSpeciesShadowId.Value);
+                    ShadowedObject.TreeSpecies, projSsdDest.ClassesTreeSpeciesShadowId.Value);
             }
             return NewStandId;
         }
@@ -1978,7 +1978,7 @@ UPDATE RulesYield
             if (ssdSrc.ClassesTreeSpeciesShadowId != ssdDest.ClassesTreeSpeciesShadowId)
             {
                 sm.RelinkStand(db, dstStand.Id,
-                    ShadowedObject.Species, ssdDest.ClassesTreeSpeciesShadowId.Value);
+                    ShadowedObject.TreeSpecies, ssdDest.ClassesTreeSpeciesShadowId.Value);
             }
 
             return null;
