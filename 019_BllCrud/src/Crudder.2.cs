@@ -4,7 +4,6 @@ using DbDrivers;
 using DTOs;
 using ObneBex;
 using Db_Two2;
-using Db_Import;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -2005,32 +2004,32 @@ UPDATE RulesYield
         }
         
         /// <summary>
-        /// Builds the plot factor text: "0" for fixed area, the raw value for variable area, or a
-        /// prefix letter with the number, such as BaEnglish 10 giving "F10". Returns null when the
+        /// Builds the plot factor text: "0" for a stand-alone plot, the raw value for a numeric BAF, or a
+        /// prefix letter with the number, such as FixedArea 10 giving "F10". Returns null when the
         /// type is unknown or the value is missing.
         /// </summary>
         public string BuildPfString(ParseCore.PfType pft, int? pfnumber, double? pfval, Common.Errors errors = null, string fieldname = null)
         {
             switch (pft)
             {
-                case ParseCore.PfType.FixedAreaPlot:
+                case ParseCore.PfType.StandAlone100:
                     return "0"; //fixed area is zero
-                case ParseCore.PfType.VariableArea:
+                case ParseCore.PfType.BasalNumeric:
                     if (!pfval.HasValue) return null;
                     return pfval.ToString();
 
-                case ParseCore.PfType.BaMetric:
+                case ParseCore.PfType.Basal:
                     return "B" + pfnumber.ToString();
-                case ParseCore.PfType.BaEnglish:
+                case ParseCore.PfType.FixedArea:
                     return "F" + pfnumber.ToString();
-                case ParseCore.PfType.RdMetric:
+                case ParseCore.PfType.Radius:
                     return "R" + pfnumber.ToString();
-                case ParseCore.PfType.RdEnglish:
+                case ParseCore.PfType.Strip:
                     return "S" + pfnumber.ToString();
-                case ParseCore.PfType.KbarMetric:
+                case ParseCore.PfType.FixedAreaRectang:
                     return "A" + pfnumber.ToString();
 
-                case ParseCore.PfType.Unkown: // unkown
+                case ParseCore.PfType.Blank: // unkown
                     return null;
                 default: // error
                     return null;
