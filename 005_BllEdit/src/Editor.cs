@@ -449,11 +449,11 @@ namespace BllEdit {
         /// </summary>
         public bool? updatePlotFactor(One8Handler db, DataTreeMain tree, DataStandMain stand, ParseCore.PfType pft, string pfs, Errors errors = null, string columnname = null) {
             switch(pft) {
-            case ParseCore.PfType.Zone:
-            case ParseCore.PfType.AboveMill:
-            case ParseCore.PfType.KZ3P:
-            case ParseCore.PfType.KZ3PBlow:
-            case ParseCore.PfType.Std: {
+            case ParseCore.PfType.Basal:
+            case ParseCore.PfType.FixedArea:
+            case ParseCore.PfType.Radius:
+            case ParseCore.PfType.Strip:
+            case ParseCore.PfType.FixedAreaRectang: {
                 var spf = getStandSamplingFactor(stand, pft, pfs, errors, columnname);
                 if( spf == null) {
                     return null;
@@ -466,9 +466,9 @@ namespace BllEdit {
                 tree.PlotFactorInput = pfs;
                 return true;
             }
-            case ParseCore.PfType.Fixed:
-            case ParseCore.PfType.KZ3PPlot:
-            case ParseCore.PfType.Sampling: {
+            case ParseCore.PfType.BasalNumeric:
+            case ParseCore.PfType.StandAlone100:
+            case ParseCore.PfType.VariableRadius: {
                 var spf = getSystemSamplingFactor(db, pft, pfs, errors, columnname);
                 if ( spf == null) {
                     return null;
@@ -492,7 +492,7 @@ namespace BllEdit {
             // used.
             var plot_fctr = db.PlotFactors.GetOne(x => x.PfType == ipft && x.DataStandMainId == null);
             if( plot_fctr == null) {
-                errors?.Add($"{pfs} plot factor not recognized", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"{pfs} plot factor not recognized", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
             return plot_fctr;
@@ -504,7 +504,7 @@ namespace BllEdit {
             // factor number. Example: "Z3" looks up factor number 3 of that type in the stand.
             if(pfs.Length !=2)
             {
-                errors?.Add($"Malformed string in plot factor.", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Malformed string in plot factor.", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
@@ -514,7 +514,7 @@ namespace BllEdit {
             var ipft = ( int )pft.Value;
             var plot_fctr = stand.DataStandPlotFactors.Where(x => x.PfNumber == pfnum && x.PfType == ipft).FirstOrDefault();
             if( plot_fctr == null) {
-                errors?.Add($"{pfs} plot factor entry not set in stand", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"{pfs} plot factor entry not set in stand", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
             return plot_fctr;
@@ -528,13 +528,13 @@ namespace BllEdit {
             // null is returned and the error is recorded.
             var agecode = obj?.parse_i();
             if( agecode == null) {
-                errors?.Add( $"Age code is invalid.", ErrorCategory.BadColumnData, columnname);
+                errors?.Add( $"Age code is invalid.", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
             var age = stand.DataStandTreeAges.Where( x => x.AgeCode == ( int ) agecode ).FirstOrDefault();
             if(age == null) {
-                errors?.Add( $"'{agecode}'. Age code entry not set in stand", ErrorCategory.BadColumnData, columnname);
+                errors?.Add( $"'{agecode}'. Age code entry not set in stand", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
             return age;
@@ -546,13 +546,13 @@ namespace BllEdit {
         public DataStandTreeAge getAgeEntryFromAge(DataStandMain stand, object obj, Errors errors = null, string columnname = null ) {
             var age = obj?.parse_i();
             if( age == null) {
-                errors?.Add( $"Age is invalid.", ErrorCategory.BadColumnData, columnname);
+                errors?.Add( $"Age is invalid.", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
             var agea = stand.DataStandTreeAges.Where( x => x.Age == age).FirstOrDefault();
             if(agea == null) {
-                errors?.Add( $"'{age}'. Age entry not set in stand", ErrorCategory.BadColumnData, columnname);
+                errors?.Add( $"'{age}'. Age entry not set in stand", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
             return agea;
@@ -687,7 +687,7 @@ namespace BllEdit {
             // branch does not run.
             var sortfactors = sp_group.Split(' ');
             if (sortfactors == null || sortfactors.Length == 0) {
-                errors?.Add("Malformed species group. Separate spcs abreviations with spaces.", ErrorCategory.BadColumnData, null);
+                errors?.Add("Malformed species group. Separate spcs abreviations with spaces.", ErrorCategory.IncorrectInput, null);
                 return null;
             }
 
@@ -702,7 +702,7 @@ namespace BllEdit {
                 // this stops the parse.
                 if (td_spec.StaticsSpeciesId == null) {
                     var msg = "Species " + s + " internal error";
-                    errors?.Add(msg, ErrorCategory.Internal, null);
+                    errors?.Add(msg, ErrorCategory.InternalError, null);
                     ErrorHandler.LogError(msg);
                     return null;    //fatal
                 }
@@ -822,7 +822,7 @@ namespace BllEdit {
             // matches InputCode. Anything else matches the abbreviation.
             var s = obj?.ToString()?.Trim()?.ToUpper();
             if (string.IsNullOrEmpty(s) || s.Length > 3) {
-                errors?.Add("Malformed species code", ErrorCategory.BadColumnData, columnname);
+                errors?.Add("Malformed species code", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
@@ -831,7 +831,7 @@ namespace BllEdit {
                                             shadows?.FirstOrDefault(x => x.SpcsAbrv == s);
 
             if (spcs == null) {
-                errors?.Add($"'{s}'. Species not found in table", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"'{s}'. Species not found in table", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
@@ -862,7 +862,7 @@ namespace BllEdit {
                 sort = shadows.Where(x => x.InputCode == sortcode).FirstOrDefault();
 
             if (sort == null) {
-                errors?.Add($"'{sortcode ?? "null"}'. SortCode not found in table", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"'{sortcode ?? "null"}'. SortCode not found in table", ErrorCategory.IncorrectInput, columnname);
             }
             return sort;
         }
@@ -892,7 +892,7 @@ namespace BllEdit {
                 grd = shadows.Where(x => x.InputCode == gradecode).FirstOrDefault();
 
             if (grd == null) {
-                errors?.Add($"'{gradecode ?? "null"}'. GradeCode not found in table", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"'{gradecode ?? "null"}'. GradeCode not found in table", ErrorCategory.IncorrectInput, columnname);
             }
             return grd;
         }
@@ -903,7 +903,7 @@ namespace BllEdit {
             var s = obj?.ToString()?.Trim();
             var ctype = db.CostTypes.GetOne(x => x.Name == s);
             if (ctype == null) {
-                errors?.Add($"Unrecognized cost type: {s ?? "null"}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Unrecognized cost type: {s ?? "null"}", ErrorCategory.IncorrectInput, columnname);
             }
             return ctype?.Id;
         }
@@ -916,7 +916,7 @@ namespace BllEdit {
             int? ix = obj?.ToString()?.parse_i();
             var comb = db.CostCombines.GetOne(x => x.InputCode == ix);
             if (comb == null && errors != null) {
-                errors.Add($"Unrecognized cost combine input code: {obj?.ToString() ?? "null"}", ErrorCategory.BadColumnData, columnname);
+                errors.Add($"Unrecognized cost combine input code: {obj?.ToString() ?? "null"}", ErrorCategory.IncorrectInput, columnname);
             }
             return comb?.Id;
         }
@@ -927,7 +927,7 @@ namespace BllEdit {
             var s = obj?.ToString()?.Trim();
             var ctype = db.LineItems.GetOne(x => x.Description == s);
             if (ctype == null) {
-                errors?.Add($"Unrecognized line item: {s ?? "null"}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Unrecognized line item: {s ?? "null"}", ErrorCategory.IncorrectInput, columnname);
             }
             return ctype?.Id;
         }
@@ -940,7 +940,7 @@ namespace BllEdit {
             // s.ToUpper().
             var ut = db.UnitTypes.GetOne(x => x.Name.ToUpper() == s.ToUpper());
             if (ut == null) {
-                errors?.Add($"Unrecognized unit type: {s ?? "null"}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Unrecognized unit type: {s ?? "null"}", ErrorCategory.IncorrectInput, columnname);
             }
             return ut?.Id;
         }
@@ -951,7 +951,7 @@ namespace BllEdit {
             var s = obj?.ToString()?.Trim();
             var ss = db.StaticSpecies.GetOne(x => x.SpcsAbrv == s);
             if (ss == null) {
-                errors?.Add($"Unrecognized species: {s ?? "null"}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Unrecognized species: {s ?? "null"}", ErrorCategory.IncorrectInput, columnname);
             }
             return ss?.Id;
         }
@@ -964,7 +964,7 @@ namespace BllEdit {
             // The group abbreviation is upper-cased and must belong to the given folder.
             var sp = db.SortGradeSpeciesGroups.ReadOne(x => x.CompanyFolderId == folder.Id && x.Abbrev == s );
             if (sp == null) {
-                errors?.Add($"'{s}'. SpeciesGroup not found in table", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"'{s}'. SpeciesGroup not found in table", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
             return sp;
@@ -1007,7 +1007,7 @@ namespace BllEdit {
 
             var grp = folder.GroupSpeciesASubOes.Where(x => x.Abbrev == s).FirstOrDefault();
             if (grp == null) {
-                errors?.Add($"Did not find ASubO rule for {s}", ErrorCategory.Rules, null);
+                errors?.Add($"Did not find ASubO rule for {s}", ErrorCategory.IncorrectTables, null);
                 return null;
             }
 
@@ -1015,7 +1015,7 @@ namespace BllEdit {
             var rule = grp.RulesASubOes.Where(x => x.SpcsAbrv == s && x.ShadowId == rule_sid).FirstOrDefault();
 
             if (rule == null) {
-                errors?.Add($"Did not find ASubO rule for {s}", ErrorCategory.Rules, null);
+                errors?.Add($"Did not find ASubO rule for {s}", ErrorCategory.IncorrectTables, null);
                 return null;
             }
 
@@ -1039,7 +1039,7 @@ namespace BllEdit {
 
             var grp = folder.GroupSpeciesFormFactors.Where(x => x.Abbrev == s).FirstOrDefault();
             if (grp == null) {
-                errors?.Add($"Did not find FormFactor rule for {s}", ErrorCategory.Rules, null);
+                errors?.Add($"Did not find FormFactor rule for {s}", ErrorCategory.IncorrectTables, null);
                 return null;
             }
 
@@ -1047,7 +1047,7 @@ namespace BllEdit {
             var rule = grp.RulesFormFactors.Where(x => x.SpcsAbrv == s && x.ShadowId == rule_sid).FirstOrDefault();
 
             if (rule == null) {
-                errors?.Add($"Did not find FormFactor rule for {s}", ErrorCategory.Rules, null);
+                errors?.Add($"Did not find FormFactor rule for {s}", ErrorCategory.IncorrectTables, null);
                 return null;
             }
 
@@ -1070,7 +1070,7 @@ namespace BllEdit {
 
             var grp = folder.GroupSpeciesBarkFactors.Where(x => x.Abbrev == s).FirstOrDefault();
             if (grp == null) {
-                errors?.Add($"Did not find BarkFactor rule for {s}", ErrorCategory.Rules, null);
+                errors?.Add($"Did not find BarkFactor rule for {s}", ErrorCategory.IncorrectTables, null);
                 return null;
             }
 
@@ -1078,7 +1078,7 @@ namespace BllEdit {
             var rule = grp.RulesBarkFactors.Where(x => x.SpcsAbrv == s && x.ShadowId == rule_sid).FirstOrDefault();
 
             if (rule == null) {
-                errors?.Add($"Did not find BarkFactor rule for {s}", ErrorCategory.Rules, null);
+                errors?.Add($"Did not find BarkFactor rule for {s}", ErrorCategory.IncorrectTables, null);
                 return null;
             }
 
@@ -1092,7 +1092,7 @@ namespace BllEdit {
             // The yield table is matched by exact shadow name within the folder.
             var yld = folder.Shadows.Where(x => x.Name == s).FirstOrDefault();
             if (yld == null) {
-                errors?.Add($"Did not find Yield rule: {s}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Did not find Yield rule: {s}", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
@@ -1106,7 +1106,7 @@ namespace BllEdit {
             // RuleName.
             var rul = project.ShadowSetForRule.ShadowBdFt.RulesBoardFeet.Where(x => x.Name == s).FirstOrDefault();
             if (rul == null) {
-                errors?.Add($"Did not find Board Foot rule for {s}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Did not find Board Foot rule for {s}", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 
@@ -1119,7 +1119,7 @@ namespace BllEdit {
         public int? GetCubicFootRule(DataProjectMain project, string s, Errors errors = null, string columnname = null) {
             var rul = project.ShadowSetForRule.ShadowCuFt.RulesCubicFeet.Where(x => x.RuleName == s).FirstOrDefault();
             if (rul == null) {
-                errors?.Add($"Did not find Cubic Foot rule for {s}", ErrorCategory.BadColumnData, columnname);
+                errors?.Add($"Did not find Cubic Foot rule for {s}", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
 

@@ -81,7 +81,7 @@ namespace BllEdit
             }
             var sort = val?.ToString()?.Trim();
             if(string.IsNullOrEmpty(sort)) {
-                messages.Add("Primary column cannot be empty", ErrorCategory.Value);
+                messages.Add("Primary column cannot be empty", ErrorCategory.IncorrectInput);
                 return null;
             }
             // An unchanged code is accepted without a lookup. Otherwise the record's own existing
@@ -95,7 +95,7 @@ namespace BllEdit
             // The list is not updated after an accepted change, so two new entries in the same
             // session are not checked against each other.
             if(_uniqueness?.Any(x => x == check) == true) {
-                messages.Add($"Already have entry for {sort}", ErrorCategory.Value);
+                messages.Add($"Already have entry for {sort}", ErrorCategory.IncorrectInput);
                 return null;
             }
             return new Tuple<bool, object>(true, sort);

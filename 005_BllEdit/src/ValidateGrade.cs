@@ -110,7 +110,7 @@ namespace BllEdit
             var scrubbedVal = val?.ToString()?.Trim();
             if (string.IsNullOrEmpty( scrubbedVal ))
             {
-                messages.Add("Primary column cannot be empty", ErrorCategory.Database);
+                messages.Add("Primary column cannot be empty", ErrorCategory.IncorrectTables);
                 return null;
             }
             // An unchanged code is accepted without the duplicate test, because the record's own
@@ -123,7 +123,7 @@ namespace BllEdit
             string check = $"{par.logGrade.ZZv2d4_GroupSpeciesSortGradeId.GetValueOrDefault()}:{scrubbedVal}";
             if (_uniqueness.Any( x => x == check))
             {
-                messages.Add($"Already have entry for {scrubbedVal}", ErrorCategory.Database);
+                messages.Add($"Already have entry for {scrubbedVal}", ErrorCategory.IncorrectTables);
                 return null;
             }
             

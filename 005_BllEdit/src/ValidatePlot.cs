@@ -21,7 +21,7 @@ namespace BllEdit {
             return false;
         }
         private void logMissingColumn(Errors err, string column) {
-            err.Add(column + " is required", ErrorCategory.Empty, column);
+            err.Add(column + " is required", ErrorCategory.IncorrectInput, column);
         }
 
         #region validate edits
@@ -31,7 +31,7 @@ namespace BllEdit {
             // Id, so re-saving a plot's own number passes. A stand whose plot list is null is
             // treated as having no duplicates.
             if ((plot.DataStandMain.DataPlotMains?.Any(x => x.PlotNumber == pnbr && x.Id != plot.Id) ?? false)) {
-                err.Add($"plot with plot number '{pnbr}' already exists", ErrorCategory.Empty, columname);
+                err.Add($"plot with plot number '{pnbr}' already exists", ErrorCategory.IncorrectInput, columname);
                 return null;
             }
             return pnbr;
@@ -76,7 +76,7 @@ namespace BllEdit {
             bool empty = string.IsNullOrEmpty(val?.ToString());
             switch (field) {
                 case nameof(DataPlotMain.PlotNumber):
-                    string pnbr = Valids.parseValidAlphaNumeric(val, nameof(data.PlotNumber), null, errors, ErrorCategory.Empty, nameof(DataPlotMain.PlotNumber), true);
+                    string pnbr = Valids.parseValidAlphaNumeric(val, nameof(data.PlotNumber), null, errors, ErrorCategory.IncorrectInput, nameof(DataPlotMain.PlotNumber), true);
                     if (pnbr == null) return (false,null);
                     // The plot number is formatted before the duplicate check, so two inputs that
                     // format to the same number collide.
@@ -85,13 +85,13 @@ namespace BllEdit {
                     return (vpnm != null, vpnm);
 
                 case nameof(DataPlotMain.PlotDate):
-                    DateTime? dt = Valids.parseValidDate(val, fieldname, errors, ErrorCategory.Empty, fieldname, false);
+                    DateTime? dt = Valids.parseValidDate(val, fieldname, errors, ErrorCategory.IncorrectInput, fieldname, false);
                     // An empty value is valid and clears the date. A non-empty value that fails to
                     // parse is rejected.
                     return (dt.HasValue || empty, dt);
 
                 case nameof(DataPlotMain.Cruisers):
-                    string crws = Valids.parseValidAlphaNumeric(val, field, 50, errors, ErrorCategory.Empty, fieldname, false);
+                    string crws = Valids.parseValidAlphaNumeric(val, field, 50, errors, ErrorCategory.IncorrectInput, fieldname, false);
                     return (crws != null || empty, crws);
 
                 case nameof(DataPlotMain.BafInAt):
@@ -101,7 +101,7 @@ namespace BllEdit {
                     return (true, brbf);
 
                 case nameof(DataPlotMain.Notes):
-                    string note = Valids.parseValidAlphaNumeric(val, field, 100, errors, ErrorCategory.Empty, fieldname, false);
+                    string note = Valids.parseValidAlphaNumeric(val, field, 100, errors, ErrorCategory.IncorrectInput, fieldname, false);
                     return (note != null || empty, note);
 
                 case nameof(DataPlotMain.X):
@@ -109,7 +109,7 @@ namespace BllEdit {
                 case nameof(DataPlotMain.Z):
                     // X, Y and Z share one parse with no lower or upper bound. Empty input clears
                     // the coordinate.
-                    double? dubl = Valids.parseValidDouble(val, null, null, field, errors, ErrorCategory.Empty, fieldname, false);
+                    double? dubl = Valids.parseValidDouble(val, null, null, field, errors, ErrorCategory.IncorrectInput, fieldname, false);
                     return (dubl.HasValue || empty, dubl);
 
                 default:

@@ -75,7 +75,7 @@ namespace BllEdit
         {
             string msg = string.Format("{0} is missing", fieldname);    
             // Errors are optional; without a collection the check still returns true.
-            errors?.Add(msg, ErrorCategory.ColumnMissing, columnname);  
+            errors?.Add(msg, ErrorCategory.IncorrectInput, columnname);  
             return true;
         }
 
@@ -174,9 +174,9 @@ namespace BllEdit
                     // a tree; elsewhere it validates with a null value.
                     if (str == "00")
                     {
-                        if (editMode == EditMode.TreeCreate)
+                        if (editMode == EditMode.TREE_EDIT)
                         {
-                            messages?.Add("00 clear segment not permitted in Tree Edit Screen", ErrorCategory.ColumnMissing, null);
+                            messages?.Add("00 clear segment not permitted in Tree Edit Screen", ErrorCategory.IncorrectInput, null);
                             return (false, null);
                         };
                         return (true, null);

@@ -86,12 +86,12 @@ namespace BllEdit
             var suppleId = project.ShadowSetForSupple.SuppleWoodtypeShadowId;
             if ( suppleId != null )
                 _supples_wt = db.SuppleData.ShadowGet( suppleId.Value )
-                                .Where(x => x.SupplementaryTitle.Name == SuppleTitles.Woodtype.ToString())
+                                .Where(x => x.SupplementaryTitle.Name == SuppleTitles.WOODTYPE.ToString())
                                 .ToList();
             suppleId = project.ShadowSetForSupple.SuppleComponentShadowId;
             if ( suppleId != null )
                 _supples_co = db.SuppleData.ShadowGet( suppleId.Value )
-                                .Where(x => x.SupplementaryTitle.Name == SuppleTitles.Component.ToString())
+                                .Where(x => x.SupplementaryTitle.Name == SuppleTitles.COMPONENT.ToString())
                                 .ToList();
 
             base.LoadValidator( db, project, ShadowId );
@@ -280,7 +280,7 @@ namespace BllEdit
             //case no contents, can't assign a blank species
             if (string.IsNullOrEmpty( newSpeciesAbbreviation ))
             {
-                messages.Add("Primary column cannot be empty", ErrorCategory.Database);
+                messages.Add("Primary column cannot be empty", ErrorCategory.IncorrectTables);
                 return null;
             }
             //case not a change in abbreviation, allows arbitrary form data changes, but not primary
@@ -291,7 +291,7 @@ namespace BllEdit
             // as different abbreviations.
             if (_uniqueness.Any( x => x == newSpeciesAbbreviation))
             {
-                messages.Add($"Already have entry for {newSpeciesAbbreviation}", ErrorCategory.Database);
+                messages.Add($"Already have entry for {newSpeciesAbbreviation}", ErrorCategory.IncorrectTables);
                 return null;
             }
 

@@ -38,7 +38,7 @@ namespace BllEdit
             {
                 // The errors list is optional. When it is null, only the log entry records the
                 // problem.
-                errors?.Add("Application error. Unrecognized field.", ErrorCategory.Internal, fieldname);
+                errors?.Add("Application error. Unrecognized field.", ErrorCategory.InternalError, fieldname);
                 ErrorHandler.LogError("ValidateStand::isValidField. Internal Error. Unrecognized field");
                 return null;
             }
@@ -46,7 +46,7 @@ namespace BllEdit
             // validate.
             if (string.IsNullOrEmpty(val) && !isNullOk)
             {
-                errors?.Add($"Field {fieldname} is required.", ErrorCategory.Database);
+                errors?.Add($"Field {fieldname} is required.", ErrorCategory.IncorrectInput);
                 return null;
             }
             return true;
@@ -168,7 +168,7 @@ namespace BllEdit
             switch (fieldname)
             {
                 case ("DateOfStandData"):
-                    var date = Valids.parseValidDate(val, fieldname, errors, Common.ErrorCategory.Database, null, true);
+                    var date = Valids.parseValidDate(val, fieldname, errors, Common.ErrorCategory.IncorrectInput, null, true);
                     // The trailing flag of the Valids parsers allows an empty value, per the
                     // remarks. Source, State and County pass false and so require a value.
                     return (errors?.Count > errct == false, date);
@@ -180,7 +180,7 @@ namespace BllEdit
                     int? temp0 = val?.parse_i();
                     return (errors?.Count > errct == false, temp0);
                 case ("Acres"):
-                    var temp1 = Valids.parseValidDouble(val, null, null, fieldname, errors, Common.ErrorCategory.Database, null, true);
+                    var temp1 = Valids.parseValidDouble(val, null, null, fieldname, errors, Common.ErrorCategory.IncorrectInput, null, true);
                     return (errors?.Count > errct == false, temp1);
                 case ("Source"):
                 case ("State"):
@@ -188,26 +188,26 @@ namespace BllEdit
                     //while the database technically allows these to be empty
                     // most logic assumes a non-empty string here, so we block it at
                     // the outer gate
-                    var temp2 = Valids.parseValidAlphaNumeric( val, fieldname, null, errors, Common.ErrorCategory.Database, null, false );
+                    var temp2 = Valids.parseValidAlphaNumeric( val, fieldname, null, errors, Common.ErrorCategory.IncorrectInput, null, false );
                     return (errors?.Count > errct == false, temp2?.ToUpper());
                 case ("TractName"): 
-                    var temp4 = Valids.parseValidAlphaNumeric(val, fieldname, 12, errors, Common.ErrorCategory.Database, null, true);
+                    var temp4 = Valids.parseValidAlphaNumeric(val, fieldname, 12, errors, Common.ErrorCategory.IncorrectInput, null, true);
                     return (errors?.Count > errct == false, temp4?.ToUpper() );
                 case ("Township"):
                 case ("Range"):   
-                    var temp5 = Valids.parseValidAlphaNumeric(val, fieldname, 3, errors, Common.ErrorCategory.Database, null, false);
+                    var temp5 = Valids.parseValidAlphaNumeric(val, fieldname, 3, errors, Common.ErrorCategory.IncorrectInput, null, false);
                     // Township and Range are padded only when numeric and then upper-cased. This
                     // keeps the MatchKey parts a fixed width.
                     temp5 = temp5 != null ? _edtr.PadLeftIfNumeric(temp5, 3) : null;
                     return (errors?.Count > errct == false, temp5?.ToUpper());
                     
                 case ("Section"):
-                    var temp6 = Valids.parseValidAlphaNumeric(val, fieldname, 2, errors, Common.ErrorCategory.Database, null, false);
+                    var temp6 = Valids.parseValidAlphaNumeric(val, fieldname, 2, errors, Common.ErrorCategory.IncorrectInput, null, false);
                     temp6 = temp6 != null ? _edtr.PadLeftIfNumeric(temp6, 2) : null;
                     return (errors?.Count > errct == false, temp6?.ToUpper());
                 
                 case ("StandName"):
-                    var temp8 = Valids.parseValidAlphaNumeric(val, fieldname, 7, errors, Common.ErrorCategory.Database, null, true);
+                    var temp8 = Valids.parseValidAlphaNumeric(val, fieldname, 7, errors, Common.ErrorCategory.IncorrectInput, null, true);
                     // StandName allows 7 characters but pads numeric names to 4, for example "12"
                     // becomes "0012".
                     temp8 = temp8 != null ? _edtr.PadLeftIfNumeric(temp8, 4) : null;

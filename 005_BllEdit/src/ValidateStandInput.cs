@@ -99,7 +99,7 @@ namespace BllEdit
 
             if ( errs != null )
             {
-                errs.Add ( "Internal error. Unrecognized field" );
+                errs.Add ( "Internal error. Unrecognized field", ErrorCategory.InternalError );
                 ErrorHandler.LogError ( "ValidateStandInput::isRecognizedField. Internal Error. Unrecognized field" );
             }
 
@@ -159,10 +159,10 @@ namespace BllEdit
                 case "StandTpa":
                 case "Lpa":
                     {
-                        // These measurements have no range limits; valid and number come from the
+                        // These measurements have no range limits; both values come from the
                         // parser, so an empty entry can still be valid.
                         var ok = Valids.parseNullableFloat ( val, null, null, fieldname, errors );
-                        return ( ok.valid, ok.number );
+                        return ( ok.Item1, ok.Item2 );
                     }
             }
 

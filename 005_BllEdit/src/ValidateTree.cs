@@ -92,7 +92,7 @@ namespace BllEdit
 		private void logMissingColumn(Errors err, string column, string message = null)
 		{
 			var m = message == null ? column + " is required" : message;
-			err.Add(m, ErrorCategory.MissingData, column);
+			err.Add(m, ErrorCategory.IncorrectInput, column);
 		}
 
 		/// <summary>
@@ -106,7 +106,7 @@ namespace BllEdit
 			var ss = obj?.ToString()?.Trim();
 			if (string.IsNullOrEmpty(ss))
 			{
-				err.Add("Tree number is required", ErrorCategory.MissingData, columname);
+				err.Add("Tree number is required", ErrorCategory.IncorrectInput, columname);
 				return null;
 			}
 			var inum = ss.parse_s();
@@ -115,7 +115,7 @@ namespace BllEdit
 			{
 				if (cur.Id != oldtree?.Id)
 				{
-					err.Add($"Tree with tree number '{ss}' already exists", ErrorCategory.MissingData, columname);
+					err.Add($"Tree with tree number '{ss}' already exists", ErrorCategory.IncorrectInput, columname);
 					return null;
 				}
 			}
@@ -127,7 +127,7 @@ namespace BllEdit
 			var v = obj?.ToString()?.ToUpper()?.Trim();
 			if (string.IsNullOrEmpty(v))
 			{
-				err?.Add("Plot factor is required", ErrorCategory.MissingData, columnname);
+				err?.Add("Plot factor is required", ErrorCategory.IncorrectInput, columnname);
 				return null;
 			}
 			return parsePfType(v, err, columnname);
@@ -141,20 +141,20 @@ namespace BllEdit
 		{
 			// given that pf is "v+xx"
 			if (!(pf?.Length > 1))
-			{ err?.Add("Invalid PlotFactor format of Variable Radius(V) types", ErrorCategory.MissingData, columnname); return null; }
+			{ err?.Add("Invalid PlotFactor format of Variable Radius(V) types", ErrorCategory.IncorrectInput, columnname); return null; }
 
 			var ss = pf.Substring(1);
 
 			var inv = isValidAlphaNumeric(ss);
 			if (!string.IsNullOrEmpty(inv))
 			{
-				err?.Add(inv, ErrorCategory.MissingData, columnname); return null;
+				err?.Add(inv, ErrorCategory.IncorrectInput, columnname); return null;
 			}
 
 			if (isFirstCharNumeric(ss))
 			{
 				var fnum = parseValidInt(ss, min: 1, max: 99, "PlotFactor",
-					messages: err, category: ErrorCategory.MissingData, forcederrormsg: columnname);
+					err: err, category: ErrorCategory.IncorrectInput, columnname: columnname);
 				if (fnum == null)
 					return null;
 
@@ -166,11 +166,11 @@ namespace BllEdit
 				return result;
 			}
 			else
-			{ err?.Add("Invalid PlotFactor format of Variable Radius(V) types. V must be followed by numeric.", ErrorCategory.MissingData, columnname); return null; }
+			{ err?.Add("Invalid PlotFactor format of Variable Radius(V) types. V must be followed by numeric.", ErrorCategory.IncorrectInput, columnname); return null; }
 
 		}
 
-		public bool isNumericSamplingFactor(PfType? pft) => pft == PfType.F || pft == PfType.Fixed;
+		public bool isNumericSamplingFactor(PfType? pft) => pft == PfType.BasalNumeric || pft == PfType.StandAlone100;
 
 		public float? isValidTdf(object obj, double? dbh, double? ff, Errors errors = null, string columnname = null, bool bStrictMode = true)
 		{
@@ -178,7 +178,7 @@ namespace BllEdit
 			if (string.IsNullOrEmpty(ss))
 			{
 				if (bStrictMode)
-					errors?.Add("Top Diam Fraction is required", ErrorCategory.MissingData, columnname);
+					errors?.Add("Top Diam Fraction is required", ErrorCategory.IncorrectInput, columnname);
 				return null;
 			}
 			var tdftype = parseTdfType(ss, errors, columnname);
@@ -195,7 +195,7 @@ namespace BllEdit
 			var dobFp = dbh * ff / 100;
 			if (tdfvalue > dobFp)
 			{
-				errors?.Add("Top Diam Fraction cannot be larger than Dob @ Fp", ErrorCategory.MissingData, columnname);
+				errors?.Add("Top Diam Fraction cannot be larger than Dob @ Fp", ErrorCategory.IncorrectInput, columnname);
 				return null;
 			}
 			return tdfvalue;
@@ -209,18 +209,18 @@ namespace BllEdit
 			// used.
 			var maxht = (spc?.MaxHeight ?? 0) > 0 ? spc.MaxHeight : (short)352;
 			return parseValidFloat(obj, min: minht, max: maxht, "Bole Height",
-				messages: errors, category: ErrorCategory.MissingData, forcederrormsg: columnname);
+				err: errors, category: ErrorCategory.IncorrectInput, columnname: columnname);
 		}
 
 		public float? isValidTopHeight(object obj, ClassesTreeSpecy spc, PfType? pf, double? fp, double? boleHt, Errors errors = null, string columnname = null)
 		{
 			// FPINCHES
 			var minht = (float)(boleHt != null ? boleHt : fp ?? 4);
-			if (pf == PfType.V)
+			if (pf == PfType.VariableRadius)
 				minht = 0;  // point-sample
 			var maxht = (spc?.MaxHeight ?? 0) > 0 ? spc.MaxHeight : (short)352;
 			return parseValidFloat(obj, min: minht, max: maxht, "Total Height",
-				messages: errors, category: ErrorCategory.MissingData, forcederrormsg: columnname);
+				err: errors, category: ErrorCategory.IncorrectInput, columnname: columnname);
 		}
 
 		/// <summary>
@@ -296,7 +296,7 @@ namespace BllEdit
 					var type = isValidSamplingType(val, field, errors);
 					if (type == null)
 						return (false, null);
-					if (type == PfType.V)
+					if (type == PfType.VariableRadius)
 						if (isValidVrFactor(ss, field, errors) == null)
 							return (false, null);
 					return (true, type);
@@ -311,13 +311,13 @@ namespace BllEdit
 				case "CR":   // allowed empty
 					if (isEmpty) return (true, null);
 					var cr = parseValidInt(val, min: 0, max: 99, "Crown Ratio",
-						messages: errors, category: ErrorCategory.MissingData, forcederrormsg: fieldname);
+						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					return (cr != null, cr);
 
 				//--- fields that interacts with other tables
 				case "PlotNumberGroup":
 				case "PlotNumber":
-					var plotnum = parseValidAlphaNumeric(val, "PlotNumber", messages: errors, category: ErrorCategory.MissingData, forcederrormsg: fieldname);
+					var plotnum = parseValidAlphaNumeric(val, "PlotNumber", err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					if (plotnum == null) return (false, null);
 					plotnum = _edtr.formatPlotNumber(plotnum as string);
 					var dbplot = _edtr.findPlot(stand, plotnum as string);
@@ -355,27 +355,27 @@ namespace BllEdit
 					if (bStrictMode)
 						if (data.ClassesTreeSpecy == null)
 						{
-							errors?.Add("Please specify Species first", ErrorCategory.MissingData, fieldname);
+							errors?.Add("Please specify Species first", ErrorCategory.IncorrectInput, fieldname);
 							return (false, null);
 						}
 					var maxdbh = data.ClassesTreeSpecy?.MaxTreeDBH ?? 299.99f;
 					var dbh = parseValidFloat(val, min: 0, max: (float)maxdbh, "Dbh",
-						messages: errors, category: ErrorCategory.MissingData, forcederrormsg: fieldname);
+						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					return (dbh != null, dbh);
 				case "Count":
 					var cnt = (short?)parseValidInt(val, min: 0, max: 999, "Tree Count",
-						messages: errors, category: ErrorCategory.MissingData, forcederrormsg: fieldname);
+						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					return (cnt != null, cnt);
 				case "FormPoint":    // allowed empty
 					if (!bStrictMode & isEmpty)
 						return (true, null);
 					var dtfp = parseValidInt(val, min: 4, max: 50, field,
-						messages: errors, category: ErrorCategory.MissingData, forcederrormsg: fieldname);
+						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					return (dtfp != null, dtfp);
 				case nameof(DataTreeMain.FormFactor):
 					if (isEmpty) return (true, null);
 					var ff = (short?)parseValidInt(val, min: 25, max: 99, field,
-						messages: errors, category: ErrorCategory.MissingData, forcederrormsg: fieldname);
+						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					return (ff != null, ff);
 				case "TdfPercent":
 				case "TDF":
@@ -388,7 +388,7 @@ namespace BllEdit
 					if (bStrictMode)
 						if (ffat == null || dobat == null)
 						{
-							errors?.Add("Please specify FormFactor and Dbh first", ErrorCategory.MissingData, fieldname);
+							errors?.Add("Please specify FormFactor and Dbh first", ErrorCategory.IncorrectInput, fieldname);
 							return (false, null);
 						}
 					var tdf = isValidTdf(val, dobat, ffat, errors, fieldname);
@@ -402,7 +402,7 @@ namespace BllEdit
 					if (bStrictMode)
 						if (fpinc == null || spcl == null)
 						{
-							errors?.Add("Please specify Species and FormPoint first.", ErrorCategory.MissingData, fieldname);
+							errors?.Add("Please specify Species and FormPoint first.", ErrorCategory.IncorrectInput, fieldname);
 							return (false, null);
 						}
 					if (!bStrictMode)
@@ -429,7 +429,7 @@ namespace BllEdit
 					if (bStrictMode)
 						if (fpinct == null || spclt == null)
 						{
-							errors?.Add("Please specify Species, FormPoint first", ErrorCategory.MissingData, fieldname);
+							errors?.Add("Please specify Species, FormPoint first", ErrorCategory.IncorrectInput, fieldname);
 							return (false, null);
 						}
 					// The plot factor type is needed because point samples (V) allow a zero
@@ -453,7 +453,7 @@ namespace BllEdit
 					var pf = (PfType)validated;
 					// V plot factors are stored in their converted "Vx" form; other types keep the
 					// trimmed input text.
-					var vpf = pf == PfType.V ? isValidVrFactor(val.ToString().Trim()) : val.ToString().Trim();
+					var vpf = pf == PfType.VariableRadius ? isValidVrFactor(val.ToString().Trim()) : val.ToString().Trim();
 					return _edtr.updatePlotFactor(db, data, stand, pf, vpf, errors, field);
 
 				case "PlotNumberGroup":
