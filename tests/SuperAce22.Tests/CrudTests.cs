@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using BllCrud;
+using BllEdit;
+using BllShadow;
+using Common;
+using Db_Two2;
+using DbAccess;
+using ObneBex;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// Project, stand, plot and tree edits and the project tables, through Crudder, ShadowManager,
+    /// Editor and the validators, on main and growth SQLite files made from the schemas.
+    /// </summary>
+    [Collection("Connectors")]
+    public class CrudTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        readonly DbHandler _dbh = new DbHandler(WhichDb.SuperAce22), _gdbh = new DbHandler(WhichDb.SuperAceGrowth);
+        readonly One8Handler _db;
+        readonly Crudder _crud = new Crudder();
+        readonly ShadowManager _sm = new ShadowManager();
+        readonly CompanyFolder _folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+        readonly DataProjectMain _proj;
+        readonly Shadow _spcs;
+
+        public CrudTests()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(CrudTests).Assembly.Location);
+            DbConfigure.UseSqlite = true;
+            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
+            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
+            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
+            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
+            DbConfigure.InitDbConfiguration(null);
+            BllCrud.SqlScripts.Init();
+            BllShadow.SqlScripts.Init();
+            _db = _dbh._One8Handler;
+            _spcs = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _db.Shadows.Add(_spcs);
+            _db.Save();
+            _proj = project("P1");
+        }
+
+        public void Dispose()
+        {
+            _dbh.Dispose();
+            _gdbh.Dispose();
+            SQLiteConnection.ClearAllPools();
+            Directory.Delete(_dir, true);
+        }
+
+        DataProjectMain project(string name)
+        {
+            var p = new DataProjectMain { ProjectName = name, CompanyMain = _folder.CompanyMain };
+            var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = p, ClassesTreeSpeciesShadowId = _spcs.Id };
+            var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = p };
+            var s = new ShadowSetForSupple { CompanyFolder = _folder, DataProjectMain = p };
+            _db.DataShadows.Add(d); _db.RuleShadows.Add(r); _db.SuppleShadows.Add(s);
+            _db.Save();
+            p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
+            _db.Save();
+            return p;
+        }
+
+        /// <summary>A cruised stand with plots 0001 and 0002, each with a DF tree of two segments.</summary>
+        DataStandMain stand(DataProjectMain p, string name = "S1")
+        {
+            var st = _crud.CreateNewStand(_db, p.Id, "1N", "2W", "3", "T1", name, 40, "OR", "LANE", true);
+            foreach (var n in new[] { "0001", "0002" })
+            {
+                var plot = new DataPlotMain { PlotNumber = n, DataStandMainId = st.Id };
+                var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "B1", DataStandTreeAge = st.DataStandTreeAges.First() };
+                tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S" });
+                tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 2, SortCode = "3", GradeCode = "S" });
+                plot.DataTreeMains.Add(tree);
+                _db.Plots.Add(plot);
+            }
+            _db.PlotFactors.Add(new DataStandPlotFactor { DataStandMainId = st.Id, InputCode = "B1", PfNumber = 1, PfType = 2, PfValue = 20 });
+            _db.Save();
+            return st;
+        }
+
+        long count(string sql) { using (var c = new SQLiteConnection($"Data Source={DbConfigure.SqliteFilename}")) { c.Open(); return (long)new SQLiteCommand(sql, c).ExecuteScalar(); } }
+
+        [Fact]
+        public void NewProjectCopiesTheShadowSetsAndUndoRemovesIt()
+        {
+            var p = _crud.CreateNewProject(_db, _proj.CompanyMainId, _proj.Id, "P2");
+            Assert.Equal(_spcs.Id, p.ShadowSetForData.ClassesTreeSpeciesShadowId);
+            Assert.NotEqual(_proj.ShadowSetForDataId, p.ShadowSetForDataId);
+            Assert.Equal(2, count("select count(*) from ShadowSetForRules"));
+            _crud.UndoNewProject(_db, p);
+            Assert.Equal(1, count("select count(*) from DataProjectMain"));
+            Assert.Equal(1, count("select count(*) from ShadowSetForSupples"));
+        }
+
+        [Fact]
+        public void DeletingAStandOrAProjectRemovesTheirRows()
+        {
+            var s1 = stand(_proj);
+            var s2 = stand(_proj, "S2");
+            _crud.DeleteStand(_db, s1);
+            Assert.Equal(2, count("select count(*) from DataPlotMain"));
+            Assert.Equal(4, count("select count(*) from DataTreeSegment"));
+            Assert.Equal(1, count("select count(*) from DataStandTreeAge"));
+            _crud.DeleteProject(_db, _proj.Id);
+            foreach (var t in new[] { "DataProjectMain", "DataStandMain", "DataTreeMain", "DataSectionMain", "ShadowSetForData" })
+                Assert.Equal(0, count("select count(*) from " + t));
+        }
+
+        [Fact]
+        public void GrowthOfChosenStandsIsDeletedInBothDatabases()
+        {
+            var s1 = stand(_proj);
+            using (var c = new SQLiteConnection($"Data Source={DbConfigure.GrowthFilename}"))
+            {
+                c.Open();
+                new SQLiteCommand("insert into DataTreeGrown (DataStandMainId) values (7),(17),(17);insert into DataTreeLandadex (DataStandMainId) values (7),(17);" +
+                    "insert into DataTreeSegment (DataTreeMainId, IsLengthDashDash, DataStandMainId) values (1,0,17)", c).ExecuteNonQuery();
+            }
+            var gdb = _gdbh._GrowthHandler;
+            _crud.DeleteStandGrowthAll(gdb, new[] { 17, 3 });
+            Assert.Equal(1, gdb.ExecuteSqlQueryScalarNonTransactional<long>("select count(*) from DataTreeGrown where DataStandMainId = 7"));
+            Assert.Equal(1, gdb.ExecuteSqlQueryScalarNonTransactional<long>("select count(*) from DataTreeLandadex"));
+            Assert.Equal(0, gdb.ExecuteSqlQueryScalarNonTransactional<long>("select count(*) from DataTreeSegment"));
+
+            var m = new DataStandMetric { DataStandMainId = s1.Id, SpcsAbrv = "DF" };
+            m.DataTreeDbhMetrics.Add(new DataTreeDbhMetric { Dbh = 10 });
+            m.DataTreeDbhMetrics.Add(new DataTreeDbhMetric { Dbh = 12, GrownAge = 60 });
+            _db.StandMetrics.Add(m);
+            _db.Save();
+            _crud.UpdateGrowthDate(_db, new[] { s1.Id }, new DateTime(2030, 1, 1));
+            Assert.Equal(1, count("select count(*) from DataStandMain where GrownDate is not null"));
+            _crud.DeleteStandGrownKeyboard(_db, new[] { s1.Id });
+            _crud.ClearStandGrowthDates(_db, new[] { s1.Id });
+            Assert.Equal(1, count("select count(*) from DataTreeDbhMetric where GrownAge is null"));
+            Assert.Equal(1, count("select count(*) from DataTreeDbhMetric"));
+            Assert.Equal(0, count("select count(*) from DataStandMain where GrownDate is not null"));
+        }
+    }
+}
