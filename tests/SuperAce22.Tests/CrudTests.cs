@@ -73,16 +73,16 @@ namespace SuperAce22.Tests
         DataStandMain stand(DataProjectMain p, string name = "S1")
         {
             var st = _crud.CreateNewStand(_db, p.Id, "1N", "2W", "3", "T1", name, 40, "OR", "LANE", true);
+            var pf = new DataStandPlotFactor { DataStandMainId = st.Id, InputCode = "B1", PfNumber = 1, PfType = 2, PfValue = 20 };
             foreach (var n in new[] { "0001", "0002" })
             {
                 var plot = new DataPlotMain { PlotNumber = n, DataStandMainId = st.Id };
-                var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "B1", DataStandTreeAge = st.DataStandTreeAges.First() };
+                var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "B1", DataStandPlotFactor = pf, DataStandTreeAge = st.DataStandTreeAges.First() };
                 tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S" });
                 tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 2, SortCode = "3", GradeCode = "S" });
                 plot.DataTreeMains.Add(tree);
                 _db.Plots.Add(plot);
             }
-            _db.PlotFactors.Add(new DataStandPlotFactor { DataStandMainId = st.Id, InputCode = "B1", PfNumber = 1, PfType = 2, PfValue = 20 });
             _db.Save();
             return st;
         }
@@ -143,6 +143,103 @@ namespace SuperAce22.Tests
             Assert.Equal(1, count("select count(*) from DataTreeDbhMetric where GrownAge is null"));
             Assert.Equal(1, count("select count(*) from DataTreeDbhMetric"));
             Assert.Equal(0, count("select count(*) from DataStandMain where GrownDate is not null"));
+        }
+        [Fact]
+        public void StatesCountiesAndCodesChangeAcrossTheProject()
+        {
+            var s1 = stand(_proj);
+            var rec = new DTOs.FormsChangeStateCountyRecord { state = new DTOs.FormsChangeSsgRecord { old = "OR", noo = "wa" }, county = new DTOs.FormsChangeSsgRecord { old = "LANE", noo = "" } };
+            _crud.ChangeStatesAndCounties(_db, _gdbh._GrowthHandler, _proj.Id, new List<DTOs.FormsChangeStateCountyRecord> { rec });
+            _db.Save();
+            Assert.Equal(1, count("select count(*) from DataStandMain where State = 'WA' and County = 'LANE'"));
+
+            Assert.Null(_crud.RelinkProjectSpecies(_db, _proj.Id, "DF", 5, "WH"));
+            Assert.Equal(2, count("select count(*) from DataTreeMain where SpcsAbrv = 'WH' and ClassesTreeSpeciesId = 5"));
+            Assert.Null(_crud.RelinkProjectSortsGrades(_db, _proj.Id, ShadowedObject.LogSort, "2", "4", "WH"));
+            Assert.Null(_crud.RelinkStandSortsGrades(_db, s1.Id, ShadowedObject.LogGrade, "S", "1", ""));
+            Assert.Equal(2, count("select count(*) from DataTreeSegment where SortCode = '4' and GradeCode = '1'"));
+            Assert.Equal("Invalid change request", _crud.RelinkProjectSortsGrades(_db, _proj.Id, ShadowedObject.Yield, "2", "4", null));
+        }
+
+        [Fact]
+        public void SectionOwnershipGivesZmZpStands()
+        {
+            var s1 = stand(_proj);
+            var nt = new Shadow { Name = "NT", CompanyFolder = _folder };
+            _db.Shadows.Add(nt);
+            _db.Save();
+            foreach (var code in new[] { "ZM", "ZP" })
+                _db.SuppleData.Add(new SupplementaryData { ShadowId = nt.Id, TitleId = (int)SuppleTitles.NONTIMBERED, Code = code });
+            _proj.ShadowSetForSupple.SuppleNonTimberedShadowId = nt.Id;
+            _db.Sections.GetOne(s1.DataSectionMainId.Value).LegalAcres = 50;
+            _db.Save();
+            _crud.RegenZmzpStands(_db, _proj.Id);
+            Assert.Equal(1, count("select count(*) from DataStandMain where StandName = 'ZP' and GrossGeographicAcres = 10 and NtnsCategory = 'NT'"));
+            Assert.True(_crud.ShowZmzp(_proj));
+            _crud.HideZmzpStands(_db, _proj.Id);
+            Assert.False(_crud.ShowZmzp(_proj));
+        }
+
+        [Fact]
+        public void SpeciesGroupsForSortsAndGrades()
+        {
+            int g = _crud.AddSsgGroup(_db, _folder.Id, "DFWH", new[] { 1, 2 });
+            _crud.EditSsgGroup(_db, _folder.Id, g, new[] { 2, 3 });
+            Assert.Equal(5, count("select sum(StaticsSpeciesId) from MapSpeciesSortGradeGroup where GroupSpeciesSortGradeId = " + g));
+            Assert.Equal("DF WH", _crud.AddToSpcsAbrvGrp("DF", "wh"));
+            Assert.Equal("DF RC", _crud.RemoveFromSpcsAbrvGrp("DF WH RC", "WH"));
+        }
+
+        [Fact]
+        public void NewStandTakesTheLastStandsPlotFactorsAndUndoRemovesIt()
+        {
+            stand(_proj);
+            var st = _crud.CreateNewStand(_db, _proj.Id, true);
+            Assert.Equal("1N", st.Township);
+            DragDown.PrePopulate(_db, st);
+            Assert.Equal(2, count("select count(*) from DataStandPlotFactor where InputCode = 'B1'"));
+            _crud.UndoNewStand(_db, st);
+            Assert.Equal(1, count("select count(*) from DataStandMain"));
+        }
+
+        [Fact]
+        public void StandsAreCopiedToAnotherProjectAndPlotsMerged()
+        {
+            var s1 = stand(_proj);
+            var p2 = project("P2");
+            int? id = _crud.CopyStandTo(_db, s1.Id, p2.Id, null, _proj.ShadowSetForData, p2.ShadowSetForData, null, null, null, "9", null, "S9", true);
+            Assert.Equal(1, count($"select count(*) from DataStandMain where Id = {id} and MatchKey = '1N:2W:9:S9:T1' and DataProjectMainId = {p2.Id}"));
+            Assert.Equal(4, count($"select count(*) from DataTreeSegment g join DataTreeMain t on t.Id = g.DataTreeMainId join DataPlotMain p on p.Id = t.DataPlotMainId join DataStandTreeAge a on a.Id = t.DataStandTreeAgeId where p.DataStandMainId = {id} and a.DataStandMainId = {id}"));
+            Assert.Equal(1, count($"select count(*) from DataSectionMain where DataProjectMainId = {p2.Id} and Section = '9'"));
+
+            var s2 = _crud.CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S2", 40, "OR", "LANE", false);
+            _db.Plots.Add(new DataPlotMain { PlotNumber = "0002", DataStandMainId = s2.Id });
+            _db.Save();
+            var plots = _db.Plots.ReadMany(x => x.DataStandMainId == s1.Id).Select(x => x.Id).ToArray();
+            new Editor().MergePlots(_db, plots, s2.Id);
+            Assert.Equal(2, count($"select count(*) from DataPlotMain where DataStandMainId = {s2.Id}"));
+            Assert.Equal(2, count($"select count(*) from DataTreeMain t join DataPlotMain p on p.Id = t.DataPlotMainId join DataStandPlotFactor f on f.Id = t.DataStandPlotFactorId where p.DataStandMainId = {s2.Id} and f.DataStandMainId = {s2.Id}"));
+            Assert.Equal(2, count($"select count(*) from DataPlotMain where DataStandMainId = {s1.Id}"));
+        }
+
+        [Fact]
+        public void PlotsAndTreesAreAddedAndDeleted()
+        {
+            var s1 = stand(_proj);
+            var plot = _crud.CreateNewPlot(_db, s1.Id);
+            var errs = new Errors();
+            Assert.Null(new ValidatePlot().ValidateEdits(plot, s1, _db, "PlotNumber", "2", errs));
+            Assert.Equal("plot with plot number '0002' already exists", errs.joined);
+            Assert.Equal(true, new ValidatePlot().ValidateEdits(plot, s1, _db, "PlotNumber", "3", errs));
+            Assert.Equal("0003", plot.PlotNumber);
+            _crud.UndoNewPlot(_db, plot);
+            var first = _db.Plots.ReadMany(x => x.DataStandMainId == s1.Id).ToList();
+            _crud.DeleteTree(_db, _db.Trees.GetOne(first[0].DataTreeMains.First().Id), true);
+            _crud.DeletePlot(_db, _db.Plots.GetOne(first[1].Id), true);
+            _db.Save();
+            Assert.Equal(1, count("select count(*) from DataPlotMain"));
+            Assert.Equal(0, count("select count(*) from DataTreeMain"));
+            Assert.Equal(0, count("select count(*) from DataTreeSegment"));
         }
     }
 }
