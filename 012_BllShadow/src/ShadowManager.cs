@@ -1319,12 +1319,12 @@ namespace BllShadow
 
             // Only stands that have their own data set are considered. ReadAll loads every stand
             // before the filter runs.
-            var stdshadows=db.Stands.ReadAll().Where(stn => stn.ShadowSetForDataId!=null).Select(stn=>stn.Id);
+            var stdshadows=db.Stands.ReadAll().Where(stn => stn.ShadowSetForDataId!=null && shadowsetlistrecords.Contains(stn.ShadowSetForDataId.Value)).Select(stn=>stn.Id);
             if (stdshadows == null || stdshadows.Count()<=0) {
                 return null;
             }
-            // Intersect also removes duplicates from the result.
-            var standIntersection = stdshadows.Intersect(shadowsetlistrecords);
+            // Distinct removes duplicates from the result.
+            var standIntersection = stdshadows.Distinct();
             return standIntersection.ToList();
         }
         /// <summary>

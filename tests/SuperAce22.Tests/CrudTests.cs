@@ -241,5 +241,40 @@ namespace SuperAce22.Tests
             Assert.Equal(0, count("select count(*) from DataTreeMain"));
             Assert.Equal(0, count("select count(*) from DataTreeSegment"));
         }
+        [Fact]
+        public void ShadowTablesAreSavedAsSetAsDefaultRefusedInUseAndDeleted()
+        {
+            int copy = _sm.FindOrAddShadowTableName(_db, _folder.Id, "ACI");
+            Assert.Equal(copy, _sm.FindOrAddShadowTableName(_db, _folder.Id, "ACI"));
+            _db.LogSorts.Add(new ClassesLogSort { ShadowId = copy, InputCode = "2" });
+            var pole = new ClassesPolePricing { ShadowId = _spcs.Id, SpecSpeciesCombo = new SpecSpeciesCombo { SpcsAbrvGroup = "DF" } };
+            pole.SpecPoleTops.Add(new SpecPoleTop { ClassesPoleGradeId = 1, MinTopDib = 7 });
+            _db.PolePriceSpecs.Add(pole);
+            var piling = new ClassesPilingPricing { ShadowId = _spcs.Id, SpecSpeciesCombo = pole.SpecSpeciesCombo };
+            piling.SpecPilingDims.Add(new SpecPilingDim { MinTopDib = 6 });
+            _db.PilingPriceSpecs.Add(piling);
+            _db.Save();
+            _crud.CopyPolePricing(_db, copy, _spcs.Id);
+            _crud.CopyPilingPricing(_db, copy, _spcs.Id);
+            Assert.Equal(1, count($"select count(*) from SpecPoleTop t join ClassesPolePricing r on r.Id = t.ClassesPolePricingId where r.ShadowId = {copy}"));
+            Assert.Equal(1, count($"select count(*) from SpecPilingDim t join ClassesPilingPricing r on r.Id = t.ClassesPilingPricingId where r.ShadowId = {copy}"));
+
+            _sm.SetShadowSetEntry(_db, ShadowedObject.LogSort, copy, _proj);
+            _sm.SetShadowSetEntry(_db, ShadowedObject.BdFtRule, copy, _proj);
+            Assert.Equal(copy, _sm.GetShadowSetEntry(_proj.ShadowSetForData, _proj.ShadowSetForRule, ShadowedObject.LogSort));
+            Assert.Equal(copy, _sm.GetShadowSetEntry(_proj.ShadowSetForData, _proj.ShadowSetForRule, ShadowedObject.BdFtRule));
+
+            var s1 = stand(_proj);
+            Assert.Null(_sm.GetStandsUsingShadowTable<ClassesPolePricing>(_db, copy));
+            _sm.ChangeShadowLinksForStand(_db, _proj, _db.Stands.GetOne(s1.Id), ShadowedObject.PolePricing, copy);
+            _db.Save();
+            Assert.Equal(new[] { s1.Id }, _sm.GetStandsUsingShadowTable<ClassesPolePricing>(_db, copy));
+
+            foreach (var kind in new[] { ShadowedObject.LogSort, ShadowedObject.PolePricing, ShadowedObject.PilingPricing, ShadowedObject.YardingSystem })
+                Assert.True(_sm.DeleteShadowedEntriesFromShadowedObject(_db, kind, copy));
+            Assert.Equal(0, count($"select count(*) from ClassesLogSort where ShadowId = {copy}"));
+            foreach (var t in new[] { "ClassesPolePricing", "SpecPoleTop", "ClassesPilingPricing", "SpecPilingDim" })
+                Assert.Equal(1, count("select count(*) from " + t));
+        }
     }
 }
