@@ -53,7 +53,7 @@ namespace SuperAce22.Tests
         // form factor from their rules), Doyle and Smalian rules, sorts 1 (saw), 0 (cull),
         // P (pole), G (piling), saw logs at $500 per MBF in 8 to 32 foot lengths; a stand of 10
         // acres with the given plots of 1/10-acre fixed trees.
-        int makeProject(params T[][] plots)
+        int makeProject(bool pnp, T[][] plots)
         {
             var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
             _h.Folders.Add(folder);
@@ -90,6 +90,7 @@ namespace SuperAce22.Tests
                 ShadowSetForData = new ShadowSetForData { CompanyFolder = folder }, ShadowSetForRule = new ShadowSetForRule { CompanyFolder = folder } };
             _h.Save();
             var set = project.ShadowSetForData;
+            if (pnp) addPnpTables(sh, set, _h.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "DF"));
             set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
             set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogPricingShadowId = prS.Id;
             project.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; project.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id;
@@ -124,10 +125,36 @@ namespace SuperAce22.Tests
             return project.Id;
         }
 
-        ComputeStand compute(params T[][] plots)
+        // Poles (grade H1, 30 to 40 feet, $150 a piece) and pilings (grade A, same lengths, $90 a
+        // piece) for DF; a pole needs DIB 15 and DOB 16 at 6 feet and a top of 10 (DOB 11), a
+        // piling the same at 3 feet.
+        void addPnpTables(Func<string, Shadow> sh, ShadowSetForData set, StaticsSpecy df)
+        {
+            var piece = _h.UnitTypes.ReadAll().First(x => x.Name == "Piece");
+            var combo = new SpecSpeciesCombo { SpcsAbrvGroup = "DF" };
+            _h.SpeciesComboMaps.Add(new MapSpeciesCombo { SpecSpeciesCombo = combo, StaticsSpeciesId = df.Id });
+            Shadow pg = sh("PG"), pl = sh("PL"), pp = sh("PP"), ig = sh("IG"), il = sh("IL"), ip = sh("IP");
+            _h.Save();
+            var g = new ClassesPoleGrade { Shadow = pg, ClassName = "H1", SortOrder = 1 };
+            var l = new ClassesPoleLength { Shadow = pl, Length = 30, Lower = 30, Upper = 40 };
+            var pr = new ClassesPolePricing { Shadow = pp, SpecSpeciesCombo = combo, UnlinkedPoleGradeShadowId = pg.Id, UnlinkedPoleLengthShadowId = pl.Id };
+            _h.PoleDiams.Add(new SpecPoleDia { ClassesPoleGrade = g, ClassesPoleLength = l, ClassesPolePricing = pr, MinDib = 15, MinDob = 16 });
+            _h.PoleTops.Add(new SpecPoleTop { ClassesPoleGrade = g, ClassesPolePricing = pr, MinTopDib = 10, MinTopDob = 11 });
+            _h.PolePrices.Add(new SpecPolePrice { ClassesPoleGrade = g, ClassesPoleLength = l, Price = 150,
+                SpecPoleUnitPrice = new SpecPoleUnitPrice { ClassesPolePricing = pr, StaticsUnitTypeId = piece.Id } });
+            var ipr = new ClassesPilingPricing { Shadow = ip, SpecSpeciesCombo = combo, UnlinkedPilingGradeShadowId = ig.Id, UnlinkedPilingLengthShadowId = il.Id };
+            _h.PilingPrices.Add(new SpecPilingPrice { StaticsUnitTypeId = piece.Id, Price = 90, SpecPilingDim = new SpecPilingDim { ClassesPilingPricing = ipr,
+                ClassesPilingGrade = new ClassesPilingGrade { Shadow = ig, ClassName = "A", SortOrder = 1 }, ClassesPilingLength = new ClassesPilingLength { Shadow = il, Length = 30, Lower = 30, Upper = 40 },
+                MinH3Dib = 15, MinH3Dob = 16, MinTopDib = 10, MinTopDob = 11 } });
+            set.ClassesPoleGradeShadowId = pg.Id; set.ClassesPoleLengthShadowId = pl.Id; set.ClassesPolePricingShadowId = pp.Id;
+            set.ClassesPilingGradeShadowId = ig.Id; set.ClassesPilingLengthShadowId = il.Id; set.ClassesPilingPricingShadowId = ip.Id;
+        }
+
+        ComputeStand compute(params T[][] plots) => compute(false, plots);
+        ComputeStand compute(bool pnp, params T[][] plots)
         {
             var cp = new ComputeProject(false);
-            cp.SetProject(_h, makeProject(plots), new OptionsReport());
+            cp.SetProject(_h, makeProject(pnp, plots), new OptionsReport { Pole_Units = UnitType.Piece, Piling_Units = UnitType.Piece });
             return cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id);
         }
 
@@ -158,6 +185,65 @@ namespace SuperAce22.Tests
             // $500 an MBF: per tree 117/1000 x 500 = 58.50; the stand 11.7 MBF x 500 = 5850.
             Assert.Equal(58.5f, tree.Results.Revenues.PerPiece, 2);
             Assert.Equal(5850.0, tree.Results.Revenues.Total, 1);
+        }
+
+        [Fact]
+        public void CullAndDashDashSegments()
+        {
+            var stand = compute(new[] {
+                new T { segs = new[] { saw(16), ((short)16, "0", "0", (short)0), saw(16) } },
+                new T { segs = new[] { saw(16), ((short)-1, "1", "2", (short)0) } },
+                new T { segs = new[] { ((short)-1, "1", "2", (short)0), saw(16) } } });
+            var t = stand.ComputedTrees.Cast<ComputeTree>().ToList();
+            // The cull middle log (sort and grade 0) has no volume and is not a piece: the tree
+            // keeps the butt and top logs of the first test, 100 + 1 board feet, 2 logs.
+            Assert.Equal(0f, t[0].GetComputeSegments()[1]._SG.BoardFeet);
+            Assert.Equal(1010f, t[0].Results.Metrics.GrossBdFtPa);
+            Assert.Equal(20f, t[0].Results.Metrics.Lpa);
+            // A "--" top runs from 16 feet to the top at the bole, 32 feet at top DIB 5:
+            // Doyle (1/4)^2 x 32 = 2.
+            var top = t[1].GetComputeSegments()[1]._SG;
+            Assert.Equal(32f, top.Length);
+            Assert.Equal(2f, top.BoardFeet);
+            // "--" is allowed only on the last segment; otherwise the tree gets no segments.
+            Assert.Contains(t[2].GetErrors().combined, e => e._error_id == (int)BllComputeHelpers.SegmentErrorId.BAD_DASH_DASH);
+            Assert.Null(t[2].GetComputeSegments());
+        }
+
+        [Fact]
+        public void BarkRatioAndFormFactorFromTheirRules()
+        {
+            // WH: no form factor entered, total height 64: the rule gives 0.9 - 0.5 x (16/64)^2
+            // = 0.869, rounded to 0.87; DOB at the form point 20 x 0.87 = 17.4. Bark rule ratio
+            // 0.92 + 0.0016 x DOB: DIB at breast height 20 x 0.952 = 19.04, at the form point
+            // 17.4 x 0.94784 = 16.49.
+            var tree = (ComputeTree)compute(new[] { new T { sp = "WH", ff = 0, total = 64, segs = new[] { saw(16) } } }).ComputedTrees.Single();
+            Assert.Equal(0.87f, tree.Results.Metrics.FF.Value, 3);
+            Assert.Equal(19.04f, tree.Results.DibBh.Value, 3);
+            Assert.Equal(16.492f, tree.GetComputeSegments()[0]._SG.TopDib.Value, 3);
+            Assert.Equal(0.9478f, tree.ComputeBarkFactorForDib(16.492f).Value, 3);
+        }
+
+        [Fact]
+        public void PolesAndPilingsArePricedFromTheirOwnTables()
+        {
+            // A 32-foot pole and a 32-foot piling from the butt of the DF tree of the first test
+            // (DIB 17.19 at 6 feet, 18.44 at 3 feet, top 10.97), each tree 10 to the acre on 10
+            // acres: 100 pieces at $150 and at $90, in the tree's pole and piling segment set.
+            T pnp(string sort) => new T { segs = new[] { ((short)32, sort, "2", (short)0) } };
+            var trees = compute(true, new[] { pnp("P"), pnp("G") }).ComputedTrees;
+            Assert.Equal(new[] { 15000.0, 9000.0 }, trees.Select(t => t.ComputeSegments_Pnp[0]._SG.Revenues.Total));
+        }
+
+        [Fact]
+        public void ATreeWithoutSpeciesAndALogPastThePriceTable()
+        {
+            var trees = compute(new[] { new T { sp = null, segs = new[] { saw(16) } }, new T { segs = new[] { saw(40) } } }).ComputedTrees.Cast<ComputeTree>().ToList();
+            Assert.Contains(trees[0].GetErrors().combined, e => e._error_id == (int)BllComputeHelpers.TreeErrorId.MISSING_SPECIES_CODE);
+            // Saw logs are priced from 8 to 32 feet; a 40-foot log keeps its volume and has no value.
+            Assert.Contains(trees[1].GetErrors().combined, e => e._error_id == (int)BllComputeHelpers.SegmentErrorId.PRICING_LENGTHS_NO_MATCH);
+            Assert.True(trees[1].Results.Metrics.BdFtPa > 0);
+            Assert.Equal(0.0, trees[1].Results.Revenues.Total);
         }
     }
 }
