@@ -11,10 +11,11 @@ namespace BllComputeHelpers
     {
         public static int? GetScribner(int len, int tdib, Errors e = null)
         {
-            // The Scribner diagrams start at 6 inches; smaller logs have no board feet.
-            if (tdib < 6 || len <= 0)
+            // The table starts at 5 inches (the Idaho offsets include 5-inch logs); smaller logs
+            // have no board feet.
+            if (tdib < 5 || len <= 0)
             {
-                e?.AddError("No Scribner BdFt volumes below 6\" diameters or for empty lengths", ErrorCategory.IncorrectInput);
+                e?.AddError("No Scribner BdFt volumes below 5\" diameters or for empty lengths", ErrorCategory.IncorrectInput);
                 return 0;
             }
             double per16 = 0.79 * tdib * tdib - 2 * tdib - 4;

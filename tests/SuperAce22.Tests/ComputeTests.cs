@@ -245,5 +245,13 @@ namespace SuperAce22.Tests
             Assert.True(trees[1].Results.Metrics.BdFtPa > 0);
             Assert.Equal(0.0, trees[1].Results.Revenues.Total);
         }
+
+        [Fact]
+        public void IdahoScribnerTakesItsOffsetFromTheFiveInchLine()
+        {
+            // Scribner 0.79 x 25 - 2 x 5 - 4 = 5.75 per 16 feet rounds to 10; Idaho takes 10 off.
+            Assert.Equal(10, ProcessLogVolumes.scribner_bdft(16, 5));
+            Assert.Equal(0, ProcessLogVolumes.idaho_scribner_bdft(16, 5));
+        }
     }
 }
