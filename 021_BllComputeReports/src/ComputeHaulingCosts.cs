@@ -130,18 +130,18 @@ namespace BllComputeReports
                     // We decided against Multiplying the used trees by the input, which may never be the case.
                     // Rather we use the ratios regardless, which is neet and clean.
 
-                    var (sp, st) = summarykey.unpackageSpeciesAndStatus();
+                    var (sp, st) = ParseCore.unpackageSpeciesAndStatus(summarykey);
                     HelperSpeciesStore tspStore = stand.StandSpeciesStorage.Get(sp, st);
                     // An AcresTally option, or any option not listed, gives null ratios, so
                     // volumes are used unscaled.
                     switch (CountOption)
                     {
-                        case CountRatioOption.AcresTally:
+                        case CountRatioOption.SEPARATE_BOTH:
                             return null;
-                        case CountRatioOption.CountTallyBy_Both:
-                        case CountRatioOption.CountTallyBy_Dbh:
+                        case CountRatioOption.APPORTION:
+                        case CountRatioOption.SEPARATE_COMBINED:
                             return tspStore.ratiosCore;
-                        case CountRatioOption.CountTallyBy_Structure:
+                        case CountRatioOption.SEPARATE_DBH:
                             return tspStore.ratiosWithDbh;
                     }
                     return null;
@@ -246,33 +246,33 @@ namespace BllComputeReports
             // A missing, zero or negative AvgLoad gives zero loads, which avoids dividing by it
             // below. Volumes are still added but no cost is.
             if (rule?.AvgLoad == null || rule?.AvgLoad <= 0) {
-                stand.logWarning($"Hauling rule: Ave loads ({rule?.AvgLoad}) incorrectly set.",ErrorCategory.StandSetup);
+                stand.logWarning($"Hauling rule: Ave loads ({rule?.AvgLoad}) incorrectly set.",ErrorCategory.IncorrectTables);
                 return 0;
             }
             UnitType? load = (UnitType?) rule?.StaticsUnitType?.EnumValue;
             float all;
             if (load != null) {
                 switch (load) {
-                    case UnitType.MBF:
+                    case UnitType.Mbf:
                         all =ComputeCore.multIf(revnoo?.volumes?.TotalNettMbf??0,scaling?.ntBd);
                         break;
-                    case UnitType.CCF:
+                    case UnitType.Ccf:
                         all =ComputeCore.multIf(revnoo?.volumes?.TotalNettCcf??0,scaling?.ntCu);
                         break;
-                    case UnitType.TON:
+                    case UnitType.Ton:
                         // Tons are scaled by the cubic ratio, as CCF is.
                         all =ComputeCore.multIf(revnoo?.volumes?.TotalTons??0,scaling?.ntCu);
                         break;
                     default: {
                         string err = $"Unexpected Hauling UnitType {rule?.StaticsUnitType?.Name}";
-                        stand.logWarning(err, ErrorCategory.StandSetup);
+                        stand.logWarning(err, ErrorCategory.IncorrectTables);
                         Common.ErrorHandler.LogError($"ComputeComputeHaulingCosts::GetNumberOfLoads. Internal Error. {err}");
                         return 0;
                     }
                 }
             } else {
                 string err = $"Unexpected Hauling UnitType {rule?.StaticsUnitType?.Name}";
-                stand.logWarning(err, ErrorCategory.StandSetup);
+                stand.logWarning(err, ErrorCategory.IncorrectTables);
                 Common.ErrorHandler.LogError($"ComputeComputeHaulingCosts::GetNumberOfLoads. Internal Error. {err}");
 
                 return 0;

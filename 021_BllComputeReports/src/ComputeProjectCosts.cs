@@ -1,6 +1,5 @@
 using BllCompute;
 using BllComputeHelpers;
-using BllGrow;
 using BllSummarize;
 using Common;
 using DTOs;
@@ -214,7 +213,7 @@ namespace BllComputeReports
 		{
 			//Anything not in this list is not retrieved from the core table
 			//Add items here if you need more total information
-			var coresub = new CoreMetrics(use00: true);
+			var coresub = new CoreMetrics(doInit: true);
 			foreach (var x in stands)
 			{
 				var other = x.StandMetrics;
@@ -261,7 +260,7 @@ namespace BllComputeReports
 			{
 				return d[key];
 			}
-			var cm = new CoreMetrics(use00: true);
+			var cm = new CoreMetrics(doInit: true);
 			d.Add(key, cm);
 			return cm;
 		}
@@ -302,7 +301,7 @@ namespace BllComputeReports
 					// Project rules only apply to stands that have no rule set of their own.
 					if ((stand?._DbData?.Id != null) && (!rules.ContainsKey(sid)))
 					{
-						if (!(rule.StaticsUnitType?.compare(Common.UnitType.TotalEach) ?? false))
+						if (!(rule.StaticsUnitType?.compare(Common.UnitType.Year) ?? false))
 						{
 							var a = stand?.StandMetrics?.ProofedAcres;
 							float acreage = (float)(a != null ? a : 0F);
@@ -326,9 +325,9 @@ namespace BllComputeReports
 				{
 					// When a stand has a yarding system, yarding-system cost rules are skipped
 					// here because processYarding charges that stand from the system's own rate.
-					if ((stand._DbData.ClassesYardingSystemId == null) || (!rule.StaticsCostType?.compare(Common.CostType.YardingSystem) ?? true))
+					if ((stand._DbData.ClassesYardingSystemId == null) || (!rule.StaticsCostType?.compare(Common.CostType.Yarding) ?? true))
 					{
-						if (!(rule.StaticsUnitType?.compare(Common.UnitType.TotalEach) ?? false))
+						if (!(rule.StaticsUnitType?.compare(Common.UnitType.Year) ?? false))
 						{
 							var a = stand?.StandMetrics?.ProofedAcres;
 							float acreage = (float)(a != null ? a : 0F);
@@ -408,7 +407,7 @@ namespace BllComputeReports
 
 		private void processAnnuals(List<ClassesCost> projectrules, int YearFrom, int YearTo)
 		{
-			var annuals = projectrules.Where(x => x.StaticsUnitType?.compare(Common.UnitType.TotalEach) ?? false).ToList();
+			var annuals = projectrules.Where(x => x.StaticsUnitType?.compare(Common.UnitType.Year) ?? false).ToList();
 			foreach (var each in annuals)
 			{
 				processRuleOnBatch(each, YearFrom, YearTo);
@@ -481,7 +480,7 @@ namespace BllComputeReports
 			// A single entry is returned as the stored object itself; several entries are summed
 			// into a new metrics object.
 			if (yuss.Count == 1) return yuss?.ElementAt(0)?._net;
-			var iuss = new CoreMetrics(use00: false);
+			var iuss = new CoreMetrics(doInit: false);
 			iuss.SetTotalCcf( yuss.Sum(x => x._net.TotalCcf ));
 			iuss.SetTotalMbf( yuss.Sum(x => x._net.TotalMbf ));
 			iuss.SetTotalTons(yuss.Sum(x => x._net.TotalTons));
@@ -502,15 +501,15 @@ namespace BllComputeReports
 						return (ratio * cost) * (double)( mets.TotalMbf ?? 0);
 					case UnitType.Ccf:
 						return (ratio * cost) * (double)( mets.TotalCcf ?? 0);
-					case UnitType.Tons:
+					case UnitType.Ton:
 						return (ratio * cost) * (double)( mets.TotalTons ?? 0);
-					case UnitType.TotalEach:
+					case UnitType.Year:
 						// A rule with YearsApplied set is charged once; otherwise it is charged
 						// for every year in the range, for example 3 times for a range from
 						// yearfrom to yearfrom + 2.
 						var i = (float)(rule.YearsApplied > 0 ? 1 : yearrange);
 						return ratio * cost * i;
-					case UnitType.Acres:
+					case UnitType.Acre:
 						// AcresPerYear, when set, overrides the stand acreage. The cost is then
 						// multiplied by the number of years, so 5 per acre on 40 acres over 2
 						// years gives 400.
@@ -530,7 +529,7 @@ namespace BllComputeReports
 					return ( cost) * (double)( mets.TotalMbf ?? 0);
 				case UnitType.Ccf:
 					return ( cost) * (double)( mets.TotalCcf ?? 0);
-				case UnitType.Tons:
+				case UnitType.Ton:
 					return ( cost) * (double)( mets.TotalTons ?? 0);
 			}
 			return 0;

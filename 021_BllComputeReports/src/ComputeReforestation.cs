@@ -369,7 +369,7 @@ namespace BllComputeReports
             var shadowid = dbproject.ShadowSetForData?.ClassesReforestGradeShadowId;
             if (!shadowid.HasValue)
             {
-                errs.AddError("Could not load Reforest Grades");
+                errs.AddError("Could not load Reforest Grades", ErrorCategory.IncorrectTables);
                 return false;
             }
             // The grade order defines the indices used throughout, including groups[i] and the

@@ -28,7 +28,7 @@ namespace BllComputeReports
             get
             {
                 return _results
-                    .Where(x => x.RevType == RevenueType.POLE)
+                    .Where(x => x.RevType == RevenueType.Poles)
                     .ToList();
             }
         }
@@ -37,7 +37,7 @@ namespace BllComputeReports
             get
             {
                 return _results
-                    .Where(x => x.RevType == RevenueType.PILING)
+                    .Where(x => x.RevType == RevenueType.Pilings)
                     .ToList();
             }
         }
@@ -46,13 +46,13 @@ namespace BllComputeReports
             get
             {
                 return _results
-                    .Where(x => x.RevType == RevenueType.LOGS)
+                    .Where(x => x.RevType == RevenueType.Logs)
                     .ToList();
             }
         }
 
         public CountRatioOption CountOption { get; }
-            = CountRatioOption.BUCK_DIA_PCT_OF_COND_TALLY_TREE;
+            = CountRatioOption.SEPARATE_BOTH;
 
         /// <summary>
         /// ids is indexed in step with stands, so it needs at least as many entries as stands.

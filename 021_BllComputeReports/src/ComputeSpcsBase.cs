@@ -18,7 +18,7 @@ public abstract class ComputeSpcsBase<T, S> : ISpeciesLogBase
     protected int _nLenClasses;
     protected List<ClassesLogDia>? _diaclasses;
     protected List<ClassesLogLength>? _lenclasses;
-    public CountRatioOption CountOption { get; set; } = CountRatioOption.BothScaling;
+    public CountRatioOption CountOption { get; set; } = CountRatioOption.APPORTION;
 
     public abstract List<T> BuildResults(S storage, float Acres);
     public abstract ComboFooters<T> BuildFooters(float Acres);
@@ -85,7 +85,7 @@ public abstract class ComputeSpcsBase<T, S> : ISpeciesLogBase
 
         // Under BothScaling no count tree is added to storage here; only measured trees reach the
         // storage.
-        if (CountOption == CountRatioOption.BothScaling)
+        if (CountOption == CountRatioOption.APPORTION)
             return;
 
         // True only when Results is present and DobBh is above zero; a null Results or null DobBh
@@ -94,10 +94,10 @@ public abstract class ComputeSpcsBase<T, S> : ISpeciesLogBase
 
         // Under OBMBratio a count tree that carries a positive breast-height diameter is skipped,
         // so only count trees without that measure are added.
-        if (CountOption == CountRatioOption.OBMBratio && haveip)
+        if (CountOption == CountRatioOption.SEPARATE_DBH && haveip)
             return;
 
-        var asim = CountOption == CountRatioOption.SimpleRatio;
+        var asim = CountOption == CountRatioOption.SEPARATE_COMBINED;
 
         storage.processCountTree(id, tree, acres, asim);
     }

@@ -105,7 +105,7 @@ namespace BllComputeReports
 			DTOs.ComputesSpeciesAgeClassRecord record = getMetricsRecord(records, ageClass, sm, acres);
 			if(record == null) {
 				string msg = String.Format("Internal error while processing stand {0}", stand.DbData().StandName);
-				errs.AddError(msg);
+				errs.AddError(msg, ErrorCategory.InternalError);
 				ErrorHandler.LogError("ComputeSpeciesAgeClass::computeRows. Internal Error. " + msg);
 				return;
 			}
@@ -283,7 +283,7 @@ namespace BllComputeReports
 			this._lastShadowSet = shadowId;
 
 			int? wt_shadow = dbproject.ShadowSetForSupple.SuppleWoodtypeShadowId;
-			int? wt_title = one8.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.Woodtype.ToString())?.Id;
+			int? wt_title = one8.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.WOODTYPE.ToString())?.Id;
 			var woodtypes = loadWoodtypes(one8, wt_shadow, wt_title);
 			// With no woodtypes, labels and class maps keep their earlier values and computeRows
 			// may use them.

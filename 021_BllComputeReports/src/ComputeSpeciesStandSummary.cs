@@ -20,7 +20,7 @@ namespace BllComputeReports
         public override bool Compute(One8Handler one8, Db_Two2.DataProjectMain dbProject, List<ComputeStand> stands)
         {
             // Count option is fixed here before the shared compute runs.
-            this.CountOption = CountRatioOption.USE_FIRST_HAVING_FIRST;
+            this.CountOption = CountRatioOption.SEPARATE_BOTH;
             return base.Compute(one8, dbProject, stands);
         }
 

@@ -45,7 +45,7 @@ namespace BllComputeReports
 
             // Finalized with the same acre total as the stand metrics so per-species and stand
             // rows share one weighting basis.
-            List<SpMets> sp_mets = helper.finalize(acres);
+            List<SpMets> sp_mets = helper.finalize(acres, true);
 
             totalmets.FinalizeAcreWeightedMetrics(acres);
 

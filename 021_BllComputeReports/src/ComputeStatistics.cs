@@ -216,13 +216,13 @@ namespace BllComputeReports
 
             // Poor and Baf plots share the "Basal" label, so both get the same description and
             // suffix.
-            var description = (pf == ParseCore.PfType.Poor || pf == ParseCore.PfType.Baf) ? "Basal" : (pf== ParseCore.PfType.Reg ? "Regen" : pf.ToString());
+            var description = (pf == ParseCore.PfType.BasalNumeric || pf == ParseCore.PfType.Basal) ? "Basal" : (pf== ParseCore.PfType.Radius ? "Regen" : pf.ToString());
 
-            var row = packagePopulationRow(pf, description, acres, ParseCore.TreeType.Plot);
+            var row = packagePopulationRow(pf, description, acres, ParseCore.TreeType.Measured);
             if (row != null) list.Add(row);
-            row = packagePopulationRow(pf, description + " DBH Count", acres, ParseCore.TreeType.TreeDbh);
+            row = packagePopulationRow(pf, description + " DBH Count", acres, ParseCore.TreeType.CountWithDbh);
             if (row != null) list.Add(row);
-            row = packagePopulationRow(pf, description + " Count", acres, ParseCore.TreeType.TreeRaw);
+            row = packagePopulationRow(pf, description + " Count", acres, ParseCore.TreeType.CountNoDbh);
             if (row != null) list.Add(row);
         }
 
@@ -260,8 +260,8 @@ namespace BllComputeReports
             if(!addsuffix) return "";
             switch(pf)
             {
-                case ParseCore.PfType.None: return "(00)";
-                case ParseCore.PfType.SampleTree: return "(A)";
+                case ParseCore.PfType.StandAlone100: return "(00)";
+                case ParseCore.PfType.FixedAreaRectang: return "(A)";
                 // The suffix is the first letter of the description, so "Basal" becomes "(B)" and
                 // "Regen" becomes "(R)".
                 default: return "(" + description[0] + ")";

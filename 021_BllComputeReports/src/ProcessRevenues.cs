@@ -9,7 +9,7 @@ using System.Linq;
 namespace BllComputeReports {
   public class ProcessRevenues {
 
-    public CountRatioOption CountOption { get; } = CountRatioOption.CombinedBySpecies;
+    public CountRatioOption CountOption { get; } = CountRatioOption.APPORTION;
     List<DTOs.FinanceRevenueRecord> _results;
     List<DTOs.FinanceRevenueRecord> _pnpDestinations;
     ProcessSpeciesPnPRevenues _pnp = new ProcessSpeciesPnPRevenues();
@@ -17,9 +17,9 @@ namespace BllComputeReports {
 
     public List<DTOs.FinanceRevenueRecord> Results { get { return _results; } }
     public List<DTOs.FinanceRevenueRecord> PnP_Destinations { get { return _pnpDestinations; } }
-    public List<DTOs.FinanceRevenueRecord> Poles { get { return _results.Where((x) => x.RevType == DTOs.RevenueType.Pole).ToList(); } }
-    public List<DTOs.FinanceRevenueRecord> Pilings { get { return _results.Where((x) => x.RevType == DTOs.RevenueType.Piling).ToList(); } }
-    public List<DTOs.FinanceRevenueRecord> Logs { get { return _results.Where((x) => x.RevType == DTOs.RevenueType.Log).ToList(); } }
+    public List<DTOs.FinanceRevenueRecord> Poles { get { return _results.Where((x) => x.RevType == DTOs.RevenueType.Poles).ToList(); } }
+    public List<DTOs.FinanceRevenueRecord> Pilings { get { return _results.Where((x) => x.RevType == DTOs.RevenueType.Pilings).ToList(); } }
+    public List<DTOs.FinanceRevenueRecord> Logs { get { return _results.Where((x) => x.RevType == DTOs.RevenueType.Logs).ToList(); } }
     public bool ComputeStand(One8Handler one8, ComputeStand stand, int StandId, UnitType Pole_units, UnitType Piling_units, bool bRunPnpRejectsAsLogs, bool bTreatPnpAsLogs) {
       var sArrayControl = one8.Stands.ReadOne(StandId);
       if (sArrayControl == null) { return false; }
@@ -147,12 +147,12 @@ namespace BllComputeReports {
         _logger.ProcessSegment(StandId, (ComputeSegment)logs[it], scaling);
       }
     }
-    bool NeedSeparateCount { get { return CountOption == CountRatioOption.CombinedBySpecies ? false : true; } }
+    bool NeedSeparateCount { get { return CountOption == CountRatioOption.APPORTION ? false : true; } }
     DTOs.CCoreRatios getScaling(HelperSpeciesStore spcStore) {
       switch (CountOption) {
-        case CountRatioOption.AverageCubicPerMbf_NoDbhClass:
+        case CountRatioOption.SEPARATE_DBH:
           return spcStore.ratiosNoDbh;
-        case CountRatioOption.CombinedBySpecies:
+        case CountRatioOption.APPORTION:
           return spcStore.ratiosCore;
       }
       // Options other than the two listed give no scaling.
