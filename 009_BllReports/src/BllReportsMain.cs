@@ -1,5 +1,4 @@
 using BllCompute;
-using BllCompute.Main;
 using BllComputeReports;
 using BllSummarize;
 using Common;
@@ -7,11 +6,8 @@ using BllRead;
 using DbAccess;
 using DTOs;
 using ObneBex;
-using static BllCompute.ProjectCompute;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using static BllReports.ReportUtilities;
-using static BllReports.ReportUtilities.WhichNtns;
 using System;
 using System.Runtime;
 
@@ -89,72 +85,72 @@ namespace BllReports
         {
             switch (rt)
             {
-                case ReportTypes.ptltVolume:
-                case ReportTypes.ptltVolumeWithCodes:
+                case ReportTypes.PlotTreeListByVolume:
+                case ReportTypes.PlotListVolume:
                     return new RptPlotTreeListVolume();
-                case ReportTypes.ptltDetails:
+                case ReportTypes.PlotTreeListDetails:
                     return new RptPlotTreeListDetails();
-                case ReportTypes.tsVolume:
+                case ReportTypes.TreeSegmentVolume:
                     return new RptTreeSegmentVolume();
-                case ReportTypes.standList:
+                case ReportTypes.StandList:
                     return new RptStandList();
-                case ReportTypes.standSummary:
+                case ReportTypes.StandSummary:
                     return new RptStandSummary();
-                case ReportTypes.standSummarySizeClass:
+                case ReportTypes.StandSummarySizeClass:
                     return new RptStandSummarySizeClass();
-                case ReportTypes.ptltCatalog:
+                case ReportTypes.CatalogSpeciesAgeVolume:
                     return new RptCatalogSpeciesAgeVolume();
-                case ReportTypes.logTally:
+                case ReportTypes.PoleAndPiling:
                     return new RptPolesAndPilings();
-                case ReportTypes.estvalAnalysis:
+                case ReportTypes.SingleStandTimberValueAnalysis:
                     return new RptTimberValueAnalysis();
-                case ReportTypes.estvalAnalysisMulti:
+                case ReportTypes.MultiStandTimberValueAnalysis:
                     return new RptTimberValueAnalysisMulti();
-                case ReportTypes.speciesVolumeRelations:
+                case ReportTypes.SpeciesVolumeRelations:
                     return new RptSpeciesVolumeRelations();
-                case ReportTypes.speciesPercents:
-                case ReportTypes.speciesPercentsAc:
+                case ReportTypes.SpeciesPercents:
+                case ReportTypes.SpeciesBAQMD:
                     return new RptSpeciesPercents();
-                case ReportTypes.statistics:
+                case ReportTypes.Statistics:
                     return new RptStatistics();
-                case ReportTypes.stockmap:
+                case ReportTypes.LogStockMbf:
                     return new RptLogStock<ComputeLogStockMbf>();
-                case ReportTypes.stockmapCCF:
+                case ReportTypes.LogStockCcf:
                     return new RptLogStock<ComputeLogStockCcf>();
-                case ReportTypes.stockmapTONS:
+                case ReportTypes.LogStockTon:
                     return new RptLogStock<ComputeLogStockTons>();
-                case ReportTypes.speciesSortsGrade:
+                case ReportTypes.SpeciesSortGradeLenMbf:
                     return new RptSpeciesSortGradeLen<ComputeSpeciesSortGradeLenMbf>();
-                case ReportTypes.speciesSortsGradeCCF:
+                case ReportTypes.SpeciesSortGradeLenCcf:
                     return new RptSpeciesSortGradeLen<ComputeSpeciesSortGradeLenCcf>();
-                case ReportTypes.speciesSortsGradeNL:
+                case ReportTypes.SpeciesSortGradeMbf:
                     return new RptSpeciesSortGrade<ComputeSpeciesSortGradeMbf>();
-                case ReportTypes.speciesSortsGradeNLCCF:
+                case ReportTypes.SpeciesSortGradeCcf:
                     return new RptSpeciesSortGrade<ComputeSpeciesSortGradeCcf>();
-                case ReportTypes.tractSummary:
+                case ReportTypes.TractSummary:
                     return new RptTractSummary();
-                case ReportTypes.ownershipReport:
+                case ReportTypes.Ownership:
                     return new RptOwnership();
-                case ReportTypes.ntnsReport:
+                case ReportTypes.Ntns:
                     return new RptNtns();
-                case ReportTypes.atmReport:
+                case ReportTypes.AdditionalTreeMeasurements:
                     return new RptAtm();
-                case ReportTypes.ageClassBySpcRpt:
+                case ReportTypes.AgeClass:
                     return new RptAgeClass(false);
-                case ReportTypes.ageClassBySpcRptxForest:
+                case ReportTypes.AgeClassWithSpecies:
                     return new RptAgeClass(true);
-                case ReportTypes.reforest:
+                case ReportTypes.Reforestation:
                     return new RptReforest();
-                case ReportTypes.growthBySpcRpt:
+                case ReportTypes.GrowthBySpecies:
                     return new RptGrowthBySpecies();
-                case ReportTypes.growth50YrRpt:
+                case ReportTypes.Growth50Year:
                     return new RptGrowth50Year();
-                case ReportTypes.ageClassGraph:
-                case ReportTypes.growth50ByAgeClassGraph:
-                case ReportTypes.ageClassNoSpecies50YrGraph:
-                case ReportTypes.ageClassNoSpeciesGraph:
+                case ReportTypes.AgeClassChart_Acres:
+                case ReportTypes.AgeClassChart_DbhAndHeight:
+                case ReportTypes.AgeClassChart_TpaAndBapa:
+                case ReportTypes.AgeClassChart_NetVolumes:
                     return new ChartAgeClass();
-                case ReportTypes.speciesGraph:
+                case ReportTypes.SpeciesChart_Mbf:
                     return new ChartSpecies();
                 default:
                     return null;

@@ -7,8 +7,6 @@ using DTOs;
 using Db_Two2;
 using ObneBex;
 using System.Collections.Generic;
-using ClassesReforestGrade = Db_Growth.ClassesReforestGrade;
-using static BllReports.ReportTotalize;
 using ClassesPilingGrade = Db_Two2.ClassesPilingGrade;
 using System.Threading.Tasks;
 using BllSummarize;
@@ -142,7 +140,7 @@ namespace BllReports
             if(ids.Length<= 1) return false;
             if (AlwaysOverridesAddendum) return true;
             if (!rptOptions.PrintEpilog) return false;
-            if (rptOptions.SelectedRange != SelectionQualifier.AllItems) return false;
+            if (rptOptions.SelectedRange != SelectionQualifier.ALL) return false;
             return true;
         }
 

@@ -5,10 +5,8 @@ using ObneBex;
 using DTOs;
 using System.Collections.Generic;
 using BllSummarize;
-using BllCompute.Main;
 using BllComputeReports;
 using System.Threading.Tasks;
-using static BllCompute.ProjectCompute;
 
 namespace BllReports
 {

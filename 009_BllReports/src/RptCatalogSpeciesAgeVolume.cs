@@ -35,8 +35,8 @@ namespace BllReports
             if (irpt1 == null || irpt2 == null)
                 return false;
 
-            irpt1.Details = data.Details;
-            irpt2.Footers = data.Footer;
+            irpt1.Details = (List<ComputesSpeciesSummary>)data.Details;
+            irpt2.Footers = (ComboQuadFooters<ComputesSpeciesSummary>)data.Footer;
 
             return base.Assign(report, data);
         }

@@ -51,10 +51,10 @@ namespace BllReports
             BllComputeReports.ComputeRevenues z = new BllComputeReports.ComputeRevenues();
             // ReportPnpAsLogs is always false here, whatever the option says.
             if (!z.ComputeStandsEx(db, _cpstands, _ids,
-              Pole_Units: rptOptions.Pole_Units,
-              Piling_Units: rptOptions.Piling_Units,
-              RunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
-              ReportPnpAsLogs: false)) return false;
+              Pole_units: rptOptions.Pole_Units,
+              Piling_units: rptOptions.Piling_Units,
+              bRunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
+              bTreatPnpAsLogs: false)) return false;
 
             // Poles, pilings and logs are kept apart, along with the combined Results.
             return new ComputesRevenueRecord

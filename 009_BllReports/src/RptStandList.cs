@@ -28,8 +28,8 @@ namespace BllReports
             if (irpt1 == null || irpt2 == null)
                 return false;
 
-            irpt1.Details = data.Details;
-            irpt2.Footers = data.Footer;
+            irpt1.Details = (List<ReadStandView>)data.Details;
+            irpt2.Footers = (ComboFooters<CoreMetrics>)data.Footer;
 
             return base.Assign(report, data);
         }
@@ -43,7 +43,7 @@ namespace BllReports
             List<ReadStandView> sorted = null;
             switch (rptOptions.HomeScreenSort)
             {
-                case HomeScreenSortOption.Alphabetical:
+                case HomeScreenSortOption.TRSTS:
                     // The null-conditional leaves sorted null when no stand rows came back.
                     sorted = stands?
                         .OrderBy(x => x.TractName)

@@ -4,6 +4,7 @@ using BllSummarize;
 using Common;
 using DTOs;
 using ObneBex;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace BllReports
@@ -22,8 +23,8 @@ namespace BllReports
             if (irpt1 == null || irpt2 == null)
                 return false;
 
-            irpt1.Details = data.Details;
-            irpt2.Footers = data.Footer;
+            irpt1.Details = (List<ComputesSpeciesSummary>)data.Details;
+            irpt2.Footers = (ComboFooters<ComputesSpeciesSummary>)data.Footer;
             return base.Assign(report, data);
         }
         internal override async Task<object> buildDetails(One8Handler db, OptionsReport rptOptions, ReportData ongoing)

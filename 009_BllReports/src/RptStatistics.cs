@@ -113,12 +113,12 @@ namespace BllReports
             // The three margin-of-error percents go in both as labels and as compute inputs;
             // changing one place without the other breaks the match.
             return _stats.Compute(db, _cpstands,
-              nDeviations: rptOptions.nStandardDeviations,
-              confPercent: rptOptions.CL,
-              pc1: rptOptions.ME_percent_1,
-              pc2: rptOptions.ME_percent_2,
-              pc3: rptOptions.ME_percent_3,
-              useAcrePlots: rptOptions.StatisticsUseAcreWeighting);
+              nSD: rptOptions.nStandardDeviations,
+              CL: rptOptions.CL,
+              ME1: rptOptions.ME_percent_1,
+              ME2: rptOptions.ME_percent_2,
+              ME3: rptOptions.ME_percent_3,
+              UseWeightage: rptOptions.StatisticsUseAcreWeighting);
         }
 
         #endregion privates

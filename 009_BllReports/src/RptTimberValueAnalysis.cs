@@ -123,10 +123,10 @@ namespace BllReports
         {
             // Revenues
             if (!_revnoos.ComputeStand(db, _cpstand, _priorityId,
-              Pole_Units: rptOptions.Pole_Units,
-              Piling_Units: rptOptions.Piling_Units,
-              RunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
-              ReportPnpAsLogs: rptOptions.ReportPnpAsLogs)) return false;
+              Pole_units: rptOptions.Pole_Units,
+              Piling_units: rptOptions.Piling_Units,
+              bRunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
+              bTreatPnpAsLogs: rptOptions.ReportPnpAsLogs)) return false;
 
 
             // One summarizer builds, for each product, a grouped inner summary and an ungrouped
@@ -152,10 +152,10 @@ namespace BllReports
             // Costs run after revenues because they need _totalFooter.
             return _cp_costs.ComputeCosts(db, _project, stands, _totalFooter,
               rptOptions.AddProjectCosts, rptOptions.ProjectCostStartYear, rptOptions.ProjectCostEndYear,
-              Pole_Units: rptOptions.Pole_Units,
-              Piling_Units: rptOptions.Piling_Units,
-              RunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
-              ReportPnpAsLogs: rptOptions.ReportPnpAsLogs);
+              Pole_units: rptOptions.Pole_Units,
+              Piling_units: rptOptions.Piling_Units,
+              bRunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
+              bTreatPnpAsLogs: rptOptions.ReportPnpAsLogs);
         }
 
         #endregion privates

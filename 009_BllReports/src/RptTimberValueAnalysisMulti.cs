@@ -132,10 +132,10 @@ namespace BllReports
         {
             // 1 Revenues
             if (!_revnoos.ComputeStandsEx(db, _cpstands, _ids,
-              Pole_Units: rptOptions.Pole_Units,
-              Piling_Units: rptOptions.Piling_Units,
-              RunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
-              ReportPnpAsLogs: rptOptions.ReportPnpAsLogs)) return false;
+              Pole_units: rptOptions.Pole_Units,
+              Piling_units: rptOptions.Piling_Units,
+              bRunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
+              bTreatPnpAsLogs: rptOptions.ReportPnpAsLogs)) return false;
 
             // One summarizer builds, for each product, a grouped inner summary and an ungrouped
             // outer one.
@@ -158,10 +158,10 @@ namespace BllReports
             // 2 Project Costs
             return _cp_costs.ComputeCosts(db, _project, _cpstands, _totalFooter,
               rptOptions.AddProjectCosts, rptOptions.ProjectCostStartYear, rptOptions.ProjectCostEndYear,
-              Pole_Units: rptOptions.Pole_Units,
-              Piling_Units: rptOptions.Piling_Units,
-              RunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
-              ReportPnpAsLogs: rptOptions.ReportPnpAsLogs);
+              Pole_units: rptOptions.Pole_Units,
+              Piling_units: rptOptions.Piling_Units,
+              bRunPnpRejectsAsLogs: rptOptions.RunPnpRejectsAsLogs,
+              bTreatPnpAsLogs: rptOptions.ReportPnpAsLogs);
         }
 
         #endregion privates

@@ -1,3 +1,4 @@
+using BllComputeReports;
 using BllCompute;
 using BllSummarize;
 using Common;
@@ -21,8 +22,8 @@ namespace BllReports
             if (irpt1 == null || irpt2 == null)
                 return false;
 
-            irpt1.Details = data.Details;
-            irpt2.Footers = data.Footer;
+            irpt1.Details = (List<ComboTreeComputed>)data.Details;
+            irpt2.Footers = (ComboFooters<CoreMetrics>)data.Footer;
 
             return base.Assign(report, data);
         }
