@@ -1,6 +1,5 @@
 using BllCompute;
 using BllComputeHelpers;
-using BllGrow;
 using BllSummarize;
 using Common;
 using DbAccess;

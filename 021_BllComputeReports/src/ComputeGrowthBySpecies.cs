@@ -1,5 +1,4 @@
 using BllCompute;
-using ObneBex.Grow;
 using BllComputeHelpers;
 using BllSummarize;
 using Common;
