@@ -39,12 +39,6 @@ namespace SuperAce22
             }
         }
 
-        private void InitializeComponent()
-        {
-            Name = "MainForm";
-            Text = "SuperAce " + Constants.VERSION_YEAR;
-        }
-
         static string askActivationKey()
         {
             using (var frm = new frmBasicInput("Activation", "Enter activation key"))

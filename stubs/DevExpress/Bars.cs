@@ -65,12 +65,20 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView() => new ToolStripLabel(Caption);
     }
 
+    /// <summary>A submenu: its drop-down shows the items of its links.</summary>
     public class BarSubItem : BarItem
     {
+        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
+
         internal override ToolStripItem CreateView()
         {
-            var v = new ToolStripDropDownButton(Caption);
+            var v = new ToolStripMenuItem(Caption);
             v.Click += (s, e) => PerformClick();
+            foreach (var link in LinksPersistInfo)
+            {
+                if (link.BeginGroup && v.DropDownItems.Count > 0) v.DropDownItems.Add(new ToolStripSeparator());
+                v.DropDownItems.Add(link.Item.AddView());
+            }
             return v;
         }
     }
@@ -172,24 +180,50 @@ namespace DevExpress.XtraBars.Navigation
         public string Caption { get => _caption ?? Text; set { _caption = value; (Parent as TabPane)?.RefreshHeaders(); } }
     }
 
+    public class SelectedPageChangedEventArgs : EventArgs
+    {
+        public SelectedPageChangedEventArgs(TabNavigationPage oldPage, TabNavigationPage page) { OldPage = oldPage; Page = page; }
+        public TabNavigationPage OldPage { get; }
+        public TabNavigationPage Page { get; }
+    }
+    public class SelectedPageChangingEventArgs : SelectedPageChangedEventArgs
+    {
+        public SelectedPageChangingEventArgs(TabNavigationPage oldPage, TabNavigationPage page) : base(oldPage, page) { }
+        public bool Cancel { get; set; }
+    }
+    public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
+    public delegate void SelectedPageChangingEventHandler(object sender, SelectedPageChangingEventArgs e);
+
     /// <summary>Shows one of its TabNavigationPage children at a time, with a header button per page.</summary>
     public class TabPane : Control
     {
         readonly FlowLayoutPanel _headers = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
         TabNavigationPage _selected;
 
+        public event SelectedPageChangingEventHandler SelectedPageChanging;
+        public event SelectedPageChangedEventHandler SelectedPageChanged;
+
         public TabPane() { Controls.Add(_headers); }
 
         IEnumerable<TabNavigationPage> Pages => Controls.OfType<TabNavigationPage>();
 
+        /// <summary>A change of page is first offered to SelectedPageChanging, which may cancel it, then told by SelectedPageChanged.</summary>
         public TabNavigationPage SelectedPage
         {
             get => _selected;
             set
             {
+                var old = _selected;
+                if (value != old)
+                {
+                    var changing = new SelectedPageChangingEventArgs(old, value);
+                    SelectedPageChanging?.Invoke(this, changing);
+                    if (changing.Cancel) return;
+                }
                 _selected = value;
                 foreach (var p in Pages) p.Visible = p == value;
                 value?.BringToFront();
+                if (value != old) SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(old, value));
             }
         }
 

@@ -76,6 +76,8 @@ namespace DevExpress.XtraEditors
 
     public class SplitContainerControl : SplitContainer
     {
+        /// <summary>True (the default) puts the panels side by side; false puts Panel1 above Panel2.</summary>
+        public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         public int SplitterPosition
         {
             get => SplitterDistance;
