@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BllCompute;
 using Common;
 using Db_Two2;
-using UiFormsInterface;
 using Rectangle = System.Drawing.Rectangle;
 
 namespace IxteTro

@@ -358,9 +358,9 @@ namespace IxteTro
             if(error != null) { return error; }
             // Sorts and grades are relinked by code plus species group. Species are resolved to an
             // id from _species.
-            error = process(_bindingSorts, ShadowedObject.LogSorts);
+            error = process(_bindingSorts, ShadowedObject.LogSort);
             if (error != null) { return error; }
-            error = process(_bindingGrades, ShadowedObject.LogGrades);
+            error = process(_bindingGrades, ShadowedObject.LogGrade);
             return error;
         }
         private string process(BindingSource binding, List<IdName> source)
@@ -400,7 +400,7 @@ namespace IxteTro
                 {
                     // The combo only offers names from _species, so a miss means the list and the
                     // editor disagree.
-                    return ("Unexpected error. Could not find match for " + ShadowedObject.Species.ToClassname() + " " + item.noo);
+                    return ("Unexpected error. Could not find match for " + ShadowedObject.TreeSpecies.ToClassname() + " " + item.noo);
                 }
                 var error = relink(item.old, nooid.Value, item.noo);
                 if (error != null) { return error; }

@@ -34,5 +34,14 @@ namespace IxteTro
 
         public override void removeitem(Db_Two2.ClassesLogDia item)
              => _dbforms.LogDiams.Remove(item);
+
+        public override bool? duplicateitem(Db_Two2.ClassesLogDia old, Db_Two2.ClassesLogDia noo, int ShadowId)
+        {
+            noo.ShadowId = ShadowId;
+            noo.Lower = old.Lower;
+            noo.Upper = old.Upper;
+            _dbforms.LogDiams.Add(noo);
+            return true;
+        }
     }
 }

@@ -70,10 +70,10 @@ namespace IxteTro
             List<IdName> shadows = readShadowNames();
             // The manager and the name list are keyed on ClassesLogLength only. The diameter table
             // is expected to share each lengths table id, so one combo entry selects both tables.
-            _dualTableManager.Init(dbProject, ShadowedObject.ClassesLogLength, shadows);
+            _dualTableManager.Init(dbProject, ShadowedObject.LogLength, shadows);
             _logDiametersGrid.Init(folder, logDiametersBindingSource, gvLogDiameters, ue,
-                ShadowedObject.ClassesLogDia);
-            _logLengthsGrid.Init(folder, logLengthsBindingSource, gvLogLengths, ue, ShadowedObject.ClassesLogLength);
+                ShadowedObject.LogDia);
+            _logLengthsGrid.Init(folder, logLengthsBindingSource, gvLogLengths, ue, ShadowedObject.LogLength);
             _logDiametersGrid.LoadData();
             _logLengthsGrid.LoadData();
             var length = _logLengthsGrid._currentDefaultShadowTableId;
@@ -231,7 +231,7 @@ namespace IxteTro
 
         private List<IdName> readShadowNames()
         {
-            return _shadower.ReadTableIdNamesForShadow(_dbforms, folder.Id, ShadowedObject.ClassesLogLength);
+            return _shadower.ReadTableIdNamesForShadow(_dbforms, folder.Id, ShadowedObject.LogLength);
         }
 
         public bool duplicateTable(int ShadowId)
@@ -278,9 +278,9 @@ namespace IxteTro
             {
                 // The diameter table is deleted before the lengths table. If either call returns
                 // false, the method returns before the save.
-                bool result1 = _dualTableManager.DeleteTable(table, ShadowedObject.ClassesLogDia);
+                bool result1 = _dualTableManager.DeleteTable(table, ShadowedObject.LogDia);
                 if (!result1) return false;
-                bool result2 = _dualTableManager.DeleteTable(table, ShadowedObject.ClassesLogLength);
+                bool result2 = _dualTableManager.DeleteTable(table, ShadowedObject.LogLength);
                 if (!result2) return false;
                 _dbforms.SaveNoRethrow();
                 return true;
@@ -300,9 +300,9 @@ namespace IxteTro
             {
                 // Only the ClassesLogLength entry is set, following the shared-id pairing. The
                 // save runs before the impact check, so the check sees the new default.
-                _shadower.SetShadowSetEntry(_dbforms, ShadowedObject.ClassesLogLength, ShadowId, dbProject);
+                _shadower.SetShadowSetEntry(_dbforms, ShadowedObject.LogLength, ShadowId, dbProject);
                 _dbforms.SaveNoRethrow();
-                _shadower.assessShadowChangeImpact(Flags, ShadowedObject.ClassesLogLength);
+                _shadower.assessShadowChangeImpact(Flags, ShadowedObject.LogLength);
                 return true;
             }
             catch (Exception e)

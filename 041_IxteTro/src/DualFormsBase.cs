@@ -5,7 +5,6 @@ using DbAccess;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Utilities = Common.Utilities;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,7 +15,7 @@ namespace IxteTro
     /// Base form showing two grids side by side, with the focused grid's column headers tinted
     /// green.
     /// </summary>
-    public class DualFormsBase : XtraSuperAceForm, ICloser
+    public class DualFormsBase : XtraRenneLiaForm, ICloser
     {
         private FormHelper _formHelper;
         protected bool _anychanges;

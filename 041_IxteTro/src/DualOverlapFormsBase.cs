@@ -4,7 +4,6 @@ using Common;
 using DbAccess;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Utilities = Common.Utilities;
 using System;
 using System.Windows.Forms;
 
@@ -14,7 +13,7 @@ namespace IxteTro
     /// Base form that stacks two grids in the same space and shows only one at a time, chosen by a
     /// radio button.
     /// </summary>
-    public class DualOverlapFormsBase : XtraSuperAceForm, ICloser
+    public class DualOverlapFormsBase : XtraRenneLiaForm, ICloser
     {
         private FormHelper _formHelper;
         protected bool _anychanges;

@@ -4,21 +4,18 @@ using DevExpress.XtraGrid.Views.Grid;
 using ObneBex;
 using System;
 using System.Windows.Forms;
-using XtraSuperAceCommon;
 using DbAccess;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Linq;
-using XtraUtilityLibrary;
 using System.Data.Common;
 using static DevExpress.Skins.Skin;
-using DbCommon;
 using Db_Two2;
 using BllCompute;
 
 namespace IxteTro
 {
-    public class EmptyFormsBase : XtraSuperAceForm
+    public class EmptyFormsBase : XtraRenneLiaForm
     {
         // we mostly use these from derived classes
         protected DbHandler _dbh;

@@ -7,6 +7,7 @@ namespace IxteTro
     using Common;
 
     using DevExpress.Utils;
+    using DevExpress.XtraPrinting;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraReports.ReportGeneration;

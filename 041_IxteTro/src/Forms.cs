@@ -114,7 +114,7 @@ namespace IxteTro
         /// NewProject, NewStand and NewPlot cases write the new record before the dialog opens;
         /// AfterCrudForm undoes it if the dialog is cancelled.
         /// </summary>
-        public static XtraSuperAceForm BuildForm(CrudForms cf, ObneBex.One8Handler db, BllCompute.ComputeProject project, DataProjectMain dbproject, Common.Flags f, OptionsUi uiOptions, List<IdName> states = null, Dictionary<int, List<string>> counties = null, int? StandId = null)
+        public static XtraRenneLiaForm BuildForm(CrudForms cf, ObneBex.One8Handler db, BllCompute.ComputeProject project, DataProjectMain dbproject, Common.Flags f, OptionsUi uiOptions, List<IdName> states = null, Dictionary<int, List<string>> counties = null, int? StandId = null)
         {
             if (dbproject == null) { return null; }
 
@@ -171,7 +171,7 @@ namespace IxteTro
         /// <summary>
         /// Overload for forms that act on a set of selected ids.
         /// </summary>
-        public static XtraSuperAceForm BuildForm(CrudForms cf, ObneBex.One8Handler db, DataProjectMain dbproject, Common.Flags f, List<int> ids)
+        public static XtraRenneLiaForm BuildForm(CrudForms cf, ObneBex.One8Handler db, DataProjectMain dbproject, Common.Flags f, List<int> ids)
         {
             if (dbproject == null) { return null; }
 
@@ -241,7 +241,7 @@ namespace IxteTro
             return one8.DataProjects.ReadAll().Where(x => x.CompanyMainId == companyId).Select(y => y.ProjectName).ToList();
         }
 
-        public static XtraSuperAceForm BuildProjectTablesForm(DataProjectMain dbproject, Common.Flags f, ShadowSetForData ssd, ShadowSetForRule ssr, ShadowSetForSupple sss)
+        public static XtraRenneLiaForm BuildProjectTablesForm(DataProjectMain dbproject, Common.Flags f, ShadowSetForData ssd, ShadowSetForRule ssr, ShadowSetForSupple sss)
         {
             if (dbproject == null) { return null; }
 

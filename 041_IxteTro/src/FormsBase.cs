@@ -135,13 +135,19 @@ namespace IxteTro
         public string BeingEditedShadowTableName
         {
             get => _cb?.Text;
+            set => _cb.Text = value;
         }
 
         public int? BeingEditedShadowTableId
         {
             // Null when the combo text matches no known table name.
             get => getIdFromName(_shadowtables, _cb?.Text);
+            set => _cb.Text = _shadowtables?.FirstOrDefault(x => x.Id == value)?.Name;
         }
+        public string CurrentDefaultShadowTableName => _grid._currentDefaultShadowTableName;
+        public int? CurrentDefaultShadowTableId => _grid._currentDefaultShadowTableId;
+        public List<IdName> ShadowTableNames => _shadowtables;
+        public void Reload(string chosen) => loadDropDownBox(_cb, _shadowtables, chosen);
 
         public virtual IList<T> shadowgetUnfiltered(int ShadowId)
         {

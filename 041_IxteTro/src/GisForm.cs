@@ -718,9 +718,9 @@ namespace IxteTro
             {
                 cps.SpeciesCode,
                 cps.Metrics.Age,
-                cps.Metrics.Dbh.Round(),
+                cps.Metrics.Dbh?.Round(),
                 cps.Metrics.SiteIndex,
-                cps.Metrics.Stocking.Round(),
+                cps.Metrics.Stocking?.Round(),
                 cps.Metrics.StandTpa,
                 cps.Metrics.Lpa,
                 cps.Metrics.Bapa,

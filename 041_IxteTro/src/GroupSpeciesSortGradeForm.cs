@@ -143,7 +143,7 @@ namespace IxteTro
             if (row == null)
             {
                 errors?.Add("Internal error. Data row was null.",
-                    ErrorCategory.fatal);
+                    ErrorCategory.InternalError);
                 return null;
             }
             var val_str = val?.ToString();
@@ -152,7 +152,7 @@ namespace IxteTro
             if (string.IsNullOrEmpty(val_str))
             {
                 errors?.Add("Value cannot be null",
-                    ErrorCategory.fatal);
+                    ErrorCategory.IncorrectInput);
                 return null;
             }
             switch (membername)
@@ -166,7 +166,7 @@ namespace IxteTro
                     {
                         errors?.Add(
                             "Already have entry for " + val_str,
-                            ErrorCategory.fatal);
+                            ErrorCategory.IncorrectInput);
                         return null;
                     }
                     break;
@@ -190,12 +190,11 @@ namespace IxteTro
             // we split on comma and check each abbreviation,
             // returning the list of abbreviations
             var abreviations = sp_group.Split(',');
-            if (abreviations == null ||
-                abreviations.Length == 0)
+            if (abreviations.Any(a => a.Length == 0 || !a.All(char.IsLetterOrDigit)))
             {
                 errors?.Add(
                     "Malformed species group. Separate spcs abreviations with commas.",
-                    ErrorCategory.fatal);
+                    ErrorCategory.IncorrectInput);
                 return null;
             }
             var spcs_list = new List<string>();
@@ -208,7 +207,7 @@ namespace IxteTro
                 {
                     errors?.Add(
                         "Unrecognized species " + abrv + ". Please add to species tables",
-                        ErrorCategory.fatal);
+                        ErrorCategory.IncorrectInput);
                     return null;
                 }
                 // Duplicates are kept in order, so "DF,DF" yields two entries.

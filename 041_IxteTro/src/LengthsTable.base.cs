@@ -41,5 +41,15 @@ namespace IxteTro
         {
             _dbforms.LogLengths.Remove(item);
         }
+
+        public override bool? duplicateitem(ClassesLogLength old, ClassesLogLength noo, int ShadowId)
+        {
+            noo.ShadowId = ShadowId;
+            noo.Length = old.Length;
+            noo.Lower = old.Lower;
+            noo.Upper = old.Upper;
+            _dbforms.LogLengths.Add(noo);
+            return true;
+        }
     }
 }

@@ -15,87 +15,87 @@ namespace IxteTro
             switch (name)
             {
                 case "Tree Segment Volume":
-                    return ReportTypes.Tree_Segment;
+                    return ReportTypes.TreeSegmentVolume;
                 case "Plot Tree List Details":
-                    return ReportTypes.Plot_Tree_Dtl;
+                    return ReportTypes.PlotTreeListDetails;
                 case "Plot Tree List Volume":
-                    return ReportTypes.Plot_Tree_Vol;
+                    return ReportTypes.PlotTreeListByVolume;
                 case "Plot List Volume":
-                    return ReportTypes.Plot_Vol;
+                    return ReportTypes.PlotListVolume;
                 case "Log Stock - CCF by Species, Sort, Grade, Len, Diam":
-                    return ReportTypes.Log_Stock_Ccf;
+                    return ReportTypes.LogStockCcf;
                 case "Log Stock - MBF by Species, Sort, Grade, Len, Diam":
-                    return ReportTypes.Log_Stock_Mbf;
+                    return ReportTypes.LogStockMbf;
                 case "Log Stock - Tons by Species, Sort, Grade, Len, Diam":
-                    return ReportTypes.Log_Stock_Tons;
+                    return ReportTypes.LogStockTon;
                 case "Stand Summary":
-                    return ReportTypes.Stand_Sum;
+                    return ReportTypes.StandSummary;
                 case "Stand Summary - Size Class":
-                    return ReportTypes.Stand_Size_Class_Sum;
+                    return ReportTypes.StandSummarySizeClass;
                 case "Catalog Stand List":
-                    return ReportTypes.Catalog_Stand_List;
+                    return ReportTypes.StandList;
                 case "Catalog Species Volume":
-                    return ReportTypes.Cat_Spcs_Vol;
+                    return ReportTypes.CatalogSpeciesAgeVolume;
                 case "Pole and Piling":
-                    return ReportTypes.Pole_Pile;
-                // Note the title: the test-labelled analysis maps to Val_Spcs_Cnt, while the plain
-                // "Timber Value Analysis" maps to Val_Sum.
+                    return ReportTypes.PoleAndPiling;
+                // Note the title: the test-labelled analysis maps to SingleStandTimberValueAnalysis, while the plain
+                // "Timber Value Analysis" maps to MultiStandTimberValueAnalysis.
                 case "Test Single Timber Value Analysis":
-                    return ReportTypes.Val_Spcs_Cnt;
+                    return ReportTypes.SingleStandTimberValueAnalysis;
                 case "Timber Value Analysis":
-                    return ReportTypes.Val_Sum;
+                    return ReportTypes.MultiStandTimberValueAnalysis;
                 // The two species, sort, grade and length titles differ only in unit, board foot
                 // or cubic foot, and map to separate Mbf and Ccf kinds.
                 case "Species, Sort, Grade, Len - Board Foot Volumes":
-                    return ReportTypes.Species_SortGradeLen_Cnt_Mbf;
+                    return ReportTypes.SpeciesSortGradeLenMbf;
                 case "Species, Sort, Grade, Len - Cubic Foot Volumes":
-                    return ReportTypes.Species_SortGradeLen_Cnt_Ccf;
+                    return ReportTypes.SpeciesSortGradeLenCcf;
                 // Without length in the title, the Mbf and Ccf kinds are the averaged-length
                 // variants.
                 case "Species, Sort, Grade - Board Foot Volumes":
-                    return ReportTypes.Species_SortGrade_Mbf_Len_Avg;
+                    return ReportTypes.SpeciesSortGradeMbf;
                 case "Species, Sort, Grade - Cubic Foot Volumes":
-                    return ReportTypes.Species_SortGrade_Ccf_Len_Avg;
+                    return ReportTypes.SpeciesSortGradeCcf;
                 case "Species Volume Relationships":
-                    return ReportTypes.Vol_Spc;
+                    return ReportTypes.SpeciesVolumeRelations;
                 case "Statistics":
-                    return ReportTypes.Stats;  
+                    return ReportTypes.Statistics;  
                 // Both species summaries share the "Species Summary - " prefix, so the full title
                 // is needed to tell them apart.
                 case "Species Summary - Trees, Logs, Volumes, Percents":
-                    return ReportTypes.Stand_Spc_Log_Net;
+                    return ReportTypes.SpeciesPercents;
                 case "Species Summary - Trees, BA, QMD, Volumes":
-                    return ReportTypes.Stand_Spc_Avg_Vol; 
+                    return ReportTypes.SpeciesBAQMD; 
                 case "Tract Summary":
-                    return ReportTypes.Tract_Sum;
+                    return ReportTypes.TractSummary;
                 case "Ownership":
                     return ReportTypes.Ownership;
                 case "Non Timbered, Non Stocked":
-                    return ReportTypes.NonTimNonStk;
+                    return ReportTypes.Ntns;
                 case "Additional Tree Measurements":
-                    return ReportTypes.Tree_Hgt_Crn;
+                    return ReportTypes.AdditionalTreeMeasurements;
                 case "Distribution by Age Groups":
-                    return ReportTypes.Sum_Age_Groups;
+                    return ReportTypes.AgeClass;
                 case "Distribution by Age & Species":
-                    return ReportTypes.Sum_Age_Spc;
+                    return ReportTypes.AgeClassWithSpecies;
                 case "Reforestation Summary":
-                    return ReportTypes.Reforest_Sum;
+                    return ReportTypes.Reforestation;
                 case "Total Growth Summary":
-                    return ReportTypes.Univ_Growth;
+                    return ReportTypes.GrowthBySpecies;
                 case "50 year growth by stand with species %":
-                    return ReportTypes.Custom_Grow;
+                    return ReportTypes.Growth50Year;
                 // The unit in the title, such as (Bar), (Line) or (Pie), is part of the key, so
                 // retitling a chart also means changing its case here.
                 case "Acres by Age Class (Bar)":
-                    return ReportTypes.Graph_Sum_Acres_Class;
+                    return ReportTypes.AgeClassChart_Acres;
                 case "DBH and Total Ht by Age Class (Line)":
-                    return ReportTypes.Graph_Sum_AvgDbhHt;
+                    return ReportTypes.AgeClassChart_DbhAndHeight;
                 case "TPA and BaPA by Age Class (Line)":
-                    return ReportTypes.Graph_Sum_TpaBap; 
+                    return ReportTypes.AgeClassChart_TpaAndBapa; 
                 case "Net CuFt and BdFt by Age Class (Line)":
-                    return ReportTypes.Graph_Sum_AgeNetVol;
+                    return ReportTypes.AgeClassChart_NetVolumes;
                 case "Species by Mbf (Pie)":
-                    return ReportTypes.Graph_Sum_SpcsMbf;
+                    return ReportTypes.SpeciesChart_Mbf;
                 // Null means no report kind is known for the title; callers must handle it.
                 default: 
                     return null;        

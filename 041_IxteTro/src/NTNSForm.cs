@@ -75,8 +75,8 @@ namespace IxteTro
             _folder = _edtr.GetFolderForProject(_dbforms, _projectid);
 			if (_folder == null)
 				return false;
-            var nt_titleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.NonTimbered.ToString())?.Id;
-            var ns_titleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.NonStocked.ToString())?.Id;
+            var nt_titleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.NONTIMBERED.ToString())?.Id;
+            var ns_titleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.NONSTOCKED.ToString())?.Id;
 			if (nt_titleId == null && ns_titleId == null)
 				return false;
             // A missing title becomes 0 so the queries below still run; at least one of the two
@@ -117,7 +117,7 @@ namespace IxteTro
 
 
 		private void loadCategories() {
-			int? catTitleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.Category.ToString())?.Id;
+			int? catTitleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.CATEGORY.ToString())?.Id;
 			_catdata = _dbforms.SuppleData.ReadMany(x => x.TitleId == (int)catTitleId && x.ShadowId == _cat_shadowid).ToList();
 
 			var f = from nt in _ntimbers

@@ -132,7 +132,7 @@ namespace IxteTro {
                 return Valids.trimString (value, 12);
                 case "ubLegalAcres":
                 case "ubDelta":
-                    return Valids.parseValidDouble (val, null, null, membername, errors, ErrorCategory.ApplicationOps, null, true);
+                    return Valids.parseValidDouble (val, null, null, membername, errors, ErrorCategory.IncorrectInput, null, true);
                 default:
                     throw new ApplicationException ("Unexpected case branch");
             }

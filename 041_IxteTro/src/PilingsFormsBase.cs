@@ -1,6 +1,5 @@
 using Common;
 using BllCompute;
-using BllExport;
 using DbAccess;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -378,7 +377,7 @@ namespace IxteTro
         object o = e.Value;
         // A value that does not parse becomes null, and editDiamOrPrice treats null as deleting
         // the stored item.
-        var newval = Valids.parseValidFloat(o);
+        var newval = Valids.parseValidFloat(o, null, null, null);
         editDiamOrPrice(e.Row, newval, e.Column);
       }
     }

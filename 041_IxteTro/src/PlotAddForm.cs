@@ -8,7 +8,6 @@ using Common;
 using Db_Two2;
 using BllEdit;
 using DbAccess;
-using All_Forms;
 using BllRead;
 
 namespace IxteTro

@@ -9,9 +9,7 @@ using System.Resources;
 using DTOs;
 using BllCompute;
 using BllEdit;
-using BllImport;
 using Common;
-using BllExport;
 using BllCrud;
 using Db_GisIn;
 using Db_PocketEasy;
@@ -103,7 +101,7 @@ namespace IxteTro
             ValidatePnP validater = new ValidatePnP();
             // The table-name picker is passed in so the base class can fill it and track which
             // table is being edited.
-            base.BaseLoad(polesBindingSource, gridView1, validater, this.cbPrimarytable, ShadowedObject.Pole);
+            base.BaseLoad(polesBindingSource, gridView1, validater, this.cbPrimarytable, ShadowedObject.PolePricing);
             SetHandlers();
 
             // Example: after a table with 12 length classes loads, this shows "12 Records Loaded".

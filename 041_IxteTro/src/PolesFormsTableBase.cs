@@ -264,7 +264,7 @@ namespace IxteTro
             int? i = (tb.Tag == null) ? null : ConvertExtensions.parse_i(tb.Tag);
             if (i == null) { return null; }
 
-            var dia = Valids.parseNullableFloat(tbs[i.Value].Text, null, null, "Diameter", _errors, ErrorCategory.dbData);
+            var dia = Valids.parseNullableFloat(tbs[i.Value].Text, null, null, "Diameter", _errors, ErrorCategory.PolesAndPilingsValidation);
             if (!dia.Item1) { HandleError(_errors.GetFirstMessage()); return null; }
 
             // The parse above runs before this range check, so a box without a grade can still
@@ -421,7 +421,7 @@ namespace IxteTro
                 Object val = e.Value;
                 // Text that does not parse gives null, and editDiamOrPrice treats null as deleting
                 // the cell's record.
-                float? dbl = Valids.parseValidFloat(val, null, null, null, null, ErrorCategory.dbData);
+                float? dbl = Valids.parseValidFloat(val, null, null, null, null, ErrorCategory.PolesAndPilingsValidation);
                 editDiamOrPrice(e.Row, (double?)dbl, e.Column);
                 return;
             }

@@ -381,36 +381,36 @@ namespace IxteTro
 
 		private void loadShadowComboBoxes()
 		{
-			loadTablenameComboBox(SpeciesTableNameComboBoxEdit, ShadowedObject.Species);
-			loadTablenameComboBox(SortsTableNameComboBoxEdit, ShadowedObject.Sorts);
-			loadTablenameComboBox(GradesTableNameComboBoxEdit, ShadowedObject.Grades);
-			loadTablenameComboBox(LogPriceTableNameComboBoxEdit, ShadowedObject.LogPrices);
+			loadTablenameComboBox(SpeciesTableNameComboBoxEdit, ShadowedObject.TreeSpecies);
+			loadTablenameComboBox(SortsTableNameComboBoxEdit, ShadowedObject.LogSort);
+			loadTablenameComboBox(GradesTableNameComboBoxEdit, ShadowedObject.LogGrade);
+			loadTablenameComboBox(LogPriceTableNameComboBoxEdit, ShadowedObject.LogPricing);
 			loadTablenameComboBox(PilingPricingTableNameComboBoxEdit, ShadowedObject.PilingPricing);
 			loadTablenameComboBox(PolePricingTableNameComboBoxEdit, ShadowedObject.PolePricing);
-			loadTablenameComboBox(LthsAndDiasTableNameComboBoxEdit, ShadowedObject.LoggingConditions);
-			loadTablenameComboBox(CoreCostsTableNameComboBoxEdit, ShadowedObject.CoreCostsTable);
-			loadTablenameComboBox(HaulingCostsTableNameComboBoxEdit, ShadowedObject.HaulingCostsTable);
-			loadTablenameComboBox(YardingSystemTableNameComboBoxEdit, ShadowedObject.YardingSystemsTable);
-			loadTablenameComboBox(cbeStandSource, ShadowedObject.StandSourcesTable);
-			loadTablenameComboBox(ASuboTableNameComboBoxEdit, ShadowedObject.Aandsubo);
-			loadTablenameComboBox(cbeBarkFactor, ShadowedObject.BarkFactorTable);
-			loadTablenameComboBox(cbeFormFactor, ShadowedObject.FormFactorTable);
-			loadTablenameComboBox(BdFtRuleTableNameComboBoxEdit, ShadowedObject.BdFtRuleTable);
-			loadTablenameComboBox(CuFtRuleTableNameComboBoxEdit, ShadowedObject.CuFtRuleTable);
-			loadTablenameComboBox(DomPriorityTableNameComboBoxEdit, ShadowedObject.DominantPrioritiesTable);
+			loadTablenameComboBox(LthsAndDiasTableNameComboBoxEdit, ShadowedObject.LogLength);
+			loadTablenameComboBox(CoreCostsTableNameComboBoxEdit, ShadowedObject.CoreCost);
+			loadTablenameComboBox(HaulingCostsTableNameComboBoxEdit, ShadowedObject.HaulingCost);
+			loadTablenameComboBox(YardingSystemTableNameComboBoxEdit, ShadowedObject.YardingSystem);
+			loadTablenameComboBox(cbeStandSource, ShadowedObject.StandSource);
+			loadTablenameComboBox(ASuboTableNameComboBoxEdit, ShadowedObject.ASubO);
+			loadTablenameComboBox(cbeBarkFactor, ShadowedObject.BarkFactor);
+			loadTablenameComboBox(cbeFormFactor, ShadowedObject.FormFactor);
+			loadTablenameComboBox(BdFtRuleTableNameComboBoxEdit, ShadowedObject.BdFtRule);
+			loadTablenameComboBox(CuFtRuleTableNameComboBoxEdit, ShadowedObject.CuFtRule);
+			loadTablenameComboBox(DomPriorityTableNameComboBoxEdit, ShadowedObject.DomPriority);
 		}
 
 		private void loadSuppleComboBoxes()
 		{
-			loadTablenameComboBox(cbeCrownPosition, null, SuppleTitles.CrownCls);
-			loadTablenameComboBox(cbeVigor, null, SuppleTitles.Vigor);
-			loadTablenameComboBox(cbeDamage, null, SuppleTitles.Damage);
-			loadTablenameComboBox(cbeUserDefined, null, SuppleTitles.UserDefined);
-			loadTablenameComboBox(cbeComponent, null, SuppleTitles.Component);
-			loadTablenameComboBox(cbeNonStocked, null, SuppleTitles.NonStocked);
-			loadTablenameComboBox(cbeNonTimbered, null, SuppleTitles.NonTimbered);
-			loadTablenameComboBox(cbeTreeStatus, null, SuppleTitles.TreeStatus);
-			loadTablenameComboBox(cbeWoodType, null, SuppleTitles.WoodType);
+			loadTablenameComboBox(cbeCrownPosition, null, SuppleTitles.CROWNPOSITION);
+			loadTablenameComboBox(cbeVigor, null, SuppleTitles.VIGOR);
+			loadTablenameComboBox(cbeDamage, null, SuppleTitles.DAMAGE);
+			loadTablenameComboBox(cbeUserDefined, null, SuppleTitles.USERDEFINED);
+			loadTablenameComboBox(cbeComponent, null, SuppleTitles.COMPONENT);
+			loadTablenameComboBox(cbeNonStocked, null, SuppleTitles.NONSTOCKED);
+			loadTablenameComboBox(cbeNonTimbered, null, SuppleTitles.NONTIMBERED);
+			loadTablenameComboBox(cbeTreeStatus, null, SuppleTitles.STATUS);
+			loadTablenameComboBox(cbeWoodType, null, SuppleTitles.WOODTYPE);
 		}
 
 		/// <summary>

@@ -126,7 +126,7 @@ namespace IxteTro
             // When the project has no entry yet, the first listed table becomes the default; for
             // add forms it is also written to the project.
             key = key0 ?? _shadowIdns[esso][0].Id;
-            if (ftype == AddEditFormType.add)
+            if (ftype == AddEditFormType.Add)
                 _shadower.SetShadowSetEntry(_dbforms, esso, key, _dbproject);
             return key;
         }
@@ -136,7 +136,7 @@ namespace IxteTro
             int key;
             int? key0 = _shadower.GetSuppleSetEntry(_dbproject.ShadowSetForSupple, supple);
             key = key0 ?? _suppleIdns[supple][0].Id;
-            if (ftype == AddEditFormType.add)
+            if (ftype == AddEditFormType.Add)
                 _shadower.SetSuppleSetEntry(_dbforms, supple, key, _dbproject);
             return key;
         }

@@ -249,36 +249,36 @@ namespace IxteTro
         // Loading Regular shadow combo boxes:
         private void loadShadowComboBoxes()
         {
-            loadTablenameComboBox(cbeSpecies, esso: ShadowedObject.EnumSpecies);
-            loadTablenameComboBox(cbeSorts, esso: ShadowedObject.EnumSortGroup);
-            loadTablenameComboBox(cbeGrades, esso: ShadowedObject.EnumGrade);
-            loadTablenameComboBox(cbeLogPricing, esso: ShadowedObject.LogPriceTable);
-            loadTablenameComboBox(cbePilingPricing, esso: ShadowedObject.PileCostTable);
-            loadTablenameComboBox(cbePolePricing, esso: ShadowedObject.PolePriceTable);
-            loadTablenameComboBox(cbeLthsAndDias, esso: ShadowedObject.EnumLogLength);
-            loadTablenameComboBox(cbeCoreCosts, esso: ShadowedObject.EnumYardingCost);
-            loadTablenameComboBox(cbeHaulingCosts, esso: ShadowedObject.EnumHaulingCost);
-            loadTablenameComboBox(cbeYardingSystem, esso: ShadowedObject.YieldTable);
-            loadTablenameComboBox(cbeStandSource, esso: ShadowedObject.DbhRestrictions);
-            loadTablenameComboBox(cbeASuboTable, esso: ShadowedObject.AdjustmentsTable);
-            loadTablenameComboBox(cbeBarkTable, esso: ShadowedObject.BarkRatio);
-            loadTablenameComboBox(cbeBdFtRuleTable, esso: ShadowedObject.BDRule);
-            loadTablenameComboBox(cbeCuFtRuleTable, esso: ShadowedObject.CubicRule);
-            loadTablenameComboBox(cbeFormFactorTable, esso: ShadowedObject.FormFactorTable);
-            loadTablenameComboBox(cbeDomPriorityTable, esso: ShadowedObject.PriorityTable);
+            loadTablenameComboBox(cbeSpecies, esso: ShadowedObject.TreeSpecies);
+            loadTablenameComboBox(cbeSorts, esso: ShadowedObject.LogSort);
+            loadTablenameComboBox(cbeGrades, esso: ShadowedObject.LogGrade);
+            loadTablenameComboBox(cbeLogPricing, esso: ShadowedObject.LogPricing);
+            loadTablenameComboBox(cbePilingPricing, esso: ShadowedObject.PilingPricing);
+            loadTablenameComboBox(cbePolePricing, esso: ShadowedObject.PolePricing);
+            loadTablenameComboBox(cbeLthsAndDias, esso: ShadowedObject.LogLength);
+            loadTablenameComboBox(cbeCoreCosts, esso: ShadowedObject.CoreCost);
+            loadTablenameComboBox(cbeHaulingCosts, esso: ShadowedObject.HaulingCost);
+            loadTablenameComboBox(cbeYardingSystem, esso: ShadowedObject.YardingSystem);
+            loadTablenameComboBox(cbeStandSource, esso: ShadowedObject.StandSource);
+            loadTablenameComboBox(cbeASuboTable, esso: ShadowedObject.ASubO);
+            loadTablenameComboBox(cbeBarkTable, esso: ShadowedObject.BarkFactor);
+            loadTablenameComboBox(cbeBdFtRuleTable, esso: ShadowedObject.BdFtRule);
+            loadTablenameComboBox(cbeCuFtRuleTable, esso: ShadowedObject.CuFtRule);
+            loadTablenameComboBox(cbeFormFactorTable, esso: ShadowedObject.FormFactor);
+            loadTablenameComboBox(cbeDomPriorityTable, esso: ShadowedObject.DomPriority);
         }
         // loading supple tables combo boxes:
         private void loadSuppleComboBoxes()
         {
-            loadTablenameComboBox(cbeCrownPosition, supple: SuppleTitles.TreeCrownPosition);
-            loadTablenameComboBox(cbeVigor, supple: SuppleTitles.TreeVigor);
-            loadTablenameComboBox(cbeDamage, supple: SuppleTitles.TreeDamage);
-            loadTablenameComboBox(cbeUserDefined, supple: SuppleTitles.UserDefined);
-            loadTablenameComboBox(cbeComponent, supple: SuppleTitles.TreeComponent);
-            loadTablenameComboBox(cbeNonStocked, supple: SuppleTitles.NonStockedArea);
-            loadTablenameComboBox(cbeNonTimbered, supple: SuppleTitles.NonTimberedArea);
-            loadTablenameComboBox(cbeTreeStatus, supple: SuppleTitles.TreeStatus);
-            loadTablenameComboBox(cbeWoodType, supple: SuppleTitles.TreeWoodType);
+            loadTablenameComboBox(cbeCrownPosition, supple: SuppleTitles.CROWNPOSITION);
+            loadTablenameComboBox(cbeVigor, supple: SuppleTitles.VIGOR);
+            loadTablenameComboBox(cbeDamage, supple: SuppleTitles.DAMAGE);
+            loadTablenameComboBox(cbeUserDefined, supple: SuppleTitles.USERDEFINED);
+            loadTablenameComboBox(cbeComponent, supple: SuppleTitles.COMPONENT);
+            loadTablenameComboBox(cbeNonStocked, supple: SuppleTitles.NONSTOCKED);
+            loadTablenameComboBox(cbeNonTimbered, supple: SuppleTitles.NONTIMBERED);
+            loadTablenameComboBox(cbeTreeStatus, supple: SuppleTitles.STATUS);
+            loadTablenameComboBox(cbeWoodType, supple: SuppleTitles.WOODTYPE);
         }
 
         /// <summary>

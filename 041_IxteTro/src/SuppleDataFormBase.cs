@@ -43,7 +43,7 @@ namespace IxteTro
 
             _titles = _dbforms.SuppleTitles.SelectiveRead(x => new IdName()
             { Id = x.Id, Name = x.Name }).ToList();
-            _wtTitleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.WoodTypeSpeciesIncluded.ToString())?.Id;
+            _wtTitleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.WOODTYPE.ToString())?.Id;
 
             loadDropDownBox(_cbTitle, _titles, _titlename);
 

@@ -10,7 +10,7 @@ namespace IxteTro
     /// Base form holding the compute project, stand and flags so forms opened from one another
     /// share them.
     /// </summary>
-    public abstract class XtraRenneLiaForm : XtraForm, IDisposable, IRenneLiaForm
+    public abstract class XtraRenneLiaForm : XtraForm, IDisposable, ISuperAceForm
     {
         public XtraRenneLiaForm()
         {
@@ -31,7 +31,7 @@ namespace IxteTro
         /// </summary>
         public abstract int? _Id { get; }
 
-        // IRenneLiaForm
+        // ISuperAceForm
         public virtual ComputeProject cpProject { get; set; }
         public virtual ComputeStand cpStand { get; set; }
         public virtual Flags Flags { get; set; }

@@ -69,6 +69,9 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
         public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>();
+        /// <summary>Raised when a tabbed group selects this page.</summary>
+        public event EventHandler Shown;
+        internal void RaiseShown() => Shown?.Invoke(this, EventArgs.Empty);
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -83,7 +86,20 @@ namespace DevExpress.XtraLayout
     public class TabbedControlGroup : LayoutControlGroup
     {
         LayoutControlGroup _selected;
-        public LayoutControlGroup SelectedTabPage { get => _selected; set { _selected = value; Relayout?.Invoke(); } }
+        public LayoutControlGroup SelectedTabPage
+        {
+            get => _selected;
+            set
+            {
+                bool changed = _selected != value;
+                _selected = value;
+                Relayout?.Invoke();
+                if (!changed) return;
+                value?.RaiseShown();
+                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs());
+            }
+        }
+        public event EventHandler<LayoutTabPageChangedEventArgs> SelectedPageChanged;
         internal Action Relayout;
 
         internal override void Place(Control host, Point offset, bool visible)
