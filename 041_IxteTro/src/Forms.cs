@@ -33,12 +33,12 @@ namespace IxteTro
                 case TableForms.Price:
                     return new PriceForm(project, stand, flags);
 
-                case TableForms.Cost:
+                case TableForms.ProjectCost:
                     // Cost is the only table form built with the calculator shadow object as an
                     // extra argument.
-                    return new CostForm(project, stand, flags, ShadowedObject.CalculatorForms);
+                    return new CostForm(project, stand, flags, ShadowedObject.CoreCost);
 
-                case TableForms.Hauling:
+                case TableForms.HaulingCost:
                     return new HaulingForm(project, stand, flags);
 
                 case TableForms.YardingSystem:
@@ -47,11 +47,11 @@ namespace IxteTro
                 case TableForms.StandSource:
                     return new StandSourceForm(project, stand, flags);
 
-                // TopMid and MidBtm open the same form type with the same arguments.
-                case TableForms.TopMid:
+                // LogDiameter and LogLength open the same form type with the same arguments.
+                case TableForms.LogDiameter:
                     return new DualDiaLthForm(project, stand, flags);
 
-                case TableForms.MidBtm:
+                case TableForms.LogLength:
                     return new DualDiaLthForm(project, stand, flags);
 
                 case TableForms.StandDiameter:
@@ -62,46 +62,46 @@ namespace IxteTro
                 case TableForms.SuppleData:
                     return new SuppleDataForm(project, stand, flags, SuppleTitle.Value);
 
-                case TableForms.DominanceRules:
+                case TableForms.Dominance:
                     return new DominanceForm(project, stand, flags);
 
-                case TableForms.Poles:
+                case TableForms.PolePricingTable:
                     return new PolesFormTable(project, stand, flags, rptOptions);
 
-                case TableForms.PoleGrades:
+                case TableForms.PoleGrade:
                     return new PoleGradeForm(project, stand, flags);
 
-                case TableForms.ReforestationGrades:
+                case TableForms.ReforestGrade:
                     return new ReforestGradeForm(project, stand, flags);
 
-                case TableForms.PoleLengths:
+                case TableForms.PoleLength:
                     return new PoleLengthForm(project, stand, flags);
 
-                case TableForms.Pilings:
+                case TableForms.PilingPricing:
                     return new PilingsForm(project, stand, flags, rptOptions);
 
-                case TableForms.PilingGrades:
+                case TableForms.PilingGrade:
                     return new PilingGradeForm(project, stand, flags);
 
-                case TableForms.PilingLengths:
+                case TableForms.PilingLength:
                     return new PilingLengthForm(project, stand, flags);
 
-                case TableForms.AtmSubOptions:
+                case TableForms.ASubO:
                     return new ASubOForm(project, stand, flags);
 
-                case TableForms.AtmBarkFactorMethods:
+                case TableForms.BarkFactor:
                     return new BarkFactorForm(project, stand, flags);
 
-                case TableForms.AtmBoardFootMethods:
+                case TableForms.BoardFoot:
                     return new BoardFootForm(project, stand, flags);
 
-                case TableForms.AtmCubicFootMethods:
+                case TableForms.CubicFoot:
                     return new CubicFootForm(project, stand, flags);
 
-                case TableForms.AtmFormFactorMethods:
+                case TableForms.FormFactor:
                     return new FormFactorForm(project, stand, flags);
 
-                case TableForms.AtmNormalityYieldMethods:
+                case TableForms.Normality:
                     return new NormalityYieldForm(project, stand, flags);
 
                 default:
@@ -120,7 +120,7 @@ namespace IxteTro
 
             switch (cf)
             {
-                case CrudForms.NewProject:
+                case CrudForms.AddProject:
                     var res = new BllCrud.Crudder().CreateNewProject(db, dbproject.CompanyMainId, dbproject.Id);
                     // The list of existing names is read after the new project is created, so it
                     // also contains the new record's name.
@@ -131,11 +131,11 @@ namespace IxteTro
                     list = GetProjectNamesForCompany(db);
                     return new ProjectAddEditForm(dbproject.Id, AddEditFormType.Edit, list, f);
 
-                case CrudForms.NewStand:
+                case CrudForms.AddStand:
                     var resStand = new BllCrud.Crudder().CreateNewStand(db, dbproject.Id);
                     return new StandAddForm(resStand.Id, f, states, counties);
 
-                case CrudForms.NewPlot:
+                case CrudForms.AddPlot:
                     //Create a plot for this stand
                     if (!StandId.HasValue)
                         throw new ApplicationException("Error. Creating plot without StandId");
@@ -151,16 +151,16 @@ namespace IxteTro
 
                     return new PlotAddForm(resPlot.Id, f);
 
-                case CrudForms.ImportPocketEasy:
+                case CrudForms.EditProjectTables:
                     return new ProjectTablesForm(dbproject.Id, f, dbproject.ShadowSetForData.Id, dbproject.ShadowSetForRule.Id, dbproject.ShadowSetForSupple.Id);
 
-                case CrudForms.ChangeSsg:
+                case CrudForms.ProjectChangeSsg:
                     return new ChangeSsgForm(dbproject, null, true, f);
 
-                case CrudForms.MaintainProject:
+                case CrudForms.ProjectMaintain:
                     return new ProjectMaintainForm(dbproject, f);
 
-                case CrudForms.ChangeStateCounty:
+                case CrudForms.ProjectChangeStaco:
                     return new ChangeStateCountyForm(dbproject, f, project);
 
                 default:
@@ -177,13 +177,13 @@ namespace IxteTro
 
             switch (cf)
             {
-                case CrudForms.ChangeSsgClasses:
+                case CrudForms.StandChangeSsg:
                     return new ChangeSsgForm(dbproject, ids, false, f);
 
-                case CrudForms.MaintainStands:
+                case CrudForms.StandMaintain:
                     return new StandMaintainForm(dbproject, ids, f);
 
-                case CrudForms.MaintainPlots:
+                case CrudForms.PlotMaintain:
                     // Only the first id is used; an empty list throws here.
                     return new PlotMaintainForm(dbproject, ids[0], f);
 
@@ -200,8 +200,8 @@ namespace IxteTro
         {
             switch (cf)
             {
-                case CrudForms.NewProject:
-                case CrudForms.NewPlot:
+                case CrudForms.AddProject:
+                case CrudForms.AddPlot:
                     if (f.Cancelled)
                     {
                         cancelForm(cf, db, frm);
@@ -211,7 +211,7 @@ namespace IxteTro
                 case CrudForms.EditProject:
                     break;
 
-                case CrudForms.NewStand:
+                case CrudForms.AddStand:
                     if (f.Cancelled)
                     {
                         cancelForm(cf, db, frm);
@@ -224,8 +224,6 @@ namespace IxteTro
                     }
                     break;
 
-                case CrudForms.EditPlot:
-                    break;
                    
             }
 
@@ -256,19 +254,19 @@ namespace IxteTro
         {
             switch (tf)
             {
-                case TableForms.CalcRD04:
+                case TableForms.AtDistanceRD:
                     return new CalcRDForm();
 
-                case TableForms.CalcRD1000 :
+                case TableForms.AtDistanceRD1000 :
                     return new CalcRD1000Form();
 
-                case TableForms.CalcRelaskop:
+                case TableForms.TreesFromDistance:
                     return new CalcRelaskop();
 
-                case TableForms.OwnershipTable:
+                case TableForms.Ownership:
                     return new OwnershipForm(cp_project);
 
-                case TableForms.GroupTable:
+                case TableForms.GroupSpeciesSortGrade:
                     return new GroupSpeciesSortGradeForm(cp_project);
 
                 default:
@@ -325,17 +323,17 @@ namespace IxteTro
                 case CrudForms.EditProject:
                     break;
 
-                case CrudForms.NewProject:
+                case CrudForms.AddProject:
                     var dbproject = frm.dbProject;
                     new BllCrud.Crudder().UndoNewProject(db, dbproject);
                     break;
 
-                case CrudForms.NewStand:
+                case CrudForms.AddStand:
                     var stand = frm.dbStand;
                     new BllCrud.Crudder().UndoNewStand(db, stand);
                     break;
 
-                case CrudForms.NewPlot:
+                case CrudForms.AddPlot:
                     var plot = frm.dbPlot;
                     new BllCrud.Crudder().UndoNewPlot(db, plot);
                     break;

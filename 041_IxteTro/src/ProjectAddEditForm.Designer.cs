@@ -43,7 +43,7 @@ namespace IxteTro
 			TextEdit bound<TE>(string field, string text) where TE : TextEdit, new()
 			{
 				var te = new TE { Name = field };
-				te.DataBindings.Add("Text", projectsBindingSource, field, true);
+				te.DataBindings.Add("Text", projectsBindingSource, field, true, DataSourceUpdateMode.OnPropertyChanged);
 				te.MouseUp += Editor_MouseUp;
 				item(layoutControlGroup3, te, text);
 				return te;

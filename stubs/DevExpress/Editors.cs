@@ -493,6 +493,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXErrorProvider(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get => _provider.ContainerControl; set => _provider.ContainerControl = value; }
         public void SetError(Control control, string errorText) => _provider.SetError(control, errorText ?? "");
+        public string GetError(Control control) => _provider.GetError(control);
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) _provider.Dispose(); base.Dispose(disposing); }

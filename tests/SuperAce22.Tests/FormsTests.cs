@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BllCompute;
+using Common;
+using Db_Two2;
+using DbAccess;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using IxteTro;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The project and table forms of IxteTro, shown modeless under a virtual display on a main
+    /// database made from the schema, and driven through their own handlers.
+    /// </summary>
+    [Collection("Connectors")]
+    public class FormsTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        readonly DbHandler _dbh;
+        readonly ObneBex.One8Handler _db;
+        readonly CompanyFolder _folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+        readonly DataProjectMain _proj;
+
+        public FormsTests()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(FormsTests).Assembly.Location);
+            DbConfigure.UseSqlite = true;
+            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
+            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
+            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
+            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
+            DbConfigure.InitDbConfiguration(null);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
+            _db = _dbh._One8Handler;
+            foreach (SuppleTitles t in Enum.GetValues(typeof(SuppleTitles)))
+                _db.SuppleTitles.Add(new SupplementaryTitle { Name = t.ToString() });
+            _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain,
+                ShadowSetForData = new ShadowSetForData { CompanyFolder = _folder }, ShadowSetForRule = new ShadowSetForRule { CompanyFolder = _folder },
+                ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = _folder } };
+            _db.DataProjects.Add(_proj);
+            _db.Save();
+        }
+
+        public void Dispose()
+        {
+            _dbh.Dispose();
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        static T field<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static object call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+
+        string projectName() { using (var h = new DbHandler(WhichDb.SuperAce22)) return h._One8Handler.DataProjects.GetOne(_proj.Id).ProjectName; }
+
+        [Fact]
+        public void ProjectTablesFormSavesTheChosenSpeciesTable()
+        {
+            Shadow table(string n) { var s = new Shadow { Name = n, CompanyFolder = _folder }; _db.Shadows.Add(s); _db.Save(); _db.Species.Add(new ClassesTreeSpecy { ShadowId = s.Id, SpcsAbrv = "DF" }); return s; }
+            var general = table("GENERAL");
+            var west = table("WEST");
+            _proj.ShadowSetForData.ClassesTreeSpeciesShadowId = general.Id;
+            _db.Save();
+            var flags = new Flags();
+            using (var frm = new ProjectTablesForm(_proj.Id, flags, _proj.ShadowSetForData.Id, _proj.ShadowSetForRule.Id, _proj.ShadowSetForSupple.Id))
+            {
+                frm.Show();
+                var species = field<ComboBoxEdit>(frm, "cbeSpecies");
+                Assert.Equal("GENERAL", species.Text);
+                var box = (ComboBox)species.Controls[0];
+                box.SelectedIndex = box.Items.IndexOf("WEST");
+                Assert.True(flags.ShadowChanged);
+                field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(west.Id, h._One8Handler.DataShadows.GetOne(_proj.ShadowSetForData.Id).ClassesTreeSpeciesShadowId);
+        }
+
+        [Fact]
+        public void ASpeciesGroupMustBeACommaList()
+        {
+            _db.StaticSpecies.Add(new StaticsSpecy { SpcsAbrv = "DF" });
+            _db.StaticSpecies.Add(new StaticsSpecy { SpcsAbrv = "WH" });
+            _db.Save();
+            new BllCrud.Crudder().AddSsgGroup(_db, _folder.Id, "CONIF", new[] { 1 });
+            var cp = new ComputeProject();
+            cp.SetDbData(_proj);
+            using (var frm = new GroupSpeciesSortGradeForm(cp))
+            {
+                frm.Show();
+                var gv = field<GridView>(frm, "gridView1");
+                gv.FocusedRowHandle = 0;
+                gv.FocusedColumn = gv.Columns["CsvSpecies"];
+                string edit(string text)
+                {
+                    var e = new BaseContainerValidateEditorEventArgs(text);
+                    call(frm, "gv_ValidatingEditor", gv, e);
+                    return e.Valid ? null : e.ErrorText;
+                }
+                Assert.Equal("Malformed species group. Separate spcs abreviations with commas.", edit("DF;WH"));
+                Assert.Equal("Unrecognized species XX. Please add to species tables", edit("DF,XX"));
+                Assert.Null(edit("DF,WH"));
+            }
+        }
+    }
+}
