@@ -221,7 +221,7 @@ namespace SuperAce22
         /// Shows the CRUD dialog modally, records whether it was cancelled, then runs the
         /// post-processing under a splash screen. The form's id falls back to 0 when it has none.
         /// </summary>
-        private async Task<int?> invokeForm(IxteTro.XtraSuperAceForm frm, CrudForms cf, Flags f)
+        private async Task<int?> invokeForm(IxteTro.XtraRenneLiaForm frm, CrudForms cf, Flags f)
         {
             frm.StartPosition = FormStartPosition.CenterParent;
             var ret = frm.ShowDialog();
