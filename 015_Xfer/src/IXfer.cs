@@ -1,5 +1,4 @@
 using DbAccess;
-using Db_Client;
 using Db_Import;
 using DTOs;
 using ObneBex;
@@ -8,11 +7,11 @@ namespace Xfer
 {
     public interface IXfer
     {
-        (int, string, string) Import(DbHandler ohOne);
-        (int, string, string) Import(DbHandler ohOne, int session_id, int id_ImporterStatus);
-        (int, string, string) ImportWithTiming(DbHandler ohOne, int session_id, int id_ImporterStatus);
-        (int, string, string) Copy(DbHandler ohOne, int session_id, int id_ImporterStatus);
-        (int, string, string) Export(DbHandler ohOne, int session_id, int id_ImporterStatus);
+        (int count, string message, string timeStamp) Import(DbHandler ohOne);
+        (int count, string message, string timeStamp) Import(DbHandler ohOne, int session_id, int id_ImporterStatus);
+        (int count, string message, string timeStamp) ImportWithTiming(DbHandler ohOne, int session_id, int id_ImporterStatus);
+        (int count, string message, string timeStamp) Copy(DbHandler ohOne, int session_id, int id_ImporterStatus);
+        (int count, string message, string timeStamp) Export(DbHandler ohOne, int session_id, int id_ImporterStatus);
         /// <summary>
         /// Options are supplied by this separate call, not passed to Import, Copy or Export.
         /// </summary>

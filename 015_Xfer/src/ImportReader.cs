@@ -10,12 +10,8 @@ namespace Xfer
 
     using DbAccess;
 
-    using DbCommon.Helpers;
-
     using System.Collections.Generic;
     using System.Linq;
-
-    using static Db_Two2.Globals;
 
     using d = Db_Growth;
     using u = System.Data.Entity;

@@ -1,7 +1,5 @@
 using Common;
 
-using Db_Client;
-
 using DbAccess;
 
 using Db_Import;
@@ -11,7 +9,6 @@ using ObneBex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static DbAccess.String_Functions;
 
 namespace Xfer
 {

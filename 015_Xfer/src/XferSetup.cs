@@ -1,7 +1,6 @@
 using Common;
 using DbAccess;
 using Db_Import;
-using Db_Two2;
 using DbDrivers;
 using DTOs;
 using ObneBex;
@@ -198,7 +197,7 @@ namespace Xfer
             // writes nothing new.
             db.ImportSessions.Add(newsessest);
 
-            initTransferSession(db, newsessest, ImportGroup.Lexicon);
+            initTransferSession(db, newsessest, ImportGroup.system_defaults);
             db.Save();
             return newsessest.Id;
         }
@@ -216,7 +215,7 @@ namespace Xfer
             };
             db.ImportSessions.Add(newsessest);
 
-            initTransferSession(db, newsessest, ImportGroup.Lexicon);
+            initTransferSession(db, newsessest, ImportGroup.system_defaults);
             db.Save();
             return newsessest.Id;
         }
@@ -234,7 +233,7 @@ namespace Xfer
             };
             db.ImportSessions.Add(newsessest);
 
-            initTransferSession(db, newsessest, ImportGroup.Project);
+            initTransferSession(db, newsessest, ImportGroup.app_data);
             db.Save();
             return newsessest.Id;
         }
@@ -253,7 +252,7 @@ namespace Xfer
             };
             db.ImportSessions.Add(newsessest);
 
-            initTransferSession(db, newsessest, ImportGroup.Project);
+            initTransferSession(db, newsessest, ImportGroup.app_data);
             db.Save();
             return newsessest.Id;
         }
