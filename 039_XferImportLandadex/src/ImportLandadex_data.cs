@@ -6,7 +6,7 @@ using DbAccess;
 namespace XferImportLandadex {
     public class ImportLandadex_data : TransferDriverBase {
         public ImportLandadex_data()
-            : base(ImportGroup.LANDADEX) { }
+            : base(ImportGroup.app_data) { }
         public override IXfer GetTransferObject(string tablename) {
             return new TransferObject().GetTransferObject(tablename);
         }
