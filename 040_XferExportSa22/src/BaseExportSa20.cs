@@ -11,8 +11,6 @@ using Db_Import;
 using Reflect = System.Reflection;
 
 using DbDrivers;
-using DbCommon;
-using DbAccess.driver;
 
 namespace XferExportSa22
 {

@@ -15,7 +15,7 @@ namespace XferExportSa22
     /// Exports piling prices; with a project chosen, only prices whose dimension links to pricing,
     /// grade and length sets of that project or its stands are included.
     /// </summary>
-    public class TwoOhSpecPilingPrice : BaseExportSa20<SpecPilingPrice>
+    public partial class TwoOhSpecPilingPrice : BaseExportSa20<SpecPilingPrice>
     {
         protected override IEnumerable<SpecPilingPrice> getData(DbHandler ohOne, int session_id, int id_ImporterStatus)
         {
@@ -79,7 +79,7 @@ namespace XferExportSa22
         }
     }
 
-    public class TwoOhSpecPoleUnitPrice : BaseExportSa20<SpecPoleUnitPrice>
+    public partial class TwoOhSpecPoleUnitPrice : BaseExportSa20<SpecPoleUnitPrice>
     {
         protected override IEnumerable<SpecPoleUnitPrice> getData(DbHandler ohOne, int session_id, int id_ImporterStatus)
         {
@@ -120,7 +120,7 @@ namespace XferExportSa22
         }
     }
 
-    public class TwoOhSpecPoleTop : BaseExportSa20<SpecPoleTop>
+    public partial class TwoOhSpecPoleTop : BaseExportSa20<SpecPoleTop>
     {
         protected override IEnumerable<SpecPoleTop> getData(DbHandler ohOne, int session_id, int id_ImporterStatus)
         {

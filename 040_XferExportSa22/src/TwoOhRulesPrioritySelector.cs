@@ -5,7 +5,6 @@ using ObneBex;
 using DbAccess;
 using Common;
 using Db_Two2;
-using DbCommon;
 
 namespace XferExportSa22
 {

@@ -5,7 +5,6 @@ using DbAccess;
 using BllShadow;
 using ObneBex;
 using Xfer;
-using DbCommon;
 
 namespace XferExportSa22
 {
