@@ -25,7 +25,7 @@ namespace XferImportPrivira {
         }
 
         protected override List<ClassesHaulingCost> copy(DbAccess.DbHandler ohOne, int id_ImporterStatus) {
-            return base.copyShadowed(ohOne, id_ImporterStatus);
+            return base.copyShadowed<Db_Two2.ClassesHaulingCost>(ohOne, id_ImporterStatus);
         }
 
         protected override List<ClassesHaulingCost> get(DbAccess.DbHandler ohOne, int id_ImporterStatus) {

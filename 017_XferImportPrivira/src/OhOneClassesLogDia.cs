@@ -25,7 +25,7 @@ namespace XferImportPrivira {
         }
 
         protected override List<ClassesLogDia> copy(DbAccess.DbHandler ohOne, int id_ImporterStatus) {
-            return base.copyShadowed(ohOne, id_ImporterStatus);
+            return base.copyShadowed<Db_Two2.ClassesLogDia>(ohOne, id_ImporterStatus);
         }
 
         protected override List<ClassesLogDia> get(DbAccess.DbHandler ohOne, int id_ImporterStatus) {

@@ -23,7 +23,7 @@ namespace XferImportPrivira {
         }
 
         protected override List<ClassesLogGrade> copy(DbAccess.DbHandler ohOne, int id_ImporterStatus) {
-            return base.copyShadowed(ohOne, id_ImporterStatus);
+            return base.copyShadowed<Db_Two2.ClassesLogGrade>(ohOne, id_ImporterStatus);
         }
 
         protected override List<ClassesLogGrade> get(DbAccess.DbHandler ohOne, int id_ImporterStatus) {

@@ -29,7 +29,7 @@ namespace XferImportPrivira
         protected override List<ClassesLogPricing> copy(DbHandler ohOne, int id_ImporterStatus)
         {
 
-            return copyShadowedEx(ohOne,id_ImporterStatus);
+            return copyShadowedEx<Db_Two2.ClassesLogPricing>(ohOne,id_ImporterStatus);
         }
         protected override List<ClassesLogPricing>? get(DbHandler ohOne, int id_ImporterStatus)
         {
@@ -59,7 +59,7 @@ namespace XferImportPrivira
             // These are shadow ids that already own pricing specs. They are passed on to decide
             // which legacy tables remain.
             List<int>? sids = ohOne._One8Handler.LogPriceSpecs.SelectiveRead<int>(x => x.ShadowId)?.Distinct().ToList();
-            var notDone = getNotProcessed(ohOne, sids, l_prices.Select(x => x.Table_Name));
+            var notDone = getNotProcessed<Db_Two2.ClassesLogPricing>(ohOne, sids, l_prices.Select(x => x.Table_Name));
             // A null or empty result means every table is already handled, and the method returns
             // an empty list.
             if (!(notDone?.Count > 0))

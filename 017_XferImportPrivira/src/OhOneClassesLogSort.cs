@@ -51,7 +51,7 @@ namespace XferImportPrivira
                 .Where(x => x.Sort != "").ToList()
                 .Join(shadows, src => src.Table_Name, shd => shd.Name, (src, shd) => new { src, shd })
                 .GroupJoin(dups, b => b.shd.Id, j => j, (b, gj) => new { b, gj })
-                .SelectMany(b => b.gj.DefaultIfEmpty(), (b, ex) => new { b, ex })
+                .SelectMany(b => b.gj.DefaultIfEmpty(), (b, ex) => new { b = b.b, ex })
                 .Where(b => !b.ex.HasValue) // keep out duplicates already in Op3
                 .Select(b => new Db_Two2.ClassesLogSort
                 {

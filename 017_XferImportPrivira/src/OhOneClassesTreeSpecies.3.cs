@@ -52,11 +52,11 @@ namespace XferImportPrivira
             // A shadow id of 0 lets the rule and factor lookups still run, though they may match
             // nothing.
             var ldOh8 = shadowId.HasValue ? shadowId.Value : 0;          // If we could not find the Shadow 'General' then default to using 0 as the shadow code for ldOh8
-            var boardFt = ohOne._One8Handler.BoardFootRules.ShadowRead(ldOh8, "InputCode");
-            var cubicFt = ohOne._One8Handler.CubicFootRules.ShadowRead(ldOh8, "InputCode");
-            var aSubo = ohOne._One8Handler.ASubO.ShadowRead(ldOh8, "SpcsAbrv");
-            var barkFt = ohOne._One8Handler.BarkFactor.ShadowRead(ldOh8, "SpcsAbrv");
-            var formFt = ohOne._One8Handler.FormFactor.ShadowRead(ldOh8, "SpcsAbrv");
+            IEnumerable<dynamic> boardFt = ohOne._One8Handler.BoardFootRules.ShadowRead(ldOh8, "InputCode");
+            IEnumerable<dynamic> cubicFt = ohOne._One8Handler.CubicFootRules.ShadowRead(ldOh8, "InputCode");
+            IEnumerable<dynamic> aSubo = ohOne._One8Handler.ASubO.ShadowRead(ldOh8, "SpcsAbrv");
+            IEnumerable<dynamic> barkFt = ohOne._One8Handler.BarkFactor.ShadowRead(ldOh8, "SpcsAbrv");
+            IEnumerable<dynamic> formFt = ohOne._One8Handler.FormFactor.ShadowRead(ldOh8, "SpcsAbrv");
             // The lookup below compares against Abrv upper-cased and trimmed. When no key matches,
             // FirstOrDefault returns the value type's default.
             var lbs = this.buildLbsPerCcf();
@@ -97,14 +97,19 @@ namespace XferImportPrivira
                      // the GENERAL one.
                      Id = 0,
                      ShadowId = shd.Id,
-                     CSTC_Table_Name = src.Table_Name,
                      Abbreviation = src.Abrv.Trim(),
-                     ASubo = src.ASubo?.Trim(),
-                     Form_Factor = src.Form_Factor?.Trim(),
-                     Yld_Table_Name = src.YldTable?.Trim(),
-                     Species_Code = st_spc.SpcsAbrv,
-                     Bdft_Rule = src.BdFt_Rule,
-                     Cuft_Rule = src.CuFt_Rule,
+                     GroupSpeciesASubOId = grp_Ao?.Id,
+                     GroupSpeciesBarkFactorId = grp_bf?.Id,
+                     GroupSpeciesFormFactorId = grp_Ff?.Id,
+                     GroupSpeciesYieldId = grp_yld?.Id,
+                     RulesASubOId = ao?.Id,
+                     RulesBarkFactorId = bf?.Id,
+                     RulesFormFactorId = ff?.Id,
+                     RulesYieldShadowId = yldShd?.Id,
+                     SpcsAbrv = st_spc.SpcsAbrv,
+                     StaticsSpeciesId = st_spc.Id,
+                     RulesBoardFootId = bft?.Id,
+                     RulesCubicFootId = cft?.Id,
                      LbsPerCcf = lbs.Where(msk => msk.Key == src.Abrv.ToUpper().Trim()).Select(msk => msk.Value).FirstOrDefault()
                  };
 

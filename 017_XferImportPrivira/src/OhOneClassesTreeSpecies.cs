@@ -13,7 +13,7 @@ namespace XferImportPrivira
     // =================================================================================
     // the rule ids of each ClassesTreeSpecy point at the old folder's rules; they are
     // re-pointed at the new folder's rules by matching name and abbreviation/input code
-    public class OhOneClassesTreeSpecies : XferImporter<ClassesTreeSpecy>
+    public partial class OhOneClassesTreeSpecies : XferImporter<ClassesTreeSpecy>
     {
         /// <summary>
         /// Returns null when any rule set of either folder cannot be read; otherwise it returns the
@@ -24,7 +24,7 @@ namespace XferImportPrivira
         {
             // The destination records still hold rule ids that point at the old folder's rules
             // until they are reassigned below.
-            var destTbls = copyShadowed(ohOne, id_ImporterStatus);
+            var destTbls = copyShadowed<ClassesTreeSpecy>(ohOne, id_ImporterStatus);
 
             int? noo_folder_id = getNooFolderId(ohOne, id_ImporterStatus);
 

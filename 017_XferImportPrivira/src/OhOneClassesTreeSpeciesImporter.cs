@@ -3,7 +3,6 @@ using DbAccess;
 using System;
 using Xfer;
 using DI = Db_Import;
-using DbCommon;
 
 
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using DbAccess;
 using Db_Two2;
 using Db_Import;
+using DataProjectMain = Db_Two2.DataProjectMain;
 using Xfer;
 namespace XferImportPrivira {
     /// <summary>A oh one data project main.</summary>

@@ -55,12 +55,12 @@ namespace XferImportPrivira
             var ntl = shadowId.SuppleNonStockedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(
                 shadowId.SuppleNonStockedShadowId.Value,
-                nameof(SuppleTitles.ScribnerBoardFootTreesNonStockedStand)) : null;
+                nameof(SuppleTitles.NONSTOCKED)) : null;
 
             var nsl = shadowId.SuppleNonTimberedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(
                 shadowId.SuppleNonTimberedShadowId.Value,
-                nameof(SuppleTitles.ForestedAcresInStand)) : null;
+                nameof(SuppleTitles.NONTIMBERED)) : null;
 
             var dsecs = ohOne._One8Handler.Sections.
                 ReadMany(x => x.DataProjectMainId == project.Id);

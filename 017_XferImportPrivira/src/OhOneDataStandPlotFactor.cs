@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.ParseCore;
+using static Common.ParseCore;
 using DbAccess;
 using Db_Oh8;
 using Db_Two2;
@@ -46,23 +46,23 @@ namespace XferImportPrivira
             // Null and non-positive values are filtered out, since a lifted comparison with null
             // is false.
             var baFactors = all
-                .SelectMany(y => parsePfs(y.row, PfType.BA),
-                    (parent, child) => (key: parent.key, pft: PfType.BA, pfc: "B", pf: child))
+                .SelectMany(y => parsePfs(y.row, PfType.Basal),
+                    (parent, child) => (key: parent.key, pft: PfType.Basal, pfc: "B", pf: child))
                 .Where(x => x.pf.Item2 > 0.0f);
 
             var fixedPlotAreas = all
-                .SelectMany(y => parsePfs(y.row, PfType.FX),
-                    (parent, child) => (key: parent.key, pft: PfType.FX, pfc: "F", pf: child))
+                .SelectMany(y => parsePfs(y.row, PfType.FixedArea),
+                    (parent, child) => (key: parent.key, pft: PfType.FixedArea, pfc: "F", pf: child))
                 .Where(x => x.pf.Item2 > 0.0f);
 
             var plotRadius = all
-                .SelectMany(y => parsePfs(y.row, PfType.PR),
-                    (parent, child) => (key: parent.key, pft: PfType.PR, pfc: "R", pf: child))
+                .SelectMany(y => parsePfs(y.row, PfType.Radius),
+                    (parent, child) => (key: parent.key, pft: PfType.Radius, pfc: "R", pf: child))
                 .Where(x => x.pf.Item2 > 0.0f);
 
             var stripFactor = all
-                .SelectMany(y => parsePfs(y.row, PfType.SS),
-                    (parent, child) => (key: parent.key, pft: PfType.SS, pfc: "S", pf: child))
+                .SelectMany(y => parsePfs(y.row, PfType.Strip),
+                    (parent, child) => (key: parent.key, pft: PfType.Strip, pfc: "S", pf: child))
                 .Where(x => x.pf.Item2 > 0.0f);
 
             // Union drops exact duplicate tuples, so identical factors for one stand collapse into
@@ -76,9 +76,9 @@ namespace XferImportPrivira
                     InputCode = m.pfc + m.pf.Item1,
                     PfNumber = m.pf.Item1,
                     PfType = (int)m.pft,
-                    PfValue = (m.pft != PfType.PR ? m.pf.Item2 : ComputeCore
+                    PfValue = (m.pft != PfType.Radius ? m.pf.Item2 : ComputeCore
                         .ComputePlotAcres(m.pf.Item2)),
-                    Contributor1 = (m.pft != PfType.PR ? null : m.pf.Item2),
+                    Contributor1 = (m.pft != PfType.Radius ? null : m.pf.Item2),
                 })
                 .ToList();
         }
@@ -91,7 +91,7 @@ namespace XferImportPrivira
         {
             switch (pfType)
             {
-                case PfType.BA:
+                case PfType.Basal:
                     return new[]
                     {
                         (1, row.BAFactor1),
@@ -100,7 +100,7 @@ namespace XferImportPrivira
                         (4, row.BAFactor4),
                         (5, row.BAFactor5)
                     };
-                case PfType.FX:
+                case PfType.FixedArea:
                     return new[]
                     {
                         (1, row.FixPlotA1),
@@ -109,7 +109,7 @@ namespace XferImportPrivira
                         (4, row.FixPlotA4),
                         (5, row.FixPlotA5)
                     };
-                case PfType.PR:
+                case PfType.Radius:
                     return new[]
                     {
                         (1, row.PlotRad1),
@@ -118,7 +118,7 @@ namespace XferImportPrivira
                         (4, row.PlotRad4),
                         (5, row.PlotRad5)
                     };
-                case PfType.SS:
+                case PfType.Strip:
                     return new[]
                     {
                         (1, row.StripFact1),

@@ -6,7 +6,6 @@ using System.Linq;
 using Db_Two2;
 using ObneBex;
 using Common;
-using DbCommon;
 using Xfer;
 using System;
 

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Oh = DbAccess.DbHandler;
 using Db8 = Db_Two2.RulesASubO;
-using OrgDb = DbRepo_Oh8.One8Handler;
-using ImpDb = Db_Import.ImportHandler;
 
 using Xfer;
 using Db_Two2;
@@ -14,7 +12,6 @@ using Common;
 ///<summary>Rules_ASub_O_MK</summary>
 namespace XferImportPrivira
 {
-    using IdNameQuery = Common.LinqExtensions.EndoProject<Common.IdName, Common.IdName>;
     using Tup2 = ef<Db_Two2.RulesASubO, System.Collections.Generic.IEnumerable<Common.IdName>>;
 
 	///<summary>One wood volume rule equation parameter, by rule and species group</summary>

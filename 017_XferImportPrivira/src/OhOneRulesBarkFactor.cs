@@ -3,8 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Oh = DbAccess.DbHandler;
 using Db8 = Db_Two2.RulesBarkFactor;
-using OrgDb = DbRepo_Oh8.One8Handler;
-using ImpDb = Db_Import.ImportHandler;
 
 using Xfer;
 using Db_Two2;
@@ -14,7 +12,6 @@ using Common;
 ///<summary>Rules_Bark_Fac_MK</summary>
 namespace XferImportPrivira
 {
-    using IdNameQuery = Common.LinqExtensions.EndoProject<Common.IdName, Common.IdName>;
     using Tup2 = ef<Db_Two2.RulesBarkFactor, System.Collections.Generic.IEnumerable<Common.IdName>>;
 
     ///<summary>One bark factor rule, by species group</summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Oh = DbAccess.DbHandler;
 using Db8 = Db_Two2.RulesBoardFoot;
-using ImpDb = Db_Import.ImportHandler;
 using Xfer;
 using Db_Two2;
 
@@ -12,7 +11,6 @@ using Common;
 ///<summary>Rules_FBM_MK</summary>
 namespace XferImportPrivira
 {
-    using IdNameQuery = Common.LinqExtensions.EndoProject<Common.IdName, Common.IdName>;
 
     ///<summary>One board foot volume rule definition</summary>
     public class OhOneRulesBoardFoot : OhOneInit<Db8>

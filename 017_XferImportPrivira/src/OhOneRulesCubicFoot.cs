@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using Oh = DbAccess.DbHandler;
 using Db8 = Db_Two2.RulesCubicFoot;
-using ImpDb = Db_Import.ImportHandler;
 using Xfer;
 using Db_Two2;
 using Common;
@@ -11,7 +10,6 @@ using Common;
 ///<summary>Rules_Cunit_MK</summary>
 namespace XferImportPrivira
 {
-    using IdNameQuery = Common.LinqExtensions.EndoProject<Common.IdName, Common.IdName>;
 
     ///<summary>One cubic foot volume per log rule</summary>
     public class OhOneRulesCubicFoot : OhOneInit<Db8>

@@ -39,7 +39,7 @@ namespace XferImportPrivira {
 		}
 
 		protected override List<RulesFormFactor> copy(DbHandler ohOne, int id_ImporterStatus) {
-			var formFactors_Shadow = copyShadowed(ohOne, id_ImporterStatus);
+			var formFactors_Shadow = copyShadowed<Db_Two2.RulesFormFactor>(ohOne, id_ImporterStatus);
 			var folderid = getNooFolderId(ohOne, id_ImporterStatus);
 			var groupSpecies = getGroupSpecies(ohOne, folderid);
 			if (groupSpecies is null) {

@@ -20,7 +20,7 @@ namespace XferImportPrivira {
 		}
 
 		protected override List<RulesPrioritySelector> copy(DbHandler ohOne, int id_ImporterStatus) {
-			return copyShadowed(ohOne, id_ImporterStatus);			
+			return copyShadowed<Db_Two2.RulesPrioritySelector>(ohOne, id_ImporterStatus);			
 		}
 
 		protected override Func<RulesPrioritySelector, string> getTrackingPredicate() {

@@ -169,11 +169,11 @@ namespace XferImportPrivira
             // Each pole or piling group yields five names, one per unit type, so the loop adds 15
             // names.
             foreach (var n in new string[] { "POLES-DF-WL", "POLES-RC-PP-LP", "PILINGS-DF-WL-SS" }) {
-                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.ENGLISH));
-                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.METRIC));
-                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.INTERNATIONAL));
-                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.CUBIC_METER));
-                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.CENTIMETER));
+                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.Mbf));
+                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.Ccf));
+                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.Ton));
+                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.Piece));
+                res.Add(Constants.BUILD_PRICING_SHADOW(n, UnitType.LinealFeet));
             }
             res.Add("ACI-2018-COSTS");
             res.Add("ACI-2018-VARIABLE");

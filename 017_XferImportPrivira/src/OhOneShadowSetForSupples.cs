@@ -1,5 +1,6 @@
 using Common;
 using Db_Import;
+using DataProjectMain = Db_Two2.DataProjectMain;
 using Db_Oh8;
 using Db_Two2;
 using DbAccess;
@@ -103,13 +104,13 @@ namespace XferImportPrivira
 
             // A null id from an earlier lookup matches no rows, so it is also replaced here.
             if (ohOne._One8Handler.SuppleData.Count(x => x.ShadowId == sfs.SuppleNonStockedShadowId &&
-                                                                  x.SupplementaryTitle.Name == SuppleTitles.Non_Stocked.ToString()) == 0)
+                                                                  x.SupplementaryTitle.Name == SuppleTitles.NONSTOCKED.ToString()) == 0)
             {
                 sfs.SuppleNonStockedShadowId = genshadowId;
             }
 
             if (ohOne._One8Handler.SuppleData.Count(x => x.ShadowId == sfs.SuppleNonTimberedShadowId &&
-                x.SupplementaryTitle.Name == SuppleTitles.Non_Timbered.ToString()) == 0)
+                x.SupplementaryTitle.Name == SuppleTitles.NONTIMBERED.ToString()) == 0)
             {
                 sfs.SuppleNonTimberedShadowId = genshadowId;
             }

@@ -55,11 +55,11 @@ namespace XferImportPrivira
 
             var prls = new List<SpecPilingPrice>();
 
-            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.mbf, lengths, grades, dims));
-            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.ccf, lengths, grades, dims));
-            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.ton, lengths, grades, dims));
-            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.foot, lengths, grades, dims));
-            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.piece, lengths, grades, dims));
+            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.Mbf, lengths, grades, dims));
+            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.Ccf, lengths, grades, dims));
+            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.Ton, lengths, grades, dims));
+            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.LinealFeet, lengths, grades, dims));
+            prls.AddRange(buildPricing(ohOne._One8Handler, UnitType.Piece, lengths, grades, dims));
 
             return prls;
         }
@@ -105,11 +105,11 @@ namespace XferImportPrivira
         {
             switch (unit)
             {
-                case UnitType.mbf: return listFromExcel_perMbf();
-                case UnitType.ccf: return listFromExcel_perCcf();
-                case UnitType.ton: return listFromExcel_perTon();
-                case UnitType.piece: return listFromExcel_perPiece();
-                case UnitType.foot: return listFromExcel_perFoot();
+                case UnitType.Mbf: return listFromExcel_perMbf();
+                case UnitType.Ccf: return listFromExcel_perCcf();
+                case UnitType.Ton: return listFromExcel_perTon();
+                case UnitType.Piece: return listFromExcel_perPiece();
+                case UnitType.LinealFeet: return listFromExcel_perFoot();
                 default: return null;
             }
         }

@@ -136,19 +136,19 @@ namespace XferImportPrivira
 		{
 			switch (unit)
 			{
-				case UnitType.perMBF:
+				case UnitType.Mbf:
 					return listFromExcel_perMbf();
 
-				case UnitType.perCCF:
+				case UnitType.Ccf:
 					return listFromExcel_perCcf();
 
-				case UnitType.perTon:
+				case UnitType.Ton:
 					return listFromExcel_perTon();
 
-				case UnitType.perPiece:
+				case UnitType.Piece:
 					return listFromExcel_perPiece();
 
-				case UnitType.perFoot:
+				case UnitType.LinealFeet:
 					return listFromExcel_perFoot();
 
 				default:

@@ -45,11 +45,11 @@ namespace XferImportPrivira
             foreach( ClassesPolePricing cpp in specs )
             {
                 // Each spec yields five rows in this fixed order, so two specs give ten rows.
-                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.BASE));
-                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.ACRE));
-                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.FOOT));
-                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.OTHER));
-                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.CAT));
+                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.Mbf));
+                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.Ccf));
+                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.Ton));
+                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.LinealFeet));
+                returnpricing.Add(buildUnitPricing(ohOne._One8Handler, cpp.Id, UnitType.Piece));
             }
 
             return returnpricing;

@@ -25,13 +25,13 @@ namespace XferImportPrivira {
             // Pole unit prices find these rows by the same upper-cased name, so renaming an enum
             // member breaks that lookup. EnumValue here is assigned by hand and does not come from
             // the enum itself.
-            unittypes.Add(new StaticsUnitType { Name = UnitType.BASE.ToString().ToUpper(), EnumValue = 1});
-            unittypes.Add(new StaticsUnitType { Name = UnitType.ACRE.ToString().ToUpper(), EnumValue = 2 });
-            unittypes.Add(new StaticsUnitType { Name = UnitType.FOOT.ToString().ToUpper(), EnumValue = 3 });
-            unittypes.Add(new StaticsUnitType { Name = UnitType.EACH.ToString().ToUpper(), EnumValue = 4 });
-            unittypes.Add(new StaticsUnitType { Name = UnitType.TIME.ToString().ToUpper(), EnumValue = 5 });
-            unittypes.Add(new StaticsUnitType { Name = UnitType.CAT.ToString().ToUpper(), EnumValue = 6 });
-            unittypes.Add(new StaticsUnitType { Name = UnitType.OTHER.ToString().ToUpper(), EnumValue = 7 });
+            unittypes.Add(new StaticsUnitType { Name = UnitType.Mbf.ToString().ToUpper(), EnumValue = 1});
+            unittypes.Add(new StaticsUnitType { Name = UnitType.Ccf.ToString().ToUpper(), EnumValue = 2 });
+            unittypes.Add(new StaticsUnitType { Name = UnitType.Ton.ToString().ToUpper(), EnumValue = 3 });
+            unittypes.Add(new StaticsUnitType { Name = UnitType.Year.ToString().ToUpper(), EnumValue = 4 });
+            unittypes.Add(new StaticsUnitType { Name = UnitType.Acre.ToString().ToUpper(), EnumValue = 5 });
+            unittypes.Add(new StaticsUnitType { Name = UnitType.Piece.ToString().ToUpper(), EnumValue = 6 });
+            unittypes.Add(new StaticsUnitType { Name = UnitType.LinealFeet.ToString().ToUpper(), EnumValue = 7 });
 
             return unittypes;
         }
