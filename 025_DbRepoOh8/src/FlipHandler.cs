@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;

@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Column 5 is read as a float and column 7 as a date. All columns are read by position.
         /// </summary>
-        protected override TCOST parseRow(OleDbDataReader row, int rownumber)
+        protected override TCOST parseRow(DbDataReader row, int rownumber)
         {
             return new TCOST()
             {

@@ -1,6 +1,6 @@
 using DbDrivers;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -17,7 +17,7 @@ namespace DbRepo_Oh8
         /// Columns are positional: the ages are shorts at columns 3-4 and the factors are floats at
         /// 5-6.
         /// </summary>
-        protected override TCruAdjustment parseRow(OleDbDataReader row, int rownumber)
+        protected override TCruAdjustment parseRow(DbDataReader row, int rownumber)
         {
             return new TCruAdjustment()
             {

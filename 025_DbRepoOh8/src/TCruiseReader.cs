@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// rownumber becomes Id, so Id reflects read order rather than a stored key.
         /// </summary>
-        protected override TCRUISE parseRow(OleDbDataReader row, int rownumber)
+        protected override TCRUISE parseRow(DbDataReader row, int rownumber)
         {
             // Indexes 0 to 53 must follow the table's column order exactly. Inserting or
             // reordering a column shifts every later field into the wrong property or the wrong

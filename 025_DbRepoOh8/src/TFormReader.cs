@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -17,7 +17,7 @@ namespace DbRepo_Oh8
         /// The description sits at column 4, between the two coefficient pairs, so the order here
         /// must match the table.
         /// </summary>
-        protected override TForm parseRow(OleDbDataReader row, int rownumber)
+        protected override TForm parseRow(DbDataReader row, int rownumber)
         {
             return new TForm()
             {

@@ -1,7 +1,7 @@
 using DbDrivers;
 using System.Data.Entity;
 using System.Data.Entity.Migrations;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -19,7 +19,7 @@ namespace DbRepo_Oh8
         /// Columns are positional: the ages are shorts at columns 3-4 and the factors are floats at
         /// 5-6.
         /// </summary>
-        protected override TInvAdjustment parseRow(OleDbDataReader row, int rownumber)
+        protected override TInvAdjustment parseRow(DbDataReader row, int rownumber)
         {
             return new TInvAdjustment()
             {

@@ -1,6 +1,6 @@
 using DbDrivers;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// the percent ranges sits at columns 2n-2 and 2n-1, so pair 3 is read from columns 4 and
         /// 5. Inserting a column in the table shifts every later field.
         /// </summary>
-        protected override TLogStk parseRow(OleDbDataReader row, int rownumber)
+        protected override TLogStk parseRow(DbDataReader row, int rownumber)
         {
             return new TLogStk()
             {

@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row, not a stored key.
         /// </summary>
-        protected override TMASTER parseRow(OleDbDataReader row, int rownumber)
+        protected override TMASTER parseRow(DbDataReader row, int rownumber)
         {
             // Ordinals 0 to 91 must track the table's column order one for one. The repeated
             // groups rely on being contiguous: five basal-area, fixed-plot, radius and strip

@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -13,7 +13,7 @@ namespace DbRepo_Oh8
     {
         public TNormalXReader(string cstr) : base(cstr, "TNORMALX") { }
 
-        protected override TNormalX parseRow(OleDbDataReader row, int rownumber)
+        protected override TNormalX parseRow(DbDataReader row, int rownumber)
         {
             TNormalX data = new TNormalX();
             // Statement order defines the column order. The two stocking bounds come before the

@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -13,7 +13,7 @@ namespace DbRepo_Oh8
     {
         public TPRICEReader(string cstr) : base(cstr, "TPRICE") { }
 
-        protected override TPRICE parseRow(OleDbDataReader row, int rownumber)
+        protected override TPRICE parseRow(DbDataReader row, int rownumber)
         {
             TPRICE data = new TPRICE();
             // Each read increments the index, so statement order is column order. Moving a line

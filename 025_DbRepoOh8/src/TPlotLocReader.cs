@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row.
         /// </summary>
-        protected override TPLOTLOC parseRow(OleDbDataReader row, int rownumber)
+        protected override TPLOTLOC parseRow(DbDataReader row, int rownumber)
         {
             // Columns are read by ordinal 0 to 27, so the table's column order must match. Here
             // Slope is a string, while TPLOTMASTER reads it as a short.

@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row.
         /// </summary>
-        protected override TPLOTMASTER parseRow(OleDbDataReader row, int rownumber)
+        protected override TPLOTMASTER parseRow(DbDataReader row, int rownumber)
         {
             // Ordinals 0 to 27 must follow the table's column order. The first six columns form
             // the same location and plot key that TPLOTLOC uses, but Slope is read here as a short

@@ -1,7 +1,7 @@
 using DbDrivers;
 using System.Data.Entity;
 using System.Data.Entity.Migrations;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -19,7 +19,7 @@ namespace DbRepo_Oh8
         /// as listed here. Flags use the _zi boolean getter while counts use safeGetShort.
         /// Reordering or adding a column silently misassigns every field after it.
         /// </summary>
-        protected override TReportFormat parseRow(OleDbDataReader row, int rownumber)
+        protected override TReportFormat parseRow(DbDataReader row, int rownumber)
         {
             return new TReportFormat()
             {

@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -18,7 +18,7 @@ namespace DbRepo_Oh8
         /// Min_Age are shorts, while the size, weight and cord values are floats, so each column's
         /// type in the table must match the getter used here.
         /// </summary>
-        protected override TSORGRD parseRow(OleDbDataReader row, int rownumber)
+        protected override TSORGRD parseRow(DbDataReader row, int rownumber)
         {
             return new TSORGRD()
             {

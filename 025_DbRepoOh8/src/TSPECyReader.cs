@@ -1,6 +1,6 @@
 using DbDrivers;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// Code uses the _zi short getter, unlike the other short fields. All columns are
         /// positional, and Min_Dia at 10 and MaxDia at 13 are separated by the length columns.
         /// </summary>
-        protected override TSPECy parseRow(OleDbDataReader row, int rownumber)
+        protected override TSPECy parseRow(DbDataReader row, int rownumber)
         {
             return new TSPECy()
             {

@@ -1,6 +1,6 @@
 using DbDrivers;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -17,7 +17,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Columns are read by position: class, from-DBH, to-DBH, description.
         /// </summary>
-        protected override TSTNDSIZ parseRow(OleDbDataReader row, int rownumber)
+        protected override TSTNDSIZ parseRow(DbDataReader row, int rownumber)
         {
             return new TSTNDSIZ()
             {

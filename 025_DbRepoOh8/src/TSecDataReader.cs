@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row.
         /// </summary>
-        protected override TSECDATA parseRow(OleDbDataReader row, int rownumber)
+        protected override TSECDATA parseRow(DbDataReader row, int rownumber)
         {
             // This table has no Type column, so Owner sits at ordinal 4. Keep these indexes
             // aligned with the table's column order.

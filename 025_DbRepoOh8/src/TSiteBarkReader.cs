@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row.
         /// </summary>
-        protected override TSiteBark parseRow(OleDbDataReader row, int rownumber)
+        protected override TSiteBark parseRow(DbDataReader row, int rownumber)
         {
             // Ordinals 0 to 19 must follow the table's column order. Every field, including ages,
             // heights and radial measures, is read as a string, so any numeric parsing is left to

@@ -1,6 +1,6 @@
 using DbDrivers;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -17,7 +17,7 @@ namespace DbRepo_Oh8
         /// Diameter pairs occupy columns 0-7 and length pairs 8-15, read by position, so the table
         /// must keep that order.
         /// </summary>
-        protected override TSpSrGr parseRow(OleDbDataReader row, int rownumber)
+        protected override TSpSrGr parseRow(DbDataReader row, int rownumber)
         {
             return new TSpSrGr()
             {

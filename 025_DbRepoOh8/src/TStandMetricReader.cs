@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row.
         /// </summary>
-        protected override TSTNDD4H parseRow(OleDbDataReader row, int rownumber)
+        protected override TSTNDD4H parseRow(DbDataReader row, int rownumber)
         {
             // Like TSTNDSG there is no Tract column, but the stocking, basal-area and
             // trees-per-acre columns shift everything after ordinal 8. The shared Orig and Av_Log

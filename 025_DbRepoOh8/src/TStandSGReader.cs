@@ -1,6 +1,6 @@
 using Db_Oh8;
 using DbDrivers;
-using System.Data.OleDb;
+using System.Data.Common;
 using static Common.CheckExtensions;
 
 namespace DbRepo_Oh8
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Id takes the read position of the row.
         /// </summary>
-        protected override TSTNDSG parseRow(OleDbDataReader row, int rownumber)
+        protected override TSTNDSG parseRow(DbDataReader row, int rownumber)
         {
             // This table has no Tract column, so Type is ordinal 3. OrigAge, OrigD4h and
             // Site_Index use the _zi short getter, while the other shorts use the plain one. Keep

@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Columns are positional: table name, code, description.
         /// </summary>
-        protected override TStatu parseRow(OleDbDataReader row, int rownumber)
+        protected override TStatu parseRow(DbDataReader row, int rownumber)
         {
             return new TStatu()
             {

@@ -1,7 +1,7 @@
 using DbDrivers;
 using System;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -20,7 +20,7 @@ namespace DbRepo_Oh8
         /// it. The spellings Catagory and T5 must stay as they stand, because they are the record's
         /// property names.
         /// </summary>
-        protected override TTable parseRow(OleDbDataReader row, int rownumber)
+        protected override TTable parseRow(DbDataReader row, int rownumber)
         {
             return new TTable()
             {

@@ -1,6 +1,6 @@
 using DbDrivers;
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using Db_Oh8;
 using Common;
 
@@ -16,7 +16,7 @@ namespace DbRepo_Oh8
         /// <summary>
         /// Columns are positional: table name, code, description.
         /// </summary>
-        protected override TTreeSrc parseRow(OleDbDataReader row, int rownumber)
+        protected override TTreeSrc parseRow(DbDataReader row, int rownumber)
         {
             return new TTreeSrc()
             {

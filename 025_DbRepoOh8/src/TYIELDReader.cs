@@ -1,5 +1,5 @@
 using System.Data.Entity;
-using System.Data.OleDb;
+using System.Data.Common;
 using DbDrivers;
 using Db_Oh8;
 using Common;
@@ -17,7 +17,7 @@ namespace DbRepo_Oh8
         /// Columns are positional. Site index and both ages are shorts, while the stand measures
         /// from Height onward are floats.
         /// </summary>
-        protected override TYIELD parseRow(OleDbDataReader row, int rownumber)
+        protected override TYIELD parseRow(DbDataReader row, int rownumber)
         {
             return new TYIELD()
             {

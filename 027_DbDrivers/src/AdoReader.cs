@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Linq;
 using Common;
 
 namespace DbDrivers
 {
     /// <summary>
-    /// Base for OleDb readers that turn each row of one table into a TEntity through parseRow. Rows
+    /// Base for ADO readers that turn each row of one table into a TEntity through parseRow. Rows
     /// come either from a shared connection, which stays open and is not disposed here, or from a
     /// connection string that opens a fresh connection per call.
     /// </summary>
@@ -19,7 +19,11 @@ namespace DbDrivers
         private string _sql_count;
 
         private string _connectionString;
-        private OleDbConnection _cnxn;
+        private DbConnection _cnxn;
+
+        // The '08 databases (Client, Default, Flip) share one mechanism, so the Client connector
+        // builds the connections and commands for all of them.
+        private static DbBase connector => ConnectorFactory._connectors.GetConnector(WhichDb.Client);
 
         /// <summary>
         /// The full table is read once on first access and reused after that. Only
@@ -40,7 +44,7 @@ namespace DbDrivers
         /// <summary>
         /// rownumber is zero based and counts rows in the order the reader returns them.
         /// </summary>
-        protected abstract TEntity parseRow(OleDbDataReader row, int rownumber);
+        protected abstract TEntity parseRow(DbDataReader row, int rownumber);
 
         public AdoReader(string connectionstring, string UnderlyingTablename)
         {
@@ -52,7 +56,7 @@ namespace DbDrivers
             _sql_count = string.Format("SELECT COUNT(1) FROM {0}", _tablename);
         }
 
-        public AdoReader(OleDbConnection cnxn, string UnderlyingTablename)
+        public AdoReader(DbConnection cnxn, string UnderlyingTablename)
         {
             _cnxn = cnxn;
             _tablename = UnderlyingTablename;
@@ -95,12 +99,12 @@ namespace DbDrivers
         }
 
         /// <summary>
-        /// Only the values of the SqlParameters are kept. OleDb binds them by position, so their
-        /// order must match the ? placeholders in the SQL.
+        /// The SqlParameters go to the connector, which binds them as its provider does (Jet by
+        /// position, SQLite by name).
         /// </summary>
         public List<TEntity> ReadSql(string sql, params System.Data.SqlClient.SqlParameter[] prms)
         {
-            return read(sql, prms?.Select(p => p?.Value).ToArray());
+            return read(sql, prms);
         }
 
 
@@ -119,7 +123,7 @@ namespace DbDrivers
             }
             else
             {
-                using (OleDbConnection conn = new OleDbConnection(_connectionString))
+                using (DbConnection conn = connector.BuildConnection(_connectionString))
                 {
                     conn.Open();
                     return doRead(conn, sql);
@@ -128,13 +132,13 @@ namespace DbDrivers
         }
 
 
-        private List<TEntity> doRead(OleDbConnection conn, string sql)
+        private List<TEntity> doRead(DbConnection conn, string sql)
         {
             // A shared connection may be closed. It is opened here and left open afterwards.
             if (conn.State != System.Data.ConnectionState.Open)
                 conn.Open();
-            OleDbCommand cmd = new OleDbCommand(sql, conn);
-            OleDbDataReader rdr = cmd.ExecuteReader();
+            DbCommand cmd = connector.GetCommand(sql, conn);
+            DbDataReader rdr = cmd.ExecuteReader();
             List<TEntity> rows = new List<TEntity>();
             int ctr = 0;
             while (rdr.Read())
@@ -145,7 +149,7 @@ namespace DbDrivers
             return rows;
         }
 
-        private List<TEntity> read(string sql, params object[] prms)
+        private List<TEntity> read(string sql, params System.Data.SqlClient.SqlParameter[] prms)
         {
             if (_cnxn == null && _connectionString == null)
             {
@@ -159,14 +163,14 @@ namespace DbDrivers
             }
             else
             {
-                using (OleDbConnection conn = new OleDbConnection(_connectionString))
+                using (DbConnection conn = connector.BuildConnection(_connectionString))
                 {
                     conn.Open();
                     return doRead(conn, sql, prms);
                 }
             }
         }
-        private List<TEntity> doRead(OleDbConnection conn, string sql, params object[] prms)
+        private List<TEntity> doRead(DbConnection conn, string sql, params System.Data.SqlClient.SqlParameter[] prms)
         {
             // With no values the plain read is used, so a query with ? placeholders and no values
             // fails when it runs.
@@ -174,9 +178,9 @@ namespace DbDrivers
                 return doRead(conn, sql);
             if (conn.State != System.Data.ConnectionState.Open)
                 conn.Open();
-            OleDbCommand cmd = new OleDbCommand(sql, conn);
-            attachAdoParams(cmd, prms);
-            OleDbDataReader rdr = cmd.ExecuteReader();
+            DbCommand cmd = connector.GetCommand(sql, conn);
+            connector.AttachParams(cmd, prms);
+            DbDataReader rdr = cmd.ExecuteReader();
             List<TEntity> rows = new List<TEntity>();
             int ctr = 0;
             while (rdr.Read())
@@ -187,18 +191,6 @@ namespace DbDrivers
             return rows;
         }
 
-        private void attachAdoParams(OleDbCommand cmd, params object[] prms)
-        {
-            foreach (var p in prms)
-            {
-                var parm = new OleDbParameter
-                {
-                    Value = p
-                };
-                cmd.Parameters.Add(parm);
-            }
-        }
-
         /// <summary>
         /// Only the connection string is used. A reader built on a shared connection always reports
         /// 0 until rows are cached.
@@ -207,13 +199,12 @@ namespace DbDrivers
         {
             if (_connectionString == null)
                 return 0;
-            using (OleDbConnection conn = new OleDbConnection(_connectionString))
+            using (DbConnection conn = connector.BuildConnection(_connectionString))
             {
                 conn.Open();
-                OleDbCommand cmd = new OleDbCommand(_sql_count, conn);
-                // COUNT comes back as a boxed int, so the unboxing cast works. A provider that
-                // returned another numeric type would throw here.
-                return (int)(cmd.ExecuteScalar() ?? 0);
+                DbCommand cmd = connector.GetCommand(_sql_count, conn);
+                // COUNT comes back as an int from Jet and a long from SQLite.
+                return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
             }
         }
 
@@ -226,9 +217,9 @@ namespace DbDrivers
         {
             SetConnectionString(connectionstring);
         }
-        public GenericStringReader(OleDbConnection cnxn, string UnderlyingTablename) : base(cnxn, UnderlyingTablename) { }
+        public GenericStringReader(DbConnection cnxn, string UnderlyingTablename) : base(cnxn, UnderlyingTablename) { }
 
-        protected override string parseRow(OleDbDataReader row, int rownumber)
+        protected override string parseRow(DbDataReader row, int rownumber)
         {
             // Only the first column of each row is read.
             return row.safeGetString(0);
@@ -241,16 +232,16 @@ namespace DbDrivers
         {
             SetConnectionString(connectionstring);
         }
-        public GenericStringArrayReader(OleDbConnection cnxn, string UnderlyingTablename) : base(cnxn, UnderlyingTablename) { }
+        public GenericStringArrayReader(DbConnection cnxn, string UnderlyingTablename) : base(cnxn, UnderlyingTablename) { }
 
-        protected override string[] parseRow(OleDbDataReader row, int rownumber)
+        protected override string[] parseRow(DbDataReader row, int rownumber)
         {
             var n = row.FieldCount;
             var ss = new string[n];
             for (int ix=0; ix< n; ix++)
             {
                 // Every column is read as a string, in column order.
-                ss[ix] = row.unsafeGetString(ix);
+                ss[ix] = !row.IsDBNull(ix) ? row.GetValue(ix).ToString().Trim() : null;
             }
             return ss;
         }

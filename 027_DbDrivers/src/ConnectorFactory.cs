@@ -51,7 +51,8 @@ namespace DbDrivers
             }
         }
         private DbMechanism _one8mechanism = DbMechanism.EF6_MSSQQL;
-        private DbMechanism _oh8mechanism = DbMechanism.EF6_MSSQQL;
+        // the '08 databases are read from SQLite copies
+        private DbMechanism _oh8mechanism = DbMechanism.EF6_SQLITE;
 
 
 
