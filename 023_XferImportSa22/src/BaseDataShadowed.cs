@@ -8,12 +8,6 @@ using Db = Db_Two2;
 using x = Db_Two2;
 
 using static System.Linq.Expressions.Expression;
-using static Db_One8.DbExtension;
-using static ImportSetup.ImportSetupExtension;
-using D = Db_One8.DbExtension;
-using Os = Db_Two2.OrderStatus;
-using N = ObneBex.Names;
-using XferImportSa20;
 
 namespace XferImportSa22 {
   public abstract class BaseDataShadowed<TShadowed>:BaseImportSa20<TShadowed>where TShadowed:class,Db.IShadow,ITableName {

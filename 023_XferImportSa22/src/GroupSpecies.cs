@@ -2,14 +2,9 @@ using DbAcc = DbAccess;
 using Common;
 using Db_Two2;
 using Db = Db_Two2;
-using Oss = ObneBex.Statuses.Os;
 using x = Db_Two2;
 
 using static System.Linq.Expressions.Expression;
-using static Db_One8.DbExtension;
-using static ImportSetup.ImportSetupExtension;
-using D = Db_One8.DbExtension;
-using N = ObneBex.Names;
 
 namespace XferImportSa22 {
   /// <summary>

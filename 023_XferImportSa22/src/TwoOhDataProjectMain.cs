@@ -4,6 +4,7 @@ namespace XferImportSa22
     using System.Linq;
     using DbAccess;
     using Db_Import;
+    using DataProjectMain = Db_Two2.DataProjectMain;
     using Db_Two2;
     using JetBrains.Annotations;
 

@@ -41,10 +41,10 @@ namespace XferImportSa22
             var shadowSet = ohOne._One8Handler.DataProjects.GetOne(_projectId.Value).ShadowSetForSupple;
 
              var ntList = shadowSet.SuppleNonStockedShadowId.HasValue ?
-                 ohOne._One8Handler.SuppleData.ReadExtended(shadowSet.SuppleNonStockedShadowId.Value, SuppleTitles.NonStocked.ToString())
+                 ohOne._One8Handler.SuppleData.ReadExtended(shadowSet.SuppleNonStockedShadowId.Value, SuppleTitles.NONSTOCKED.ToString())
                     : null;
             var nsList = shadowSet.SuppleNonTimberedShadowId.HasValue ?
-                ohOne._One8Handler.SuppleData.ReadExtended(shadowSet.SuppleNonTimberedShadowId.Value, SuppleTitles.NonTimbered.ToString())
+                ohOne._One8Handler.SuppleData.ReadExtended(shadowSet.SuppleNonTimberedShadowId.Value, SuppleTitles.NONTIMBERED.ToString())
                     : null;
 
             var ntns = processForNtns(rval, nsList, ntList);

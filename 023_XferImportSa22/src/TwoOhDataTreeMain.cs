@@ -91,13 +91,13 @@ namespace XferImportSa22 {
 							var pft = ParseCore.parsePfType(x.PlotFactorInput, null, null);
 							if (pft != null) {
 								switch (pft.GetValueOrDefault()) {
-									case Common.ParseCore.PfType.BAF:
+									case Common.ParseCore.PfType.BasalNumeric:
 										x.DataStandPlotFactorId = o.Id;
 										break;
-									case Common.ParseCore.PfType.PPA:
+									case Common.ParseCore.PfType.StandAlone100:
 										x.DataStandPlotFactorId = p.Id;
 										break;
-									case Common.ParseCore.PfType.Unknown:
+									case Common.ParseCore.PfType.VariableRadius:
 										x.DataStandPlotFactorId = s.Id;
 										break;
 								}

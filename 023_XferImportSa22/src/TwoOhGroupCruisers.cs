@@ -6,7 +6,7 @@ namespace XferImportSa22
     using Db_Two2;
     using JetBrains.Annotations;
     using XferImportPrivira;
-    using og = OhOneGroupCruisers;
+    using og = XferImportPrivira.OhOneGroupCruisers;
 
     /// <summary>
     /// Rebuilds crew groups by name through the older importer.

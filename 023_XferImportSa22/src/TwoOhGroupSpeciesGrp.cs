@@ -5,16 +5,10 @@ using DbAcc = DbAccess;
 using Common;
 using Db_Two2;
 using Db = Db_Two2;
-using Oss = ObneBex.Statuses.Os;
 using x = Db_Two2;
 
 using static System.Linq.Expressions.Expression;
-using static Db_One8.DbExtension;
-using static ImportSetup.ImportSetupExtension;
-using D = Db_One8.DbExtension;
-using N = ObneBex.Names;
 using ObneBex;
-using XferImportSa20;
 
 namespace XferImportSa22 {
   public abstract class TwoOhGroupSpeciesGrp<Grp>:BaseImportSa20<Grp> where Grp:class,Ided,IFolder,IGroup,ITableName,new() {

@@ -5,7 +5,7 @@ namespace XferImportSa22
     using Db_Two2;
     using JetBrains.Annotations;
     using XferImportPrivira;
-    using ot = OhOneMapCruiserGroup;
+    using ot = XferImportPrivira.OhOneMapCruiserGroup;
 
     internal class TwoOhMapCruiserGroup : BaseImportSa20<MapCruiserGroup>
     { [CanBeNull]

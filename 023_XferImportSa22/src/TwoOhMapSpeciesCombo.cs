@@ -8,7 +8,6 @@ namespace XferImportSa22
     using Db_Import;
     using Db_Two2;
 
-    using One8;
     using XferImportPrivira;
 
     /// <summary>

@@ -4,15 +4,9 @@ using System.Linq;
 using DbAcc = DbAccess;
 using Common;
 using Db = Db_Two2;
-using Oss = ObneBex.Statuses.Os;
 using x = Db_Two2;
 
 using static System.Linq.Expressions.Expression;
-using static Db_One8.DbExtension;
-using static ImportSetup.ImportSetupExtension;
-using D = Db_One8.DbExtension;
-using N = ObneBex.Names;
-using XferImportSa20;
 
 namespace XferImportSa22 {
   public class TwoOhShadow:BaseImportSa20<Db.Shadow> {

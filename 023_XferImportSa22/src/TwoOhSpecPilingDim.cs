@@ -4,7 +4,6 @@ using System.Linq;
 using DbAccess;
 using Common;
 using Db_Two2;
-using ObneBex.IdRepos;
 using System.Data;
 
 namespace XferImportSa22

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace XferImportSa22 {
-	using static Common.Logg;
-	using static UtilityStatic;
-	using static UtilityStaticSa22;
 
 	public class TwoOhSpecPolePrice : BaseImportSa20<Db_Two2.SpecPolePrice> {
 

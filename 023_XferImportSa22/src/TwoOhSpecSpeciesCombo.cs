@@ -3,6 +3,7 @@ namespace XferImportSa22
     using System.Collections.Generic;
     using System.Linq;
 
+    using Common;
     using DbAccess;
 
     using Db_Import;

@@ -7,9 +7,6 @@ using Db_Import;
 using Common;
 using DbAccess;
 using DTOs;
-using static DbAccess.Functions;
-using static Common.Functions;
-using ObneBex.dto;
 using System.Runtime.CompilerServices;
 
 namespace XferImportSa22
@@ -17,7 +14,7 @@ namespace XferImportSa22
     public class ImportSa20_classes : TransferDriverBase
     {
 
-        public ImportSa20_classes() : base(ImportGroup.Classes) { }
+        public ImportSa20_classes() : base(ImportGroup.system_defaults) { }
 
         public override IXfer GetTransferObject(string tablename)
         {
@@ -25,7 +22,7 @@ namespace XferImportSa22
         }
 
 
-        public override (bool success, string message) Start(int SessionId, TransferOptions options)
+        public override (bool, string) Start(int SessionId, TransferOptions options)
         {
             using (var oh = new DbHandler(WhichDb.Import)._One8Handler)
             {
@@ -37,7 +34,7 @@ namespace XferImportSa22
             return base.Start(SessionId, options);
         }
 
-        public override (bool success, string message) Finish(int SessionId, TransferOptions options)
+        public override (bool, string) Finish(int SessionId, TransferOptions options)
         {
 
             return base.Finish(SessionId, options);
@@ -47,7 +44,7 @@ namespace XferImportSa22
     public class ImportSa20_data : TransferDriverBase
     {
 
-        public ImportSa20_data() : base(ImportGroup.Data) { }
+        public ImportSa20_data() : base(ImportGroup.app_data) { }
 
         public override IXfer GetTransferObject(string tablename)
         {
@@ -55,12 +52,12 @@ namespace XferImportSa22
         }
 
 
-        public override (bool success, string message) Start(int SessionId, TransferOptions options)
+        public override (bool, string) Start(int SessionId, TransferOptions options)
         {
             return base.Start(SessionId, options);
         }
 
-        public override (bool success, string message) Finish(int SessionId, TransferOptions options)
+        public override (bool, string) Finish(int SessionId, TransferOptions options)
         {
 
             return base.Finish(SessionId, options);
