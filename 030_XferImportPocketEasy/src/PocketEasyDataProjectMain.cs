@@ -7,6 +7,7 @@ using Db_Two2;
 using Common;
 using Db_Import;
 
+using DataProjectMain = Db_Two2.DataProjectMain;
 namespace XferImportPocketEasy
 {
 	internal class PocketEasyDataProjectMain : XferImporter<DataProjectMain>

@@ -1,6 +1,5 @@
 using Common;
 using DbAccess;
-using DbAccess.Models;
 using Db_Two2;
 using Xfer;
 using System;

@@ -4,7 +4,6 @@ using System.Linq;
 using Db_Two2;
 using ObneBex;
 using Xfer;
-using Xfer._8HelperClasses;
 
 namespace XferImportPocketEasy
 {

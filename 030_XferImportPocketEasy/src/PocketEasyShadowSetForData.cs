@@ -3,7 +3,6 @@ namespace XferImportPocketEasy
     using System.Collections.Generic;
     using Db_Two2;
     using Xfer;
-    using Xfer._8HelperClasses;
     using ObneBex;
     using Db_Import;
 
