@@ -1,0 +1,123 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using BllCrud;
+using Common;
+using Db_Growth;
+using Db_Two2;
+using DbAccess;
+using DbDrivers;
+using DTOs;
+using ObneBex;
+using Xfer;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The transfer jobs through the Xfer session and drivers, on SQLite files made from the schemas.
+    /// </summary>
+    [Collection("Connectors")]
+    public class XferTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        readonly DbHandler _dbh = new DbHandler(WhichDb.SuperAce22), _gdbh = new DbHandler(WhichDb.SuperAceGrowth);
+        readonly One8Handler _db;
+        readonly CompanyFolder _folder = new CompanyFolder { Name = "F", CompanyMain = new CompanyMain { Name = "Co" } };
+        readonly DataProjectMain _proj;
+        readonly DataStandMain _stand;
+
+        // the data driver of the '08 import, as the import view model builds it
+        class PriviraData : TransferDriverBase
+        {
+            public PriviraData() : base(ImportGroup.app_data) { }
+            public override IXfer GetTransferObject(string t) => new XferImportPrivira.TransferObject().GetTransferObject(t);
+        }
+
+        public XferTests()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(XferTests).Assembly.Location);
+            DbConfigure.UseSqlite = true;
+            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
+            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
+            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
+            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
+            DbConfigure.InitDbConfiguration(null);
+            _db = _dbh._One8Handler;
+            _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
+            _db.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj });
+            _db.Save();
+            _stand = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+            _db.Plots.Add(new DataPlotMain { PlotNumber = "1", DataStandMainId = _stand.Id });
+            _db.Save();
+        }
+
+        public void Dispose()
+        {
+            _dbh.Dispose();
+            _gdbh.Dispose();
+            SQLiteConnection.ClearAllPools();
+            Directory.Delete(_dir, true);
+        }
+
+        static void exec(string file, string sql)
+        {
+            using (var c = new SQLiteConnection($"Data Source={file}")) { c.Open(); new SQLiteCommand(sql, c).ExecuteNonQuery(); }
+        }
+
+        [Fact]
+        public void LandadexOutputIsImportedIntoTheGrowthDatabase()
+        {
+            exec(DbConfigure.LandadexToSaFilename, "insert into LANDADEX_TreeList (CaseID, StandID, Year, TreeId, DBH, TPA, Ht, PctCr, TreeAge) values " +
+                $"('c1','{_stand.Id}',2030,'101',12.5,10,80,40,35),('c1','{_stand.Id}',2040,'101',14.0,9.5,90,38,45),('c1','{_stand.Id}',2040,'0',1,1,1,1,1)");
+            var drv = new XferImportLandadex.ImportLandadex_data();
+            var opts = new TransferOptions { UseGrowthDatabase = true };
+
+            Assert.Equal(2, drv.ImportTable(0, 0, "DataTreeFv", false, opts).Item1);
+            var rows = _gdbh._GrowthHandler.Context.Set<DataTreeFv>().OrderBy(x => x.Year).ToList();
+            Assert.Equal(new int?[] { 2030, 2040 }, rows.Select(x => x.Year));
+            Assert.All(rows, x => Assert.Equal((_stand.Id, 101), (x.DataStandMainId.Value, x.DataTreeMainId.Value)));
+            Assert.Equal((14.0, 9.5, 90.0, 38, 45), (rows[1].Dbh.Value, rows[1].Tpa.Value, rows[1].TotalHeight.Value, rows[1].CR.Value, rows[1].Age.Value));
+            Assert.Equal("Error. No handler for table: DataTreeGrown", drv.ImportTable(0, 0, "DataTreeGrown", false, opts).Item2);
+        }
+
+        [Fact]
+        public void CruiseOfAn08ProjectIsReadFromItsSqliteCopy()
+        {
+            // TCRUISE as the readers take it: 49 text columns, the delete flag, thin month and year, Dbh, stand table
+            var client = Path.Combine(_dir, "client.db");
+            var cols = string.Join(",", Enumerable.Range(0, 49).Select(i => $"c{i} text")) + ",del boolean,tm smallint,ty smallint,dbh real,tbl text";
+            string row(string tree, string cont, string species, string d4h, params string[] sorts) =>
+                "('1N','2W','3','T1','S1','1','" + tree + "','1','" + cont + "','','B1','L','" + species + "','" + d4h + "','1','16','80','','90','100','','','','',''," +
+                string.Join(",", Enumerable.Range(0, 3).Select(i => i < sorts.Length ? $"'{sorts[i]}','S','32','0','0','0','0','0'" : "'','','','','','','',''")) + ",0,null,null,null,'')";
+            exec(client, $"create table TCRUISE ({cols}); insert into TCRUISE values " +
+                row("1", "9", "DF", "12.5", "2") + "," + row("7", "1", "WH", "", "2", "3", "4") + "," + row("7", "9", "WH", "18.0", "6"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Client, null, client));
+            Assert.IsType<DbSqlite>(ConnectorFactory._connectors.GetConnector(WhichDb.Client));
+
+            var sid = new Session().SetupProjectImport(_folder.CompanyMainId, "P1", "F", _dir, client).Value;
+            using (var imp = new DbHandler(WhichDb.Import)._ImportHandler)
+            {
+                imp.ImportSessions.GetOne(sid).DataProjectMainId = _proj.Id;
+                imp.Save();
+            }
+            var drv = new PriviraData();
+            var opts = new TransferOptions();
+            int run(string t) => drv.ImportTable(sid, ImportReader.GetTableInfo(sid, t).Id, t, false, opts).Item1;
+
+            Assert.Equal(2, run("DataTreeMain"));
+            Assert.Equal(5, run("DataTreeSegment"));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                var trees = db.Trees.ReadAll().OrderBy(x => x.TreeNumber).ToList();
+                Assert.Equal(new short?[] { 1, 2 }, trees.Select(x => x.TreeNumber));
+                Assert.Equal(("WH", 18.0), (trees[1].SpcsAbrv, trees[1].Dbh.Value));
+                var segs = db.Segments.ReadAll().Where(x => x.DataTreeMainId == trees[1].Id).OrderBy(x => x.SegmentNumber).ToList();
+                Assert.Equal(new byte?[] { 1, 2, 3, 4 }, segs.Select(x => x.SegmentNumber));
+                Assert.Equal("6", segs[3].SortCode);
+            }
+            Assert.Equal("Data previously imported.", drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "DataTreeMain").Id, "DataTreeMain", false, opts).Item2);
+        }
+    }
+}
