@@ -35,6 +35,12 @@ namespace SuperAce22.Tests
             public override IXfer GetTransferObject(string t) => new XferImportPrivira.TransferObject().GetTransferObject(t);
         }
 
+        class Sa20Export : TransferDriverBase
+        {
+            public Sa20Export() : base(ImportGroup.app_data) { }
+            public override IXfer GetTransferObject(string t) => new XferExportSa22.TransferObject().GetTransferObject(t);
+        }
+
         public XferTests()
         {
             Environment.CurrentDirectory = Path.GetDirectoryName(typeof(XferTests).Assembly.Location);
@@ -46,7 +52,18 @@ namespace SuperAce22.Tests
             DbConfigure.InitDbConfiguration(null);
             _db = _dbh._One8Handler;
             _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
-            _db.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj });
+            var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj };
+            var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = _proj };
+            // every project's supplementary set names its non-stocked and non-timbered codes
+            var g = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _db.Shadows.Add(new Shadow { Name = "ACI-2023", CompanyFolder = _folder });
+            foreach (var t in new[] { "NONSTOCKED", "NONTIMBERED" })
+                _db.SuppleData.Add(new SupplementaryData { Shadow = g, SupplementaryTitle = new SupplementaryTitle { Name = t }, Code = t.Substring(3, 2), Category = "N" });
+            _db.Save();
+            var u = new ShadowSetForSupple { CompanyFolder = _folder, DataProjectMain = _proj, SuppleNonStockedShadowId = g.Id, SuppleNonTimberedShadowId = g.Id };
+            _db.DataShadows.Add(d); _db.RuleShadows.Add(r); _db.SuppleShadows.Add(u);
+            _db.Save();
+            _proj.ShadowSetForData = d; _proj.ShadowSetForRule = r; _proj.ShadowSetForSupple = u;
             _db.Save();
             _stand = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
             _db.Plots.Add(new DataPlotMain { PlotNumber = "1", DataStandMainId = _stand.Id });
@@ -118,6 +135,30 @@ namespace SuperAce22.Tests
                 Assert.Equal("6", segs[3].SortCode);
             }
             Assert.Equal("Data previously imported.", drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "DataTreeMain").Id, "DataTreeMain", false, opts).Item2);
+        }
+    
+        [Fact]
+        public void ProjectExportedTo2020CsvImportsBackAsANewProject()
+        {
+            var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMainId = _db.Plots.ReadAll().First().Id };
+            tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S", Length = 32 });
+            _db.Trees.Add(tree);
+            _db.Save();
+            var file = Path.Combine(_dir, "p1.csv");
+            var opts = new TransferOptions { interimbuffer = new System.Collections.Generic.List<string>() };
+            var sid = new Session().SetupProjectExport(file, _folder.CompanyMainId, "F", "P1").Value;
+            Assert.True(new Transfer().Xfer(Transfer.transfer_type.export, new Sa20Export(), sid, opts, null).Result > 0);
+            File.WriteAllLines(file, opts.interimbuffer);
+            Assert.Null(new Session().SetupProjectExport(file, _folder.CompanyMainId, "F", "P9"));
+
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            var sid2 = new Session().SetupProjectImport(_folder.CompanyMainId, "P2", "F", _dir, file).Value;
+            Assert.True(new Transfer().Xfer(Transfer.transfer_type.import, new XferImportSa22.ImportSa20_data(), sid2, new TransferOptions(), null).Result > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                var trees = db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName != "P1").ToList();
+                Assert.Equal(("DF", 16.0, "2"), (trees.Single().SpcsAbrv, trees.Single().Dbh.Value, trees.Single().DataTreeSegments.Single().SortCode));
+            }
         }
     }
 }
