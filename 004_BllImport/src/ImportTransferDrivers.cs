@@ -18,7 +18,7 @@ namespace BllImport
         /// is registered under the Classes group, which is the group lexicon imports and copies
         /// run.
         /// </summary>
-        public ImportPrivira_classes() : base(ImportGroup.Classes) { }
+        public ImportPrivira_classes() : base(ImportGroup.system_defaults) { }
         public override IXfer GetTransferObject(string tablename)
         {
             var tXfer = new XferImportPrivira.TransferObject();
@@ -35,7 +35,7 @@ namespace BllImport
         /// Uses the same PRIVIRA TransferObject as the classes driver. Only the DataTree group
         /// differs, and that group drives project imports.
         /// </summary>
-        public ImportPrivira_data() : base(ImportGroup.DataTree) { }
+        public ImportPrivira_data() : base(ImportGroup.app_data) { }
         public override IXfer GetTransferObject(string tablename)
         {
             var tXfer = new XferImportPrivira.TransferObject();
@@ -52,7 +52,7 @@ namespace BllImport
         /// Feeds project imports when the source is the PocketEasy option. No classes driver exists
         /// for this source, so a lexicon import from it gets no driver and returns null.
         /// </summary>
-        public ImportPocketEasy_data() : base(ImportGroup.DataTree) { }
+        public ImportPocketEasy_data() : base(ImportGroup.app_data) { }
         public override IXfer GetTransferObject(string tablename)
         {
             var tXfer = new XferImportPocketEasy.TransferObject();

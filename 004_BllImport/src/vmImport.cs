@@ -79,7 +79,7 @@ namespace BllImport
             return count;
         }
 
-        public async Task<Tuple<int?, int?>> ImportProject(int CompanyId, int? CurrentFolderId, TransferOptions options, string DestFolderName, string ProjectName, string oh8_data_file, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.Registry)
+        public async Task<Tuple<int?, int?>> ImportProject(int CompanyId, int? CurrentFolderId, TransferOptions options, string DestFolderName, string ProjectName, string oh8_data_file, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.SA_2008)
         {
             // Stays null when the destination folder already exists, so no copy count gets added
             // to the result.
@@ -112,7 +112,7 @@ namespace BllImport
             return l_rtn2;
         }
 
-        public async Task<Tuple<int?, int?>> ImportProjectAndLexicon(int CompanyId, TransferOptions options, string DestFolderName, string ProjectName, string data_file, string oh8_flips_file=null, string oh8_defaults_file=null, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.Registry)
+        public async Task<Tuple<int?, int?>> ImportProjectAndLexicon(int CompanyId, TransferOptions options, string DestFolderName, string ProjectName, string data_file, string oh8_flips_file=null, string oh8_defaults_file=null, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.SA_2008)
         {
             Tuple<int?, int?> l_rtn = null;
             // The lexicon is imported first so the folder exists before the project import that
@@ -140,7 +140,7 @@ namespace BllImport
         /// <param name="rtb_status">RichTextBox for status messages</param>
         /// <param name="fromwhere">From where should the lexicon be imported?</param>
         /// <returns></returns>
-        public async Task<Tuple<int?, int?>> ImportLexiconFromFile(int CompanyId, TransferOptions options, string FolderName, string oh8_flips_file, string oh8_defaults_file = null, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.Registry)
+        public async Task<Tuple<int?, int?>> ImportLexiconFromFile(int CompanyId, TransferOptions options, string FolderName, string oh8_flips_file, string oh8_defaults_file = null, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.SA_2008)
         {
             // Import a new folder
             return await importLexicon(CompanyId, FolderName, null, oh8_flips_file, oh8_defaults_file, rtb_status, fromwhere, options);
@@ -159,7 +159,7 @@ namespace BllImport
         /// <param name="rtb_status">RichTextBox for status messages</param>
         /// <param name="fromwhere">From where should the lexicon be imported?</param>
         /// <returns></returns>
-        public async Task<Tuple<int?, int?>> ImportLexiconFromServer(int CompanyId, TransferOptions options, string FolderName, string server, string oh8_flips_db, string oh8_defaults_db, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.Registry)
+        public async Task<Tuple<int?, int?>> ImportLexiconFromServer(int CompanyId, TransferOptions options, string FolderName, string server, string oh8_flips_db, string oh8_defaults_db, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.SA_2008)
         {
             // The server is passed where importLexicon expects a server or a path. The file
             // overload passes null in that place.
@@ -167,12 +167,12 @@ namespace BllImport
 
         }
 
-        public async Task<Tuple<int?, int?>> ImportProjectFromServer(int CompanyId, TransferOptions options, string FolderName, string ProjectName, string server, string oh8_data_db, RichTextBox rtb_status, ImportFrom fromwhere = ImportFrom.Registry)
+        public async Task<Tuple<int?, int?>> ImportProjectFromServer(int CompanyId, TransferOptions options, string FolderName, string ProjectName, string server, string oh8_data_db, RichTextBox rtb_status, ImportFrom fromwhere = ImportFrom.SA_2008)
         {
             return await importProject(CompanyId, ProjectName, FolderName, server, oh8_data_db, rtb_status, fromwhere, options);
         }
 
-        public async Task<Tuple<int?, int?>> ImportProjectFromFile(int CompanyId, TransferOptions options, string FolderName, string ProjectName, string src_data_file, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.Registry)
+        public async Task<Tuple<int?, int?>> ImportProjectFromFile(int CompanyId, TransferOptions options, string FolderName, string ProjectName, string src_data_file, RichTextBox rtb_status = null, ImportFrom fromwhere = ImportFrom.SA_2008)
         {
             return await importProject(CompanyId, ProjectName, FolderName, null, src_data_file, rtb_status, fromwhere, options);
         }
@@ -180,7 +180,7 @@ namespace BllImport
         public async Task<int?> ImportTable(int SessionId, IDataTransfer idt, IdName idn, TransferOptions options, RichTextBox rtb_status = null, int? stage = null)
         {
             var xsfer = new Transfer();
-            int? l_count = await xsfer.XferTable(Transfer.transfer_type.IMPORT, idt, SessionId, idn, options, rtb_status, stage);
+            int? l_count = await xsfer.XferTable(Transfer.transfer_type.import, idt, SessionId, idn, options, rtb_status, stage);
             return l_count;
         }
 
@@ -188,7 +188,7 @@ namespace BllImport
         {
             var xsfer = new Transfer();
             var idn = new Common.IdName { Id = 0, Name = tablename };
-            return await xsfer.XferTable(Transfer.transfer_type.IMPORT, idt, 0, idn, options, rtb_status);
+            return await xsfer.XferTable(Transfer.transfer_type.import, idt, 0, idn, options, rtb_status);
         }
 
         // ********************* Intra database copies ********************
@@ -214,7 +214,7 @@ namespace BllImport
 
 
             var xsfer = new Transfer();
-            int? l_count = await xsfer.XferTable(Transfer.transfer_type.COPY, xd, SessionId, idn, options, rtb_status);
+            int? l_count = await xsfer.XferTable(Transfer.transfer_type.copy, xd, SessionId, idn, options, rtb_status);
             return l_count;
         }
 
@@ -237,13 +237,13 @@ namespace BllImport
             // session has already been set up.
             switch (fromwhere)
             {
-                case ImportFrom.Registry:
+                case ImportFrom.SA_2008:
                     xd = new ImportPrivira_data();
                     break;
-                case ImportFrom.PocketEasy:
+                case ImportFrom.POCKETEASY:
                     xd = new ImportPocketEasy_data();
                     break;
-                 case ImportFrom.Sa20:
+                 case ImportFrom.SA_2020:
                     // used for testing
                     xd = new ImportSa20_data();
                     break;
@@ -254,7 +254,7 @@ namespace BllImport
             {
                 return null;
             }
-            int? l_count = await new Transfer().Xfer(Transfer.transfer_type.IMPORT, xd, sid.Value, options, rtb_status);
+            int? l_count = await new Transfer().Xfer(Transfer.transfer_type.import, xd, sid.Value, options, rtb_status);
             return new Tuple<int?, int?>(sid, l_count);
         }
 
@@ -273,7 +273,7 @@ namespace BllImport
             IDataTransfer xd = new ImportPrivira_classes();
             // Runs a COPY, not an IMPORT, with the same classes driver used for PRIVIRA lexicon
             // imports.
-            int? l_count = await new Transfer().Xfer(Transfer.transfer_type.COPY, xd, sid.Value, options, rtb_status);
+            int? l_count = await new Transfer().Xfer(Transfer.transfer_type.copy, xd, sid.Value, options, rtb_status);
             return new Tuple<int?, int?>(sid, l_count);
         }
         private async Task<Tuple<int?, int?>> importLexicon(int CompanyId, string FolderName, string serverOrPath, string oh8_flips, string oh8_defaults, RichTextBox rtb_status, ImportFrom fromwhere, TransferOptions options)
@@ -293,10 +293,10 @@ namespace BllImport
             // the session has already been created.
             switch (fromwhere)
             {
-                case ImportFrom.Registry:
+                case ImportFrom.SA_2008:
                     xd = new ImportPrivira_classes();
                     break;
-                case ImportFrom.Sa20:
+                case ImportFrom.SA_2020:
                     // the xd is used to determine what transfer object to create
                     // this is used when importing an SA20 lexicon for test purposes only
                     xd = new ImportSa20_classes();
@@ -307,7 +307,7 @@ namespace BllImport
             {
                 return null;
             }
-            int? l_count = await new Transfer().Xfer(Transfer.transfer_type.IMPORT, xd, sid.Value, options, rtb_status);
+            int? l_count = await new Transfer().Xfer(Transfer.transfer_type.import, xd, sid.Value, options, rtb_status);
             return new Tuple<int?, int?>(sid, l_count);
         }
     }
