@@ -13,7 +13,7 @@ namespace BllExport
 {
     public class ExportSa20_classes : TransferDriverBase
     {
-        public ExportSa20_classes() : base(ImportGroup.classes) { }
+        public ExportSa20_classes() : base(ImportGroup.system_defaults) { }
         public ExportSa20_classes(ImportGroup importtype) : base(importtype) { }
 
         public override IXfer GetTransferObject(string tablename)

@@ -7,6 +7,6 @@ namespace BllExport
     /// </summary>
     public class ExportSa20_data : ExportSa20_classes
     {
-        public ExportSa20_data() : base(ImportGroup.data) { }
+        public ExportSa20_data() : base(ImportGroup.app_data) { }
     }
 }
