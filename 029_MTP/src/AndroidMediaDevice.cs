@@ -67,7 +67,7 @@ namespace MTP
                 {
                     device.DeleteFile(REMOTE_PATH + SrcFilename);
                 }
-                using (FileStream fileStream = File.Open(SrcPath + SrcFilename, FileMode.Open))
+                using (FileStream fileStream = File.Open(Path.Combine(SrcPath, SrcFilename), FileMode.Open))
                 {
                     device.UploadFile(fileStream, REMOTE_PATH + SrcFilename);
                 }

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using BllCrud;
+using BllExport;
+using BllImport;
+using Common;
+using Db_Two2;
+using ObneBex;
+using DbAccess;
+using DTOs;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The import and export jobs through vmImport / vmExport / PocketTransfer on made files; the handhelds are
+    /// the folders App.config names (RapiDeviceFolder, MtpDeviceFolder), made here.
+    /// </summary>
+    [Collection("Connectors")]
+    public class ImportExportTests : IDisposable
+    {
+        const string MtpApp = "mtpdevice/Internal shared storage/Android/data/MobileAce2020.MobileAce2020/files";
+        readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        readonly DbHandler _dbh = new DbHandler(WhichDb.SuperAce22);
+        readonly One8Handler _db;
+        readonly CompanyFolder _folder = new CompanyFolder { Name = "F", CompanyMain = new CompanyMain { Name = "Co" } };
+        readonly DataProjectMain _proj;
+        readonly DataStandMain _stand;
+
+        public ImportExportTests()
+        {
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(ImportExportTests).Assembly.Location);
+            DbConfigure.UseSqlite = true;
+            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
+            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
+            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
+            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
+            DbConfigure.InitDbConfiguration(null);
+            _db = _dbh._One8Handler;
+            _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
+            var cls = new Shadow { Name = "ACI-2023", CompanyFolder = _folder };
+            var g = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _db.Species.Add(new ClassesTreeSpecy { Shadow = cls, InputCode = 1, SpcsAbrv = "DF", Description = "Douglas fir", ASubOHardCode = 0.7, FormFactorHardCode = 0.8 });
+            _db.LogSorts.Add(new ClassesLogSort { Shadow = cls, InputCode = "2", Abbreviation = "SM", Description = "Saw" });
+            _db.LogGrades.Add(new ClassesLogGrade { Shadow = cls, InputCode = "S", Abbreviation = "SC", Description = "Scale" });
+            foreach (var t in new[] { "NONSTOCKED", "NONTIMBERED" })
+                _db.SuppleData.Add(new SupplementaryData { Shadow = g, SupplementaryTitle = new SupplementaryTitle { Name = t }, Code = t.Substring(3, 2), Category = "N" });
+            _db.Save();
+            var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj, ClassesTreeSpeciesShadowId = cls.Id, ClassesLogSortShadowId = cls.Id, ClassesLogGradeShadowId = cls.Id };
+            var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = _proj };
+            var u = new ShadowSetForSupple { CompanyFolder = _folder, DataProjectMain = _proj, SuppleNonStockedShadowId = g.Id, SuppleNonTimberedShadowId = g.Id };
+            _db.DataShadows.Add(d); _db.RuleShadows.Add(r); _db.SuppleShadows.Add(u);
+            _db.Save();
+            _proj.ShadowSetForData = d; _proj.ShadowSetForRule = r; _proj.ShadowSetForSupple = u;
+            _db.Save();
+            _stand = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+            var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMain = new DataPlotMain { PlotNumber = "1", DataStandMainId = _stand.Id } };
+            tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S", Length = 32 });
+            _db.Trees.Add(tree);
+            _db.Save();
+        }
+
+        public void Dispose()
+        {
+            _dbh.Dispose();
+            SQLiteConnection.ClearAllPools();
+            Directory.Delete(_dir, true);
+            foreach (var dev in new[] { "mtpdevice", "rapidevice" })
+                if (Directory.Exists(dev)) Directory.Delete(dev, true);
+        }
+
+        List<string> trees(string project)
+        {
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                return db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName == project)
+                    .Select(x => $"{x.SpcsAbrv} {x.Dbh} {x.DataTreeSegments.Single().SortCode}").ToList();
+        }
+
+        string exportProject(string file, List<int> stands = null) =>
+            new vmExport().ExportProjectAndLexicon(file, new TransferOptions(), _folder.CompanyMainId, "F", "P1", stands).Result.Item1 == null ? null : file;
+
+        [Fact]
+        public void ProjectWithItsLexiconGoesTo2020CsvAndImportsIntoANewFolder()
+        {
+            var file = exportProject(Path.Combine(_dir, "p1.csv"), new List<int> { _stand.Id });
+            Assert.Contains(File.ReadLines(file), l => l.Contains("Douglas fir"));
+
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            var rtn = new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result;
+            Assert.True(rtn.Item2 > 0);
+            Assert.Equal(new[] { "DF 16 2" }, trees("P2"));
+            Assert.NotNull(Xfer.ImportReader.FindFolder(_folder.CompanyMainId, "F2"));
+        }
+
+        [Fact]
+        public void TablesExportHoldsTheLexiconOnly()
+        {
+            var file = Path.Combine(_dir, "tables.csv");
+            var rtn = new vmExport().ExportEntireLexicon(file, new TransferOptions(), _folder.CompanyMainId, "F").Result;
+            Assert.True(rtn.Item2 > 0);
+            var lines = File.ReadAllLines(file);
+            Assert.Contains(lines, l => l.Contains("Douglas fir"));
+            Assert.DoesNotContain(lines, l => l.Contains("DataTreeMain"));
+            // a folder the company does not have gives no session
+            Assert.Null(new vmExport().ExportEntireLexicon(file, new TransferOptions(), _folder.CompanyMainId, "NoSuch").Result);
+        }
+
+        [Fact]
+        public void MobileAceExportPutsTheProjectCsvOnTheDevice()
+        {
+            Assert.Equal((false, "ERROR. No media devices connected\nOr MTP support on Android has not been turned on."),
+                new vmExport().AsyncExportToAndroid(_folder.CompanyMainId, new TransferOptions(), "F", "P1").Result);
+            Directory.CreateDirectory("mtpdevice/Internal shared storage/Android");
+            Assert.Equal("ERROR. Android device does not have MobileAce isntalled.",
+                new vmExport().AsyncExportToAndroid(_folder.CompanyMainId, new TransferOptions(), "F", "P1").Result.Item2);
+            Directory.CreateDirectory(MtpApp);
+
+            var (ok, _) = new vmExport().AsyncExportToAndroid(_folder.CompanyMainId, new TransferOptions(), "F", "P1").Result;
+            Assert.True(ok);
+            Assert.Contains(File.ReadLines(Path.Combine(MtpApp, "P1.csv")), l => l.Contains("Douglas fir"));
+        }
+
+        [Fact]
+        public void MobileAceImportTakesACsvFromTheDevice()
+        {
+            Directory.CreateDirectory(MtpApp);
+            Assert.Equal((false, "No files to import", (List<string>)null), new vmImport().GetMobileFilesToImport());
+            exportProject(Path.Combine(MtpApp, "p1_ma.csv"));
+
+            var (ok, _, files) = new vmImport().GetMobileFilesToImport();
+            Assert.True(ok);
+            var name = Path.GetFileName(files.Single().Replace('\\', '/'));
+            new MTP.AndroidMediaDevice().ImportFile(_dir, name);
+            var local = Path.Combine(_dir, name);
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, local));
+            Assert.NotNull(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F", "P3", local, fromwhere: ImportFrom.SA_2020).Result.Item1);
+            Assert.Equal(new[] { "DF 16 2" }, trees("P3"));
+        }
+
+        static void writeDbDir(string datadir)
+        {
+            Directory.CreateDirectory("rapidevice/Program Files/NORLETEC/PocketEasy");
+            File.WriteAllText("rapidevice/Program Files/NORLETEC/PocketEasy/dbdir.norletec", datadir + "\n");
+            Directory.CreateDirectory("rapidevice" + datadir.Replace('\\', '/'));
+        }
+
+        [Fact]
+        public void PocketEasyExportPushesTheProjectTablesToTheHandheld()
+        {
+            Assert.Equal((false, "Could not connect to RemoteDevice"), new vmExport().AsyncExportToPocketEasy(_proj.Id).Result);
+            writeDbDir(@"\My Documents\PE");
+
+            Assert.Equal((true, (string)null), new vmExport().AsyncExportToPocketEasy(_proj.Id).Result);
+            var lines = File.ReadAllLines("rapidevice/My Documents/PE/hhtable.dat");
+            Assert.Equal(new[] { "S", "O", "G" }, lines.Select(l => l.Split(',')[0]));
+            Assert.Equal((false, "Invalid project id."), new vmExport().AsyncExportToPocketEasy(-1).Result);
+        }
+
+        [Fact]
+        public void PocketEasyImportPullsTheCruiseFromTheHandheld()
+        {
+            writeDbDir(@"\My Documents\PE");
+            Assert.Equal((false, "Could not find data file on device. Please export from PocketEasy and try again."), new BllExport.PocketTransfer().RetrieveHandheldData());
+            var m = new[] { "M", "P1", "1N", "2W", "3", "S1", "T1" }.Concat(Enumerable.Repeat("", 54));
+            var c = new[] { "C", "P1", "1N", "2W", "3", "S1", "2", "1", "", "", "DF", "", "", "1", "14.0" }.Concat(Enumerable.Repeat("", 10))
+                .Concat(new[] { "2S32       " }).Concat(Enumerable.Repeat(new string(' ', 11), 11));
+            File.WriteAllLines("rapidevice/My Documents/PE/engmet.dat", new[] { string.Join(",", m), string.Join(",", c) });
+
+            var (ok, local) = new BllExport.PocketTransfer().RetrieveHandheldData();
+            Assert.True(ok);
+            Assert.False(File.Exists("rapidevice/My Documents/PE/engmet.dat"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.PocketEasy, null, local));
+            var opts = new TransferOptions { datashadows = _proj.ShadowSetForData, ruleshadows = _proj.ShadowSetForRule, suppleshadows = _proj.ShadowSetForSupple, AmMerging = true };
+            var rtn = new vmImport().ImportProject(_folder.CompanyMainId, _folder.Id, opts, "F", "P1", local, null, ImportFrom.POCKETEASY).Result;
+            Assert.True(rtn.Item2 > 0);
+            Assert.Equal(new[] { "DF 14 2", "DF 16 2" }, trees("P1").OrderBy(x => x));
+        }
+    }
+}
