@@ -4,18 +4,19 @@ using System.IO;
 using System.Threading.Tasks;
 using BllImport;
 using Common;
+using DbAccess;
 using DTOs;
 
 namespace UiForms
 {
     /// <summary>
-    /// Imports an '08 project with its lexicon from MS Access files: the project data file, the
-    /// flips file and the defaults file. The chosen names come back in _ProjectPath (the data
+    /// Imports an '08 project with its lexicon from SQLite copies of its MS Access files: the project
+    /// data file, the flips file and the defaults file. The chosen names come back in _ProjectPath (the data
     /// file's folder), _Flips_filename and _Defaults_filename.
     /// </summary>
     public class frmImport_from_08Mdb : frmImportBase
     {
-        private const string MDB_FILTER = "Access files (*.mdb)|*.mdb|All files (*.*)|*.*";
+        private const string MDB_FILTER = "'08 SQLite copies (*.db)|*.db|All files (*.*)|*.*";
         public string _Flips_filename { get; private set; }
         public string _Defaults_filename { get; private set; }
 
@@ -47,6 +48,9 @@ namespace UiForms
                 return false;
             }
             var defaults = tbDefaults.Text.Trim().Length > 0 ? tbDefaults.Text.Trim() : null;
+            DbHandler.SetDbConnection(WhichDb.Client, null, tbData.Text);
+            DbHandler.SetDbConnection(WhichDb.Flip, null, tbFlips.Text);
+            DbHandler.SetDbConnection(WhichDb.Default, null, defaults);
             var ok = await finishImport(() => new vmImport().ImportProjectAndLexicon(_companyId, _options, FolderName, ProjectName,
                 tbData.Text, tbFlips.Text, defaults, rtbStatus, ImportFrom.SA_2008));
             if (ok)

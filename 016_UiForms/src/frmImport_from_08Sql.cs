@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BllImport;
 using Common;
+using DbAccess;
 using DTOs;
 
 namespace UiForms
@@ -34,6 +35,9 @@ namespace UiForms
         protected override async Task<bool> transfer()
         {
             var vmi = new vmImport();
+            DbHandler.SetDbConnection(WhichDb.Client, _server, tbData.Text.Trim());
+            DbHandler.SetDbConnection(WhichDb.Flip, _server, tbFlips.Text.Trim());
+            DbHandler.SetDbConnection(WhichDb.Default, _server, tbDefaults.Text.Trim());
             return await finishImport(async () =>
             {
                 await vmi.ImportLexiconFromServer(_companyId, _options, FolderName, _server, tbFlips.Text.Trim(), tbDefaults.Text.Trim(), rtbStatus, ImportFrom.SA_2008);

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BllImport;
 using Common;
+using DbAccess;
 using DTOs;
 
 namespace UiForms
@@ -33,6 +34,7 @@ namespace UiForms
                 rtbStatus.Text = "Could not find data file to process";
                 return false;
             }
+            DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, tbFile.Text);
             var ok = await finishImport(() => new vmImport().ImportProjectAndLexicon(_companyId, _options, FolderName, ProjectName,
                 tbFile.Text, null, null, rtbStatus, ImportFrom.SA_2020));
             if (ok) _ProjectPath = Path.GetDirectoryName(tbFile.Text);

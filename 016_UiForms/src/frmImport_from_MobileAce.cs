@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BllImport;
 using Common;
+using DbAccess;
 using DTOs;
 using MTP;
 
@@ -41,6 +42,7 @@ namespace UiForms
         {
             var name = (string)cbFile.SelectedItem;
             await Task.Run(() => new AndroidMediaDevice().ImportFile(_ProjectPath, name));
+            DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, Path.Combine(_ProjectPath, name));
             return await finishImport(() => new vmImport().ImportProjectAndLexicon(_companyId, _options, FolderName, ProjectName,
                 Path.Combine(_ProjectPath, name), null, null, rtbStatus, ImportFrom.SA_2020));
         }
