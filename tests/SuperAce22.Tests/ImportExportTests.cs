@@ -83,8 +83,14 @@ namespace SuperAce22.Tests
             new vmExport().ExportProjectAndLexicon(file, new TransferOptions(), _folder.CompanyMainId, "F", "P1", stands).Result.Item1 == null ? null : file;
 
         [Fact]
-        public void ProjectWithItsLexiconGoesTo2020CsvAndImportsIntoANewFolder()
+        public void ChosenStandsWithTheLexiconGoTo2020CsvAndImportIntoANewFolder()
         {
+            // a second stand, left out of the export
+            var s2 = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S2", 10, "OR", "LANE", true);
+            var wh = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "WH", Dbh = 9, DataPlotMain = new DataPlotMain { PlotNumber = "1", DataStandMainId = s2.Id } };
+            wh.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S", Length = 16 });
+            _db.Trees.Add(wh);
+            _db.Save();
             var file = exportProject(Path.Combine(_dir, "p1.csv"), new List<int> { _stand.Id });
             Assert.Contains(File.ReadLines(file), l => l.Contains("Douglas fir"));
 
