@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -69,6 +71,68 @@ namespace SuperAce22.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 
         string projectName() { using (var h = new DbHandler(WhichDb.SuperAce22)) return h._One8Handler.DataProjects.GetOne(_proj.Id).ProjectName; }
+
+        [Fact]
+        public void EditProjectSavesTheNameOnlyWhenOneIsGiven()
+        {
+            var flags = new Flags();
+            using (var frm = new ProjectAddEditForm(_proj.Id, AddEditFormType.Edit, new List<string> { "P1", "P2" }, flags))
+            {
+                frm.Show();
+                var name = field<TextEdit>(frm, "ProjectNameTextBoxEdit");
+                Assert.Equal("P1", name.Text);
+                var save = field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1");
+                name.Text = " ";
+                save.PerformClick();
+                Assert.Equal("Project Name is required", field<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(frm, "dxErrorProvider1").GetError(name));
+                Assert.Equal("P1", projectName());
+                name.Text = "NORTH RIDGE";
+                save.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal("NORTH RIDGE", projectName());
+        }
+
+        [Fact]
+        public void TheProjectDefaultTableCannotBeDeleted()
+        {
+            Shadow table(string n) { var s = new Shadow { Name = n, CompanyFolder = _folder }; _db.Shadows.Add(s); _db.Save(); _db.StandSource.Add(new ClassesStandSource { ShadowId = s.Id, Code = "C" }); return s; }
+            var general = table("GENERAL");
+            table("SPARE");
+            _proj.ShadowSetForData.ClassesStandSourceShadowId = general.Id;
+            _db.Save();
+            var cp = new ComputeProject();
+            cp.SetDbData(_proj);
+            var said = new List<string>();
+            var listener = new Listener(said);
+            Trace.Listeners.Add(listener);
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            try
+            {
+                using (var frm = new StandSourceFormsBase(cp, null, new Flags()))
+                {
+                    var cb = new ComboBoxEdit();
+                    frm.Controls.Add(cb);
+                    frm.Show();
+                    frm.BaseLoad(new BindingSource(), new GridView(), new BllEdit.ValidateStandSource(), cb, ShadowedObject.StandSource);
+                    Assert.Equal("GENERAL", cb.Text);
+                    closer.Start();
+                    call(frm, "DeleteTable");
+                }
+            }
+            finally { closer.Dispose(); Trace.Listeners.Remove(listener); }
+            Assert.Contains(said, m => m.StartsWith("Cannot delete the Project default table."));
+            Assert.Equal(2, _db.StandSource.ReadAll().Count());
+        }
+
+        class Listener : TraceListener
+        {
+            readonly List<string> _said;
+            public Listener(List<string> said) { _said = said; }
+            public override void Write(string message) => _said.Add(message);
+            public override void WriteLine(string message) => _said.Add(message);
+        }
 
         [Fact]
         public void ProjectTablesFormSavesTheChosenSpeciesTable()
