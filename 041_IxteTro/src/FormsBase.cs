@@ -78,6 +78,28 @@ namespace IxteTro
 
             setup(binding, gv, validator, shadowing);
         }
+        /// <summary>
+        /// Hooks the controls of a one-grid table form to the handlers below; the grid loads when
+        /// the form does, and a new row takes the focus in the first column.
+        /// </summary>
+        protected void InitTable(TableFormControls c, IValidator validator, ShadowedObject? shadowing)
+        {
+            c.btnSave.ItemClick += btnSave_ItemClick;
+            c.btnSaveAs.ItemClick += btnSaveAs_ItemClick;
+            c.btnDeleteTable.ItemClick += btnDeleteTable_ItemClick;
+            c.btnSetAsDefault.ItemClick += btnSetAsDefault_ItemClick;
+            c.btnPrint.ItemClick += btnPrint_ItemClick;
+            c.btnAddRow.ItemClick += (s, e) => AddRow(c.view.Columns[0].FieldName);
+            c.btnDeleteRow.ItemClick += btnDeleteRow_ItemClick;
+            c.view.ValidatingEditor += gv_ValidatingEditor;
+            c.cbTableName.SelectedValueChanged += cbShadowTableName_SelectedValueChanged;
+            FormClosing += Form_FormClosing;
+            Load += (s, e) =>
+            {
+                BaseLoad(c.binding, c.view, validator, c.cbTableName, shadowing);
+                c.lblStatus.Caption = string.Format("{0} Records Loaded", c.binding.Count);
+            };
+        }
         private void setup(BindingSource binding, GridView gv, IValidator validator, ShadowedObject? shadowing)
         {
             dbProject = _edtr.GetProject(_dbforms, _projectid);
