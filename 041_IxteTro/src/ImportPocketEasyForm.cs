@@ -204,9 +204,9 @@ namespace IxteTro {
             _amworking = true;
 
             // load dropdowns (data/rules switches off SM state in Tag property)
-            loadTablenameComboBox(SpeciesTableNameComboBoxEdit, ShadowedObject.Species);
-            loadTablenameComboBox(SortsTableNameComboBoxEdit, ShadowedObject.Sorts);
-            loadTablenameComboBox(GradesTableNameComboBoxEdit, ShadowedObject.Grades);
+            loadTablenameComboBox(SpeciesTableNameComboBoxEdit, ShadowedObject.TreeSpecies);
+            loadTablenameComboBox(SortsTableNameComboBoxEdit, ShadowedObject.LogSort);
+            loadTablenameComboBox(GradesTableNameComboBoxEdit, ShadowedObject.LogGrade);
 
             // setup handlers
             setupHandlers();
@@ -382,7 +382,7 @@ namespace IxteTro {
             turnOnProgressBar();
             try {
                 var vmi = new vmImport();
-                rtn = await vmi.ImportProject(_companyId, _currentFolderId, _options, _currentFolderName, _projectname, _filename, rtbStatus, ImportFrom.Handheld);
+                rtn = await vmi.ImportProject(_companyId, _currentFolderId, _options, _currentFolderName, _projectname, _filename, rtbStatus, ImportFrom.POCKETEASY);
             } catch (Exception ex) {
                 // Any exception from the import is reported in the status box rather than
                 // rethrown, so the dialog still closes through the normal path.
