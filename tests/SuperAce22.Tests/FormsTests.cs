@@ -126,6 +126,51 @@ namespace SuperAce22.Tests
             Assert.Equal(2, _db.StandSource.ReadAll().Count());
         }
 
+        [Fact]
+        public void SaveToNewTableCopiesTheRowsIntoTheNamedTable()
+        {
+            var general = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _db.Shadows.Add(general);
+            _db.Save();
+            _db.StandSource.Add(new ClassesStandSource { ShadowId = general.Id, Code = "A", Description = "Aerial" });
+            _db.StandSource.Add(new ClassesStandSource { ShadowId = general.Id, Code = "B", Description = "Boundary" });
+            _proj.ShadowSetForData.ClassesStandSourceShadowId = general.Id;
+            _db.Save();
+            var cp = new ComputeProject();
+            cp.SetDbData(_proj);
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.OfType<UiForms.frmBasicInput>().ToList())
+                {
+                    f.Controls.OfType<TextBox>().First().Text = " north ";
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+            };
+            IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            try
+            {
+                using (var frm = new StandSourceForm(cp, null, new Flags()))
+                {
+                    frm.Show();
+                    var cb = all(frm).OfType<ComboBoxEdit>().First();
+                    Assert.Equal("GENERAL", cb.Text);
+                    answer.Start();
+                    all(frm).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "Save To New Table").PerformClick();
+                    Assert.Equal("NORTH", cb.Text);
+                }
+            }
+            finally { answer.Dispose(); }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+            {
+                var north = h._One8Handler.Shadows.GetId(_folder.Id, "NORTH");
+                Assert.NotNull(north);
+                var rows = h._One8Handler.StandSource.ReadAll().ToList();
+                Assert.Equal(new[] { "A:Aerial", "B:Boundary" }, rows.Where(x => x.ShadowId == north).Select(x => x.Code + ":" + x.Description).OrderBy(x => x));
+                Assert.Equal(2, rows.Count(x => x.ShadowId == general.Id));
+            }
+        }
+
         class Listener : TraceListener
         {
             readonly List<string> _said;
