@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DTOs;
 
@@ -29,6 +30,32 @@ namespace BllComputeHelpers
                 if (row.Metrics != null)
                     row.Metrics.MiscObject = groups[row.SpeciesCode ?? ""];
             return src;
+        }
+
+        /// <summary>
+        /// Annual increment of a later row over its baseline: the per-acre figures' difference divided
+        /// by the years between their ages (one year when the ages are missing or not increasing).
+        /// No later row gives no increment row.
+        /// </summary>
+        public static T generatePaiRow<T>(this T later, T baseline) where T : ComputesSpeciesSummary, new()
+        {
+            if (later?.Metrics == null) return null;
+            var b = baseline?.Metrics ?? new CoreMetrics();
+            var l = later.Metrics;
+            float years = Math.Max(1, (later.Age - baseline?.Age) ?? 1);
+            float? inc(float? now, float? was) => (now - (was ?? 0)) / years;
+            var m = new CoreMetrics(l)
+            {
+                StandTpa = inc(l.StandTpa, b.StandTpa), Bapa = inc(l.Bapa, b.Bapa), Lpa = inc(l.Lpa, b.Lpa),
+                BdFtPa = inc(l.BdFtPa, b.BdFtPa), CuFtPa = inc(l.CuFtPa, b.CuFtPa), TonsPa = inc(l.TonsPa, b.TonsPa),
+                GrossBdFtPa = inc(l.GrossBdFtPa, b.GrossBdFtPa), GrossCuFtPa = inc(l.GrossCuFtPa, b.GrossCuFtPa),
+                MbfPa = inc(l.MbfPa, b.MbfPa), CcfPa = inc(l.CcfPa, b.CcfPa),
+            };
+            return new T
+            {
+                SpeciesCode = later.SpeciesCode, StatusCode = later.StatusCode, SummaryKey = later.SummaryKey,
+                StandId = later.StandId, Age = later.Age, Metrics = m
+            };
         }
     }
 }

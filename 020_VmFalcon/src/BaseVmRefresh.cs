@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Common.Csharp.ConvExt;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;

@@ -15,7 +15,7 @@ namespace VmFalcon
         /// Takes plot number pn and tree number tn for display; sid is null for tree-level
         /// messages.
         /// </summary>
-        void AddMessage(List<Error> errs, int? id, string pn, short? tn, int tid, int? sid);
+        void AddMessage(List<Error> errs, int? id, string pn, short? tn, int tid, int? sid = null);
         void Clear();
     }
     public interface IMeta

@@ -175,7 +175,7 @@ namespace VmFalcon
 
       switch (sorting)
       {
-        case HomeScreenSortOption.TractPlot: return stands
+        case HomeScreenSortOption.TRSTS: return stands
               ?.OrderBy(x => x.TractName)
               .ThenBy(x => x.Township)
               .ThenBy(x => x.Range)

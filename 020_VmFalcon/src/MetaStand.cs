@@ -569,15 +569,15 @@ namespace VmFalcon
             if (_edtr.validStand.IsValidField(fieldname, objstr, isNullOk, errors) != true) { return null; }
 
             var validobj = _edtr.validStand.Validate(fieldname, objstr, errors);
-            if (!validobj.IsValid) { return null; }
+            if (!validobj.b) { return null; }
 
-            bool didAssign = _edtr.validStand.Assign(_data, fieldname, validobj.Parsed);
+            bool didAssign = _edtr.validStand.Assign(_data, fieldname, validobj.val);
 
             if (didAssign) { AnyChanges = true; }
 
             // The stored string is the parsed value's text, which the form can show in place of
             // what was typed.
-            return (didAssign, validobj.Parsed?.ToString());
+            return (didAssign, validobj.val?.ToString());
         }
 
         public async Task<bool> ProcessFlags(DbHandler db)

@@ -11,9 +11,7 @@ using ObneBex;
 
 using Common;
 using Db_Two2;
-using static Common.ParseCore.ParseErrorDefinitions;
 using static Common.ParseCore;
-using static Common.CompareCore;
 using BllCrud;
 
 
@@ -95,7 +93,7 @@ namespace VmFalcon
                         return "tree.Species";
                     }
 
-                case TreeInputStartColumn.Count:
+                case TreeInputStartColumn.TreeCount:
                     if (_data?.DataStandPlotFactor == null)
                     {
                         return "tree.PlotFactor";
@@ -323,10 +321,10 @@ namespace VmFalcon
             if (pf != null)
             {
                 var pfType = _edtr.validTree.isValidSamplingType(pf);
-                // Only Count and Segment sampling types mark the plot as regenerated; an invalid
+                // Only Radius and Strip sampling types mark the plot as regenerated; an invalid
                 // or unknown plot factor leaves RegenPlot false.
                 RegenPlot = (pfType != null)
-                    ? (((PfType)pfType).Equals(PfType.Count) || ((PfType)pfType).Equals(PfType.Segment))
+                    ? (((PfType)pfType).Equals(PfType.Radius) || ((PfType)pfType).Equals(PfType.Strip))
                     : false;
             }
 
@@ -698,7 +696,7 @@ namespace VmFalcon
         private int? getIndexNextTreeInPlot(List<ComboTree12Seg> ds, ComboTree12Seg row)
         {
             int pid = row.tree.PlotId;
-            int tnum = row.tree.TreeNumber;
+            int? tnum = row.tree.TreeNumber;
             int idx = ds.IndexOf(row);
 
             // The row above is preferred, then the row below, and only rows of the same plot
@@ -758,7 +756,7 @@ namespace VmFalcon
         private int? getIndexNextTreeInPlot(List<ComboTreeForEdits> ds, ComboTreeForEdits row)
         {
             int pid = row.tree.PlotId;
-            int tnum = row.tree.TreeNumber;
+            int? tnum = row.tree.TreeNumber;
             int idx = ds.IndexOf(row);
 
             if (idx > 0 && ds[idx - 1].tree.PlotId == pid)

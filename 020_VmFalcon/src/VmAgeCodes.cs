@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Common.Csharp.ConvExt;
-using Common.Utils;
 using Common;
 
 using Db_Two2;
@@ -143,7 +141,7 @@ namespace VmFalcon
 
       _errors.Clear();
       // Age must be an integer of at least 1.
-      Valids.parseValidInt(newval, 1, null, "Age", _errors, ErrorCategory.DataErrors, null, true);
+      Valids.parseValidInt(newval, 1, null, "Age", _errors, ErrorCategory.IncorrectInput, null, true);
 
       if ( _errors.Count > 0 )
         this.messageStandMasterErrors(_errors.GetFirstMessage(), "Invalid Input");

@@ -51,7 +51,7 @@ namespace VmFalcon
             // no data.
             if (s?.WasCruised != true) return null;
 
-            var standinput = s == null ? null : s.GetComputedStandInput(db, useBirthYear: false);
+            var standinput = s == null ? null : s.GetComputedStandInput(db, fillInMissingVolumes: false);
 
             // Species footers are computed only when there are input rows, otherwise they are
             // cleared to null.

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using static Common.ParseCore;
 using static Common.Valids;
 using static Common.ConvertExtensions;
-using static BllCompute.Preferences;
 using DbAccess;
 using DevExpress.XtraEditors;
 using ObneBex;
@@ -142,13 +141,13 @@ namespace VmFalcon
       switch (member)
       {
         case nameof(DataStandHaulingCost.LoadUnloadHours):
-          var hours = parseValidDouble(val, column: member, reporting: err_ui);
+          var hours = parseValidDouble(val, null, null, member);
           return (hours != null, hours);
 
         case nameof(DataStandHaulingCost.Hours):
         case nameof(DataStandHaulingCost.Minutes):
         case nameof(DataStandHaulingCost.RoundTripMiles):
-          var trip = parseValidInt(val, column: member, reporting: err_ui);
+          var trip = parseValidInt(val, null, null, member);
           return (trip != null, trip);
 
         default:

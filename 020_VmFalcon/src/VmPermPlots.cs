@@ -88,7 +88,7 @@ namespace VmFalcon
                 case nameof(dr.GrowthYears):
                     // The edit is accepted only when the value parses as a whole number; any null
                     // result rejects it.
-                    return Valids.parseValidInt(val, null, null, member, null, ErrorCategory.PermPlot, null, true) != null;
+                    return Valids.parseValidInt(val, null, null, member, null, ErrorCategory.IncorrectInput, null, true) != null;
             }
 
             return false;

@@ -193,20 +193,20 @@ namespace VmFalcon
 
             _plotfactors = db.Stands.GetStandPlotFactors(nextId.Value);
 
-            IEnumerable<DataStandPlotFactor> innies = parseBySamplingType(_plotfactors, PfType.BaF);
+            IEnumerable<DataStandPlotFactor> innies = parseBySamplingType(_plotfactors, PfType.Basal);
             loadBafPlots(innies);
 
             innies = parseBySamplingType(_plotfactors, PfType.Strip);
             loadStripPlots(innies);
 
-            innies = parseBySamplingType(_plotfactors, PfType.Fixed);
-            IEnumerable<DataStandPlotFactor> innies2 = parseBySamplingType(_plotfactors, PfType.Default);
+            innies = parseBySamplingType(_plotfactors, PfType.FixedArea);
+            IEnumerable<DataStandPlotFactor> innies2 = parseBySamplingType(_plotfactors, PfType.Radius);
             // Fixed and radius entries share the area rows, so they are merged and ordered by
             // PfNumber. Each row is filled by position rather than by PfNumber.
             List<DataStandPlotFactor> innies12Combined = innies.Union(innies2).OrderBy(x => x.PfNumber).ToList();
             loadAreaPlots(innies12Combined);
 
-            innies = parseBySamplingType(_plotfactors, PfType.Rectangular);
+            innies = parseBySamplingType(_plotfactors, PfType.FixedAreaRectang);
             loadRectPlots(innies);
 
             amLoading = false;
@@ -269,11 +269,11 @@ namespace VmFalcon
                 row.tbPlotAcres.Text = $"{pf.PfValue:0.000}";
                 switch (pf.PfType)
                 {
-                    case (int)PfType.Fixed:
+                    case (int)PfType.FixedArea:
                         //tbPa enabled
                         row.tbPlotAcres.Properties.ReadOnly = false;
                         break;
-                    case (int)PfType.Default:
+                    case (int)PfType.Radius:
                         //tbPr is PfValue, while tbPa = .Contributor1;
                         row.tbPlotRadius.Text = $"{pf.Contributor1:0.000}";
                         row.tbPlotRadius.Properties.ReadOnly = false;
@@ -347,18 +347,18 @@ namespace VmFalcon
 
             int index = ntag.Value - 1;
             double? din = _bafs[index].tbBaf.Text?.parse_d();
-            DataStandPlotFactor existPf = _plotfactors?.Find(x => x.PfNumber == ntag && x.PfType == (int)PfType.BaF);
+            DataStandPlotFactor existPf = _plotfactors?.Find(x => x.PfNumber == ntag && x.PfType == (int)PfType.Basal);
 
             if (existPf == null)
             {
                 // A blank box with no stored entry reaches addNewPlotFactor with a null value,
                 // which returns without adding anything.
-                addNewPlotFactor(ntag.Value, PfType.BaF, din);
+                addNewPlotFactor(ntag.Value, PfType.Basal, din);
                 return;
             }
             if (din.HasValue)
             {
-                updatePlotFactor(existPf, PfType.BaF, din);
+                updatePlotFactor(existPf, PfType.Basal, din);
                 return;
             }
             // Reached only when an entry exists and the box is empty or unparsable, which means
@@ -586,7 +586,7 @@ namespace VmFalcon
             }
             if (errors != null && found > 1)
             {
-                errors.Add($"Already have an entry for {pft}", ErrorCategory.STAND);
+                errors.Add($"Already have an entry for {pft}", ErrorCategory.IncorrectInput);
             }
             return found < 2;
         }
@@ -634,7 +634,7 @@ namespace VmFalcon
             if (ntag == null) { return; }
 
             int index = ntag.Value - 1;
-            DataStandPlotFactor existPf = _plotfactors.Find(x => x.PfNumber == ntag && x.PfType == (int)PfType.Rectangular);
+            DataStandPlotFactor existPf = _plotfactors.Find(x => x.PfNumber == ntag && x.PfType == (int)PfType.FixedAreaRectang);
 
             double? sideA = _rects[index].tbPlotSideA.Text?.parse_d();
             double? sideB = _rects[index].tbPlotSideB.Text?.parse_d();
@@ -661,10 +661,10 @@ namespace VmFalcon
 
             if (existPf == null)
             {
-                addNewPlotFactor(ntag.Value, PfType.Rectangular, blowup, sideA, sideB);
+                addNewPlotFactor(ntag.Value, PfType.FixedAreaRectang, blowup, sideA, sideB);
                 return;
             }
-            updatePlotFactor(existPf, PfType.Rectangular, blowup, sideA, sideB);
+            updatePlotFactor(existPf, PfType.FixedAreaRectang, blowup, sideA, sideB);
         }
 
 
@@ -755,13 +755,13 @@ namespace VmFalcon
             switch (pfs[0])
             {
                 case 'F':
-                    pft = PfType.Fixed;
+                    pft = PfType.FixedArea;
                     // For a fixed plot, the acres typed in are the saved value and there are no
                     // contributors.
                     var value = row.tbPlotAcres.Text?.parse_d(); // Fixed have Acres combined with number/area type.
                     return (pft, value, null, null);
                 case 'R':
-                    pft = PfType.Default;
+                    pft = PfType.Radius;
                     var c1 = row.tbPlotRadius.Text?.parse_d();
                     // For a radius plot, the acres are calculated from the radius. The acres are
                     // saved as the value, and the radius is saved as Contributor1.
@@ -785,8 +785,8 @@ namespace VmFalcon
             row.tbPlotAcres.Text = $"{pf.PfValue:0.000}";
             switch (pft)
             {
-                case PfType.Fixed: break;
-                case PfType.Default: row.tbPlotRadius.Text = $"{pf.Contributor1:0.000}"; break;
+                case PfType.FixedArea: break;
+                case PfType.Radius: row.tbPlotRadius.Text = $"{pf.Contributor1:0.000}"; break;
                 default: return;
             }
             interactColumns(row, pf.InputCode);
@@ -926,7 +926,7 @@ namespace VmFalcon
             var ret = _crudder.DeletePlotFactor(_db, pf.Id);
             if (ret == null)
             {
-                errors?.Add("Cannot delete age entry. This entry is in use by trees in this stand.", ErrorCategory.STAND);
+                errors?.Add("Cannot delete age entry. This entry is in use by trees in this stand.", ErrorCategory.IncorrectInput);
                 return null;
             }
             if (ret == true)
@@ -1017,11 +1017,11 @@ namespace VmFalcon
             {
                 if (!string.IsNullOrEmpty(tbPlotAcres.Text))
                 {
-                    return PfType.Fixed;
+                    return PfType.FixedArea;
                 }
                 if (!string.IsNullOrEmpty(tbPlotRadius.Text))
                 {
-                    return PfType.Default;
+                    return PfType.Radius;
                 }
                 return null;
             }

@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BllCompute;
-using BllCompute.Refreshes;
 using Common;
 using DbAccess;
 using DevExpress.XtraGrid;
-using Common.Snips;
 using DevExpress.XtraGrid.Views.Base;
 using Db_Two2;
 using DTOs;
-using SuperUtils;
-using DataBinding = IxteTro.DataBinding;
-using DataView = DevExpress.XtraGrid.Views.Grid.DataView;
 
 namespace VmFalcon
 {

@@ -1,5 +1,6 @@
 using Db_Two2;
 using ObneBex;
+using DbAccess;
 using Common;
 using DTOs;
 using BllCompute;

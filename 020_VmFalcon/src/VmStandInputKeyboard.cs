@@ -1,8 +1,5 @@
 using BllCompute;
 using BllEdit;
-using BllReports.ComputesClasses;
-using BllReports.ComputesModelsAndViews;
-using BllReports.ComputesReports;
 using Common;
 using Db_Two2;
 using DbAccess;

@@ -118,7 +118,7 @@ namespace VmFalcon
         {
             var result = new DTOs.ComboFooters<read.CoreMetrics>();
             var sumr = new BllSummarize.SummarizeSpeciesByAge();
-            var temp = sumr.SummarizeWithoutGrouping(list, Common.Domination.ByStandPlusPlot);
+            var temp = sumr.SummarizeWithoutGrouping(list, Common.Domination.Tpa);
             // If the summary is not a ComputesSpeciesLogRecord, the cast throws. A null summary
             // leaves outer_sumry null.
             result.outer_sumry = ((read.ComputesSpeciesLogRecord) temp)?.Metrics;

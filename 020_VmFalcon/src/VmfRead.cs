@@ -28,7 +28,7 @@ namespace VmFalcon
             _companyId = CompanyId;
         }
 
-        public DataProjectMain ReadProject(One8Handler db, int id)
+        public Db_Two2.DataProjectMain ReadProject(One8Handler db, int id)
         {
             return _reader.ReadProject(db, id);
         }
@@ -124,7 +124,8 @@ namespace VmFalcon
 
         public List<IdName> GetSuppleShadowTableNames(One8Handler db, int folderId, string SuppleTitle)
         {
-            return _shadower.GetSuppleShadowTableNames(db, folderId, SuppleTitle);
+            var titleId = db.SuppleTitles.QueryRead().FirstOrDefault(x => x.Name == SuppleTitle)?.Id;
+            return titleId == null ? new List<IdName>() : _shadower.GetSuppleShadowTableNames(db, folderId, titleId.Value);
         }
 
         public int[] ReadStandIdsForProject(One8Handler db, int ProjectId)

@@ -150,13 +150,13 @@ namespace VmFalcon {
 				MetaProject mProject, List<int> standIds) {
 			var allStandsInProject = db.DataProjects.CountStandsReadForProject(
 				(int)mProject._Id, options.ShowZmzpStands);
-			// For example, 5 of 5 stands gives All, 1 of 5 gives Stand and 3 of 5 gives Multi.
-			// When the project has only one stand, All wins over Stand.
+			// For example, 5 of 5 stands gives ALL, 1 of 5 gives ONE and 3 of 5 gives SOME.
+			// When the project has only one stand, ALL wins over ONE.
 			rptOptions.SelectedRange =
 					(standIds.Count == allStandsInProject)
-					? SelectionQualifier.All
-				: standIds.Count == 1 ? SelectionQualifier.Stand
-					: SelectionQualifier.Multi;
+					? SelectionQualifier.ALL
+				: standIds.Count == 1 ? SelectionQualifier.ONE
+					: SelectionQualifier.SOME;
 
 			var project = mProject._compute;
 			bool grownStatus = project.GrowthEnabled

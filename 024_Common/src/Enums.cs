@@ -160,6 +160,7 @@ namespace Common {
     TreeCount,
     Dbh,
     Tree,
+    LogGrade,
   }
 
   /// <summary>

@@ -268,11 +268,11 @@ namespace VmMainScreens
             string s_pf = view.GetListSourceRowCellValue(e.ListSourceRowIndex, "tree.PlotFactor")?.ToString();
 
             var pf = ParseCore.parsePfType(s_pf);
-            // Only plot factors of type VP are reshown, as "V" plus the whole value. Other factor
+            // Only variable-radius plot factors are reshown, as "V" plus the whole value. Other factor
             // types keep their raw text.
-            if (pf == ParseCore.PfType.VP)
+            if (pf == ParseCore.PfType.VariableRadius)
             {
-               var n_pfvalue = ParseCore.parsePfValue(pf, s_pf);
+               var n_pfvalue = ParseCore.parsePfValue(pf, s_pf, null);
                if (n_pfvalue != null)
                {
                   e.DisplayText = $"V{n_pfvalue:0}";

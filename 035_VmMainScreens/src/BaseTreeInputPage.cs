@@ -190,7 +190,7 @@ namespace VmMainScreens
 
             // GetEditableStand is called for its effect on _standmanager; _view is read after it
             // on the next line, so the two calls must keep this order.
-            var _ = _standmanager.GetEditableStand(_idbh.getDb()._One8Handler, Stand_Id);
+            _standmanager.GetEditableStand(_idbh.getDb()._One8Handler, Stand_Id);
             var view = _standmanager._view;
             // The selected tree id is captured before reloading so focus can return to the same
             // tree afterwards.
@@ -546,11 +546,11 @@ namespace VmMainScreens
                     {
                         var pfstring = view.GetListSourceRowCellValue(e.ListSourceRowIndex, "tree.PlotFactor")?.ToString();
                         var pftype = Common.ParseCore.parsePfType(pfstring);
-                        // Only VR_V2 plot factors are redrawn, shown as "V" plus the size with no
+                        // Only variable-radius plot factors are redrawn, shown as "V" plus the size with no
                         // decimals.
-                        if (pftype == Common.ParseCore.PfType.VR_V2)
+                        if (pftype == Common.ParseCore.PfType.VariableRadius)
                         {
-                            var vrPlotSize = Common.ParseCore.parsePfValue(pftype, pfstring);
+                            var vrPlotSize = Common.ParseCore.parsePfValue(pftype, pfstring, null);
 
                             if (vrPlotSize != null)
                                 e.DisplayText = $@"V{vrPlotSize:0}";
@@ -565,7 +565,7 @@ namespace VmMainScreens
         }
         protected void _gv_DoubleClick(object sender, EventArgs e)
         {
-            _mainform.SwitchScreen(WhichScreen.ForestVarsTabbed);
+            _mainform.SwitchScreen(WhichScreen.TreeEdit);
         }
         protected async void _gv_KeyDown(object sender, KeyEventArgs e)
         {
@@ -908,7 +908,7 @@ namespace VmMainScreens
             resetTreeSegBinding(segnum);
 
             var db = _idbh.getDb()._One8Handler;
-            _crudder.DeleteSegment(db, segment, track: false);
+            _crudder.DeleteSegment(db, segment, RemoveFromParent: false);
             _manager.RemoveSegment(segment);
             _manager.Save(db);
         }

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DTOs;
-using DTOs.VmPrism;
 using ObneBex;
 using System;
 using System.Collections.Generic;
@@ -123,7 +122,7 @@ namespace VmMainScreens
 
             // Saves the stand's tree links to the chosen table first, then switches the hauling
             // grid to it, so the grid matches what is stored.
-            new ShadowManager().ChangeShadowLinksForStand(_db, _mStand.Parent._data,  _mStand._data,  ShadowedObject.Trees, shadowid.Value);
+            new ShadowManager().ChangeShadowLinksForStand(_db, _mStand.Parent._data,  _mStand._data,  ShadowedObject.HaulingCost, shadowid.Value);
             
             _fvmHauling.ChangeTable(shadowid.Value);
 

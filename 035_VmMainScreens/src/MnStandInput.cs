@@ -7,7 +7,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DTOs;
-using DTOs.VmFalcon;
 using System;
 using System.Data;
 using System.Linq;

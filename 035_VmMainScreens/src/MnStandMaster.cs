@@ -170,10 +170,10 @@ namespace VmMainScreens
             _tbGrowToMonth.Tag = "GrowToMonth";
             _tbGrowToYear.Tag = "GrowToYear";
 
-            _cbLogPrice.Tag = ShadowedObject.LogPricingShadow;
-            _cbPolePrice.Tag = ShadowedObject.PolePricingShadow;
-            _cbPilingPrice.Tag = ShadowedObject.PilingPricingShadow;
-            _cbCosts.Tag = ShadowedObject.CostShadow;
+            _cbLogPrice.Tag = ShadowedObject.LogPricing;
+            _cbPolePrice.Tag = ShadowedObject.PolePricing;
+            _cbPilingPrice.Tag = ShadowedObject.PilingPricing;
+            _cbCosts.Tag = ShadowedObject.CoreCost;
         }
         private void setHandlers()
         {
@@ -600,10 +600,10 @@ namespace VmMainScreens
         {
             switch (esso)
             {
-                case ShadowedObject.LogPricingShadow: return _lblLogPricesTable;
-                case ShadowedObject.PolePricingShadow: return _lblPolePricesTable;
-                case ShadowedObject.PilingPricingShadow: return _lblPilingPricesTable;
-                case ShadowedObject.CostShadow: return _lblCostsTable;
+                case ShadowedObject.LogPricing: return _lblLogPricesTable;
+                case ShadowedObject.PolePricing: return _lblPolePricesTable;
+                case ShadowedObject.PilingPricing: return _lblPilingPricesTable;
+                case ShadowedObject.CoreCost: return _lblCostsTable;
                 default: break;
             }
             return null;
@@ -660,13 +660,13 @@ namespace VmMainScreens
         {
             switch (esso)
             {
-                case ShadowedObject.LogPricingShadow:
+                case ShadowedObject.LogPricing:
                     this._mStand.NeedsProjectCacheRefresh = true;
                     this._mStand.NeedsRecompute = true;
                     break;
-                case ShadowedObject.SortsShadow:
-                case ShadowedObject.GradesShadow:
-                case ShadowedObject.SpeciesShadow:
+                case ShadowedObject.LogSort:
+                case ShadowedObject.LogGrade:
+                case ShadowedObject.TreeSpecies:
                     this._mStand.NeedsRecompute = true;
                     break;
             }
@@ -677,19 +677,19 @@ namespace VmMainScreens
             var sv = _mStand._view;
             switch (esso)
             {
-                case ShadowedObject.SpeciesShadow: sv.SpeciesTable = tablename; break;
-                case ShadowedObject.SortsShadow: sv.SortsTable = tablename; break;
-                case ShadowedObject.GradesShadow: sv.GradesTable = tablename; break;
+                case ShadowedObject.TreeSpecies: sv.SpeciesTable = tablename; break;
+                case ShadowedObject.LogSort: sv.SortsTable = tablename; break;
+                case ShadowedObject.LogGrade: sv.GradesTable = tablename; break;
 
-                case ShadowedObject.TreeLogLengthShadow: sv.LogLengthsTable = tablename; break;
-                case ShadowedObject.TreeLogDiameterShadow: sv.LogDiamsTable = tablename; break;
+                case ShadowedObject.LogLength: sv.LogLengthsTable = tablename; break;
+                case ShadowedObject.LogDia: sv.LogDiamsTable = tablename; break;
 
-                case ShadowedObject.LogPricingShadow: sv.LogPriceTable = tablename; break;
-                case ShadowedObject.PolePricingShadow: sv.PolePriceTable = tablename; break;
-                case ShadowedObject.PilingPricingShadow: sv.PilingPriceTable = tablename; break;
+                case ShadowedObject.LogPricing: sv.LogPriceTable = tablename; break;
+                case ShadowedObject.PolePricing: sv.PolePriceTable = tablename; break;
+                case ShadowedObject.PilingPricing: sv.PilingPriceTable = tablename; break;
 
-                case ShadowedObject.CostShadow: sv.CostsTable = tablename; break;
-                case ShadowedObject.HaulingCostsShadow: sv.HaulingCostsTable = tablename; break;
+                case ShadowedObject.CoreCost: sv.CostsTable = tablename; break;
+                case ShadowedObject.HaulingCost: sv.HaulingCostsTable = tablename; break;
             }
         }
         private void updateStandView(SuppleTitles title, string tablename)
@@ -697,8 +697,8 @@ namespace VmMainScreens
             var sv = _mStand._view;
             switch (title)
             {
-                case SuppleTitles.Component: sv.ComponentsTable = tablename; break;
-                case SuppleTitles.Woodtype: sv.WoodtypesTable = tablename; break;
+                case SuppleTitles.COMPONENT: sv.ComponentsTable = tablename; break;
+                case SuppleTitles.WOODTYPE: sv.WoodtypesTable = tablename; break;
             }
         }
         #endregion shadow table manipulation

@@ -2,7 +2,6 @@ using Common;
 using DbAccess;
 using DevExpress.XtraEditors;
 using DTOs;
-using DTOs.VmFalcon;
 using Microsoft.Win32;
 using ObneBex;
 using System;

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DTOs;
-using DTOs.VmFalcon;
 using ObneBex;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -21,7 +20,7 @@ namespace VmMainScreens
     /// </summary>
     public class MnTreeDeskInput : BaseTreeInputPage, IGridPage
     {
-        public MnTreeDeskInput() : base(EditMode.CondensedTemplate) { }
+        public MnTreeDeskInput() : base(EditMode.DESK_INPUT) { }
 
         public void initHostControls(IMainform mainform, TabPane mainpane, TabNavigationPage page, DevExpress.XtraBars.BarStaticItem bottombar)
         {

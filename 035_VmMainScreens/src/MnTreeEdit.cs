@@ -327,7 +327,7 @@ namespace VmMainScreens
                     var parsed = BllCompute.ComputeTree.ParseTdf(e.CellValue?.ToString());
                     // Red only when the TDF text parses to the error type; text that cannot be
                     // parsed at all stays black.
-                    e.Appearance.ForeColor = parsed != null && ((ParseCore.TdfType?)parsed?.Item1) == ParseCore.TdfType.tdfError ? Color.Red : Color.Black;
+                    e.Appearance.ForeColor = parsed != null && ((ParseCore.TdfType?)parsed?.Item1) == ParseCore.TdfType.Minus ? Color.Red : Color.Black;
                     break;
                 default:
                     e.Appearance.ForeColor = row.seg?.VirtualSegment ?? false ? Color.LightSlateGray : Color.Black;
@@ -436,7 +436,7 @@ namespace VmMainScreens
             // second time.
             _segmentmanager.AddedDbSegment = false;
 
-            var editSeg = _segmentmanager.ValidatedEdits(one8, fieldname, e.Value, _errors, EditMode.Display);
+            var editSeg = _segmentmanager.ValidatedEdits(one8, fieldname, e.Value, _errors, EditMode.TREE_EDIT);
             if (editSeg != false)
             {
                 postValidate(editSeg == null, e, fieldname, true);
@@ -533,7 +533,7 @@ namespace VmMainScreens
             _segmentmanager.AfterSave(one8);
             _treemanager.Refresh(one8);
 
-            _vmRefresh.ResyncViewOnSegmentDeletes(_idbh.getDb(), _treemanager._compute, _treemanager, true);
+            _vmRefresh.ResyncViewOnSegmentDeletes(_idbh.getDb(), _treemanager._compute as BllCompute.ComputeTree, _treemanager, true);
         }
 
         protected override bool canJump(string fieldname, bool wasEdited, bool hasData)
@@ -565,7 +565,7 @@ namespace VmMainScreens
                 case "SortCode":
                 case "BdFtLD":
                     // The last segment columns move down to the next row, wrapping when needed.
-                    return moveDown(bwrap: true);
+                    return moveDown(bMakeEditable: true);
             }
             return false;
         }
@@ -603,7 +603,7 @@ namespace VmMainScreens
                     return;
                 }
                 manager.AddedNewSegment = false;
-                _rm.Delete("Delete Segment", ask: false);
+                _rm.Delete("Delete Segment", AskConfirm: false);
                 _rm.Add("Add Tree");
                 logMsg("ADD ROW. Segment.AddTree");
                 return;

@@ -16,7 +16,7 @@ using VmFalcon;
 namespace VmMainScreens {
     public class MnTreeFieldInput : BaseTreeInputPage, IGridPage {
 
-        public MnTreeFieldInput() : base(EditMode.eTree) {
+        public MnTreeFieldInput() : base(EditMode.FIELD_INPUT) {
         }
         public void initHostControls(Common.IMainform mainform, TabPane mainpane, TabNavigationPage page, BarStaticItem bottombar) {
             initMainControls(mainform, mainpane, page, bottombar);
