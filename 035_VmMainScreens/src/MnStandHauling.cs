@@ -93,6 +93,27 @@ namespace VmMainScreens
             _cbShadowTable.SelectedIndexChanged += cbShadowTable_SelectedIndexChanged;
         }
 
+        /// <summary>
+        /// Fills the header, the table list and the grid from the current stand. The stand's own
+        /// hauling table wins over the project's, as in the stand view.
+        /// </summary>
+        public void Load()
+        {
+            if (!_mStand._Id.HasValue) return;
+            _mStand.GetEditableStand(_db, _mStand._Id.Value);
+            var sv = _mStand._view;
+            populateHeaderTextBoxes(sv);
+
+            var projectSet = _mStand.Parent._data.ShadowSetForData;
+            _stillLoading = true;
+            _shadowtables = _shadower.GetShadowTableNames<Db_Two2.ClassesHaulingCost>(_db, projectSet.CompanyFolderId);
+            Helper.loadList(_cbShadowTable, _shadowtables, sv.HaulingCostsTable);
+            _stillLoading = false;
+
+            if ((_mStand._data.ShadowSetForData?.ClassesHaulingCostShadowId ?? projectSet.ClassesHaulingCostShadowId) is int shadowId)
+                _fvmHauling.Load(_mStand._Id.Value, shadowId);
+        }
+
         private void populateHeaderTextBoxes(ReadStandView sv)
         {
             _tbState.Text = sv.State;

@@ -151,6 +151,34 @@ namespace VmMainScreens
             _tbSpeciesTable = tbSpeciesTable; _tbSortsTable = tbSortsTable; _tbGradesTable = tbGradesTable; _tbHaulingTable = tbHaulingTable;
             _tbYardingCost = tbYardingCost;
         }
+        /// <summary>
+        /// Fills the screen from the current stand, with the change handlers held off while the
+        /// controls fill, then focuses the first empty required field. With no stand id the
+        /// screen keeps what it showed.
+        /// </summary>
+        public void Load()
+        {
+            if (!_mStand._Id.HasValue) return;
+            _stillLoading = true;
+            _mStand.GetEditableStand(_db, _mStand._Id.Value);
+            var sv = _mStand._view;
+            folderId = _mProject._data.ShadowSetForData.CompanyFolderId;
+
+            loadStandProperties(sv);
+            populateSmTableViews(sv);
+            loadLandadexDatasets(sv);
+            LoadLandadexFields(sv);
+            loadYarding();
+            LoadSource(sv);
+            loadNtNs(sv);
+            setPanelVisibility(sv);
+            loadShadowTableBar(sv);
+            _fvmSitings.LoadSiteIndices(_db, _fvmRead, _mStand);
+            _fvmAgeCodes.LoadAgeCodes(_db, _fvmRead, _mStand);
+            _stillLoading = false;
+
+            loadActiveControl().Focus();
+        }
         private void setTags()
         {
             _cbState.Tag = "State";
