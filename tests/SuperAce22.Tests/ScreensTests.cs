@@ -225,6 +225,37 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task SamplingShowsThePlotFactorsAndSavesATypedBaf()
+        {
+            await wireAndLoadHome();
+            TextEdit tb() => new TextEdit();
+            var page = new MnStandSampling();
+            page.Init(new Form(), _mStand, this);
+            page.InitControls(new PanelControl(), new DevExpress.XtraBars.BarStaticItem(), new DevExpress.XtraBars.BarStaticItem(), Enumerable.Range(0, 9).Select(_ => tb()).ToArray());
+            var pfs = page.GetPlotFactorInitializer();
+            var baf = new TextEdit { Tag = "1" };
+            var area = new ComboBoxEdit();
+            var acres = tb();
+            pfs.Init_Bafs(baf); pfs.Init_BafLimits(tb());
+            pfs.Init_AreaControls_AddRow(area, acres, tb(), tb());
+            pfs.Init_RectControls_AddRow(tb(), tb(), tb());
+            pfs.Init_StripControls_AddRow(tb(), tb(), tb(), tb());
+            pfs.Init_Finalize();
+            var perm = new BindingSource();
+            var gv = grid(perm, new GridColumn { FieldName = "GrowthYears" });
+            var perms = page.GetPermPlotInitializer();
+            perms.InitPermPlotSystem(new Form(), perm, _mStand, gv, gv.GridControl);
+            perms.Init_Finalize();
+            page.Load();
+            Assert.Equal(("F", "0.100"), (area.Text, acres.Text));
+            baf.Text = "20";
+            typeof(VmPlotFactors).GetMethod("tbBaf_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(pfs, new object[] { baf, new System.ComponentModel.CancelEventArgs() });
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(20, h._One8Handler.Stands.GetStandPlotFactors(_stand.Id).Single(x => x.InputCode == "B1").PfValue);
+        }
+
+        [Fact]
         public async Task HaulingLoadsTheStandsTableAndSwitchesToAnother()
         {
             Shadow table(string n, string dest) { var s = new Shadow { Name = n, CompanyFolder = _folder }; _db.Shadows.Add(s); _db.Save(); _db.HaulingCosts.Add(new ClassesHaulingCost { ShadowId = s.Id, Destination = dest, Hours = 2 }); _db.Save(); return s; }
