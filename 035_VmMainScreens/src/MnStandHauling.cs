@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DTOs;
-using DTOs.VmPrism;
 using ObneBex;
 using System;
 using System.Collections.Generic;
@@ -94,6 +93,27 @@ namespace VmMainScreens
             _cbShadowTable.SelectedIndexChanged += cbShadowTable_SelectedIndexChanged;
         }
 
+        /// <summary>
+        /// Fills the header, the table list and the grid from the current stand. The stand's own
+        /// hauling table wins over the project's, as in the stand view.
+        /// </summary>
+        public void Load()
+        {
+            if (!_mStand._Id.HasValue) return;
+            _mStand.GetEditableStand(_db, _mStand._Id.Value);
+            var sv = _mStand._view;
+            populateHeaderTextBoxes(sv);
+
+            var projectSet = _mStand.Parent._data.ShadowSetForData;
+            _stillLoading = true;
+            _shadowtables = _shadower.GetShadowTableNames<Db_Two2.ClassesHaulingCost>(_db, projectSet.CompanyFolderId);
+            Helper.loadList(_cbShadowTable, _shadowtables, sv.HaulingCostsTable);
+            _stillLoading = false;
+
+            if ((_mStand._data.ShadowSetForData?.ClassesHaulingCostShadowId ?? projectSet.ClassesHaulingCostShadowId) is int shadowId)
+                _fvmHauling.Load(_mStand._Id.Value, shadowId);
+        }
+
         private void populateHeaderTextBoxes(ReadStandView sv)
         {
             _tbState.Text = sv.State;
@@ -123,7 +143,7 @@ namespace VmMainScreens
 
             // Saves the stand's tree links to the chosen table first, then switches the hauling
             // grid to it, so the grid matches what is stored.
-            new ShadowManager().ChangeShadowLinksForStand(_db, _mStand.Parent._data,  _mStand._data,  ShadowedObject.Trees, shadowid.Value);
+            new ShadowManager().ChangeShadowLinksForStand(_db, _mStand.Parent._data,  _mStand._data,  ShadowedObject.HaulingCost, shadowid.Value);
             
             _fvmHauling.ChangeTable(shadowid.Value);
 

@@ -151,6 +151,34 @@ namespace VmMainScreens
             _tbSpeciesTable = tbSpeciesTable; _tbSortsTable = tbSortsTable; _tbGradesTable = tbGradesTable; _tbHaulingTable = tbHaulingTable;
             _tbYardingCost = tbYardingCost;
         }
+        /// <summary>
+        /// Fills the screen from the current stand, with the change handlers held off while the
+        /// controls fill, then focuses the first empty required field. With no stand id the
+        /// screen keeps what it showed.
+        /// </summary>
+        public void Load()
+        {
+            if (!_mStand._Id.HasValue) return;
+            _stillLoading = true;
+            _mStand.GetEditableStand(_db, _mStand._Id.Value);
+            var sv = _mStand._view;
+            folderId = _mProject._data.ShadowSetForData.CompanyFolderId;
+
+            loadStandProperties(sv);
+            populateSmTableViews(sv);
+            loadLandadexDatasets(sv);
+            LoadLandadexFields(sv);
+            loadYarding();
+            LoadSource(sv);
+            loadNtNs(sv);
+            setPanelVisibility(sv);
+            loadShadowTableBar(sv);
+            _fvmSitings.LoadSiteIndices(_db, _fvmRead, _mStand);
+            _fvmAgeCodes.LoadAgeCodes(_db, _fvmRead, _mStand);
+            _stillLoading = false;
+
+            loadActiveControl().Focus();
+        }
         private void setTags()
         {
             _cbState.Tag = "State";
@@ -170,10 +198,10 @@ namespace VmMainScreens
             _tbGrowToMonth.Tag = "GrowToMonth";
             _tbGrowToYear.Tag = "GrowToYear";
 
-            _cbLogPrice.Tag = ShadowedObject.LogPricingShadow;
-            _cbPolePrice.Tag = ShadowedObject.PolePricingShadow;
-            _cbPilingPrice.Tag = ShadowedObject.PilingPricingShadow;
-            _cbCosts.Tag = ShadowedObject.CostShadow;
+            _cbLogPrice.Tag = ShadowedObject.LogPricing;
+            _cbPolePrice.Tag = ShadowedObject.PolePricing;
+            _cbPilingPrice.Tag = ShadowedObject.PilingPricing;
+            _cbCosts.Tag = ShadowedObject.CoreCost;
         }
         private void setHandlers()
         {
@@ -600,10 +628,10 @@ namespace VmMainScreens
         {
             switch (esso)
             {
-                case ShadowedObject.LogPricingShadow: return _lblLogPricesTable;
-                case ShadowedObject.PolePricingShadow: return _lblPolePricesTable;
-                case ShadowedObject.PilingPricingShadow: return _lblPilingPricesTable;
-                case ShadowedObject.CostShadow: return _lblCostsTable;
+                case ShadowedObject.LogPricing: return _lblLogPricesTable;
+                case ShadowedObject.PolePricing: return _lblPolePricesTable;
+                case ShadowedObject.PilingPricing: return _lblPilingPricesTable;
+                case ShadowedObject.CoreCost: return _lblCostsTable;
                 default: break;
             }
             return null;
@@ -660,13 +688,13 @@ namespace VmMainScreens
         {
             switch (esso)
             {
-                case ShadowedObject.LogPricingShadow:
+                case ShadowedObject.LogPricing:
                     this._mStand.NeedsProjectCacheRefresh = true;
                     this._mStand.NeedsRecompute = true;
                     break;
-                case ShadowedObject.SortsShadow:
-                case ShadowedObject.GradesShadow:
-                case ShadowedObject.SpeciesShadow:
+                case ShadowedObject.LogSort:
+                case ShadowedObject.LogGrade:
+                case ShadowedObject.TreeSpecies:
                     this._mStand.NeedsRecompute = true;
                     break;
             }
@@ -677,19 +705,19 @@ namespace VmMainScreens
             var sv = _mStand._view;
             switch (esso)
             {
-                case ShadowedObject.SpeciesShadow: sv.SpeciesTable = tablename; break;
-                case ShadowedObject.SortsShadow: sv.SortsTable = tablename; break;
-                case ShadowedObject.GradesShadow: sv.GradesTable = tablename; break;
+                case ShadowedObject.TreeSpecies: sv.SpeciesTable = tablename; break;
+                case ShadowedObject.LogSort: sv.SortsTable = tablename; break;
+                case ShadowedObject.LogGrade: sv.GradesTable = tablename; break;
 
-                case ShadowedObject.TreeLogLengthShadow: sv.LogLengthsTable = tablename; break;
-                case ShadowedObject.TreeLogDiameterShadow: sv.LogDiamsTable = tablename; break;
+                case ShadowedObject.LogLength: sv.LogLengthsTable = tablename; break;
+                case ShadowedObject.LogDia: sv.LogDiamsTable = tablename; break;
 
-                case ShadowedObject.LogPricingShadow: sv.LogPriceTable = tablename; break;
-                case ShadowedObject.PolePricingShadow: sv.PolePriceTable = tablename; break;
-                case ShadowedObject.PilingPricingShadow: sv.PilingPriceTable = tablename; break;
+                case ShadowedObject.LogPricing: sv.LogPriceTable = tablename; break;
+                case ShadowedObject.PolePricing: sv.PolePriceTable = tablename; break;
+                case ShadowedObject.PilingPricing: sv.PilingPriceTable = tablename; break;
 
-                case ShadowedObject.CostShadow: sv.CostsTable = tablename; break;
-                case ShadowedObject.HaulingCostsShadow: sv.HaulingCostsTable = tablename; break;
+                case ShadowedObject.CoreCost: sv.CostsTable = tablename; break;
+                case ShadowedObject.HaulingCost: sv.HaulingCostsTable = tablename; break;
             }
         }
         private void updateStandView(SuppleTitles title, string tablename)
@@ -697,8 +725,8 @@ namespace VmMainScreens
             var sv = _mStand._view;
             switch (title)
             {
-                case SuppleTitles.Component: sv.ComponentsTable = tablename; break;
-                case SuppleTitles.Woodtype: sv.WoodtypesTable = tablename; break;
+                case SuppleTitles.COMPONENT: sv.ComponentsTable = tablename; break;
+                case SuppleTitles.WOODTYPE: sv.WoodtypesTable = tablename; break;
             }
         }
         #endregion shadow table manipulation
