@@ -171,6 +171,31 @@ namespace SuperAce22.Tests
             }
         }
 
+        [Fact]
+        public void AnAtmRowAddedFromATreeIsSavedToTheStand()
+        {
+            var crud = new BllCrud.Crudder();
+            var stand = crud.CreateNewStand(_db, _proj.Id);
+            var plot = crud.CreateNewPlot(_db, stand.Id);
+            plot.PlotNumber = "7";
+            _db.Save();
+            IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            using (var frm = Forms.BuildAtm(_proj, stand, new DataTreeMain { DataPlotMainId = plot.Id, TreeNumber = 3, SpcsAbrv = "DF" }))
+            {
+                frm.Show();
+                ToolStripItem button(string text) => all(frm).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+                button("Add Row").PerformClick();
+                var gv = (GridView)all(frm).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+                gv.SetRowCellValue(0, gv.Columns["Dbh"], 14.5);
+                button("Save").PerformClick();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+            {
+                var atm = h._One8Handler.ATMs.ReadFromParent(stand.Id).Single();
+                Assert.Equal(("7", (short?)3, "DF", (double?)14.5), (atm.PlotNumber, atm.TreeNumber, atm.SpcsAbrv, atm.Dbh));
+            }
+        }
+
         class Listener : TraceListener
         {
             readonly List<string> _said;
