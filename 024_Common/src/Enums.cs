@@ -209,5 +209,6 @@ namespace Common {
     TreeEdit,
     TreeGrown,
     StandInput,
+    MainPageProjectSummary,
   }
 }

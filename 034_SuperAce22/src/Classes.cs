@@ -237,6 +237,7 @@ public class SaDatabases : ISaDatabase
 	public DbHandler dbh => _dbhMainFront;
 	public DbHandler dbhBack => _dbhMainBack;
 	public DbHandler dbhGrowth => _dbhMainGrowth;
+	public DbHandler getDb() => dbh;
 
 	public void ConfigureAndBackup()
 	{
@@ -464,7 +465,7 @@ public class nvCrud : nvBase
 	{
 		var cs = _view.getCurrentScreen();
 		// Rows are added only on the field tree edit screen; every other screen returns false.
-		if (cs != WhichScreen.FieldTreeEdit)
+		if (cs != WhichScreen.TreeInput)
 			return false;
 		if (_ctrl.loader.IsFieldDataEntry)
 			_loader._mnFieldInput.addRow();

@@ -372,13 +372,15 @@ namespace SuperAce22
             this.gcTrees = grid(this.sccTree.Panel1, this.gvTrees, this.bindingTrees);
         }
 
-        // The segments grid (VmFalcon.CustomGridControl / CustomGridView) goes into sccSeg.Panel1.
         void initTreeEdit()
         {
             this.pnlTopTreeEdit = topPanel(this.pgTreeEdit, out this.tbsTreeEdit);
             this.pnlGrowth = dock(this.pgTreeEdit, new Panel { Height = 44 }, DockStyle.Top);
             this.tbGrownToTreeEdit = cell<TextEdit>(this.pnlGrowth, "Grown To", 8, 2, 100);
             this.sccSeg = errorSplit(this.pgTreeEdit, out this.tlSegErrors, out this.clbSeg);
+            this.gvSegments = new VmFalcon.CustomGridView();
+            this.gcSegments = dock(this.sccSeg.Panel1, new VmFalcon.CustomGridControl { DataSource = this.bindingSegments }, DockStyle.Fill);
+            this.gcSegments.MainView = this.gvSegments;
         }
 
         void initStandInput()
@@ -589,6 +591,8 @@ namespace SuperAce22
         private Panel pnlGrowth;
         private TextEdit tbGrownToTreeEdit;
         private SplitContainerControl sccSeg;
+        private VmFalcon.CustomGridControl gcSegments;
+        private VmFalcon.CustomGridView gvSegments;
         private TreeList tlSegErrors;
         private CheckedListBoxControl clbSeg;
 

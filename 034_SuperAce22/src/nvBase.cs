@@ -310,7 +310,7 @@ namespace SuperAce22
 			}
 
 			if( switchToMaster ) {
-				_view.SwitchScreen( WhichScreen.STAND );
+				_view.SwitchScreen( WhichScreen.StandMaster );
 			}
 
 			// Always returns 1.
@@ -344,11 +344,11 @@ namespace SuperAce22
 				var sc = _view.getCurrentScreen();
 				// Already on the plot screen, it reloads instead of switching so the new plot
 				// shows.
-				if( sc != WhichScreen.PLOT ) {
-					_view.SwitchScreen( WhichScreen.PLOT );
+				if( sc != WhichScreen.PlotMaster ) {
+					_view.SwitchScreen( WhichScreen.PlotMaster );
 				}
 				else {
-					_ctrl.loader.reloadSubPage( WhichScreen.PLOT );
+					_ctrl.loader.reloadSubPage( WhichScreen.PlotMaster );
 				}
 			}
 			return pid;
@@ -373,8 +373,8 @@ namespace SuperAce22
 			_segmentmanager.Clear();
 
 			// If current page is the tree page, reload it
-			if( _view.getCurrentScreen() == WhichScreen.TREE ) {
-				_ctrl.loader.reloadSubPage( WhichScreen.TREE );
+			if( _view.getCurrentScreen() == WhichScreen.TreeEdit ) {
+				_ctrl.loader.reloadSubPage( WhichScreen.TreeEdit );
 			}
 
 			return pid;

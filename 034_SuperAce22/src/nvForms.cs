@@ -116,8 +116,8 @@ namespace SuperAce22
                 return null;
             }
             var f = new Flags();
-            using var frm = Forms.BuildForm(TableForms.StandAdjustmentsTreeExpansionFactors, _projectmanager._compute, computeStand, f);
-            return await invokeForm(frm, TableForms.StandAdjustmentsTreeExpansionFactors, f);
+            using var frm = Forms.BuildForm(TableForms.Adjustments, _projectmanager._compute, computeStand, f);
+            return await invokeForm(frm, TableForms.Adjustments, f);
         }
         public async Task<int?> triggerDualLengthsOrDiametersForms(TableForms tf)
         {
@@ -149,7 +149,7 @@ namespace SuperAce22
                 using var frm = new GisForm(_projectmanager._Id!.Value, ids, _ctrl.cptOptions, _ctrl.sync, f, path, fname);
                 // The GIS dialog bypasses post-processing entirely, so the Gis case in afterForm
                 // is never reached from here.
-                return await invokeForm(frm, TableForms.Gis, f, bDontPostProcess: true);
+                return await invokeForm(frm, TableForms.GisForm, f, bDontPostProcess: true);
             }
             catch (Exception ex)
             {
@@ -164,7 +164,7 @@ namespace SuperAce22
             var data = _projectmanager._data;
             var f = new Flags();
             using var frm = new LthsAndDiamsForm(data.Id, f, _projectmanager._compute, data.ShadowSetForData.Id);
-            return await invokeForm(frm, TableForms.LthsAndDiams, f);
+            return await invokeForm(frm, TableForms.LengthsAndDiameters, f);
         }
         public async Task<int?> triggerAddOns(TableForms tf)
         {
@@ -181,7 +181,7 @@ namespace SuperAce22
             var s = _standmanager._data;
             var t = _treemanager._data;
             using var frm = Forms.BuildAtm(v, s, t);
-            return await invokeForm(frm, TableForms.AtmForm, new Flags());
+            return await invokeForm(frm, TableForms.Atm, new Flags());
         }
         public async Task<int?> triggerOwnershipForm()
         {
@@ -196,8 +196,8 @@ namespace SuperAce22
             if (_projectmanager?._Id == null)
                 return null;
             var compute = _projectmanager._compute;
-            using var frm = Forms.BuildForm(TableForms.GroupSsg, compute);
-            return await invokeForm(frm, TableForms.GroupSsg, new Flags());
+            using var frm = Forms.BuildForm(TableForms.GroupSpeciesSortGrade, compute);
+            return await invokeForm(frm, TableForms.GroupSpeciesSortGrade, new Flags());
         }
         /// <summary>
         /// Returns a copy of the chosen columns on OK, and null when the chooser is closed any
@@ -281,14 +281,14 @@ namespace SuperAce22
             await processFlags(f);
             switch (cf)
             {
-                case CrudForms.Project:
+                case CrudForms.AddProject:
                     return await changeProject(id, true, true);
-                case CrudForms.ProjectWizard:
-                case CrudForms.ProjectFixCnts:
+                case CrudForms.EditProject:
+                case CrudForms.EditProjectTables:
                     return await changeProject(id, true, true);
-                case CrudForms.Stand:
+                case CrudForms.AddStand:
                     return changeStand(id, true);
-                case CrudForms.Plot:
+                case CrudForms.AddPlot:
                     return changePlot(_db, id, true);
                 default:
                     return null;
@@ -310,31 +310,31 @@ namespace SuperAce22
             {
                 // A cancelled ownership or GIS dialog returns 0 and skips the reload; otherwise
                 // the whole main page is reloaded.
-                case TableForms.Ownership or TableForms.Gis:
+                case TableForms.Ownership or TableForms.GisForm:
                     if (f.Cancelled) return 0;
                     return await _ctrl.loader.reloadMainPage();
                 // The calculator dialogs hand back a tree record; a null result, or a form of
                 // another type, leaves the current tree untouched.
-                case TableForms.Form64_45Degree_and_Cubic_Volumes:
+                case TableForms.TreesFromDistance:
                     {
                         updateTree((xf as CalcRelaskop)?.Result);
                         break;
                     }
-                case TableForms.FormBavfia:
+                case TableForms.AtDistanceRD:
                     {
                         updateTree((xf as CalcRDForm)?.Result);
                         break;
                     }
-                case TableForms.FormBavfi:
+                case TableForms.AtDistanceRD1000:
                     {
                         updateTree((xf as CalcRD1000Form)?.Result);
                         break;
                     }
                 // Only the stand sub-page is reloaded, and only when it is the screen being shown.
-                case TableForms.Stand:
+                case TableForms.StandSource:
                     {
-                        if (_view.getCurrentScreen() == WhichScreen.Stand)
-                            _ctrl.loader.reloadSubPage(WhichScreen.Stand);
+                        if (_view.getCurrentScreen() == WhichScreen.StandMaster)
+                            _ctrl.loader.reloadSubPage(WhichScreen.StandMaster);
                         break;
                     }
             }

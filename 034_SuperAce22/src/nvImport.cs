@@ -5,8 +5,6 @@ using Db_Import;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using AC = BllCrud.AppConstants;
-using DbCommon;
 using UiForms;
 using IxteTro;
 using SuperAce22.Properties;

@@ -5,7 +5,6 @@ using Db_Import;
 using DbAccess;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using NvGridPages;
 using JalteZa;
 using IxteTro;
 using ObneBex;
@@ -16,7 +15,6 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
-using AC = BllCrud.AppConstants;
 using UiForms;
 using CtlLandadex;
 
@@ -73,7 +71,7 @@ namespace SuperAce22
             var screen = _view.getCurrentScreen();
             switch (screen)
             {
-                case WhichScreen.HOMEPAGE:
+                case WhichScreen.Main:
                     // When the main page was just refreshed by the caller, default (null) is
                     // returned to avoid loading the stands twice.
                     return RefreshedMain ? default : await reloadMainPage();
@@ -101,21 +99,21 @@ namespace SuperAce22
         {
             switch (screen)
             {
-                case WhichScreen.HOMEPAGE:
+                case WhichScreen.Main:
                     break;
-                case WhichScreen.STAND_MASTER:
+                case WhichScreen.StandMaster:
                     _loader._mnStandMaster.Load();
                     break;
-                case WhichScreen.STAND_SAMPLING:
+                case WhichScreen.StandSamplings:
                     _loader._mnStandSampling.Load();
                     break;
-                case WhichScreen.TRUCK_HAULING:
+                case WhichScreen.StandHaulings:
                     _loader._mnStandHauling.Load();
                     break;
-                case WhichScreen.STAND_PLOT:
+                case WhichScreen.PlotMaster:
                     _loader.LoadPlots();
                     break;
-                case WhichScreen.STAND_TREE_INPUT:
+                case WhichScreen.TreeInput:
                     // The tree input screen loads whichever editor matches the current entry mode,
                     // so this must stay in step with swapDataInputModes.
                     if (_fieldInputMode)
@@ -123,11 +121,11 @@ namespace SuperAce22
                     else
                         _loader._mnDataEntry.Load();
                     break;
-                case WhichScreen.GRADE_ESTIMATOR:
-                case WhichScreen.LOG_OVERRIDES:
+                case WhichScreen.TreeEdit:
+                case WhichScreen.TreeGrown:
                     _loader._mnEdit.Load();
                     break;
-                case WhichScreen.STAND_INPUT:
+                case WhichScreen.StandInput:
                     _loader._mnStandInput.Load();
                     break;
             }

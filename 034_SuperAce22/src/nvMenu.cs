@@ -125,23 +125,23 @@ namespace SuperAce22
                 // Shows nothing extra, and Atm is hidden below.
                 case WhichScreen.MainPageProjectSummary:
                     break;
-                case WhichScreen.MainPage:
+                case WhichScreen.Main:
                     _barBtnFilter.Visibility = BarItemVisibility.Always;
                     _barBtnSelectAll.Visibility = BarItemVisibility.Always;
                     _barBtnColumnChooser.Visibility = BarItemVisibility.Always;
                     return;
-                case WhichScreen.DataPlot:
+                case WhichScreen.PlotMaster:
                     _barSubItemPlots.Visibility = BarItemVisibility.Always;
                     return;
                 // Field input and segment screens share one menu set.
-                case WhichScreen.DataTreeFieldInput:
-                case WhichScreen.DataSegment:
+                case WhichScreen.TreeEdit:
+                case WhichScreen.TreeGrown:
                     _barSubItemMeasFromDist.Visibility = BarItemVisibility.Always;
                     _barBtnColumnChooser.Visibility = BarItemVisibility.Always;
                     return;
                 // Tree equation entry gets the same measure and column items as field input, plus
                 // the tree editing buttons.
-                case WhichScreen.DataTreeEqEntry:
+                case WhichScreen.TreeInput:
                     _barSubItemMeasFromDist.Visibility = BarItemVisibility.Always;
                     _barBtnColumnChooser.Visibility = BarItemVisibility.Always;
                     _barBtnAddTree.Visibility = BarItemVisibility.Always;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using VmFalcon;
 using VmMainScreens;
-using VmMainScreens.Views;
 
 namespace SuperAce22
 {
@@ -40,7 +39,7 @@ namespace SuperAce22
 
             // The stand list is reloaded only if the run changed the sort and the main page is
             // showing, so other screens are not reloaded for nothing.
-            if ((homeScreenSortBefore != rptOptions.HomeScreenSort) && (_view.getCurrentScreen() == WhichScreen.MainPage))
+            if ((homeScreenSortBefore != rptOptions.HomeScreenSort) && (_view.getCurrentScreen() == WhichScreen.Main))
                 await _loader.LoadStands();
 
             return true;

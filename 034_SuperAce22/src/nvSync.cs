@@ -1,5 +1,4 @@
 using BllCompute;
-using BllGrow.NvSync;
 using Common;
 using DbAccess;
 using DevExCommon;
@@ -83,7 +82,7 @@ namespace SuperAce22
                 return;
 
             var screen = _view.getCurrentScreen();
-            if (screen == WhichScreen.DataTreeEqEntry)
+            if (screen == WhichScreen.TreeInput)
             {
                 _ctrl.loader.reloadSubPage(screen);
                 return;
@@ -104,7 +103,7 @@ namespace SuperAce22
                 ((BaseTreeInputPage)((ILoader)(object)_parent)._mnDataEntry) .resetOptions(null, columnSpecs);
 
             var screen = _view.getCurrentScreen();
-            if (screen == WhichScreen.DataTreeEqEntry)
+            if (screen == WhichScreen.TreeInput)
             {
                 _ctrl.loader.reloadSubPage(screen);
                 return;
@@ -120,11 +119,11 @@ namespace SuperAce22
 
             switch (_view.getCurrentScreen())
             {
-                case WhichScreen.DataTreeEqEntry:
+                case WhichScreen.TreeInput:
                     _ctrl.refreshInput.ReloadExternalEdits(_dbh, _treemanager, data);
                     break;
-                case WhichScreen.DataTreeFieldInput:
-                case WhichScreen.DataSegment:
+                case WhichScreen.TreeEdit:
+                case WhichScreen.TreeGrown:
                     _ctrl.refreshEdit.ReloadExternalEdits(_dbh, _treemanager, _segmentmanager, data);
                     break;
             }
@@ -175,7 +174,7 @@ namespace SuperAce22
             if (!tryValidateSave())
                 return false;
 
-            return (_optionsUi.OnePlotAtTime && _view.getCurrentScreen() == WhichScreen.DataTreeEqEntry)
+            return (_optionsUi.OnePlotAtTime && _view.getCurrentScreen() == WhichScreen.TreeInput)
                     ? moveTreesByPlot(howmuch, treeBinding)
                     : await moveByStand(howmuch, standBinding);
         }

@@ -1,5 +1,4 @@
 using Common;
-using DbCommon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Generic;
@@ -184,31 +183,31 @@ namespace SuperAce22
             // STANDVIEWSMALL and DATA_ENTRY_EDIT.
             switch (screen)
             {
-                case WhichScreen.ADD_PAGE:
+                case WhichScreen.MainPageProjectSummary:
                     break;
-                case WhichScreen.STANDVIEW:
+                case WhichScreen.Main:
                     _tabpane.SelectedPage = _pgHome;
                     break;
-                case WhichScreen.STANDSAVE:
+                case WhichScreen.StandMaster:
                     _tabpane.SelectedPage = _pgSmaster;    
                     break;
-                case WhichScreen.STANDVIEWSMALL:
+                case WhichScreen.StandSamplings:
                    break;
-                case WhichScreen.PLOTMAINSAVE:
+                case WhichScreen.PlotMaster:
                     _tabpane.SelectedPage = _pgPmaster;    
                     break;
-                case WhichScreen.SAMPLING:
+                case WhichScreen.StandHaulings:
                     _tabpane.SelectedPage = _pgHauling;    
                     break;
-                case WhichScreen.TREE_ADD:
+                case WhichScreen.TreeInput:
                     _tabpane.SelectedPage = _pgTinput;    
                     break;
-                case WhichScreen.TREE_MANAGE:
+                case WhichScreen.TreeGrown:
                     _tabpane.SelectedPage = _pgTedit;   
                     break;
-                case WhichScreen.DATA_ENTRY_EDIT:
+                case WhichScreen.TreeEdit:
                     break;
-                case WhichScreen.DATA_ENTRY_ADD:
+                case WhichScreen.StandInput:
                     _tabpane.SelectedPage = _pgSinput;    
                     break;
                 default:
@@ -239,21 +238,21 @@ namespace SuperAce22
                 // These pairs do not mirror SwitchScreen: "Stand Hauling" gives SAMPLING and
                 // "Stand Sampling" gives STANDVIEWSMALL, which SwitchScreen leaves unchanged.
                 case "Home":
-                    return WhichScreen.STANDVIEW;
+                    return WhichScreen.Main;
                 case "Stand Master":
-                    return WhichScreen.STANDSAVE;
+                    return WhichScreen.StandMaster;
                 case "Stand Sampling":
-                    return WhichScreen.STANDVIEWSMALL;
+                    return WhichScreen.StandSamplings;
                 case "Stand Hauling":
-                    return WhichScreen.SAMPLING;
+                    return WhichScreen.StandHaulings;
                 case "Plot Data":
-                    return WhichScreen.PLOTMAINSAVE;
+                    return WhichScreen.PlotMaster;
                 case "Tree Input":
-                    return WhichScreen.TREE_ADD;
+                    return WhichScreen.TreeInput;
                 case "Tree Edit":
-                    return WhichScreen.DATA_ENTRY_EDIT;
+                    return WhichScreen.TreeEdit;
                 case "Stand Input":   
-                    return WhichScreen.DATA_ENTRY_ADD;  
+                    return WhichScreen.StandInput;  
                 default:
                     return null;
             }
@@ -271,14 +270,14 @@ namespace SuperAce22
                 // while the tab is unchanged.
                 switch (getCurrentScreen())
                 {
-                    case WhichScreen.TREE_ADD:
+                    case WhichScreen.TreeInput:
                         if (_ctrl.loader.IsFieldDataEntry)
                             _loader._mnFieldInput.RefreshErrors();
                         else _loader._mnDataEntry.RefreshErrors();
                         break;
                     // getCurrentScreen never returns TREE_MANAGE (the "Tree Edit" caption maps to
                     // DATA_ENTRY_EDIT), so this branch depends on that mapping.
-                    case WhichScreen.TREE_MANAGE:
+                    case WhichScreen.TreeGrown:
                         _loader._mnEdit.RefreshErrors();
                         break;
                     default:

@@ -565,7 +565,7 @@ namespace VmMainScreens
         }
         protected void _gv_DoubleClick(object sender, EventArgs e)
         {
-            _mainform.SwitchScreen(WhichScreen.TreeEdit);
+            _mainform.SwitchScreen(WhichScreen.TreeGrown);
         }
         protected async void _gv_KeyDown(object sender, KeyEventArgs e)
         {
