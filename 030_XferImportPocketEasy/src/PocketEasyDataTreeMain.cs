@@ -25,7 +25,7 @@ namespace XferImportPocketEasy
             if (!project.HasValue) { return null; }
             var stands = ohOne._One8Handler.Stands.GetMatchKeys(project.Value);
             var plots = ohOne._One8Handler.Plots.GetLinks(project.Value);
-            var cruise = ohOne._PocketEasyHandler.P_Cruise.Cache.OrderBy(s => Helper.BuildMatchKey(s.Township, s.Range, s.Section, s.Type, s.Tractname)).ThenBy(s => s.PlotNo).ThenBy(s => s.TreeNo).ToList();
+            var cruise = ohOne._PocketEasyHandler.P_Cruise.Cache.OrderBy(s => Helper.BuildMatchKey(s.Township, s.Range, s.Section, s.Type, s.Tractname)).ThenBy(s => s.PlotNo).ThenBy(s => s.TreeNo.parse_zi()).ToList();
             renumber(cruise);
 
             var data = (from stn in stands

@@ -31,7 +31,7 @@ namespace XferImportPocketEasy {
             var trees = ohOne._One8Handler.Trees.GetLinks(project.Value);
             // Sorting by stand key, plot and tree keeps records of one tree together before they
             // are renumbered.
-            var cruise = ohOne._PocketEasyHandler.P_Cruise.Cache.OrderBy(s => Helper.BuildMatchKey(s.Township, s.Range, s.Section, s.Type, s.Tractname)).ThenBy(s => s.PlotNo).ThenBy(s => s.TreeNo).ToList();
+            var cruise = ohOne._PocketEasyHandler.P_Cruise.Cache.OrderBy(s => Helper.BuildMatchKey(s.Township, s.Range, s.Section, s.Type, s.Tractname)).ThenBy(s => s.PlotNo).ThenBy(s => s.TreeNo.parse_zi()).ToList();
             // Renumbering has to happen before segments are read, since TreeNo is parsed just
             // below.
             PocketEasyDataTreeMain.renumber(cruise);

@@ -246,13 +246,13 @@ namespace Db_PocketEasy
 
         /// <summary>
         /// Fixed-width layout: index 0 is the sort, index 1 the grade, indices 2 and 3 the length,
-        /// and indices 4 through 8 the five single-character values.
+        /// indices 4 and 5 blank, and indices 6 through 10 the five single-character values.
         /// </summary>
         private PSEGMENT parseSegment(string item)
         {
             PSEGMENT segment = new PSEGMENT();
 
-            // Any item shorter than 9 characters, or null, throws here.
+            // Any item shorter than 11 characters, or null, throws here.
             int i = 0;
 
             segment.Sort = item[i++].ToString().Trim();

@@ -179,10 +179,12 @@ namespace SuperAce22.Tests
             Assert.True(ok);
             Assert.False(File.Exists("rapidevice/My Documents/PE/engmet.dat"));
             Assert.True(DbHandler.SetDbConnection(WhichDb.PocketEasy, null, local));
-            var opts = new TransferOptions { datashadows = _proj.ShadowSetForData, ruleshadows = _proj.ShadowSetForRule, suppleshadows = _proj.ShadowSetForSupple, AmMerging = true };
-            var rtn = new vmImport().ImportProject(_folder.CompanyMainId, _folder.Id, opts, "F", "P1", local, null, ImportFrom.POCKETEASY).Result;
+            var opts = new TransferOptions { datashadows = _proj.ShadowSetForData, ruleshadows = _proj.ShadowSetForRule, suppleshadows = _proj.ShadowSetForSupple };
+            var rtn = new vmImport().ImportProject(_folder.CompanyMainId, _folder.Id, opts, "F", "P2", local, null, ImportFrom.POCKETEASY).Result;
             Assert.True(rtn.Item2 > 0);
-            Assert.Equal(new[] { "DF 14 2", "DF 16 2" }, trees("P1").OrderBy(x => x));
+            Assert.Equal(new[] { "DF 14 2" }, trees("P2"));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal("1N:2W:3:S1:T1 2", db.Plots.ReadAll().Where(x => x.DataStandMain.DataProjectMain.ProjectName == "P2").Select(x => x.DataStandMain.MatchKey + " " + x.PlotNumber).Single());
         }
     }
 }
