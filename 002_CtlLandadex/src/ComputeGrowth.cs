@@ -33,7 +33,7 @@ namespace CtlLandadex
             _parent.ClearErrors();
             // With AllKbd, every requested stand goes through the keyboard engine, so the cruised
             // set below ends up empty.
-            List<int> kbd =(options.GrowthStrategy == GrowthStrategyOption.AllKbd ? 
+            List<int> kbd =(options.GrowthStrategy == GrowthStrategyOption.ALL_YIELD ? 
                 StandIds : one8.DataProjects.GetKeyboardStandsForProject(_parent._DbData.Id).Intersect(StandIds).ToList());
             if(kbd != null && kbd.Count()>0)
             {

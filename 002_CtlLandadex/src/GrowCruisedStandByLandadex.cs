@@ -169,8 +169,8 @@ namespace CtlLandadex
                 DataStandMainId = b.DataStandMainId,
                 Year = GrowTo
             };
-            r.Age = ((double?)b.Age).Interpolate((double?)a.Age, range, midpt).Round();
-            r.CR = ((double?)b.CR).Interpolate((double?)a.CR, range, midpt).Round();
+            r.Age = ComputeCore.Round(((double?)b.Age).Interpolate((double?)a.Age, range, midpt));
+            r.CR = ComputeCore.Round(((double?)b.CR).Interpolate((double?)a.CR, range, midpt));
             r.Dbh = b.Dbh.Interpolate(a.Dbh, range, midpt);
             r.TotalHeight = b.TotalHeight.Interpolate(a.TotalHeight, range, midpt);
             r.Tpa = b.Tpa.Interpolate(a.Tpa, range, midpt);
@@ -315,7 +315,7 @@ namespace CtlLandadex
             int siz = addSegs(result, orig_segs);
             // Lengths are stretched only when the top segment is not height-capped, and only on
             // request.
-            if (maximizeSegLengths && !last.isHeightCapped())
+            if (maximizeSegLengths && !ComputeSegment.isHeightCapped(last))
             {
                 adjustLengths(orig_segs, spid, len);
             }
@@ -334,10 +334,10 @@ namespace CtlLandadex
                 DataTreeSeg s = g_segs[i];
                 ClassesLogSort sort = _parent.GetLogSort(spid, s.SortCode);
                 // Cull, open-length and pole or piling segments keep their lengths.
-                if (s.isCullSegment() || s.IsLengthDashDash || sort.IsPoleOrPiling())
+                if (ComputeSegment.isCullSegment(s) || s.IsLengthDashDash || ComputeSegment.IsPoleOrPiling(sort))
                     continue;
                 // A segment after a join segment keeps its length.
-                if (i > 0 && g_segs[i - 1].isJoinSegment())
+                if (i > 0 && ComputeSegment.isJoinSegment(g_segs[i - 1]))
                     continue;
                 s.Length = len;
             }
@@ -400,7 +400,7 @@ namespace CtlLandadex
             DataTreeSeg s = seg.copy();
             // Pole or piling sorts are swapped for the fallback sort so the added open-length
             // segment is not a pole.
-            if (_parent.GetLogSort(spid, s.SortCode).IsPoleOrPiling())
+            if (ComputeSegment.IsPoleOrPiling(_parent.GetLogSort(spid, s.SortCode)))
             {
                 s.SortCode = _defaultSortCode;
                 s.ClassesLogSortId = _sort?.Id;

@@ -212,7 +212,7 @@ namespace CtlLandadex
 
             _species = _parent.GetCurrentProjectSpecies(handlerOne);
 
-            var isYieldGrowth = options.GrowthStrategy == GrowthStrategyOption.GrowthModelYields;
+            var isYieldGrowth = options.GrowthStrategy == GrowthStrategyOption.SHORT_YIELD;
 
             _cruisedYieldGrow = new GrowCruisedStandByYield();
             _cruisedLandadexGrow   = new GrowCruisedStandByLandadex();

@@ -111,13 +111,13 @@ namespace CtlLandadex
             missing_species.Add(ti.SPECIES);
           // FirstOrDefault is used here, so a tree with no matching id makes logError run on null.
           trees.FirstOrDefault(x => x.DbData().Id == ti.TREE_ID)
-               .logError("Missing LANDADEX Species", ErrorCategory.Plot, TreeErrorId.MissingSpcsLandadex);
+               .logError("Missing LANDADEX Species", ErrorCategory.Landadex, TreeErrorId.LANDADEX_MISSING_SPECIES);
         }
         else if (ti.DIAMETER < .1)
         {
           foundnodbh = true;
           trees.FirstOrDefault(x => x.DbData().Id == ti.TREE_ID)
-               .logError("No Dbh for LANDADEX", ErrorCategory.Plot, TreeErrorId.MissingDbh);
+               .logError("No Dbh for LANDADEX", ErrorCategory.Landadex, TreeErrorId.LANDADEX_MISSING_DBH);
         }
         else
           ret.Add(ti);

@@ -35,7 +35,7 @@ namespace CtlLandadex
 
                 // Under the yield-short-trees strategy, only trees taller than the set height
                 // count toward keeping the stand.
-                var minHeightToGrow = options.GrowthStrategy == GrowthStrategyOption.YieldShortTrees ? options.YieldGrowthShortTreesAt : 0;
+                var minHeightToGrow = options.GrowthStrategy == GrowthStrategyOption.SHORT_YIELD ? options.YieldGrowthShortTreesAt : 0;
                 if (minHeightToGrow > 0)
                 {
                     trees = trees.Where(x => 

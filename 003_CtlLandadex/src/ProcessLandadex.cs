@@ -129,7 +129,7 @@ namespace CtlLandadex
                     continue;
                 }
 
-                var isYieldStrategy = options.GrowthStrategy == GrowthStrategyOption.UseYieldCurves;
+                var isYieldStrategy = options.GrowthStrategy == GrowthStrategyOption.SHORT_YIELD;
                 // A short-tree height limit only applies with the yield curve strategy; otherwise
                 // null is passed.
                 var yieldshorttrees = isYieldStrategy ? (int?)options.YieldGrowthShortTreesAt : null;
