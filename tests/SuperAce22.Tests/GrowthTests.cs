@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using BllCompute;
+using BllReports;
+using Common;
+using CtlLandadex;
+using Db_Growth;
+using Db_LandadexOut;
+using Db_Two2;
+using DbAccess;
+using DTOs;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// Grow stands as the growth menu does (ComputeLandadex, then ComputeGrowth), with the growth
+    /// simulator's stand-in started from landadex/ in the working directory, and the growth reports of 009.
+    /// </summary>
+    [Collection("Connectors")]
+    public class GrowthTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        readonly DbHandler _dbh;
+        readonly ObneBex.One8Handler _h;
+        readonly ObneBex.GrowthHandler _g;
+
+        class Executer : ILandadexExecuter
+        {
+            public LandadexExecute getExecutor() => new LandadexExecute();
+        }
+
+        public GrowthTests()
+        {
+            string bin = Path.GetDirectoryName(typeof(GrowthTests).Assembly.Location);
+            Environment.CurrentDirectory = bin;
+            string lx = Directory.CreateDirectory(Path.Combine(bin, "landadex")).FullName;
+            foreach (var f in new[] { "qLANDADEXpn.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
+                File.Copy(Path.Combine(bin, f), Path.Combine(lx, f), true);
+            DbConfigure.UseSqlite = true;
+            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
+            DbConfigure.GrowthFilename = Path.Combine(_dir, "g.db");
+            // The simulator finds its databases beside the keyword file.
+            DbConfigure.SaToLandadexFilename = Path.Combine(lx, "SaToLandadexLite.db");
+            DbConfigure.LandadexToSaFilename = Path.Combine(lx, "LandadexToSaLite.db");
+            SQLiteConnection.ClearAllPools();
+            File.Delete(DbConfigure.SaToLandadexFilename);
+            File.Delete(DbConfigure.LandadexToSaFilename);
+            DbConfigure.InitDbConfiguration(null);
+            _dbh = new DbHandler(WhichDb.SuperAce22);
+            _h = _dbh._One8Handler;
+            _g = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler;
+        }
+
+        public void Dispose()
+        {
+            _g.Dispose();
+            _h.Speedy.Dispose();
+            _h.Dispose();
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        // A 10-acre DF stand in Lane county, Oregon, cruised mid-2020 on one 1/10-acre plot: two
+        // trees of 16-foot sawlogs.
+        (ComputeProject cp, int standId) makeStand()
+        {
+            using (var c = new SQLiteConnection("Data Source=" + DbConfigure.SqliteFilename))
+            {
+                c.Open();
+                new SQLiteCommand("insert into [State] (Id, Abbr) values (41, 'OR'); insert into StateCounty (StateId, CountyName, CountyCD) values (41, 'Lane', 39)", c).ExecuteNonQuery();
+            }
+            var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+            _h.Folders.Add(folder);
+            Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; _h.Shadows.Add(s); return s; }
+            Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), diS = sh("DI"), bfS = sh("BF"), cfS = sh("CF"), bkS = sh("BK"), x = sh("X");
+            var stat = new StaticsSpecy { SpcsAbrv = "DF" };
+            _h.StaticSpecies.Add(stat);
+            var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
+            var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
+            var bk = new RulesBarkFactor { Shadow = bkS, SpcsAbrv = "DF", Intercept = 0, Slope = 1 };
+            _h.BoardFootRules.Add(bd); _h.CubicFootRules.Add(cu); _h.BarkFactor.Add(bk);
+            var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = stat,
+                RulesBoardFoot = bd, RulesCubicFoot = cu, RulesBarkFactor = bk, MinDia = 2, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 1.5 };
+            _h.Species.Add(df);
+            _h.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW" });
+            _h.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2S" });
+            _h.LogLengths.Add(new ClassesLogLength { Shadow = lnS, Length = 40, Lower = 1, Upper = 40 });
+            _h.LogDiams.Add(new ClassesLogDia { Shadow = diS, Lower = 1, Upper = 99 });
+            _h.PilingLengths.Add(new ClassesPilingLength { Shadow = x, Length = 40, Lower = 40, Upper = 40 });
+            var set = new ShadowSetForData { CompanyFolder = folder };
+            var project = new DataProjectMain { ProjectName = "P", CompanyMain = folder.CompanyMain, ShadowSetForData = set,
+                ShadowSetForRule = new ShadowSetForRule { CompanyFolder = folder } };
+            _h.Save();
+            set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
+            set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogDiaShadowId = diS.Id;
+            set.ClassesLogPricingShadowId = set.ClassesCostCoreShadowId = set.ClassesPolePricingShadowId = set.ClassesPilingPricingShadowId = set.ClassesHaulingCostShadowId = set.ClassesPilingLengthShadowId = x.Id;
+            project.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; project.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id; project.ShadowSetForRule.RulesBarkFactorShadowId = bkS.Id;
+            var stand = new DataStandMain { StandName = "S1", TractName = "T", NetGeographicAcres = 10, LegalAcres = 10, State = "OR", County = "LANE",
+                DateOfStandData = new DateTime(2020, 6, 30) };
+            project.DataStandMains.Add(stand);
+            var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMain = stand };
+            _h.PlotFactors.Add(pf);
+            var plot = new DataPlotMain { PlotNumber = "1" };
+            stand.DataPlotMains.Add(plot);
+            short tn = 0;
+            foreach (var dbh in new[] { 20.0, 14.0 })
+            {
+                var tree = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = ++tn, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
+                    Dbh = dbh, FormFactor = 80, FormPoint = 16, BoleHeight = 32, TotalHeight = 5 * dbh, T2CrownRatio = "50", TopDiameterFractionCode = "0", TreeType = "D" };
+                for (byte n = 1; n <= 2; n++)
+                    tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2" });
+                plot.DataTreeMains.Add(tree);
+            }
+            _h.DataProjects.Add(project);
+            _h.Save();
+            set.DataProjectMainId = project.Id;
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, project.Id, new OptionsReport());
+            return (cp, stand.Id);
+        }
+
+        [Fact]
+        public async Task CruisedStandGrownThroughTheSimulatorLandsInTheGrowthDatabase()
+        {
+            var (cp, id) = makeStand();
+            var options = new OptionsCompute { GrowthStrategy = GrowthStrategyOption.ALL_LANDADEX };
+            var orig = cp.GetComputed(_dbh, options, id).ComputedTrees.Select(t => t.DbData()).OrderBy(t => t.Id).ToList();
+            Assert.Equal(new[] { id }, _g.LandadexTrees.NeedLandadexCompute(new[] { id }));
+
+            Assert.Null(await new ComputeLandadex(cp, _g).LandadexStands(new Executer(), _dbh, _g, options, new[] { id }));
+            Assert.Empty(_g.LandadexTrees.NeedLandadexCompute(new[] { id }));
+            Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(2032, 6, 30), options));
+
+            using (var g = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
+            {
+                var trees = g.Context.Set<DataTreeGrown>().Where(t => t.DataStandMainId == id).OrderBy(t => t.DataTreeMainId).ToList();
+                Assert.Equal(orig.Select(t => (int?)t.Id), trees.Select(t => t.DataTreeMainId));
+                // 2032 lies between the simulator's 2030 and 2035 cycles; each tree has grown.
+                Assert.All(trees, t => Assert.Equal(2032, t.Year));
+                Assert.All(trees.Zip(orig, (t, o) => t.Dbh > o.Dbh), Assert.True);
+                // The two sawlogs of each tree carry over, with an open-length top above them.
+                var segs = g.Context.Set<DataTreeSeg>().Where(s => s.DataStandMainId == id).ToList();
+                Assert.Equal(6, segs.Count);
+                Assert.Equal(2, segs.Count(s => s.IsLengthDashDash == true && s.SegmentNumber == 3));
+            }
+            Assert.Equal(new DateTime(2032, 6, 30), _h.Stands.ReadAll().Single().GrownDate);
+        }
+    }
+}
