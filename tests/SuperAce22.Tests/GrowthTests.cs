@@ -51,6 +51,7 @@ namespace SuperAce22.Tests
             File.Delete(DbConfigure.SaToLandadexFilename);
             File.Delete(DbConfigure.LandadexToSaFilename);
             DbConfigure.InitDbConfiguration(null);
+            BllCrud.SqlScripts.Init();
             _dbh = new DbHandler(WhichDb.SuperAce22);
             _h = _dbh._One8Handler;
             _g = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler;
@@ -77,7 +78,7 @@ namespace SuperAce22.Tests
             var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
             _h.Folders.Add(folder);
             Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; _h.Shadows.Add(s); return s; }
-            Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), diS = sh("DI"), bfS = sh("BF"), cfS = sh("CF"), bkS = sh("BK"), x = sh("X");
+            Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), diS = sh("DI"), bfS = sh("BF"), cfS = sh("CF"), bkS = sh("BK"), yS = sh("Y"), x = sh("X");
             var stat = new StaticsSpecy { SpcsAbrv = "DF" };
             _h.StaticSpecies.Add(stat);
             var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
@@ -86,6 +87,10 @@ namespace SuperAce22.Tests
             _h.BoardFootRules.Add(bd); _h.CubicFootRules.Add(cu); _h.BarkFactor.Add(bk);
             var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = stat,
                 RulesBoardFoot = bd, RulesCubicFoot = cu, RulesBarkFactor = bk, MinDia = 2, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 1.5 };
+            // Normal yields of site 120 DF at 40 and 60 years.
+            foreach (var (yr, ht, ba, tpa) in new[] { (40, 100, 200, 150), (60, 130, 280, 110) })
+                _h.Context.Set<RulesYield>().Add(new RulesYield { Shadow = yS, SpcsAbrv = "DF", SiteIndex = 120, TotalAge = yr, Height = ht, BasalArea = ba, TreesPerAcre = tpa,
+                    CubicGross = 30 * ba, CubicNet = 28 * ba, ScribnerGross = 150 * ba, ScribnerNet = 140 * ba });
             _h.Species.Add(df);
             _h.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW" });
             _h.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2S" });
@@ -96,6 +101,7 @@ namespace SuperAce22.Tests
             var project = new DataProjectMain { ProjectName = "P", CompanyMain = folder.CompanyMain, ShadowSetForData = set,
                 ShadowSetForRule = new ShadowSetForRule { CompanyFolder = folder } };
             _h.Save();
+            df.RulesYieldShadowId = yS.Id;
             set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
             set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogDiaShadowId = diS.Id;
             set.ClassesLogPricingShadowId = set.ClassesCostCoreShadowId = set.ClassesPolePricingShadowId = set.ClassesPilingPricingShadowId = set.ClassesHaulingCostShadowId = set.ClassesPilingLengthShadowId = x.Id;
@@ -103,6 +109,11 @@ namespace SuperAce22.Tests
             var stand = new DataStandMain { StandName = "S1", TractName = "T", NetGeographicAcres = 10, LegalAcres = 10, State = "OR", County = "LANE",
                 DateOfStandData = new DateTime(2020, 6, 30) };
             project.DataStandMains.Add(stand);
+            var si = new DataStandSiteIndex { SiteIndex = 120, Sequence = 1 };
+            stand.DataStandSiteIndexes.Add(si);
+            stand.MapStandSpeciesSiteIndexes.Add(new MapStandSpeciesSiteIndex { DataStandSiteIndex = si, StaticsSpecy = stat, Sequence = 1 });
+            var age = new DataStandTreeAge { AgeCode = 1, Age = 40 };
+            stand.DataStandTreeAges.Add(age);
             var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMain = stand };
             _h.PlotFactors.Add(pf);
             var plot = new DataPlotMain { PlotNumber = "1" };
@@ -111,7 +122,7 @@ namespace SuperAce22.Tests
             foreach (var dbh in new[] { 20.0, 14.0 })
             {
                 var tree = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = ++tn, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
-                    Dbh = dbh, FormFactor = 80, FormPoint = 16, BoleHeight = 32, TotalHeight = 5 * dbh, T2CrownRatio = "50", TopDiameterFractionCode = "0", TreeType = "D" };
+                    Dbh = dbh, FormFactor = 80, FormPoint = 16, BoleHeight = 32, TotalHeight = 5 * dbh, T2CrownRatio = "50", TopDiameterFractionCode = "0", TreeType = "D", DataStandTreeAge = age };
                 for (byte n = 1; n <= 2; n++)
                     tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2" });
                 plot.DataTreeMains.Add(tree);
@@ -120,22 +131,28 @@ namespace SuperAce22.Tests
             _h.Save();
             set.DataProjectMainId = project.Id;
             _h.Save();
-            var cp = new ComputeProject(false);
+            var cp = new ComputeProject(true);
             cp.SetProject(_h, project.Id, new OptionsReport());
             return (cp, stand.Id);
+        }
+
+        readonly OptionsCompute _landadex = new OptionsCompute { GrowthStrategy = GrowthStrategyOption.ALL_LANDADEX };
+
+        // As the growth menu grows a stand: the simulator for stands without its output, then growth to mid-2032.
+        async Task growByLandadex(ComputeProject cp, int id)
+        {
+            Assert.Null(await new ComputeLandadex(cp, _g).LandadexStands(new Executer(), _dbh, _g, _landadex, new[] { id }));
+            Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(2032, 6, 30), _landadex));
         }
 
         [Fact]
         public async Task CruisedStandGrownThroughTheSimulatorLandsInTheGrowthDatabase()
         {
             var (cp, id) = makeStand();
-            var options = new OptionsCompute { GrowthStrategy = GrowthStrategyOption.ALL_LANDADEX };
-            var orig = cp.GetComputed(_dbh, options, id).ComputedTrees.Select(t => t.DbData()).OrderBy(t => t.Id).ToList();
+            var orig = cp.GetComputed(_dbh, _landadex, id).ComputedTrees.Select(t => t.DbData()).OrderBy(t => t.Id).ToList();
             Assert.Equal(new[] { id }, _g.LandadexTrees.NeedLandadexCompute(new[] { id }));
-
-            Assert.Null(await new ComputeLandadex(cp, _g).LandadexStands(new Executer(), _dbh, _g, options, new[] { id }));
+            await growByLandadex(cp, id);
             Assert.Empty(_g.LandadexTrees.NeedLandadexCompute(new[] { id }));
-            Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(2032, 6, 30), options));
 
             using (var g = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
             {
@@ -149,6 +166,45 @@ namespace SuperAce22.Tests
                 Assert.Equal(6, segs.Count);
                 Assert.Equal(2, segs.Count(s => s.IsLengthDashDash == true && s.SegmentNumber == 3));
             }
+            Assert.Equal(new DateTime(2032, 6, 30), _h.Stands.ReadAll().Single().GrownDate);
+        }
+    
+        [Fact]
+        public async Task AllYieldGrowsTheStandsSpeciesByTheYieldTables()
+        {
+            var (cp, id) = makeStand();
+            var options = new OptionsCompute { GrowthStrategy = GrowthStrategyOption.ALL_YIELD };
+            var before = cp.GetComputed(_dbh, options, id).GetComputedStandInput(_h).Single().Metrics;
+            Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(2032, 6, 30), options));
+
+            var sm = _h.StandMetrics.ReadAll().Single(x => x.DataStandMainId == id);
+            var grown = _h.Context.Set<DataTreeDbhMetric>().Single(x => x.DataStandMetricId == sm.Id);
+            // 12 years on, the basal area nears the normal yield; the trees per acre stay.
+            Assert.Equal((52, 120, before.StandTpa), (grown.GrownAge, grown.SiteIndex, (float?)grown.Tpa));
+            Assert.True(grown.Bapa > before.Bapa && grown.TotalHeight > before.Height);
+            Assert.Equal(new DateTime(2032, 6, 30), _h.Stands.ReadAll().Single().GrownDate);
+        }
+    
+        [Fact]
+        public async Task GrowthBySpeciesReportTakesTheLastYearsGrowth()
+        {
+            var (cp, id) = makeStand();
+            await growByLandadex(cp, id);
+            var mets = new List<CoreMetrics>();
+            foreach (var y in new[] { 2031, 2032 })
+            {
+                Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(y, 6, 30), _landadex));
+                mets.Add(cp.GetGrown(_dbh, _landadex, id).StandMetrics);
+            }
+            var stand = cp.GetComputed(_dbh, _landadex, id);
+            var data = await new RptGrowthBySpecies().Build(_dbh, cp, _landadex, new OptionsReport(), new List<int> { id }, new List<ComputeStand> { stand });
+
+            // The stand's one species, from mid-2031 to its grown date: fewer trees, more basal area.
+            var row = ((List<ComputesSpeciesSummary>)data.Details).Single();
+            Assert.Equal("DF", row.SpeciesCode);
+            Assert.Equal(mets[1].StandTpa.Value - mets[0].StandTpa.Value, row.Metrics.StandTpa.Value, 4);
+            Assert.Equal(mets[1].Bapa.Value - mets[0].Bapa.Value, row.Metrics.Bapa.Value, 4);
+            Assert.True(row.Metrics.StandTpa < 0 && row.Metrics.Bapa > 0);
             Assert.Equal(new DateTime(2032, 6, 30), _h.Stands.ReadAll().Single().GrownDate);
         }
     }
