@@ -34,31 +34,6 @@ namespace BllComputeHelpers
         }
 
         /// <summary>
-<<<<<<< HEAD
-        /// Annual increment of a later row over its baseline: the per-acre figures' difference divided
-        /// by the years between their ages (one year when the ages are missing or not increasing).
-        /// No later row gives no increment row.
-        /// </summary>
-        public static T generatePaiRow<T>(this T later, T baseline) where T : ComputesSpeciesSummary, new()
-        {
-            if (later?.Metrics == null) return null;
-            var b = baseline?.Metrics ?? new CoreMetrics();
-            var l = later.Metrics;
-            float years = Math.Max(1, (later.Age - baseline?.Age) ?? 1);
-            float? inc(float? now, float? was) => (now - (was ?? 0)) / years;
-            var m = new CoreMetrics(l)
-            {
-                StandTpa = inc(l.StandTpa, b.StandTpa), Bapa = inc(l.Bapa, b.Bapa), Lpa = inc(l.Lpa, b.Lpa),
-                BdFtPa = inc(l.BdFtPa, b.BdFtPa), CuFtPa = inc(l.CuFtPa, b.CuFtPa), TonsPa = inc(l.TonsPa, b.TonsPa),
-                GrossBdFtPa = inc(l.GrossBdFtPa, b.GrossBdFtPa), GrossCuFtPa = inc(l.GrossCuFtPa, b.GrossCuFtPa),
-                MbfPa = inc(l.MbfPa, b.MbfPa), CcfPa = inc(l.CcfPa, b.CcfPa),
-            };
-            return new T
-            {
-                SpeciesCode = later.SpeciesCode, StatusCode = later.StatusCode, SummaryKey = later.SummaryKey,
-                StandId = later.StandId, Age = later.Age, Metrics = m
-            };
-=======
         /// Periodic annual increment of grown over orig, per year of Age between them; no grown
         /// row, no increment row.
         /// </summary>
@@ -102,7 +77,6 @@ namespace BllComputeHelpers
             m.SetTotalCcf(ComputeCore.ComputePai(a.TotalCcf, b.TotalCcf, years));
             m.SetTotalTons(ComputeCore.ComputePai(a.TotalTons, b.TotalTons, years));
             return new T { StandId = g.StandId, SpeciesCode = g.SpeciesCode, StatusCode = g.StatusCode, SortKey = g.SortKey, Age = g.Age, Metrics = m };
->>>>>>> ctl
         }
     }
 }
