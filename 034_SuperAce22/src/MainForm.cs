@@ -6,6 +6,8 @@ using Licensing;
 using QlmLicenseLib;
 using UiForms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SuperAce22.Tests")]
+
 namespace SuperAce22
 {
     /// <summary>
@@ -16,14 +18,25 @@ namespace SuperAce22
     {
         public bool HasExpired { get; private set; }
 
-        public AppGlobals _AppGlobals { get; } = new AppGlobals();
+        public AppGlobals _AppGlobals { get; private set; } = new AppGlobals();
 
         public MainForm()
         {
             InitializeComponent();
             HasExpired = !CheckLicence(new LicensingModel(), new QlmLicense(), askActivationKey, showMessage, _AppGlobals);
             if (HasExpired) return;
-            LoadConfiguration();
+            HasExpired = !Start();
+        }
+
+        /// <summary>
+        /// Behind the licence gate: the window built with the licence flags it is given. Only the
+        /// tests reach it; the program always starts through the gate.
+        /// </summary>
+        internal MainForm(AppGlobals licensed)
+        {
+            InitializeComponent();
+            _AppGlobals = licensed;
+            HasExpired = !Start();
         }
 
         /// <summary>
@@ -94,6 +107,14 @@ namespace SuperAce22
         /// </summary>
         public void ClearState()
         {
+            _saDb?.db.RenewDatabases();
+            _saMgrs.stand?.Clear();
+            _saMgrs.plot?.Clear();
+            _saMgrs.tree?.Clear();
+            _saMgrs.seg?.Clear();
+            if (_saCtrl.loader == null) return;
+            _saCtrl.loader.clearScreens();
+            _ = _saCtrl.loader.loadStartupProject(_saMgrs.project?._data?.ProjectName);
         }
     }
 }
