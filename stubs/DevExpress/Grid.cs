@@ -437,13 +437,23 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_list is IBindingList bl) bl.ListChanged += ListChanged;
             _newRowIndex = -1;
             _selected.Clear();
-            OnColumnsChanged();
+            if (!PopulateColumnsIfNone()) OnColumnsChanged();
+        }
+
+        /// <summary>A view with no columns of its own shows one per field of the rows, as DevExpress does.</summary>
+        bool PopulateColumnsIfNone()
+        {
+            if (Columns.Count > 0 || DataSource == null) return false;
+            var fields = ListBindingHelper.GetListItemProperties(DataSource).Cast<PropertyDescriptor>().ToList();
+            if (fields.Count == 0) return false;
+            Columns.AddRange(fields.Select((p, i) => new GridColumn { FieldName = p.Name, VisibleIndex = i }).ToArray());
+            return true;
         }
 
         void ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) { RefreshRow(ToHandle(e.NewIndex)); return; }
-            RefreshData();
+            if (!PopulateColumnsIfNone()) RefreshData();
         }
 
         public override void RefreshData()
@@ -929,15 +939,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 if (_dgv.IsCurrentCellInEditMode) _dgv.CancelEdit();
-                if (_dgv.RowCount != VisibleListRows.Count)
+                // A grid without columns shows no rows (the WinForms grid refuses rows without columns).
+                int rows = _dgv.ColumnCount == 0 ? 0 : VisibleListRows.Count;
+                if (_dgv.RowCount != rows)
                 {
                     _dgv.CurrentCell = null;
-                    _dgv.RowCount = VisibleListRows.Count;
+                    _dgv.RowCount = rows;
                 }
                 if (CalcRowHeight != null)
                 {
                     int min = (GetViewInfo() as GridViewInfo)?.MinRowHeight ?? 2;
-                    for (int i = 0; i < VisibleListRows.Count; i++)
+                    for (int i = 0; i < _dgv.RowCount; i++)
                     {
                         var e = new RowHeightEventArgs(ToHandle(VisibleListRows[i]), _dgv.RowTemplate.Height);
                         CalcRowHeight(this, e);

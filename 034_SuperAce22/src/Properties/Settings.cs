@@ -5,6 +5,16 @@ namespace SuperAce22.Properties {
 
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Every value is set again before saving: Mono writes a setting that was not set as
+        /// empty, which would replace its default when the settings are loaded again.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty p in Properties) this[p.Name] = this[p.Name];
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool UpgradeSettings { get => (bool)this["UpgradeSettings"]; set => this["UpgradeSettings"] = value; }

@@ -1,0 +1,55 @@
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Common;
+using Db_Two2;
+using DbAccess;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>The main window as the start builds it behind the licence gate.</summary>
+    [Collection("Connectors")]
+    public class MainWindowTests
+    {
+        public MainWindowTests()
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location));
+        }
+
+        [Fact]
+        public async Task TheWindowLoadsTheLastProjectAndItsStandPages()
+        {
+            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
+            ManageSettings.UpdateSetting("SuperAceDb", "");
+            MainForm.LoadConfiguration();
+            DbConfigure.InitDbConfiguration("");
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var db = dbh._One8Handler;
+                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain };
+                var d = new ShadowSetForData { CompanyFolder = folder, DataProjectMain = p };
+                var r = new ShadowSetForRule { CompanyFolder = folder, DataProjectMain = p };
+                var s = new ShadowSetForSupple { CompanyFolder = folder, DataProjectMain = p };
+                db.DataShadows.Add(d); db.RuleShadows.Add(r); db.SuppleShadows.Add(s);
+                db.Save();
+                p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
+                db.Save();
+                new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+            }
+
+            using (var form = new MainForm(new AppGlobals()))
+            {
+                Assert.False(form.HasExpired);
+                form.Show();
+                Assert.Equal(1, await form._saCtrl.loader.loadStartupProject("P1"));
+                var stands = (System.Collections.IList)form._saView.binding.DataSource;
+                Assert.Equal("S1", ((DTOs.ReadStandView)stands[0]).StandName);
+
+                form.SwitchScreen(WhichScreen.StandMaster);
+                Assert.Contains("Current Project: P1;  Current Screen: Stand Master", form.Text);
+            }
+        }
+    }
+}
