@@ -202,7 +202,7 @@ namespace SuperAce22
                 view.resetApplicationCaption();
             };
             gvStands.CustomSummaryCalculate += (s, e) => _saCtrl.summarize.AssignTractSummary(e);
-            gvStands.FocusedRowChanged += (s, e) => sync.syncMetaAndSelectedToCurrentFocus();
+            bindingStands.CurrentChanged += (s, e) => sync.syncMetaAndSelectedToCurrentFocus();
             gvStands.DoubleClick += (s, e) => loader.changeStand((gvStands.GetFocusedRow() as DTOs.ReadStandView)?.Id, true);
             Shown += async (s, e) => await loader.loadStartupProject();
             FormClosing += (s, e) =>
@@ -363,6 +363,8 @@ namespace SuperAce22
             _saDb = new SaDatabases();
             _saDb.ConfigureAndBackup();
             if (!_saDb.Init(this)) return false;
+            BllCrud.SqlScripts.Init();
+            BllShadow.SqlScripts.Init();
             _saDb.InitGlobals(_AppGlobals);
             _AppGlobals.Version = typeof(MainForm).Assembly.GetName().Version.ToString();
 

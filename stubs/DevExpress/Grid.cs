@@ -393,6 +393,7 @@ namespace DevExpress.XtraGrid.Views.Base
         List<int> _visible = new List<int>();
         readonly HashSet<int> _selected = new HashSet<int>();
         int _focused = GridControl.InvalidRowHandle;
+        BindingSource _boundSource;
         int _newRowIndex = -1;
         int _modifiedRow = GridControl.InvalidRowHandle;
         GridColumn _focusedColumn;
@@ -435,6 +436,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_list is IBindingList old) old.ListChanged -= ListChanged;
             _list = FieldAccess.ListOf(DataSource);
             if (_list is IBindingList bl) bl.ListChanged += ListChanged;
+            if (DataSource is BindingSource bs && _boundSource != bs)
+            {
+                _boundSource = bs;
+                bs.PositionChanged += (s, e) => { if (bs.Position >= 0 && bs.Position < (_list?.Count ?? 0)) SetFocusedRow(ToHandle(bs.Position), false); };
+            }
             _newRowIndex = -1;
             _selected.Clear();
             if (!PopulateColumnsIfNone()) OnColumnsChanged();
@@ -503,6 +509,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_focused == GridControl.NewItemRowHandle && _newRowIndex >= 0) { (_list as BindingSource)?.EndEdit(); _newRowIndex = -1; }
             int prev = _focused;
             _focused = handle;
+            // The focused row and the BindingSource's current item move together.
+            int index = ToListIndex(handle);
+            if (DataSource is BindingSource bs && index >= 0 && index < bs.Count && bs.Position != index) bs.Position = index;
             ShowFocus();
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
             return true;

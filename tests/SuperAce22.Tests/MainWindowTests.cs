@@ -49,6 +49,8 @@ namespace SuperAce22.Tests
 
                 form.SwitchScreen(WhichScreen.StandMaster);
                 Assert.Contains("Current Project: P1;  Current Screen: Stand Master", form.Text);
+                Assert.Equal(1, form._saMgrs.stand._Id);
+                Assert.Equal("S1", form.Controls.Find("tbStand", true).Single().Text);
             }
         }
     }
