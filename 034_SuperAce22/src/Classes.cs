@@ -126,10 +126,10 @@ public class SaBugReport : IDisposable
 						message.Body = "bug report attached";
 						message.Attachments.Add(attachment);
 
-						//GMAIL
-						smtpClient.Port = 587;
-						smtpClient.Host = "smtp.gmail.com";
-						smtpClient.EnableSsl = true;
+						// The mail server comes from the settings (GMAIL: smtp.gmail.com, 587, SSL).
+						smtpClient.Port = Properties.Settings.Default.BugReportSmtpPort;
+						smtpClient.Host = Properties.Settings.Default.BugReportSmtpHost;
+						smtpClient.EnableSsl = Properties.Settings.Default.BugReportSmtpSsl;
 						// Setting UseDefaultCredentials in SmtpClient replaces Credentials, so it
 						// must stay before the Credentials assignment or the login would be
 						// cleared.
@@ -182,6 +182,7 @@ public class SaBugReport : IDisposable
 			_pcs.ErrorDataReceived += _pcs_ErrorDataReceived;
 
 			_pcs.Start();
+			_pcs.BeginErrorReadLine();
 
 			_pcs.WaitForExit();
 		}
@@ -198,6 +199,7 @@ public class SaBugReport : IDisposable
 	/// message, so earlier lines are overwritten.
 	/// </summary>
 	private void _pcs_ErrorDataReceived(object sender, DataReceivedEventArgs e) {
+		if (e.Data == null) return; // the end of the stream, not a line
 		_wasError = true;
 		_errorMessage =
 			"Could not package bug-report.\n" +

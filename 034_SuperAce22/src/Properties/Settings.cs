@@ -269,5 +269,17 @@ namespace SuperAce22.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("5")]
         public int RotatingBackupsCount { get => (int)this["RotatingBackupsCount"]; set => this["RotatingBackupsCount"] = value; }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
+        public string BugReportSmtpHost { get => (string)this["BugReportSmtpHost"]; set => this["BugReportSmtpHost"] = value; }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("2525")]
+        public int BugReportSmtpPort { get => (int)this["BugReportSmtpPort"]; set => this["BugReportSmtpPort"] = value; }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool BugReportSmtpSsl { get => (bool)this["BugReportSmtpSsl"]; set => this["BugReportSmtpSsl"] = value; }
     }
 }
