@@ -122,7 +122,7 @@ public class SaBugReport : IDisposable
 					using (var smtpClient = new SmtpClient()) {
 						message.From = new System.Net.Mail.MailAddress(BUG_REPORT_EMAIL_ADDRESS);
 						message.To.Add(new MailAddress(BUG_REPORT_EMAIL_ADDRESS));
-						message.Subject = $"Bug Report from Id: {computerId}. Attachment: ${attachName}";
+						message.Subject = $"Bug Report from Id: {computerId}. Attachment: {attachName}";
 						message.Body = "bug report attached";
 						message.Attachments.Add(attachment);
 
