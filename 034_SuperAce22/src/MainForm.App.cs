@@ -76,7 +76,7 @@ namespace SuperAce22
         nvImport _import;
         nvExport _export;
         nvReports _reports;
-        nvCrud _crud;
+        internal nvCrud _crud;
         List<UserColumnSpecs> _columnSpecs;
 
         public Form mainform => this;

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Common;
 using Db_Two2;
 using DbAccess;
@@ -51,6 +52,29 @@ namespace SuperAce22.Tests
                 Assert.Contains("Current Project: P1;  Current Screen: Stand Master", form.Text);
                 Assert.Equal(1, form._saMgrs.stand._Id);
                 Assert.Equal("S1", form.Controls.Find("tbStand", true).Single().Text);
+
+                // Deleting every project is refused and asked again; the user then cancels.
+                var said = 0;
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (o, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm") { said++; f.Close(); }
+                        else if (f is UiForms.frmListMultiSelector pick)
+                        {
+                            var list = pick.Controls.OfType<CheckedListBox>().Single();
+                            if (said == 0) { list.SetItemChecked(0, true); pick.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick(); }
+                            else ((Button)pick.CancelButton).PerformClick();
+                        }
+                    }
+                };
+                answer.Start();
+                Assert.True(await form._crud.DeleteProjects());
+                answer.Dispose();
+                Assert.Equal(1, said);
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    Assert.Equal("P1", dbh._One8Handler.DataProjects.GetAll().Single().ProjectName);
             }
         }
     }
