@@ -179,10 +179,9 @@ namespace DTOs {
             this.Mean = mean;
             this.SD = sd;
             // A zero mean gives an infinite or NaN CV here, and that value is then carried into
-            // CV_percent when nsd is nonzero.
+            // CV_percent.
             var CV = sd / mean; //The coefficient of variation is equal to the standard deviation divided by the mean
-            // CV is divided by nsd, so CV_percent falls back to 0 when nsd is zero.
-            this.CV_percent = Math.Abs(nsd) > double.Epsilon ? (100.0 * CV / nsd): 0;
+            this.CV_percent = 100.0 * CV;
             // A count of zero makes this infinite, since it divides by the square root of zero.
             var SESD = sd / Math.Sqrt(count); // The Standard Error of the mean, sd = sample standard deviation, n = size (number) of observations
             // Guards only the mean, so SE_percent is 0 when the mean is zero.

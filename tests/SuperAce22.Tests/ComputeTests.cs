@@ -247,6 +247,29 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void StatisticsOfAStandOfSeveralPlots()
+        {
+            // Plots of one, two and three trees of the first test (137 net board feet each), with
+            // the statistics report's compute at 2 standard deviations and the default errors.
+            T t() => new T { segs = new[] { saw(16), saw(16), saw(16) } };
+            var stand = compute(new[] { t() }, new[] { t(), t() }, new[] { t(), t(), t() });
+            var o = new OptionsReport { nStandardDeviations = 2 };
+            var stats = new BllComputeReports.ComputeStatistics();
+            Assert.True(stats.Compute(_h, new System.Collections.Generic.List<ComputeStand> { stand }, o.nStandardDeviations, o.CL, o.ME_percent_1, o.ME_percent_2, o.ME_percent_3, o.StatisticsUseAcreWeighting));
+            var mbf = stats.Results.First();
+            // By hand: a tree stands for 10/3 an acre over three plots, so the plots give 137 x
+            // 10/3 x 10 acres / 1000 = 4.567, 9.133 and 13.700 MBF: mean 9.133, sample SD 4.567,
+            // CV 50%, SE 4.567/sqrt(3) = 2.637, 28.868% of the mean. The stand: 6 trees, 2.74 MBF
+            // an acre, 27.4 MBF; limits 2.74 +- 28.868% = 1.949 to 3.531, 27.4 +- 7.910 = 19.490
+            // to 35.310. Plots needed at 2 SD for 5, 10 and 15% error: (2 x 50 / E)^2 = 400, 100, 44.
+            Assert.Equal(50f, mbf.CV_percent.Value, 2);
+            Assert.Equal(28.868f, mbf.SE_percent.Value, 2);
+            Assert.Equal(new[] { 1.949, 2.74, 3.531, 19.49, 27.4, 35.31 },
+                new[] { mbf.item_low, mbf.item_avg, mbf.item_hi, mbf.total_low, mbf.total_avg, mbf.total_hi }.Select(x => Math.Round((double)x.Value, 3)));
+            Assert.Equal((400, 100, 44), (mbf.required_1.Value, mbf.required_2.Value, mbf.required_3.Value));
+        }
+
+        [Fact]
         public void IdahoScribnerTakesItsOffsetFromTheFiveInchLine()
         {
             // Scribner 0.79 x 25 - 2 x 5 - 4 = 5.75 per 16 feet rounds to 10; Idaho takes 10 off.
