@@ -499,6 +499,11 @@ order by tree.id, seg.Id
             return this.getSet<DataStandPlotFactor>().Where(s => s.DataStandMainId == StandId).ToList();
         }
 
+        public List<DataStandPermPlot> GetStandPermPlots(int StandId)
+        {
+            return this.getSet<DataStandPermPlot>().Where(s => s.DataStandMainId == StandId).ToList();
+        }
+
         public List<DataStandSiteIndex> GetStandSiteIndices(int StandId)
         {
             return this.getSet<DataStandSiteIndex>().Where(s => s.DataStandMainId == StandId).ToList();

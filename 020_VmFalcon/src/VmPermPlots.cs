@@ -102,6 +102,7 @@ namespace VmFalcon
             // Clearing the binding drops rows of the previous stand before the new stand's plots
             // are shown.
             if (_binding?.Count > 0) _binding.Clear();
+            _binding.DataSource = db.Stands.GetStandPermPlots(StandId);
         }
 
         private void gc_EmbeddedNavigator_ButtonClick(object sender, NavigatorButtonClickEventArgs e)

@@ -224,35 +224,55 @@ namespace SuperAce22.Tests
             Assert.Equal(1370f, _summarize.InputSummaries.outer_sumry.BdFtPa);
         }
 
-        [Fact]
-        public async Task SamplingShowsThePlotFactorsAndSavesATypedBaf()
+        // The sampling page wired as the main window wires it (one BAF box, one area row, the
+        // perm plot grid), then loaded for the current stand.
+        VmPlotFactors loadSampling(GridView perm, TextEdit baf, ComboBoxEdit area, TextEdit acres)
         {
-            await wireAndLoadHome();
             TextEdit tb() => new TextEdit();
             var page = new MnStandSampling();
             page.Init(new Form(), _mStand, this);
             page.InitControls(new PanelControl(), new DevExpress.XtraBars.BarStaticItem(), new DevExpress.XtraBars.BarStaticItem(), Enumerable.Range(0, 9).Select(_ => tb()).ToArray());
             var pfs = page.GetPlotFactorInitializer();
-            var baf = new TextEdit { Tag = "1" };
-            var area = new ComboBoxEdit();
-            var acres = tb();
             pfs.Init_Bafs(baf); pfs.Init_BafLimits(tb());
             pfs.Init_AreaControls_AddRow(area, acres, tb(), tb());
             pfs.Init_RectControls_AddRow(tb(), tb(), tb());
             pfs.Init_StripControls_AddRow(tb(), tb(), tb(), tb());
             pfs.Init_Finalize();
-            var perm = new BindingSource();
-            var gv = grid(perm, new GridColumn { FieldName = "GrowthYears" });
             var perms = page.GetPermPlotInitializer();
-            perms.InitPermPlotSystem(new Form(), perm, _mStand, gv, gv.GridControl);
+            perms.InitPermPlotSystem(new Form(), (BindingSource)perm.GridControl.DataSource, _mStand, perm, perm.GridControl);
             perms.Init_Finalize();
             page.Load();
+            return pfs;
+        }
+
+        [Fact]
+        public async Task SamplingShowsThePlotFactorsAndSavesATypedBaf()
+        {
+            await wireAndLoadHome();
+            var baf = new TextEdit { Tag = "1" };
+            var area = new ComboBoxEdit();
+            var acres = new TextEdit();
+            var pfs = loadSampling(grid(new BindingSource(), new GridColumn { FieldName = "GrowthYears" }), baf, area, acres);
             Assert.Equal(("F", "0.100"), (area.Text, acres.Text));
             baf.Text = "20";
             typeof(VmPlotFactors).GetMethod("tbBaf_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(pfs, new object[] { baf, new System.ComponentModel.CancelEventArgs() });
             using (var h = new DbHandler(WhichDb.SuperAce22))
                 Assert.Equal(20, h._One8Handler.Stands.GetStandPlotFactors(_stand.Id).Single(x => x.InputCode == "B1").PfValue);
+        }
+
+        [Fact]
+        public async Task SamplingListsTheStandsPermPlots()
+        {
+            await wireAndLoadHome();
+            _stand.DataStandPermPlots.Add(new DataStandPermPlot { GrowthYears = 5 });
+            _stand.DataStandPermPlots.Add(new DataStandPermPlot { GrowthYears = 10 });
+            _proj.DataStandMains.Add(new DataStandMain { StandName = "S2", DataStandPermPlots = { new DataStandPermPlot { GrowthYears = 7 } } });
+            _db.Save();
+            var gv = grid(new BindingSource(), new GridColumn { FieldName = "GrowthYears" });
+            loadSampling(gv, new TextEdit { Tag = "1" }, new ComboBoxEdit(), new TextEdit());
+            // The stand's two, not the other stand's.
+            Assert.Equal(new int?[] { 5, 10 }, Enumerable.Range(0, gv.DataRowCount).Select(i => (int?)gv.GetRowCellValue(i, gv.Columns[0])).OrderBy(x => x));
         }
 
         [Fact]
