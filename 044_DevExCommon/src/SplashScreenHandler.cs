@@ -7,47 +7,56 @@ namespace DevExCommon
     /// <summary>
     /// A small topmost "please wait" window run on its own UI thread, so it stays painted while the
     /// caller's thread works. Show again while visible changes the caption; Hide when nothing is shown
-    /// does nothing; ForceHide may be called from any thread.
+    /// does nothing; ForceHide may be called from any thread. Neither call waits for the window.
     /// </summary>
     public static class SplashScreenHandler
     {
         static readonly object _lock = new object();
         static Form _form;
         static Label _label;
+        static string _caption;
+        static bool _shown;
 
         public static void Show(string caption)
         {
             lock (_lock)
             {
-                if (_form != null)
+                _caption = caption;
+                if (_shown)
                 {
-                    _form.BeginInvoke((MethodInvoker)(() => _label.Text = caption));
+                    if (_form != null && _form.IsHandleCreated) _form.BeginInvoke((MethodInvoker)(() => _label.Text = caption));
                     return;
                 }
-                var ready = new ManualResetEvent(false);
-                var thread = new Thread(() =>
-                {
-                    _label = new Label { Text = caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
-                    _form = new Form { FormBorderStyle = FormBorderStyle.None, TopMost = true, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, Size = new Size(320, 80) };
-                    _form.Controls.Add(_label);
-                    _form.Shown += (s, e) => ready.Set();
-                    Application.Run(_form);
-                });
-                thread.IsBackground = true;
+                _shown = true;
+                var thread = new Thread(run) { IsBackground = true };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                ready.WaitOne();
             }
+        }
+
+        static void run()
+        {
+            Form form;
+            lock (_lock)
+            {
+                if (!_shown) return;
+                _label = new Label { Text = _caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+                form = _form = new Form { FormBorderStyle = FormBorderStyle.None, TopMost = true, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, Size = new Size(320, 80) };
+                form.Controls.Add(_label);
+                // A Hide that came before the window was made closes it as soon as it shows.
+                form.Shown += (s, e) => { lock (_lock) if (_form != form) form.Close(); };
+            }
+            Application.Run(form);
         }
 
         public static void Hide()
         {
             lock (_lock)
             {
-                if (_form == null) return;
+                _shown = false;
                 var form = _form;
                 _form = null;
-                form.BeginInvoke((MethodInvoker)form.Close);
+                if (form != null && form.IsHandleCreated) form.BeginInvoke((MethodInvoker)form.Close);
             }
         }
 
