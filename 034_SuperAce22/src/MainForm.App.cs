@@ -264,20 +264,29 @@ namespace SuperAce22
             on(barBtnTableGrades, () => _forms.triggerForm(TableForms.Grade));
             on(barBtnTablePrices, () => _forms.triggerForm(TableForms.Price));
             on(barBtnTableProjectCosts, () => _forms.triggerForm(TableForms.ProjectCost));
-            on(barBtnTableVariableCosts, () => _forms.triggerForm(TableForms.VariableCost));
             on(barBtnTableHaulingCosts, () => _forms.triggerForm(TableForms.HaulingCost));
             on(barBtnTableYardingSystems, () => _forms.triggerForm(TableForms.YardingSystem));
             on(barBtnTableLogLengths, () => _forms.triggerDualLengthsOrDiametersForms(TableForms.LogLength));
             on(barBtnTableLogDiameters, () => _forms.triggerDualLengthsOrDiametersForms(TableForms.LogDiameter));
             on(barBtnTablePolePricing, () => _forms.triggerForm(TableForms.PolePricingTable));
             on(barBtnTablePilingPricing, () => _forms.triggerForm(TableForms.PilingPricing));
+            on(barBtnTablePoleGrades, () => _forms.triggerForm(TableForms.PoleGrade));
+            on(barBtnTablePoleLengths, () => _forms.triggerForm(TableForms.PoleLength));
+            on(barBtnTablePilingGrades, () => _forms.triggerForm(TableForms.PilingGrade));
+            on(barBtnTablePilingLengths, () => _forms.triggerForm(TableForms.PilingLength));
             on(barBtnTableLengthsAndDiameters, () => _forms.triggerLPP_LthsAndDiamsForm());
             on(barBtnTableReforestGrades, () => _forms.triggerForm(TableForms.ReforestGrade));
-            on(barBtnTableSuppleData, () => _forms.triggerForm(TableForms.SuppleData));
+            on(barBtnTableSuppleData, () => _forms.triggerForm(TableForms.SuppleData, SuppleTitles.ASPECT));
             on(barBtnTableDominance, () => _forms.triggerForm(TableForms.Dominance));
             on(barBtnTableStandDiameters, () => _forms.triggerStandDiameterForm(TableForms.StandDiameter, rpt.StandDiamsTablename));
             on(barBtnTableStandSources, () => _forms.triggerForm(TableForms.StandSource));
             on(barBtnTableStandAdjustments, () => _forms.triggerStandAdjustmentsForm());
+            on(barBtnTableASubO, () => _forms.triggerForm(TableForms.ASubO));
+            on(barBtnTableBarkFactor, () => _forms.triggerForm(TableForms.BarkFactor));
+            on(barBtnTableBoardFoot, () => _forms.triggerForm(TableForms.BoardFoot));
+            on(barBtnTableCubicFoot, () => _forms.triggerForm(TableForms.CubicFoot));
+            on(barBtnTableFormFactor, () => _forms.triggerForm(TableForms.FormFactor));
+            on(barBtnTableNormalityYield, () => _forms.triggerForm(TableForms.Normality));
             on(barBtnAtDistanceRD, () => _forms.triggerAddOns(TableForms.AtDistanceRD));
             on(barBtnAtDistanceRD1000, () => _forms.triggerAddOns(TableForms.AtDistanceRD1000));
             on(barBtnTreesFromDistance, () => _forms.triggerAddOns(TableForms.TreesFromDistance));
@@ -426,6 +435,7 @@ namespace SuperAce22
 
             if (!_AppGlobals.IsLibraryLicensing) _menu.disableLibraryLicensing();
             _menu.toggleGrowth(_AppGlobals.HasLicenseForGrowth);
+            barBtnGrowStand.Visibility = barBtnGrowProject.Visibility;
             wireEvents(cpt, rpt, ui);
             return true;
         }

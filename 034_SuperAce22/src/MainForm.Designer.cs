@@ -129,13 +129,16 @@ namespace SuperAce22
             this.barBtnTableGrades = btn("Grades...");
             this.barBtnTablePrices = btn("Prices...");
             this.barBtnTableProjectCosts = btn("Project Costs...");
-            this.barBtnTableVariableCosts = btn("Variable Costs...");
             this.barBtnTableHaulingCosts = btn("Hauling Costs...");
             this.barBtnTableYardingSystems = btn("Yarding Systems...");
             this.barBtnTableLogLengths = btn("Log Lengths...");
             this.barBtnTableLogDiameters = btn("Log Diameters...");
             this.barBtnTablePolePricing = btn("Pole Pricing...");
             this.barBtnTablePilingPricing = btn("Piling Pricing...");
+            this.barBtnTablePoleGrades = btn("Pole Grades...");
+            this.barBtnTablePoleLengths = btn("Pole Lengths...");
+            this.barBtnTablePilingGrades = btn("Piling Grades...");
+            this.barBtnTablePilingLengths = btn("Piling Lengths...");
             this.barBtnTableLengthsAndDiameters = btn("Pole/Piling Lengths and Diameters...");
             this.barBtnTableReforestGrades = btn("Reforestation Grades...");
             this.barBtnTableSuppleData = btn("Supplemental Data...");
@@ -146,6 +149,14 @@ namespace SuperAce22
             this.barBtnAtDistanceRD = btn("Diameter at Distance...");
             this.barBtnAtDistanceRD1000 = btn("Diameter at Distance (1000)...");
             this.barBtnTreesFromDistance = btn("Trees from Distance...");
+            this.barBtnTableASubO = btn("A-sub-O...");
+            this.barBtnTableBarkFactor = btn("Bark Factor...");
+            this.barBtnTableBoardFoot = btn("Board Foot...");
+            this.barBtnTableCubicFoot = btn("Cubic Foot...");
+            this.barBtnTableFormFactor = btn("Form Factor...");
+            this.barBtnTableNormalityYield = btn("Normality and Yield...");
+            this.barSubItemVolumeRules = sub("Volume Rules", this.barBtnTableASubO, this.barBtnTableBarkFactor, this.barBtnTableBoardFoot,
+                this.barBtnTableCubicFoot, this.barBtnTableFormFactor, this.barBtnTableNormalityYield);
             this.barSubItemMeasFromDist = sub("Measure from Distance", this.barBtnAtDistanceRD, this.barBtnAtDistanceRD1000, this.barBtnTreesFromDistance);
 
             this.barBtnGrowProject = btn("Grow Project");
@@ -199,10 +210,11 @@ namespace SuperAce22
             this.barSubItemTrees = sub("Trees", this.barBtnAddTree, this.barBtnDeleteTree, this.barBtnDeleteTrees, this.barBtnDeleteSegments,
                 this.barBtnCheckTree, this.barBtnShowErrors, this.barBtnAtm, this.barBtnColumnChooser);
             this.barSubItemTables = sub("Tables", this.barBtnTableSpecies, this.barBtnTableSorts, this.barBtnTableGrades, this.barBtnTablePrices,
-                this.barBtnTableProjectCosts, this.barBtnTableVariableCosts, this.barBtnTableHaulingCosts, this.barBtnTableYardingSystems,
+                this.barBtnTableProjectCosts, this.barBtnTableHaulingCosts, this.barBtnTableYardingSystems,
                 this.barBtnTableLogLengths, this.barBtnTableLogDiameters, this.barBtnTablePolePricing, this.barBtnTablePilingPricing,
+                this.barBtnTablePoleGrades, this.barBtnTablePoleLengths, this.barBtnTablePilingGrades, this.barBtnTablePilingLengths,
                 this.barBtnTableLengthsAndDiameters, this.barBtnTableReforestGrades, this.barBtnTableSuppleData, this.barBtnTableDominance,
-                this.barBtnTableStandDiameters, this.barBtnTableStandSources, this.barBtnTableStandAdjustments, this.barSubItemMeasFromDist);
+                this.barBtnTableStandDiameters, this.barBtnTableStandSources, this.barBtnTableStandAdjustments, this.barSubItemVolumeRules, this.barSubItemMeasFromDist);
             this.barSubItemGrowth = sub("Growth", this.barBtnGrowProject, this.barBtnGrowStands, this.barBtnGrowStand,
                 this.barBtnTriggerLandadexGrowthForProject, this.barBtnTriggerLandadexGrowthForStands, this.barBtnTestImportFvsout,
                 this.barBtnRevertToCruised, this.barBtnMinimizeGrowthDb);
@@ -509,7 +521,7 @@ namespace SuperAce22
         private BarStaticItem barStaticBottomBarCell_2;
         private BarStaticItem barStaticBottomBarCell_3;
         private BarSubItem barSubItemProject, barSubItemStands, barSubItemNavigation, barSubItemPlots, barSubItemTrees, barSubItemTables,
-            barSubItemMeasFromDist, barSubItemGrowth, barSubItemImport, barSubItemExport, barSubItemReports, barSubItemOptions,
+            barSubItemVolumeRules, barSubItemMeasFromDist, barSubItemGrowth, barSubItemImport, barSubItemExport, barSubItemReports, barSubItemOptions,
             barSubItemBackup, barSubItemSupport, barSubItemLicence, barSubItemRefresh;
         private BarButtonItem barBtnSelectProject, barBtnAddProject, barBtnEditProject, barBtnProjectMaintain, barBtnProjectChangeSsg,
             barBtnProjectChangeStaco, barBtnEditProjectTables, barBtnDeleteProjects, barBtnGis, barBtnOwnership, barBtnGroupSsg;
@@ -520,10 +532,12 @@ namespace SuperAce22
         private BarButtonItem barBtnAddTree, barBtnDeleteTree, barBtnDeleteTrees, barBtnDeleteSegments, barBtnCheckTree, barBtnShowErrors,
             barBtnAtm, barBtnColumnChooser;
         private BarButtonItem barBtnTableSpecies, barBtnTableSorts, barBtnTableGrades, barBtnTablePrices, barBtnTableProjectCosts,
-            barBtnTableVariableCosts, barBtnTableHaulingCosts, barBtnTableYardingSystems, barBtnTableLogLengths, barBtnTableLogDiameters,
-            barBtnTablePolePricing, barBtnTablePilingPricing, barBtnTableLengthsAndDiameters, barBtnTableReforestGrades,
+            barBtnTableHaulingCosts, barBtnTableYardingSystems, barBtnTableLogLengths, barBtnTableLogDiameters,
+            barBtnTablePolePricing, barBtnTablePilingPricing, barBtnTablePoleGrades, barBtnTablePoleLengths, barBtnTablePilingGrades,
+            barBtnTablePilingLengths, barBtnTableLengthsAndDiameters, barBtnTableReforestGrades,
             barBtnTableSuppleData, barBtnTableDominance, barBtnTableStandDiameters, barBtnTableStandSources, barBtnTableStandAdjustments,
-            barBtnAtDistanceRD, barBtnAtDistanceRD1000, barBtnTreesFromDistance;
+            barBtnTableASubO, barBtnTableBarkFactor, barBtnTableBoardFoot, barBtnTableCubicFoot, barBtnTableFormFactor,
+            barBtnTableNormalityYield, barBtnAtDistanceRD, barBtnAtDistanceRD1000, barBtnTreesFromDistance;
         private BarButtonItem barBtnGrowProject, barBtnGrowStands, barBtnGrowStand, barBtnTriggerLandadexGrowthForProject,
             barBtnTriggerLandadexGrowthForStands, barBtnTestImportFvsout, barBtnRevertToCruised, barBtnMinimizeGrowthDb;
         private BarButtonItem barBtnImport08, barBtnImport2020, barBtnImportPocketEasy, barBtnImportPocketEasyPC, barBtnImportMobileAce;
