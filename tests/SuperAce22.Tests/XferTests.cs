@@ -138,6 +138,31 @@ namespace SuperAce22.Tests
         }
     
         [Fact]
+        public void NormalityOfAn08FlipsCopyGivesOneRulePerAgeClass()
+        {
+            // TNORMALX as its reader takes it: table name, species, stocking band, ten age classes
+            var flips = Path.Combine(_dir, "flips.db");
+            string row(string table, int low, int high) => $"('{table}','DF',{low},{high}," + string.Join(",", Enumerable.Range(1, 10).Select(i => $"{i / 10.0}")) + ")";
+            exec(flips, "create table TNORMALX (t text, s text, lo real, hi real, " + string.Join(",", Enumerable.Range(0, 10).Select(i => $"n{i} real")) +
+                "); insert into TNORMALX values " + row("GENERAL", 0, 50) + "," + row("NOSUCHSET", 51, 100));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Flip, null, flips));
+            var drv = new PriviraData();
+            int run(int sid) => drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "RulesNormality").Id, "RulesNormality", false, new TransferOptions()).Item1;
+
+            Assert.Equal(10, run(new Session().SetupLexiconImport(_folder.CompanyMainId, "F", _dir, null, flips).Value));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                var rules = db.NormalityRules.ReadAll().OrderBy(x => x.AgeClass).ToList();
+                Assert.Equal(Enumerable.Range(0, 10), rules.Select(x => x.AgeClass.Value));
+                Assert.All(rules, x => Assert.Equal((db.Shadows.GetId(_folder.Id, "GENERAL").Value, "DF", 0, 50), (x.ShadowId, x.SpcsAbrv, x.NormLow.Value, x.NormHigh.Value)));
+                Assert.Equal(0.1, rules[0].Result.Value, 6);
+                Assert.Equal(1.0, rules[9].Result.Value, 6);
+            }
+            // a set that already holds rules is left as it is
+            Assert.Equal(0, run(new Session().SetupLexiconImport(_folder.CompanyMainId, "F", _dir, null, flips).Value));
+        }
+
+        [Fact]
         public void ProjectExportedTo2020CsvImportsBackAsANewProject()
         {
             var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMainId = _db.Plots.ReadAll().First().Id };

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Db_Two2;
+using DbAccess;
+using Xfer;
+
+namespace XferImportPrivira {
+    /// <summary>
+    /// Copies the legacy tree source codes (TTreeSrc) into each shadow named by their table name;
+    /// a shadow that already holds sources is skipped.
+    /// </summary>
+    class OhOneClassesTreeSource : XferImporter<ClassesTreeSource> {
+        protected override int getcount(DbHandler ohOne, int id_ImporterStatus) => ohOne._FlipHandler.T_TreeSrc.Count();
+
+        protected override Func<ClassesTreeSource, string> getTrackingPredicate() => x => x.ShadowId + ":" + x.Code;
+
+        protected override List<ClassesTreeSource> copy(DbHandler ohOne, int id_ImporterStatus) => copyShadowed<ClassesTreeSource>(ohOne, id_ImporterStatus);
+
+        protected override List<ClassesTreeSource> get(DbHandler ohOne, int id_ImporterStatus) {
+            var folder_id = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+            if (!folder_id.HasValue) return null;
+            var done = ohOne._One8Handler.TreeSource.ReadAll().Select(x => x.ShadowId).Distinct().ToList();
+            return (from t in ohOne._FlipHandler.T_TreeSrc.ReadAll().ToList()
+                    join s in ohOne._One8Handler.Shadows.Read(folder_id.Value) on t.Table_Name equals s.Name
+                    where !done.Contains(s.Id)
+                    select new ClassesTreeSource { ShadowId = s.Id, Code = t.Code, Description = t.Description }).ToList();
+        }
+    }
+}
