@@ -32,13 +32,7 @@ namespace SuperAce22.Tests
 
         public FormsTests()
         {
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(FormsTests).Assembly.Location);
-            DbConfigure.UseSqlite = true;
-            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
-            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
-            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
-            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
-            DbConfigure.InitDbConfiguration(null);
+            TestDatabases.Configure(_dir);
             _dbh = new DbHandler(WhichDb.SuperAce22);
             _db = _dbh._One8Handler;
             foreach (SuppleTitles t in Enum.GetValues(typeof(SuppleTitles)))

@@ -32,13 +32,7 @@ namespace SuperAce22.Tests
 
         public ImportExportTests()
         {
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(ImportExportTests).Assembly.Location);
-            DbConfigure.UseSqlite = true;
-            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
-            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
-            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
-            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
-            DbConfigure.InitDbConfiguration(null);
+            TestDatabases.Configure(_dir);
             _db = _dbh._One8Handler;
             _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
             var cls = new Shadow { Name = "ACI-2023", CompanyFolder = _folder };

@@ -28,13 +28,7 @@ namespace SuperAce22.Tests
 
         public ReportLogicTests()
         {
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(ReportLogicTests).Assembly.Location);
-            DbConfigure.UseSqlite = true;
-            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
-            DbConfigure.GrowthFilename = Path.Combine(_dir, "g.db");
-            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "s.db");
-            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "l.db");
-            DbConfigure.InitDbConfiguration(null);
+            TestDatabases.Configure(_dir);
             _dbh = new DbHandler(WhichDb.SuperAce22);
             _h = _dbh._One8Handler;
         }

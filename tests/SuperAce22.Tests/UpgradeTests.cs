@@ -18,13 +18,7 @@ namespace SuperAce22.Tests
 
         public UpgradeTests()
         {
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(UpgradeTests).Assembly.Location);
-            DbConfigure.UseSqlite = true;
-            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
-            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
-            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "tolx.db");
-            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "fromlx.db");
-            Assert.True(DbConfigure.InitDbConfiguration(""));
+            Assert.True(TestDatabases.Configure(_dir));
             // Two identical reforest classes: the 4.5 step keeps one of them.
             Sql("INSERT INTO ClassesReforestGrade (ShadowId, ClassName, SortOrder, Lower, Upper) VALUES (1, 'A', 1, 0, 10), (1, 'A', 1, 0, 10), (1, 'B', 2, 10, 20)");
         }

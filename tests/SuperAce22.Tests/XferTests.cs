@@ -43,13 +43,7 @@ namespace SuperAce22.Tests
 
         public XferTests()
         {
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(XferTests).Assembly.Location);
-            DbConfigure.UseSqlite = true;
-            DbConfigure.SqliteFilename = Path.Combine(_dir, "main.db");
-            DbConfigure.GrowthFilename = Path.Combine(_dir, "growth.db");
-            DbConfigure.SaToLandadexFilename = Path.Combine(_dir, "out.db");
-            DbConfigure.LandadexToSaFilename = Path.Combine(_dir, "in.db");
-            DbConfigure.InitDbConfiguration(null);
+            TestDatabases.Configure(_dir);
             _db = _dbh._One8Handler;
             _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
             var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj };
