@@ -91,20 +91,26 @@ namespace JalteZa
         private bool updateDatabase(int major, int minor)
         {
             try {
+                bool done;
                 switch (major) {
                 case 1:
-                    return new V1_Upgrades(main, path).upgrade(minor);
+                    done = new V1_Upgrades(main, path).upgrade(minor); break;
                 case 2:
-                    return new V2_Upgrades(main, path).upgrade(minor);
+                    done = new V2_Upgrades(main, path).upgrade(minor); break;
                 case 3:
-                    return new V3_Upgrades(main, path).upgrade(minor);
+                    done = new V3_Upgrades(main, path).upgrade(minor); break;
                 case 4:
-                    return new V4_Upgrades(main, path).upgrade(minor);
+                    done = new V4_Upgrades(main, path).upgrade(minor); break;
                 default:
                     // Thrown inside the try so it is reported through the same message as a
                     // failing step.
                     throw new System.ApplicationException($"Configurator not wired in for {major}.{minor}");
                 }
+                // A step that returns false has failed as surely as one that throws.
+                if (! done) {
+                    throw new System.ApplicationException($"Upgrade step {major}.{minor} failed");
+                }
+                return true;
             } catch (System.Exception e) {
                 ErrorHandler.ShowMessage(ErrorHandler.BuildErrorMessage(e, "Could not upgrade application database.\nPlease contact NORLETEC Support"));
                 return false;

@@ -371,7 +371,9 @@ namespace SuperAce22
             LoadConfiguration();
             _saDb = new SaDatabases();
             _saDb.ConfigureAndBackup();
-            if (!_saDb.Init(this)) return false;
+            // An upgrade that throws (e.g. a corrupted Version) ends the start with its message.
+            try { if (!_saDb.Init(this)) return false; }
+            catch (Exception e) { SplashScreenHandler.Hide(); ErrorHandler.ShowMessage(e.Message); return false; }
             BllCrud.SqlScripts.Init();
             BllShadow.SqlScripts.Init();
             _saDb.InitGlobals(_AppGlobals);

@@ -260,7 +260,9 @@ namespace SuperAce22
 
         private string getPathForAutoBackups()
         {
-            var path = Settings.Default.DefaultBackupsFolder;
+            // A full path: the backup names that GetFiles returns carry the folder, and joining a
+            // relative folder onto them again would double it.
+            var path = Path.GetFullPath(Settings.Default.DefaultBackupsFolder);
             if (!Directory.Exists(path))
                 Directory.CreateDirectory(path);
             return path;

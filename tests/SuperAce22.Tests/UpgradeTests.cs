@@ -1,6 +1,8 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using DbAccess;
 using JalteZa;
 using Xunit;
@@ -50,9 +52,14 @@ namespace SuperAce22.Tests
         public void AnOlderDatabaseRunsTheStepsAfterItsVersionAndStopsWhereAScriptIsMissing()
         {
             Sql("UPDATE Version SET Version = '4.4.0.0'");
-            // 4.5 removes the duplicate; 4.6 needs a script that does not ship, so the stored
-            // version stays at the last step that ran.
-            Assert.False(new SaUpgrades(null, _dir).UpgradeDatabasesAndFiles());
+            // 4.5 removes the duplicate; 4.6 needs a script that does not ship, so its message is
+            // closed and the stored version stays at the last step that ran.
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+                closer.Start();
+                Assert.False(new SaUpgrades(null, _dir).UpgradeDatabasesAndFiles());
+            }
             Assert.Equal("4.5.0.0", Sql("SELECT Version FROM Version"));
             Assert.Equal(2L, Sql("SELECT COUNT(*) FROM ClassesReforestGrade"));
         }
