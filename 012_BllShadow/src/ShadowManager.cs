@@ -119,6 +119,7 @@ namespace BllShadow
                 case ShadowedObject.ReforestGrade: return dataset?.ClassesReforestGradeShadowId;
                 case ShadowedObject.CoreCost: return dataset?.ClassesCostCoreShadowId;
                 case ShadowedObject.HaulingCost: return dataset?.ClassesHaulingCostShadowId;
+                case ShadowedObject.Adjustment: return dataset?.ClassesAdjustmentShadowId;
                 case ShadowedObject.ASubO: return ruleset?.RulesASubOShadowId;
                 case ShadowedObject.BarkFactor: return ruleset?.RulesBarkFactorShadowId;
                 case ShadowedObject.BdFtRule: return ruleset?.RulesBoardFootShadowId;
@@ -144,6 +145,7 @@ namespace BllShadow
             // short name would also match.
             switch (typeof(T).Name)
             {
+                case nameof(ClassesAdjustment): return dataset?.ClassesAdjustmentShadowId;
                 case nameof(ClassesCost): return dataset?.ClassesCostCoreShadowId;
                 case nameof(ClassesHaulingCost): return dataset?.ClassesHaulingCostShadowId;
                 case nameof(ClassesLogDia): return dataset?.ClassesLogDiaShadowId;
@@ -225,6 +227,7 @@ namespace BllShadow
                 case ShadowedObject.ReforestGrade: dataset.ClassesReforestGradeShadowId = nooShadowId; break;
                 case ShadowedObject.CoreCost: dataset.ClassesCostCoreShadowId = nooShadowId; break;
                 case ShadowedObject.HaulingCost: dataset.ClassesHaulingCostShadowId = nooShadowId; break;
+                case ShadowedObject.Adjustment: dataset.ClassesAdjustmentShadowId = nooShadowId; break;
                 case ShadowedObject.YardingSystem: dataset.ClassesYardingSystemShadowId = nooShadowId; break;
                 case ShadowedObject.StandSource: dataset.ClassesStandSourceShadowId = nooShadowId; break;
                 case ShadowedObject.ASubO: ruleset.RulesASubOShadowId = nooShadowId; break;
@@ -298,6 +301,9 @@ namespace BllShadow
                 case ShadowedObject.HaulingCost:
                     standset.ClassesHaulingCostShadowId = juggleEntries(projectset.ClassesHaulingCostShadowId, nooShadowId);
                     return standset.ClassesHaulingCostShadowId.HasValue;
+                case ShadowedObject.Adjustment:
+                    standset.ClassesAdjustmentShadowId = juggleEntries(projectset.ClassesAdjustmentShadowId, nooShadowId);
+                    return standset.ClassesAdjustmentShadowId.HasValue;
                 case ShadowedObject.YardingSystem:
                     standset.ClassesYardingSystemShadowId = juggleEntries(projectset.ClassesYardingSystemShadowId, nooShadowId);
                     return standset.ClassesYardingSystemShadowId.HasValue;
@@ -557,6 +563,7 @@ namespace BllShadow
                 case ShadowedObject.ReforestGrade:
                 case ShadowedObject.CoreCost:
                 case ShadowedObject.HaulingCost:
+                case ShadowedObject.Adjustment:
                 case ShadowedObject.StandSource:
                 case ShadowedObject.ASubO:
                 case ShadowedObject.BarkFactor:
@@ -674,6 +681,7 @@ namespace BllShadow
                 case ShadowedObject.PilingGrade:
                 case ShadowedObject.PoleLength:
                 case ShadowedObject.PilingLength:
+                case ShadowedObject.Adjustment:
                 case ShadowedObject.YardingSystem:
                     break;
 
@@ -1249,6 +1257,9 @@ namespace BllShadow
                     break;
                 case nameof(ClassesHaulingCost):
                     linqExpression = (x) => x.ClassesHaulingCostShadowId == ShadowId;
+                    break;
+                case nameof(ClassesAdjustment):
+                    linqExpression = (x) => x.ClassesAdjustmentShadowId == ShadowId;
                     break;
                 case nameof(ClassesYardingSystem):
                     linqExpression = (x) => x.ClassesYardingSystemShadowId == ShadowId;
