@@ -26,10 +26,10 @@ namespace BllEdit
                Errors                messages, 
                int?                ShadowId = null)
         {
-            // SpcsAbrv is handled first. A failed primary check returns null, and reading Item1
-            // then throws.
+            // SpcsAbrv is handled first. A failed primary check returns null, which is passed on
+            // as the failure whose text is in messages.
             var prim = validateAndAssignPrimary( db, data, field, val, messages );
-            if (prim.Item1)
+            if (prim?.Item1 != false)
                 return prim;
             return base.ValidateAndAssign( db, folder, project, data, field, val, messages );
         }

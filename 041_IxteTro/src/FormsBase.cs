@@ -251,7 +251,11 @@ namespace IxteTro
         }
         public bool HandleError(string message)
         {
-            return _formHelper.HandleError(message);
+            var handled = _formHelper.HandleError(message);
+            // The message renews the forms context, so the rows are read again from the new one
+            // and later edits are saved.
+            _grid.LoadData();
+            return handled;
         }
 
 

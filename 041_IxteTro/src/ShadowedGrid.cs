@@ -235,11 +235,14 @@ namespace IxteTro
             var (tabletoedit, errormesage) = getEditable(member, row, e.Value);
             if (tabletoedit == null)
             {
+                // The message reads the rows again, so the refused edit keeps the stored value.
+                e.Value = _gv.GetFocusedRowCellValue(_gv.FocusedColumn);
                 _saver.HandleError(errormesage);
                 return;
             }
         
-            // validate
+            // validate; the messages of an earlier edit are dropped first
+            _errors.Clear();
             var answer = _validder.ValidateAndAssign(_dbforms, _folder, _cpproject.DbData(), row, member, e.Value, _errors, tabletoedit.Value);
             // A null Item1 means a validation failure whose text is in _errors; false means the
             // field was not recognised.
