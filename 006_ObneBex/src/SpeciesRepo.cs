@@ -15,7 +15,7 @@ namespace ObneBex
 
         /// <summary>
         /// Returns one record per group, with the species abbreviations merged into an array and a
-        /// CSV. Returns null, not an empty list, when the folder has no groups.
+        /// CSV. Returns an empty list when the folder has no groups, so its first group can be added.
         /// </summary>
         public List<DTOs.FormsGroupSpeciesSortGradeRecord> getEditable(int FolderId)
         {
@@ -35,7 +35,7 @@ SELECT grp.Id, grp.Abbrev, stp.SpcsAbrv AS CsvSpecies
             // This is true for both a null result and an empty one.
             if (!(query?.Count > 0))
             {
-                return null;
+                return new List<DTOs.FormsGroupSpeciesSortGradeRecord>();
             }
             var result = new List<DTOs.FormsGroupSpeciesSortGradeRecord>();
             var species_strings = new List<string>();
