@@ -184,9 +184,9 @@ namespace IxteTro {
         }
 
         void adjustZmzps (DTOs.FormsOwnershipRecord row, double deltaAcres) {
-            // With no ZM/ZP stands loaded at all, no adjustment stand is updated or created, even
-            // for a section that lacks one.
-            if (!(_zmzp?.Count > 0)) {
+            // Without a loaded ZM/ZP list nothing is updated; an empty list still lets a section
+            // get its first adjustment stand.
+            if (_zmzp == null) {
                 return;
             }
             var sec = row.ownership;
