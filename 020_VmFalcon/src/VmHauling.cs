@@ -214,6 +214,7 @@ namespace VmFalcon
       if (!(_haulingOverrides?.Count > 0)) return;
       _crudder.DeleteStandHauling(_db, _stand, null);
       _haulingOverrides.Clear();
+      _db.Save();
     }
     void btnClearAll_Click(object sender, EventArgs e)
     {
