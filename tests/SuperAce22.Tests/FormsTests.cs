@@ -11,6 +11,8 @@ using Db_Two2;
 using DbAccess;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using IxteTro;
 using Xunit;
@@ -22,7 +24,7 @@ namespace SuperAce22.Tests
     /// database made from the schema, and driven through their own handlers.
     /// </summary>
     [Collection("Connectors")]
-    public class FormsTests : IDisposable
+    public class FormsTests : IDisposable, IDbHandler
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         readonly DbHandler _dbh;
@@ -63,6 +65,24 @@ namespace SuperAce22.Tests
 
         static object call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+
+        public DbHandler getDb() => _dbh;
+
+        static IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+        static ToolStripItem button(Form frm, string text) => all(frm).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+
+        /// <summary>A cell typed as the grid takes it: the handler's ValidatingEditor, then the value into the row; gives the refusal.</summary>
+        static string edit(object handler, GridView gv, int row, string column, object value)
+        {
+            gv.FocusedRowHandle = row;
+            gv.FocusedColumn = gv.Columns[column];
+            var e = new BaseContainerValidateEditorEventArgs(value);
+            call(handler, "gv_ValidatingEditor", gv, e);
+            if (e.Valid) gv.SetRowCellValue(row, gv.Columns[column], e.Value);
+            return e.Valid ? null : e.ErrorText;
+        }
+
+        ComputeProject compute() { var cp = new ComputeProject(); cp.SetDbData(_proj); return cp; }
 
         string projectName() { using (var h = new DbHandler(WhichDb.SuperAce22)) return h._One8Handler.DataProjects.GetOne(_proj.Id).ProjectName; }
 
@@ -246,6 +266,141 @@ namespace SuperAce22.Tests
                 Assert.Equal("Unrecognized species XX. Please add to species tables", edit("DF,XX"));
                 Assert.Null(edit("DF,WH"));
             }
+        }
+
+        [Fact]
+        public void TheAdjustmentsFormShowsTheProjectTableAndSavesAnAddedRow()
+        {
+            var general = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _db.Shadows.Add(general);
+            _db.Save();
+            _db.Adjustments.Add(new ClassesAdjustment { ShadowId = general.Id, DisplayCode = "A1" });
+            _db.Adjustments.Add(new ClassesAdjustment { ShadowId = general.Id, DisplayCode = "A2" });
+            _proj.ShadowSetForData.ClassesAdjustmentShadowId = general.Id;
+            _db.Save();
+            using (var frm = Forms.BuildForm(TableForms.Adjustments, compute(), null, new Flags()))
+            {
+                frm.Show();
+                Assert.Equal("GENERAL", all(frm).OfType<ComboBoxEdit>().First().Text);
+                var gv = (GridView)all(frm).OfType<GridControl>().First().MainView;
+                Assert.Equal(2, gv.DataRowCount);
+                button(frm, "Add Row").PerformClick();
+                var added = Enumerable.Range(0, gv.DataRowCount).Single(i => gv.GetRowCellValue(i, gv.Columns["DisplayCode"]) == null);
+                Assert.Null(edit(frm, gv, added, "ZZv3d13_SpcsAbrv", "DF"));
+                button(frm, "Save").PerformClick();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(new[] { ":DF", "A1:", "A2:" }, h._One8Handler.Adjustments.ShadowGet(general.Id).Select(x => x.DisplayCode + ":" + x.ZZv3d13_SpcsAbrv).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void SpeciesCodesAreCheckedAndAnEditAfterAnErrorMessageIsSaved()
+        {
+            Shadow table(string n) { var s = new Shadow { Name = n, CompanyFolder = _folder }; _db.Shadows.Add(s); _db.Save(); foreach (var c in new[] { "DF", "WH" }) _db.Species.Add(new ClassesTreeSpecy { ShadowId = s.Id, SpcsAbrv = c }); return s; }
+            var general = table("GENERAL");
+            table("WEST");
+            _proj.ShadowSetForData.ClassesTreeSpeciesShadowId = general.Id;
+            _db.Save();
+            var said = new List<string>();
+            var listener = new Listener(said);
+            Trace.Listeners.Add(listener);
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
+            string first;
+            try
+            {
+                using (var frm = Forms.BuildForm(TableForms.Species, compute(), null, new Flags()))
+                {
+                    frm.Show();
+                    var gv = (GridView)all(frm).OfType<GridControl>().First().MainView;
+                    first = (string)gv.GetRowCellValue(0, gv.Columns["species.SpcsAbrv"]);
+                    // The default table's codes cannot change: a message, and the rows are read again.
+                    closer.Start();
+                    edit(frm, gv, 0, "species.SpcsAbrv", "XX");
+                    Assert.Contains(said, m => m.StartsWith("Cannot add/delete rows"));
+                    Assert.Null(edit(frm, gv, 0, "species.Description", "FIRST"));
+                    button(frm, "Save").PerformClick();
+
+                    var box = (ComboBox)all(frm).OfType<ComboBoxEdit>().First().Controls[0];
+                    box.SelectedIndex = box.Items.IndexOf("WEST");
+                    Assert.Equal("Primary column cannot be empty", edit(frm, gv, 0, "species.SpcsAbrv", " "));
+                    var other = first == "DF" ? "WH" : "DF";
+                    Assert.Equal("Already have entry for " + other, edit(frm, gv, 0, "species.SpcsAbrv", other));
+                }
+            }
+            finally { closer.Dispose(); Trace.Listeners.Remove(listener); }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal("FIRST", h._One8Handler.Species.ShadowGet(general.Id).Single(x => x.SpcsAbrv == first).Description);
+        }
+
+        [Fact]
+        public void TheFirstSpeciesGroupOfAFolderIsSaved()
+        {
+            _db.StaticSpecies.Add(new StaticsSpecy { SpcsAbrv = "DF" });
+            _db.Save();
+            using (var frm = new GroupSpeciesSortGradeForm(compute()))
+            {
+                frm.Show();
+                var gv = field<GridView>(frm, "gridView1");
+                gv.AddNewRow();
+                Assert.Null(edit(frm, gv, gv.FocusedRowHandle, "Abbrev", "CONIF"));
+                Assert.Null(edit(frm, gv, gv.FocusedRowHandle, "CsvSpecies", "DF"));
+                gv.UpdateCurrentRow();
+                frm.Close();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal("CONIF:DF", h._One8Handler.SortGradeSpeciesGroups.getEditable(_folder.Id).Select(x => x.Abbrev + ":" + x.CsvSpecies).Single());
+        }
+
+        [Fact]
+        public void ALegalAcresChangeMakesTheSectionsFirstZpStand()
+        {
+            var nt = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _db.Shadows.Add(nt);
+            _db.Save();
+            var title = _db.SuppleTitles.GetMany(x => x.Name == "NONTIMBERED").Single();
+            var zp = new SupplementaryData { ShadowId = nt.Id, SupplementaryTitle = title, Code = "ZP" };
+            _db.SuppleData.Add(new SupplementaryData { ShadowId = nt.Id, SupplementaryTitle = title, Code = "ZM" });
+            _db.SuppleData.Add(zp);
+            _proj.ShadowSetForSupple.SuppleNonTimberedShadowId = nt.Id;
+            new BllCrud.Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40);
+            _db.Save();
+            using (var frm = Forms.BuildForm(TableForms.Ownership, compute()))
+            {
+                frm.Show();
+                var gv = field<GridView>(frm, "gridView1");
+                Assert.Null(edit(frm, gv, 0, "ubLegalAcres", "42.5"));
+                frm.Close();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(2.5, h._One8Handler.Stands.GetMany(x => x.DataProjectMainId == _proj.Id && x.NonTimberedId == zp.Id).Single().GrossGeographicAcres);
+        }
+
+        [Fact]
+        public void ClearAllRemovesTheStandsHaulingOverrides()
+        {
+            var table = new Shadow { Name = "H1", CompanyFolder = _folder };
+            _db.Shadows.Add(table);
+            _db.Save();
+            _db.HaulingCosts.Add(new ClassesHaulingCost { ShadowId = table.Id, Destination = "MILL A", Hours = 2 });
+            var stand = new BllCrud.Crudder().CreateNewStand(_db, _proj.Id);
+            _db.Save();
+            // Wired as the stand hauling page wires it.
+            var binding = new BindingSource();
+            var gv = new GridView();
+            gv.Columns.Add(new GridColumn { FieldName = "Hours", Visible = true });
+            new GridControl { MainView = gv, DataSource = binding };
+            var clearAll = new SimpleButton();
+            var hauling = new VmFalcon.VmHauling();
+            hauling.InitHaulingSystem(new Form(), null, this, binding, gv, gv.GridControl, new SimpleButton(), clearAll);
+            hauling.Init_Finalize();
+            hauling.Load(stand.Id, table.Id);
+            Assert.Null(edit(hauling, gv, 0, "Hours", "5"));
+            int overrides() { using (var h = new DbHandler(WhichDb.SuperAce22)) return h._One8Handler.StandHaulings.GetMany(x => x.DataStandMainId == stand.Id).Count(); }
+            Assert.Equal(1, overrides());
+            clearAll.PerformClick();
+            Assert.Equal((short?)2, ((DataStandHaulingCost)binding[0]).Hours);
+            Assert.Equal(0, overrides());
         }
     }
 }
