@@ -111,6 +111,8 @@ namespace UiForms
 
         private void tbYieldGrowthMaxHt_Validating(object sender, CancelEventArgs e)
         {
+            // The emptied box of the other strategies is not checked.
+            if (!tbYieldGrowthMaxHt.Enabled) return;
             Errors errs = new Errors();
             // Accepts 12 to 300 inclusive; for example 11 or 301 shows the joined errors and keeps
             // focus in the box.
