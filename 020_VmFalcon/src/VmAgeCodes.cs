@@ -152,8 +152,8 @@ namespace VmFalcon
     private void tbAge_Validated(Object sender, EventArgs e)
       {
       // Skips saves while loading and while another save or check is running, so writing a box
-      // does not save again.
-      if ( this.amLoading || this.amProcessing ) return;
+      // does not save again; until a stand's ages are loaded there is nothing to save to.
+      if ( this.amLoading || this.amProcessing || this._dbAges == null ) return;
 
       var ctl = sender as TextEdit;
 

@@ -136,7 +136,8 @@ namespace VmFalcon
         /// </summary>
         private int? getTag(object sender, EventArgs e)
         {
-            if (amLoading || amProcessing) return null;
+            // Until a stand's site indices are loaded the boxes have no stand to write to.
+            if (amLoading || amProcessing || _parent == null) return null;
 
             var tbSpc = sender as TextEdit;
             if (sender == null) return null;

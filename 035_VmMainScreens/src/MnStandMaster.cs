@@ -798,7 +798,8 @@ namespace VmMainScreens
         /// </summary>
         private void cbLandadexLocation_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (_stillLoading)
+            // Until a stand has been shown there is no LANDADEX stand to save.
+            if (_stillLoading || _landadexStand == null)
                 return;
             _landadexStand.Location = _cbLandadexLocation.Text.parse_i();
             _crudder.UpdateLandadexStand(_dbGrowth, _landadexStand);
@@ -835,7 +836,8 @@ namespace VmMainScreens
         
         private void tbValidating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!(sender is TextEdit tb))
+            // Until a stand has been shown here the boxes hold no stand to check.
+            if (!(sender is TextEdit tb) || _landadexStand == null)
                 return;
             string tag = tb.Tag as string;
             _dxError.SetError(tb, "");
@@ -900,7 +902,7 @@ namespace VmMainScreens
         }
         private void dtInputDate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!(sender is DateEdit tb))
+            if (!(sender is DateEdit tb) || _landadexStand == null)
                 return;
             string tag = tb.Tag as string;
             // The cruise date is never nullable. Unlike tbValidating, the error list is not
