@@ -7,6 +7,7 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -373,6 +374,7 @@ namespace SuperAce22
         void initPlotData()
         {
             this.gvPlots = new AdvBandedGridView();
+            columns(this.gvPlots, "dbplot.PlotNumber", "dbplot.PlotDate", "dbplot.Cruisers");
             this.gcPlots = grid(this.pgPlotData, this.gvPlots, this.bindingPlots);
         }
 
@@ -381,6 +383,9 @@ namespace SuperAce22
             this.pnlTopTreeInput = topPanel(this.pgTreeInput, out this.tbsTreeInput);
             this.sccTree = errorSplit(this.pgTreeInput, out this.tlTreeErrors, out this.clbTree);
             this.gvTrees = new AdvBandedGridView();
+            // The tree fields of the column specs, then the twelve segments' fields.
+            columns(this.gvTrees, SaColumnSpecs.DefaultColumnSpecs().Select(x => "tree." + x[0])
+                .Concat(Enumerable.Range(1, 12).SelectMany(n => segmentFields.Select(f => $"seg{n}.{f}"))).ToArray());
             this.gcTrees = grid(this.sccTree.Panel1, this.gvTrees, this.bindingTrees);
         }
 
@@ -391,6 +396,9 @@ namespace SuperAce22
             this.tbGrownToTreeEdit = cell<TextEdit>(this.pnlGrowth, "Grown To", 8, 2, 100);
             this.sccSeg = errorSplit(this.pgTreeEdit, out this.tlSegErrors, out this.clbSeg);
             this.gvSegments = new VmFalcon.CustomGridView();
+            columns(this.gvSegments, new[] { "PlotNumberGroup", "TreeNumberGroup" }.Concat(SaColumnSpecs.DefaultColumnSpecs().Select(x => "tree." + x[0]))
+                .Concat(new[] { "seg.SegmentNumber" }).Concat(segmentFields.Select(f => "seg." + f))
+                .Concat(new[] { "s_computes.ButtDib", "s_computes.TopDib", "s_computes.TopHeight", "s_computes.BarkFactor", "t_computes.ASubO", "Comments" }).ToArray());
             this.gcSegments = dock(this.sccSeg.Panel1, new VmFalcon.CustomGridControl { DataSource = this.bindingSegments }, DockStyle.Fill);
             this.gcSegments.MainView = this.gvSegments;
         }
@@ -443,6 +451,13 @@ namespace SuperAce22
             c.BringToFront();
             return c;
         }
+
+        // The segment fields a tree row edits, in their order on the grid.
+        static readonly string[] segmentFields = { "SortCode", "GradeCode", "Length", "BdFtLD", "BdFtDD", "CuFtLD", "CuFtDD", "BdFtPD" };
+
+        // Bound columns shown in the order given.
+        static void columns(ColumnView gv, params string[] fields) =>
+            gv.Columns.AddRange(fields.Select((f, i) => new GridColumn { FieldName = f, VisibleIndex = i }).ToArray());
 
         static GridControl grid(Control parent, BaseView view, BindingSource binding)
         {

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Common;
+using Db_Two2;
+using DbAccess;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>Typing into the data-entry grids of the main window behind the licence gate.</summary>
+    [Collection("Connectors")]
+    public class DataEntryTests
+    {
+        readonly List<string> _said = new List<string>();
+
+        // A project P1 whose stand S1 has the fixed-area plot factor F1 (1/10 acre), species DF
+        // with Doyle and Smalian rules, saw sort 1 and grade 2 at $500 per MBF.
+        static void makeProject()
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(DataEntryTests).Assembly.Location));
+            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
+            ManageSettings.UpdateSetting("SuperAceDb", "");
+            MainForm.LoadConfiguration();
+            DbConfigure.InitDbConfiguration("");
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var db = dbh._One8Handler;
+                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+                db.Folders.Add(folder);
+                Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; db.Shadows.Add(s); return s; }
+                Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF");
+                var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
+                var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
+                db.Species.Add(new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = new StaticsSpecy { SpcsAbrv = "DF" },
+                    RulesBoardFoot = bd, RulesCubicFoot = cu, MinDia = 4, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9 });
+                db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
+                db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
+                var len = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 };
+                db.LogPrices.Add(new PricesLog { ClassesLogLength = len, IsActive = true, Price = 500, ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW",
+                    Destination = "MILL", SortCodeGroup = "1", StaticsUnitType = new StaticsUnitType { Name = "MBF", EnumValue = (int)UnitType.Mbf } } });
+                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain };
+                var d = new ShadowSetForData { CompanyFolder = folder, DataProjectMain = p };
+                var r = new ShadowSetForRule { CompanyFolder = folder, DataProjectMain = p };
+                var s = new ShadowSetForSupple { CompanyFolder = folder, DataProjectMain = p };
+                db.DataShadows.Add(d); db.RuleShadows.Add(r); db.SuppleShadows.Add(s);
+                db.Save();
+                p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
+                d.ClassesTreeSpeciesShadowId = spS.Id; d.ClassesLogSortShadowId = soS.Id; d.ClassesLogGradeShadowId = grS.Id;
+                d.ClassesLogLengthShadowId = lnS.Id; d.ClassesLogPricingShadowId = prS.Id;
+                r.RulesBoardFootShadowId = bfS.Id; r.RulesCubicFootShadowId = cfS.Id;
+                db.Save();
+                var stand = new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+                db.PlotFactors.Add(new DataStandPlotFactor { DataStandMainId = stand.Id, InputCode = "F1", PfNumber = 1, PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1 });
+                db.Save();
+            }
+        }
+
+        // Answers each message box and confirmation with OK, noting what it said.
+        Timer answer()
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (o, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        _said.Add(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string);
+                        f.Close();
+                    }
+                    else if (f is UiForms.frmBasicOkCancel ok)
+                    {
+                        _said.Add(ok.Controls.OfType<Label>().Single().Text);
+                        ((Button)ok.AcceptButton).PerformClick();
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        // Types a value into a cell of the focused row as the grid's editor takes it.
+        static void type(GridView gv, string field, string text)
+        {
+            var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
+            gv.FocusedColumn = gv.Columns[field];
+            dgv.BeginEdit(true);
+            dgv.EditingControl.Text = text;
+            dgv.EndEdit();
+        }
+
+        static T field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static float? standVolume(MainForm form) =>
+            ((System.Collections.IList)form._saView.binding.DataSource).Cast<DTOs.ReadStandView>().Single().CruisedMetrics?.BdFtPa;
+
+        [Fact]
+        public async Task TreesTypedInTreeInputAreSavedWithTheirSegments()
+        {
+            makeProject();
+            using (var form = new MainForm(new AppGlobals()))
+            using (answer())
+            {
+                form.Show();
+                Assert.Equal(1, await form._saCtrl.loader.loadStartupProject("P1"));
+                var before = standVolume(form);
+                form.SwitchScreen(WhichScreen.TreeInput);
+                var gv = field<GridView>(form, "gvTrees");
+                Assert.Equal(1, gv.DataRowCount);
+                type(gv, "tree.PlotFactor", "VX");
+                type(gv, "tree.PlotFactor", "F1");
+                type(gv, "tree.Species", "DF");
+                type(gv, "tree.Dbh", "20");
+                type(gv, "tree.FormFactor", "80");
+                type(gv, "tree.TDF", "F");
+                type(gv, "tree.BoleHeight", "48");
+                type(gv, "seg1.SortCode", "1");
+                type(gv, "seg1.GradeCode", "2");
+                type(gv, "seg1.Length", "32");
+                type(gv, "tree.TreeNumber", "");
+                Assert.True(await form.ValidateSaveRecalc());
+                await form.LoadStands();
+                Assert.Equal((null, 720f), (before, standVolume(form)));
+            }
+            Assert.Equal(new[] { "Invalid PlotFactor format of Variable Radius(V) types. V must be followed by numeric.", "Tree number is required" }, _said);
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var tree = dbh._One8Handler.Trees.GetAll().Single();
+                Assert.Equal(("DF", (double?)20, "1", "2", (short?)32), (tree.SpcsAbrv, tree.Dbh, tree.DataTreeSegments.Single().SortCode, tree.DataTreeSegments.Single().GradeCode, tree.DataTreeSegments.Single().Length));
+            }
+        }
+    }
+}
