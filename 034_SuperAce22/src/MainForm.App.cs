@@ -9,6 +9,7 @@ using Db_LandadexOut;
 using DevExCommon;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraGrid.Views.Grid;
 using Licensing;
 using QlmLicenseLib;
 using UiForms;
@@ -431,7 +432,18 @@ namespace SuperAce22
             _saCtrl.refreshEdit.Init(_vmSegErrors, gvSegments, bindingSegments);
 
             initPages(cpt, ui);
-            new RmPlots(_saDb, m.stand, bindingPlots, gvPlots, m.plot).Init();
+            var rmPlots = new RmPlots(_saDb, m.stand, bindingPlots, gvPlots, m.plot);
+            rmPlots.Init();
+            gvPlots.PopupMenuShowing += (s, e) => { if (e.MenuType == GridMenuType.Row) rmPlots.PopupMenuShowing(s, e); };
+            // The plot manager follows the focused plot, whose edits it validates and marks for the save.
+            gvPlots.FocusedRowChanged += (s, e) => m.plot.SetPlot((gvPlots.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.Id, _saDb.dbh._One8Handler);
+            gvPlots.ValidatingEditor += (s, e) =>
+            {
+                var errors = new Errors();
+                if (m.plot.ValidateEdits(_saDb.dbh._One8Handler, gvPlots.FocusedColumn.FieldName, e.Value, errors) != null) return;
+                e.Valid = false;
+                e.ErrorText = errors.GetFirstMessage();
+            };
 
             if (!_AppGlobals.IsLibraryLicensing) _menu.disableLibraryLicensing();
             _menu.toggleGrowth(_AppGlobals.HasLicenseForGrowth);

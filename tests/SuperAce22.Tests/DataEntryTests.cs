@@ -8,7 +8,9 @@ using System.Windows.Forms;
 using Common;
 using Db_Two2;
 using DbAccess;
+using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Xunit;
 
 namespace SuperAce22.Tests
@@ -61,7 +63,10 @@ namespace SuperAce22.Tests
             }
         }
 
-        // Answers each message box and confirmation with OK, noting what it said.
+        static IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+
+        // Answers each message box and confirmation with OK, noting what it said; empty plots
+        // are kept.
         Timer answer()
         {
             var t = new Timer { Interval = 100 };
@@ -78,6 +83,8 @@ namespace SuperAce22.Tests
                         _said.Add(ok.Controls.OfType<Label>().Single().Text);
                         ((Button)ok.AcceptButton).PerformClick();
                     }
+                    else if (f is UiForms.frmListThreeButtons empty)
+                        all(empty).OfType<Button>().Single(b => b.Text == "Ignore").PerformClick();
             };
             t.Start();
             return t;
@@ -91,6 +98,17 @@ namespace SuperAce22.Tests
             dgv.BeginEdit(true);
             dgv.EditingControl.Text = text;
             dgv.EndEdit();
+        }
+
+        // Clicks an item of the right-click menu that the grid offers on its focused row.
+        static void menu(GridView gv, string caption)
+        {
+            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            var hit = Activator.CreateInstance(typeof(GridHitInfo), any, null, new object[] { true, gv.FocusedRowHandle }, null);
+            var e = (PopupMenuShowingEventArgs)Activator.CreateInstance(typeof(PopupMenuShowingEventArgs), any, null, new object[] { GridMenuType.Row, new DXPopupMenu(), hit }, null);
+            ((Delegate)typeof(GridView).GetField("PopupMenuShowing", any).GetValue(gv)).DynamicInvoke(gv, e);
+            var item = e.Menu.Items.Single(i => i.Caption == caption);
+            typeof(DXMenuItem).GetMethod("OnClick", any).Invoke(item, null);
         }
 
         static T field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -132,6 +150,41 @@ namespace SuperAce22.Tests
                 var tree = dbh._One8Handler.Trees.GetAll().Single();
                 Assert.Equal(("DF", (double?)20, "1", "2", (short?)32), (tree.SpcsAbrv, tree.Dbh, tree.DataTreeSegments.Single().SortCode, tree.DataTreeSegments.Single().GradeCode, tree.DataTreeSegments.Single().Length));
             }
+        }
+
+        [Fact]
+        public async Task APlotAddedEditedAndDeletedThroughThePlotGridReachesTheDatabase()
+        {
+            makeProject();
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                new BllCrud.Crudder().CreateNewPlot(dbh._One8Handler, 1).PlotNumber = "0001";
+                dbh._One8Handler.Save();
+            }
+            int plots(string cruisers = null)
+            {
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    return dbh._One8Handler.Plots.GetAll().Count(x => cruisers == null || x.Cruisers == cruisers);
+            }
+            using (var form = new MainForm(new AppGlobals()))
+            using (answer())
+            {
+                form.Show();
+                Assert.Equal(1, await form._saCtrl.loader.loadStartupProject("P1"));
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                var gv = field<GridView>(form, "gvPlots");
+                Assert.Equal(1, gv.DataRowCount);
+                menu(gv, "Add Plot");
+                Assert.Equal(2, plots());
+                type(gv, "dbplot.PlotNumber", "1");
+                type(gv, "dbplot.Cruisers", "JS");
+                Assert.True(await form.ValidateSaveRecalc());
+                Assert.Equal(1, plots("JS"));
+                menu(gv, "Delete Plot");
+                Assert.Equal(1, gv.DataRowCount);
+            }
+            Assert.Equal(new[] { "plot with plot number '0001' already exists", "Proceed with delete?" }, _said);
+            Assert.Equal((1, 0), (plots(), plots("JS")));
         }
     }
 }
