@@ -312,6 +312,7 @@ namespace SuperAce22
             si.Text = "Site Indices";
             si.Height = 160;
             this.tbSiteIndex = cells<TextEdit>(si, "Site Index", 8, 22, 4);
+            for (int i = 0; i < 4; i++) this.tbSiteIndex[i].Tag = (i + 1) * 10;
             this.tbSiteSpc1 = cells<TextEdit>(si, "Species 1", 96, 22, 4);
             this.tbSiteSpc2 = cells<TextEdit>(si, "Species 2", 184, 22, 4);
             this.tbSiteSpc3 = cells<TextEdit>(si, "Species 3", 272, 22, 4);
@@ -351,6 +352,13 @@ namespace SuperAce22
             this.tbStripInterval = cells<TextEdit>(strip, "Interval", 96, 22, rows);
             this.tbStripPercent = cells<TextEdit>(strip, "Percent", 184, 22, rows);
             this.tbStripExpansion = cells<TextEdit>(strip, "Expansion", 272, 22, rows);
+            // Each row's boxes carry the row number the page's handlers read; the plot lists offer
+            // the fixed-area and radius codes.
+            foreach (var boxes in new TextEdit[][] { this.tbBafs, this.tbBafLimits, this.cbAreaCodes, this.tbAreaAcres, this.tbAreaRadius, this.tbAreaBlowup,
+                this.tbRectSideA, this.tbRectSideB, this.tbRectBlowup, this.tbStripWidth, this.tbStripInterval, this.tbStripPercent, this.tbStripExpansion })
+                for (int i = 0; i < rows; i++) boxes[i].Tag = i + 1;
+            foreach (var cb in this.cbAreaCodes)
+                cb.Properties.Items.AddRange(new[] { "F", "R" }.SelectMany(c => Enumerable.Range(1, rows).Select(n => c + n)).ToArray());
             var perm = at<GroupControl>(this.pnlSamples, 8, 192, 600);
             perm.Text = "Permanent Plots";
             perm.Height = 260;
