@@ -416,6 +416,8 @@ namespace SuperAce22
             this.pnlTopStandInput = topPanel(this.pgStandInput, out this.tbsStandInput);
             this.grpCruise = dock(this.pgStandInput, new GroupControl { Text = "Cruised", Height = 300 }, DockStyle.Top);
             this.gvStandInputOrig = new GridView();
+            columns(this.gvStandInputOrig, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
+                "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
             this.gcStandInputCruised = grid(this.grpCruise, this.gvStandInputOrig, this.bindingStandInputCruised);
             this.grpGrown = dock(this.pgStandInput, new GroupControl { Text = "Grown To" }, DockStyle.Fill);
             var grown = dock(this.grpGrown, new Panel { Height = 44 }, DockStyle.Top);
