@@ -930,6 +930,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_dgv == null) return;
             _syncing = true;
+            // The current cell goes first: Mono's grid otherwise leaves it on a cleared column.
+            _dgv.CurrentCell = null;
             _dgv.Columns.Clear();
             foreach (var c in VisibleColumns)
                 _dgv.Columns.Add(new DataGridViewTextBoxColumn
