@@ -7,6 +7,7 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -311,6 +312,7 @@ namespace SuperAce22
             si.Text = "Site Indices";
             si.Height = 160;
             this.tbSiteIndex = cells<TextEdit>(si, "Site Index", 8, 22, 4);
+            for (int i = 0; i < 4; i++) this.tbSiteIndex[i].Tag = (i + 1) * 10;
             this.tbSiteSpc1 = cells<TextEdit>(si, "Species 1", 96, 22, 4);
             this.tbSiteSpc2 = cells<TextEdit>(si, "Species 2", 184, 22, 4);
             this.tbSiteSpc3 = cells<TextEdit>(si, "Species 3", 272, 22, 4);
@@ -350,6 +352,13 @@ namespace SuperAce22
             this.tbStripInterval = cells<TextEdit>(strip, "Interval", 96, 22, rows);
             this.tbStripPercent = cells<TextEdit>(strip, "Percent", 184, 22, rows);
             this.tbStripExpansion = cells<TextEdit>(strip, "Expansion", 272, 22, rows);
+            // Each row's boxes carry the row number the page's handlers read; the plot lists offer
+            // the fixed-area and radius codes.
+            foreach (var boxes in new TextEdit[][] { this.tbBafs, this.tbBafLimits, this.cbAreaCodes, this.tbAreaAcres, this.tbAreaRadius, this.tbAreaBlowup,
+                this.tbRectSideA, this.tbRectSideB, this.tbRectBlowup, this.tbStripWidth, this.tbStripInterval, this.tbStripPercent, this.tbStripExpansion })
+                for (int i = 0; i < rows; i++) boxes[i].Tag = i + 1;
+            foreach (var cb in this.cbAreaCodes)
+                cb.Properties.Items.AddRange(new[] { "F", "R" }.SelectMany(c => Enumerable.Range(1, rows).Select(n => c + n)).ToArray());
             var perm = at<GroupControl>(this.pnlSamples, 8, 192, 600);
             perm.Text = "Permanent Plots";
             perm.Height = 260;
@@ -373,6 +382,7 @@ namespace SuperAce22
         void initPlotData()
         {
             this.gvPlots = new AdvBandedGridView();
+            columns(this.gvPlots, "dbplot.PlotNumber", "dbplot.PlotDate", "dbplot.Cruisers");
             this.gcPlots = grid(this.pgPlotData, this.gvPlots, this.bindingPlots);
         }
 
@@ -381,6 +391,9 @@ namespace SuperAce22
             this.pnlTopTreeInput = topPanel(this.pgTreeInput, out this.tbsTreeInput);
             this.sccTree = errorSplit(this.pgTreeInput, out this.tlTreeErrors, out this.clbTree);
             this.gvTrees = new AdvBandedGridView();
+            // The tree fields of the column specs, then the twelve segments' fields.
+            columns(this.gvTrees, SaColumnSpecs.DefaultColumnSpecs().Select(x => "tree." + x[0])
+                .Concat(Enumerable.Range(1, 12).SelectMany(n => segmentFields.Select(f => $"seg{n}.{f}"))).ToArray());
             this.gcTrees = grid(this.sccTree.Panel1, this.gvTrees, this.bindingTrees);
         }
 
@@ -391,6 +404,9 @@ namespace SuperAce22
             this.tbGrownToTreeEdit = cell<TextEdit>(this.pnlGrowth, "Grown To", 8, 2, 100);
             this.sccSeg = errorSplit(this.pgTreeEdit, out this.tlSegErrors, out this.clbSeg);
             this.gvSegments = new VmFalcon.CustomGridView();
+            columns(this.gvSegments, new[] { "PlotNumberGroup", "TreeNumberGroup" }.Concat(SaColumnSpecs.DefaultColumnSpecs().Select(x => "tree." + x[0]))
+                .Concat(new[] { "seg.SegmentNumber" }).Concat(segmentFields.Select(f => "seg." + f))
+                .Concat(new[] { "s_computes.ButtDib", "s_computes.TopDib", "s_computes.TopHeight", "s_computes.BarkFactor", "t_computes.ASubO", "Comments" }).ToArray());
             this.gcSegments = dock(this.sccSeg.Panel1, new VmFalcon.CustomGridControl { DataSource = this.bindingSegments }, DockStyle.Fill);
             this.gcSegments.MainView = this.gvSegments;
         }
@@ -400,6 +416,8 @@ namespace SuperAce22
             this.pnlTopStandInput = topPanel(this.pgStandInput, out this.tbsStandInput);
             this.grpCruise = dock(this.pgStandInput, new GroupControl { Text = "Cruised", Height = 300 }, DockStyle.Top);
             this.gvStandInputOrig = new GridView();
+            columns(this.gvStandInputOrig, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
+                "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
             this.gcStandInputCruised = grid(this.grpCruise, this.gvStandInputOrig, this.bindingStandInputCruised);
             this.grpGrown = dock(this.pgStandInput, new GroupControl { Text = "Grown To" }, DockStyle.Fill);
             var grown = dock(this.grpGrown, new Panel { Height = 44 }, DockStyle.Top);
@@ -443,6 +461,13 @@ namespace SuperAce22
             c.BringToFront();
             return c;
         }
+
+        // The segment fields a tree row edits, in their order on the grid.
+        static readonly string[] segmentFields = { "SortCode", "GradeCode", "Length", "BdFtLD", "BdFtDD", "CuFtLD", "CuFtDD", "BdFtPD" };
+
+        // Bound columns shown in the order given.
+        static void columns(ColumnView gv, params string[] fields) =>
+            gv.Columns.AddRange(fields.Select((f, i) => new GridColumn { FieldName = f, VisibleIndex = i }).ToArray());
 
         static GridControl grid(Control parent, BaseView view, BindingSource binding)
         {
