@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Common;
+using Db_Two2;
+using DbAccess;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The main window behind the licence gate, as MainWindowTests builds it, on new databases
+    /// holding project P1 with stands S1 and S2; and the answers to the dialogs it opens.
+    /// </summary>
+    static class TheWindow
+    {
+        public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null)
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(TheWindow).Assembly.Location));
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
+            ManageSettings.UpdateSetting("SuperAceDb", "");
+            MainForm.LoadConfiguration();
+            DbConfigure.InitDbConfiguration("");
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var db = dbh._One8Handler;
+                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain };
+                var d = new ShadowSetForData { CompanyFolder = folder, DataProjectMain = p };
+                var r = new ShadowSetForRule { CompanyFolder = folder, DataProjectMain = p };
+                var s = new ShadowSetForSupple { CompanyFolder = folder, DataProjectMain = p };
+                db.DataShadows.Add(d); db.RuleShadows.Add(r); db.SuppleShadows.Add(s);
+                db.Save();
+                p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
+                db.Save();
+                var crud = new BllCrud.Crudder();
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
+                seed?.Invoke(db, p);
+            }
+            var form = new MainForm(new AppGlobals { HasLicenseForGrowth = true });
+            form.Show();
+            await form._saCtrl.loader.loadStartupProject("P1");
+            return form;
+        }
+
+        /// <summary>Every 100 ms each open dialog is handed to answer; dispose to stop.</summary>
+        public static Timer Answer(Action<Form> answer)
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (o, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) answer(f); };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>The text of a message box, or null for any other window.</summary>
+        public static string Said(Form f) => f.GetType().Name == "MessageBoxForm"
+            ? (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) : null;
+
+        /// <summary>Runs the window's messages until done holds, for the menu items that finish after an await.</summary>
+        public static async Task Until(Func<bool> done)
+        {
+            for (var i = 0; i < 200 && !done(); i++) { Application.DoEvents(); await Task.Delay(50); }
+            Application.DoEvents();
+        }
+
+        public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        public static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
+
+        public static void Click(MainForm form, string item) =>
+            ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+    }
+}
