@@ -37,6 +37,7 @@ namespace SuperAce22.Tests
                 db.Save();
                 p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
                 db.Save();
+                sql(DbConfigure.SqliteFilename, "insert into [State] (Abbr) values ('OR'); insert into [StateCounty] (StateId, CountyName, CountyCD) values (1, 'LANE', 39)");
                 var crud = new BllCrud.Crudder();
                 crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
                 crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
@@ -46,6 +47,12 @@ namespace SuperAce22.Tests
             form.Show();
             await form._saCtrl.loader.loadStartupProject("P1");
             return form;
+        }
+
+        /// <summary>Runs SQL on one of the test database files; gives the first column of the first row.</summary>
+        public static object sql(string file, string text)
+        {
+            using (var c = new System.Data.SQLite.SQLiteConnection($"Data Source={file}")) { c.Open(); return new System.Data.SQLite.SQLiteCommand(text, c).ExecuteScalar(); }
         }
 
         /// <summary>Every 100 ms each open dialog is handed to answer; dispose to stop.</summary>

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Common;
+using Db_Two2;
+using DbAccess;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>The Stand Master page's own jobs: Landadex fields, NT/NS class.</summary>
+    [Collection("Connectors")]
+    public class StandMasterTests
+    {
+        static object growth(string sql) => TheWindow.sql(DbConfigure.GrowthFilename, sql);
+
+        [Fact]
+        public async Task LandadexVariantAndLocationAreKeptForTheStand()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                var variant = TheWindow.Find<ComboBox>(form, "cbLandadexVariant");
+                var location = TheWindow.Find<ComboBox>(form, "cbLandadexLocation");
+                variant.SelectedIndex = variant.Items.IndexOf("WC");
+                location.Focus();
+                location.Text = "12";
+                TheWindow.Find<TextEdit>(form, "tbStand").Controls[0].Focus();
+                Assert.Equal("WC|12", growth("select Variant || '|' || Location from DataStandLandadex where DataStandMainId = 1"));
+                Assert.True(form._saMgrs.stand.NeedsRecompute);
+            }
+        }
+
+        [Fact]
+        public async Task NonTimberedClassTurnsACruisedStandToKeyboard()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                var sh = new Shadow { Name = "GENERAL", CompanyFolderId = p.ShadowSetForData.CompanyFolderId };
+                db.Shadows.Add(sh);
+                foreach (var t in new[] { SuppleTitles.CATEGORY, SuppleTitles.NONTIMBERED, SuppleTitles.NONSTOCKED })
+                    db.SuppleTitles.Add(new SupplementaryTitle { Name = t.ToString() });
+                db.Save();
+                int title(SuppleTitles t) => db.SuppleTitles.ReadOne(x => x.Name == t.ToString()).Id;
+                db.SuppleData.Add(new SupplementaryData { ShadowId = sh.Id, TitleId = title(SuppleTitles.CATEGORY), Category = "R", Code = "R", Description = "ROADS" });
+                db.SuppleData.Add(new SupplementaryData { ShadowId = sh.Id, TitleId = title(SuppleTitles.NONTIMBERED), Category = "R", Code = "RD", Description = "ROAD" });
+                p.ShadowSetForSupple.SuppleCategoryShadowId = p.ShadowSetForSupple.SuppleNonTimberedShadowId = p.ShadowSetForSupple.SuppleNonStockedShadowId = sh.Id;
+                db.Save();
+            }))
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                using (TheWindow.Answer(f =>
+                {
+                    if (!(f is IxteTro.NTNSForm nt)) return;
+                    var cats = TheWindow.Find<ListBox>(nt, "lbCategories");
+                    if (cats.Items.Count == 0) return;
+                    cats.SelectedItem = cats.Items.Cast<IdName>().Single(x => x.Name == "NT - ROADS");
+                    TheWindow.Find<ListBox>(nt, "lbNonForest").SelectedIndex = 0;
+                    TheWindow.All(nt).OfType<SimpleButton>().Single(b => b.Text == "Update").PerformClick();
+                }))
+                    TheWindow.Find<SimpleButton>(form, "btnNonTimbered").PerformClick();
+                Assert.Equal("NT: ROAD", TheWindow.Find<TextEdit>(form, "tbNTNS").Text);
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                {
+                    var s = dbh._One8Handler.Stands.GetOne(1);
+                    Assert.Equal(("NT", "RD", "KB"), (s.NtnsCategory, s.NtnsSubCode, s.ZZv2d2_StandSourceCode));
+                }
+            }
+        }
+    }
+}
