@@ -17,7 +17,7 @@ namespace SuperAce22.Tests
     /// </summary>
     static class TheWindow
     {
-        public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null)
+        public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null, AppGlobals licensed = null)
         {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(TheWindow).Assembly.Location));
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
@@ -43,7 +43,7 @@ namespace SuperAce22.Tests
                 crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
                 seed?.Invoke(db, p);
             }
-            var form = new MainForm(new AppGlobals { HasLicenseForGrowth = true });
+            var form = new MainForm(licensed ?? new AppGlobals { HasLicenseForGrowth = true });
             form.Show();
             await form._saCtrl.loader.loadStartupProject("P1");
             return form;
@@ -59,7 +59,7 @@ namespace SuperAce22.Tests
         public static Timer Answer(Action<Form> answer)
         {
             var t = new Timer { Interval = 100 };
-            t.Tick += (o, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) answer(f); };
+            t.Tick += (o, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList()) answer(f); };
             t.Start();
             return t;
         }

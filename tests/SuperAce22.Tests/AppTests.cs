@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Threading;
+using System.Threading.Tasks;
+using Common;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>The window's own services: settings, the library licence menu and recovery after an error.</summary>
+    [Collection("Connectors")]
+    public class AppTests
+    {
+        static BarItem item(MainForm form, string name) =>
+            (BarItem)typeof(MainForm).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+
+        [Fact]
+        public async Task ASettingIsSavedAtOnceAndAnUnknownOneRefused()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                form.UpdateSetting("LastGisFolder", "gisdir");
+                Properties.Settings.Default.Reload();
+                Assert.Equal("gisdir", Properties.Settings.Default.LastGisFolder);
+                Assert.Throws<SettingsPropertyNotFoundException>(() => form.UpdateSetting("NoSuchSetting", "x"));
+            }
+        }
+
+        [Fact]
+        public async Task TheLibraryLicenceMenuShowsOnlyForALibraryLicence()
+        {
+            using (var form = await TheWindow.Open())
+                Assert.Equal(BarItemVisibility.Never, item(form, "barBtnLic_DaysLeft").Visibility);
+            using (var form = await TheWindow.Open(licensed: new AppGlobals { IsLibraryLicensing = true }))
+            {
+                var days = item(form, "barBtnLic_DaysLeft");
+                Assert.NotEqual(BarItemVisibility.Never, days.Visibility);
+                days.PerformClick();
+                // The licence library's stand-in keeps no checkout date.
+                Assert.Equal("Days left: ", days.Caption);
+            }
+        }
+
+        [Fact]
+        public async Task AnUnhandledErrorIsShownAndLogged()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                var said = new List<string>();
+                var boom = "boom " + Guid.NewGuid();
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                    typeof(Program).GetMethod("Application_ThreadException", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException(boom)) });
+                Assert.StartsWith("Application experienced an unexpected exception.\nSystem will attempt to recover to last project.", Assert.Single(said));
+                Assert.Contains(boom, System.IO.File.ReadAllText("SuperAce22ErrorLog.txt"));
+            }
+        }
+    }
+}
