@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Common;
+using Db_Two2;
+using DbAccess;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The project table forms, opened from their menu items on the main window; the actions
+    /// they share are tried once, on the sorts.
+    /// </summary>
+    [Collection("Connectors")]
+    public class TableFormsTests
+    {
+        static ToolStripItem button(Form f, string text) =>
+            TheWindow.All(f).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+
+        static GridView grid(Form f) => (GridView)TheWindow.All(f).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+
+        /// <summary>
+        /// Opens the table form of the menu item; work runs once on it, inside the dialog, while
+        /// the boxes it raises are answered: a name is typed into "Save To New Table", questions
+        /// get Yes and messages are kept.
+        /// </summary>
+        static void open<T>(MainForm form, string menu, Action<T> work, List<string> said, string newName = null) where T : Form
+        {
+            var done = false;
+            using (TheWindow.Answer(f =>
+            {
+                if (TheWindow.Said(f) is string s)
+                {
+                    said.Add(s);
+                    var yes = TheWindow.All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+                else if (f is UiForms.frmBasicInput input)
+                {
+                    input.Controls.OfType<TextBox>().First().Text = newName;
+                    ((Button)input.AcceptButton).PerformClick();
+                }
+            }))
+            // A timer that is busy in the work does not tick again, so the work has one of its own.
+            using (TheWindow.Answer(f =>
+            {
+                if (!(f is T t) || done) return;
+                done = true;
+                work(t);
+                t.Close();
+            }))
+                TheWindow.Click(form, menu);
+        }
+
+        static Shadow table(ObneBex.One8Handler db, DataProjectMain p, string name)
+        {
+            var s = new Shadow { Name = name, CompanyFolderId = p.ShadowSetForData.CompanyFolderId };
+            db.Shadows.Add(s);
+            db.Save();
+            return s;
+        }
+
+        [Fact]
+        public async Task ARowIsSavedCopiedToANewDefaultTableWhichCannotBeDeleted()
+        {
+            int general = 0;
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                general = table(db, p, "GENERAL").Id;
+                db.LogSorts.Add(new ClassesLogSort { ShadowId = general, InputCode = "1", Abbreviation = "SAW", Description = "SAWLOG" });
+                p.ShadowSetForData.ClassesLogSortShadowId = general;
+                db.Save();
+            }))
+            {
+                var said = new List<string>();
+                open<IxteTro.SortForm>(form, "barBtnTableSorts", f =>
+                {
+                    button(f, "Add Row").PerformClick();
+                    var gv = grid(f);
+                    gv.SetRowCellValue(gv.FocusedRowHandle, gv.Columns["logSort.InputCode"], "2");
+                    gv.SetRowCellValue(gv.FocusedRowHandle, gv.Columns["logSort.Abbreviation"], "PLP");
+                    button(f, "Save").PerformClick();
+                    button(f, "Save To New Table").PerformClick();
+                    button(f, "Set As Default").PerformClick();
+                    button(f, "Delete Table").PerformClick();
+                }, said, "north");
+                Assert.Equal(new[] { "Cannot delete the Project default table.\nTo delete, change the default table to a different table." }, said);
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                {
+                    var db = dbh._One8Handler;
+                    var north = db.Shadows.GetId(db.Shadows.GetOne(general).CompanyFolderId, "NORTH");
+                    Assert.NotNull(north);
+                    var sorts = db.LogSorts.ReadAll().ToList();
+                    Assert.Equal(new[] { "1:SAW", "2:PLP" }, sorts.Where(x => x.ShadowId == general).Select(x => x.InputCode + ":" + x.Abbreviation).OrderBy(x => x));
+                    Assert.Equal(new[] { "1:SAW", "2:PLP" }, sorts.Where(x => x.ShadowId == north).Select(x => x.InputCode + ":" + x.Abbreviation).OrderBy(x => x));
+                    Assert.Equal(north, db.DataProjects.GetOne(1).ShadowSetForData.ClassesLogSortShadowId);
+                }
+            }
+        }
+    }
+}
