@@ -102,5 +102,57 @@ namespace SuperAce22.Tests
                 }
             }
         }
+
+        [Fact]
+        public async Task LengthsStopAtEightRowsAndDiametersKeepOne()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                var t = table(db, p, "GENERAL");
+                for (short n = 1; n <= 8; n++) db.LogLengths.Add(new ClassesLogLength { ShadowId = t.Id, Length = (short)(8 * n), Lower = (short)(8 * n - 7), Upper = (short)(8 * n) });
+                db.LogDiams.Add(new ClassesLogDia { ShadowId = t.Id, Lower = 1, Upper = 99 });
+                p.ShadowSetForData.ClassesLogLengthShadowId = p.ShadowSetForData.ClassesLogDiaShadowId = t.Id;
+                db.Save();
+            }))
+            {
+                var said = new List<string>();
+                open<IxteTro.DualDiaLthForm>(form, "barBtnTableLogLengths", f =>
+                {
+                    TheWindow.Find<DevExpress.XtraGrid.GridControl>(f, "gcLogLengths").Focus();
+                    button(f, "Add Row").PerformClick();
+                    TheWindow.Find<DevExpress.XtraGrid.GridControl>(f, "gcLogDiameters").Focus();
+                    button(f, "Delete Row(s)").PerformClick();
+                }, said);
+                Assert.Equal(new[] { "Cannot have more than 8 length rows", "Must have at least one row in table" }, said);
+                Assert.Equal(8L, TheWindow.sql(DbConfigure.SqliteFilename, "select count(*) from ClassesLogLength"));
+                Assert.Equal(1L, TheWindow.sql(DbConfigure.SqliteFilename, "select count(*) from ClassesLogDia"));
+            }
+        }
+
+        [Fact]
+        public async Task ANewNormalityRowMustBeFinishedBeforeAnother()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                var t = table(db, p, "GENERAL");
+                db.StaticSpecies.Add(new StaticsSpecy { SpcsAbrv = "DF" });
+                for (var a = 0; a < 10; a++) db.NormalityRules.Add(new RulesNormality { ShadowId = t.Id, SpcsAbrv = "DF", NormLow = 50, NormHigh = 60, AgeClass = a, Result = 100 + a });
+                p.ShadowSetForRule.RulesYieldShadowId = t.Id;
+                db.Save();
+                TheWindow.sql(DbConfigure.SqliteFilename, $"insert into RulesYield (ShadowId, SpcsAbrv, SiteIndex) values ({t.Id}, 'DF', 100)");
+            }))
+            {
+                var said = new List<string>();
+                var rows = 0;
+                open<IxteTro.NormalityYieldForm>(form, "barBtnTableNormalityYield", f =>
+                {
+                    button(f, "Add Row").PerformClick();
+                    button(f, "Add Row").PerformClick();
+                    rows = TheWindow.All(f).OfType<DevExpress.XtraGrid.GridControl>().Select(g => ((GridView)g.MainView).RowCount).Max();
+                }, said);
+                Assert.Equal(new[] { "Finish editing existing new entry first before starting another" }, said);
+                Assert.Equal(2, rows);
+            }
+        }
     }
 }
