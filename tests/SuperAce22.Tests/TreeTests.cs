@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Common;
+using Db_Two2;
+using DbAccess;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>The tree-input page's Check Tree and the measure-from-distance calculators.</summary>
+    [Collection("Connectors")]
+    public class TreeTests
+    {
+        // Stand S1 gets a 1/10-acre plot with one 20 inch Douglas fir of three 16 foot saw logs,
+        // scaled by Doyle and Smalian; the one log price is for another sort.
+        static void tree(ObneBex.One8Handler db, DataProjectMain p)
+        {
+            var folder = p.ShadowSetForData.CompanyFolderId;
+            Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolderId = folder }; db.Shadows.Add(s); return s; }
+            Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), prS = sh("PR"), lnS = sh("LN"), bfS = sh("BF"), cfS = sh("CF");
+            var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
+            var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
+            var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = new StaticsSpecy { SpcsAbrv = "DF" },
+                RulesBoardFoot = bd, RulesCubicFoot = cu, MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80 };
+            db.Species.Add(df);
+            db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
+            db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
+            db.LogPrices.Add(new PricesLog { ClassesLogLength = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 }, IsActive = true, Price = 50,
+                ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "PULP", Destination = "MILL", SortCodeGroup = "9" } });
+            db.Save();
+            var set = p.ShadowSetForData;
+            set.ClassesLogPricingShadowId = prS.Id; set.ClassesLogLengthShadowId = lnS.Id;
+            set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
+            p.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; p.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id;
+            var stand = db.Stands.GetOne(1);
+            var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = stand.Id };
+            db.PlotFactors.Add(pf);
+            var t = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
+                Dbh = 20, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D", DataStandTreeAge = stand.DataStandTreeAges.FirstOrDefault() };
+            for (byte n = 1; n <= 3; n++)
+                t.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
+            var plot = new DataPlotMain { PlotNumber = "1", DataStandMainId = stand.Id };
+            plot.DataTreeMains.Add(t);
+            db.Plots.Add(plot);
+            db.Save();
+        }
+
+        static async Task<MainForm> onTreeInput()
+        {
+            var form = await TheWindow.Open(tree);
+            form.SwitchScreen(WhichScreen.TreeInput);
+            await TheWindow.Until(() => form._saMgrs.tree._data != null);
+            return form;
+        }
+
+        [Fact]
+        public async Task CheckTreeListsTheComputedTreeAndItsLogs()
+        {
+            using (var form = await onTreeInput())
+            {
+                List<string> sheet = null;
+                using (TheWindow.Answer(f =>
+                {
+                    if (f.GetType().Name != "frmListOkCancel") return;
+                    sheet = TheWindow.All(f).OfType<ListBox>().Single().Items.Cast<object>().Select(x => x.ToString()).ToList();
+                    f.Close();
+                }))
+                {
+                    TheWindow.Click(form, "barBtnCheckTree");
+                    await TheWindow.Until(() => sheet != null);
+                }
+                Assert.Equal("TREE.", sheet[0]);
+                Assert.Equal(3, sheet.Count(x => x == "SEGMENT."));
+            }
+        }
+
+        [Fact]
+        public async Task HeightsMeasuredFromADistanceGoToTheCurrentTree()
+        {
+            using (var form = await onTreeInput())
+            {
+                var said = new List<string>();
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                using (TheWindow.Answer(f =>
+                {
+                    if (!(f is IxteTro.CalcRelaskop calc) || calc.Tag != null) return;
+                    calc.Tag = "done";
+                    TextEdit box(string name) => TheWindow.Find<TextEdit>(calc, name);
+                    box("tbFarDist").Controls[0].Focus();
+                    box("tbFarDist").Text = "abc";
+                    box("tbPercentBase").Controls[0].Focus();
+                    box("tbFarDist").Text = "100";
+                    box("tbPercentBase").Text = "-5";
+                    box("tbPercentBoleHt").Text = "45";
+                    box("tbPercentTotalHt").Text = "95";
+                    TheWindow.Find<SimpleButton>(calc, "btnDownload").PerformClick();
+                }))
+                    TheWindow.Click(form, "barBtnTreesFromDistance");
+                Assert.StartsWith("Expecting", Assert.Single(said));
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                {
+                    var t = dbh._One8Handler.Trees.GetAll().Single();
+                    Assert.Equal((50d, 100d), (t.BoleHeight, t.TotalHeight));
+                }
+            }
+        }
+    }
+}
