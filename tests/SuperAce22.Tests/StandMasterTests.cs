@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SuperAce22.Tests
 {
-    /// <summary>The Stand Master page's own jobs: Landadex fields, NT/NS class.</summary>
+    /// <summary>The Stand Master page's own jobs: Landadex fields, NT/NS class and growing the stand.</summary>
     [Collection("Connectors")]
     public class StandMasterTests
     {
@@ -67,6 +67,40 @@ namespace SuperAce22.Tests
                 {
                     var s = dbh._One8Handler.Stands.GetOne(1);
                     Assert.Equal(("NT", "RD", "KB"), (s.NtnsCategory, s.NtnsSubCode, s.ZZv2d2_StandSourceCode));
+                }
+            }
+        }
+
+        [Fact]
+        public async Task GrowToNowGrowsTheStandToThisMonth()
+        {
+            // The growth simulator's stand-in runs from landadex/ beside the program, and reads
+            // its exchange files there under the names the program's own app.config gives them.
+            var bin = System.IO.Path.GetDirectoryName(typeof(StandMasterTests).Assembly.Location);
+            foreach (var f in new[] { "qLANDADEXpn.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
+                System.IO.File.Copy(System.IO.Path.Combine(bin, f), System.IO.Path.Combine(bin, "landadex", f), true);
+            using (var form = await TheWindow.Open(TreeTests.tree, settings: () =>
+            {
+                ManageSettings.UpdateSetting("SaToLandadexFilename", "landadex/SaToLandadexLite.db");
+                ManageSettings.UpdateSetting("LandadexToSaFilename", "landadex/LandadexToSaLite.db");
+            }))
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                var said = new System.Collections.Generic.List<string>();
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                {
+                    TheWindow.Find<SimpleButton>(form, "btnSmGrowToNow").PerformClick();
+                    await TheWindow.Until(() => form._saMgrs.stand.NeedsRowRefresh);
+                }
+                Assert.Empty(said);
+                var now = DateTime.Now;
+                Assert.Equal(now.Month.ToString(), TheWindow.Find<TextEdit>(form, "tbGrowToMonth").Text);
+                Assert.NotEqual(0L, growth("select count(*) from DataTreeGrown where DataStandMainId = 1"));
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                {
+                    var grown = dbh._One8Handler.Stands.GetOne(1).GrownDate;
+                    Assert.Equal((now.Year, now.Month), (grown?.Year, grown?.Month));
                 }
             }
         }

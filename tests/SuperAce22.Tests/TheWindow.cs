@@ -17,7 +17,7 @@ namespace SuperAce22.Tests
     /// </summary>
     static class TheWindow
     {
-        public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null, AppGlobals licensed = null)
+        public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null, AppGlobals licensed = null, Action settings = null)
         {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(TheWindow).Assembly.Location));
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
@@ -43,6 +43,8 @@ namespace SuperAce22.Tests
                 crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
                 seed?.Invoke(db, p);
             }
+            // Settings given here hold for this window only: the next Open reads app.config again.
+            settings?.Invoke();
             var form = new MainForm(licensed ?? new AppGlobals { HasLicenseForGrowth = true });
             form.Show();
             await form._saCtrl.loader.loadStartupProject("P1");
@@ -68,11 +70,15 @@ namespace SuperAce22.Tests
         public static string Said(Form f) => f.GetType().Name == "MessageBoxForm"
             ? (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) : null;
 
-        /// <summary>Runs the window's messages until done holds, for the menu items that finish after an await.</summary>
-        public static async Task Until(Func<bool> done)
+        /// <summary>
+        /// Runs the window's messages until done holds, for the menu items that finish after an
+        /// await: their continuations are posted to this thread, so it pumps rather than awaits.
+        /// </summary>
+        public static Task Until(Func<bool> done)
         {
-            for (var i = 0; i < 200 && !done(); i++) { Application.DoEvents(); await Task.Delay(50); }
+            for (var i = 0; i < 200 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             Application.DoEvents();
+            return Task.CompletedTask;
         }
 
         public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));

@@ -17,7 +17,7 @@ namespace SuperAce22.Tests
     {
         // Stand S1 gets a 1/10-acre plot with one 20 inch Douglas fir of three 16 foot saw logs,
         // scaled by Doyle and Smalian; the one log price is for another sort.
-        static void tree(ObneBex.One8Handler db, DataProjectMain p)
+        internal static void tree(ObneBex.One8Handler db, DataProjectMain p)
         {
             var folder = p.ShadowSetForData.CompanyFolderId;
             Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolderId = folder }; db.Shadows.Add(s); return s; }
