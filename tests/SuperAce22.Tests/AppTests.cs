@@ -44,10 +44,11 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
-        public async Task AnUnhandledErrorIsShownAndLogged()
+        public async Task AnUnhandledErrorIsShownLoggedAndTheProjectReopened()
         {
             using (var form = await TheWindow.Open())
             {
+                var stands = form._saView.binding.DataSource;
                 var said = new List<string>();
                 var boom = "boom " + Guid.NewGuid();
                 using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
@@ -55,6 +56,10 @@ namespace SuperAce22.Tests
                         .Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new InvalidOperationException(boom)) });
                 Assert.StartsWith("Application experienced an unexpected exception.\nSystem will attempt to recover to last project.", Assert.Single(said));
                 Assert.Contains(boom, System.IO.File.ReadAllText("SuperAce22ErrorLog.txt"));
+                // The last project is opened again: its stands are read anew.
+                await TheWindow.Until(() => form._saView.binding.DataSource != stands);
+                Assert.NotSame(stands, form._saView.binding.DataSource);
+                Assert.Equal(2, ((System.Collections.IList)form._saView.binding.DataSource).Count);
             }
         }
     }
