@@ -13,9 +13,6 @@ namespace SuperAce22.Tests
     [Collection("Connectors")]
     public class AppTests
     {
-        static BarItem item(MainForm form, string name) =>
-            (BarItem)typeof(MainForm).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-
         [Fact]
         public async Task ASettingIsSavedAtOnceAndAnUnknownOneRefused()
         {
@@ -32,10 +29,10 @@ namespace SuperAce22.Tests
         public async Task TheLibraryLicenceMenuShowsOnlyForALibraryLicence()
         {
             using (var form = await TheWindow.Open())
-                Assert.Equal(BarItemVisibility.Never, item(form, "barBtnLic_DaysLeft").Visibility);
+                Assert.Equal(BarItemVisibility.Never, TheWindow.Item(form, "barBtnLic_DaysLeft").Visibility);
             using (var form = await TheWindow.Open(licensed: new AppGlobals { IsLibraryLicensing = true }))
             {
-                var days = item(form, "barBtnLic_DaysLeft");
+                var days = TheWindow.Item(form, "barBtnLic_DaysLeft");
                 Assert.NotEqual(BarItemVisibility.Never, days.Visibility);
                 days.PerformClick();
                 // The licence library's stand-in keeps no checkout date.

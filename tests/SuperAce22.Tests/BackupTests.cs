@@ -35,7 +35,7 @@ namespace SuperAce22.Tests
             });
         }
 
-        static long stands() => (long)TheWindow.sql(DbConfigure.SqliteFilename, "select count(*) from DataStandMain");
+        static long stands() => (long)TheWindow.Sql(DbConfigure.SqliteFilename, "select count(*) from DataStandMain");
 
         [Fact]
         public async Task ABackupIsMadeAndRestoredOverLaterChanges()
@@ -50,7 +50,7 @@ namespace SuperAce22.Tests
                 Assert.True(File.Exists(Path.Combine(_dir, "mine.bak")));
                 Assert.True(File.Exists(Path.Combine(_dir, "mine-Growth.bak")));
 
-                TheWindow.sql(DbConfigure.SqliteFilename, "delete from DataStandMain where StandName = 'S2'");
+                TheWindow.Sql(DbConfigure.SqliteFilename, "delete from DataStandMain where StandName = 'S2'");
                 Assert.Equal(1, stands());
                 timers = answer("mine.bak", said).ToList();
                 TheWindow.Click(form, "barBtnManualRestore");

@@ -14,7 +14,7 @@ namespace SuperAce22.Tests
     [Collection("Connectors")]
     public class StandMasterTests
     {
-        static object growth(string sql) => TheWindow.sql(DbConfigure.GrowthFilename, sql);
+        static object growth(string sql) => TheWindow.Sql(DbConfigure.GrowthFilename, sql);
 
         [Fact]
         public async Task LandadexVariantAndLocationAreKeptForTheStand()

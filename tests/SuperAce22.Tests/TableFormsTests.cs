@@ -124,8 +124,8 @@ namespace SuperAce22.Tests
                     button(f, "Delete Row(s)").PerformClick();
                 }, said);
                 Assert.Equal(new[] { "Cannot have more than 8 length rows", "Must have at least one row in table" }, said);
-                Assert.Equal(8L, TheWindow.sql(DbConfigure.SqliteFilename, "select count(*) from ClassesLogLength"));
-                Assert.Equal(1L, TheWindow.sql(DbConfigure.SqliteFilename, "select count(*) from ClassesLogDia"));
+                Assert.Equal(8L, TheWindow.Sql(DbConfigure.SqliteFilename, "select count(*) from ClassesLogLength"));
+                Assert.Equal(1L, TheWindow.Sql(DbConfigure.SqliteFilename, "select count(*) from ClassesLogDia"));
             }
         }
 
@@ -139,7 +139,7 @@ namespace SuperAce22.Tests
                 for (var a = 0; a < 10; a++) db.NormalityRules.Add(new RulesNormality { ShadowId = t.Id, SpcsAbrv = "DF", NormLow = 50, NormHigh = 60, AgeClass = a, Result = 100 + a });
                 p.ShadowSetForRule.RulesYieldShadowId = t.Id;
                 db.Save();
-                TheWindow.sql(DbConfigure.SqliteFilename, $"insert into RulesYield (ShadowId, SpcsAbrv, SiteIndex) values ({t.Id}, 'DF', 100)");
+                TheWindow.Sql(DbConfigure.SqliteFilename, $"insert into RulesYield (ShadowId, SpcsAbrv, SiteIndex) values ({t.Id}, 'DF', 100)");
             }))
             {
                 var said = new List<string>();

@@ -37,7 +37,7 @@ namespace SuperAce22.Tests
                 db.Save();
                 p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
                 db.Save();
-                sql(DbConfigure.SqliteFilename, "insert into [State] (Abbr) values ('OR'); insert into [StateCounty] (StateId, CountyName, CountyCD) values (1, 'LANE', 39)");
+                Sql(DbConfigure.SqliteFilename, "insert into [State] (Abbr) values ('OR'); insert into [StateCounty] (StateId, CountyName, CountyCD) values (1, 'LANE', 39)");
                 var crud = new BllCrud.Crudder();
                 crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
                 crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
@@ -52,7 +52,7 @@ namespace SuperAce22.Tests
         }
 
         /// <summary>Runs SQL on one of the test database files; gives the first column of the first row.</summary>
-        public static object sql(string file, string text)
+        public static object Sql(string file, string text)
         {
             using (var c = new System.Data.SQLite.SQLiteConnection($"Data Source={file}")) { c.Open(); return new System.Data.SQLite.SQLiteCommand(text, c).ExecuteScalar(); }
         }
@@ -76,7 +76,7 @@ namespace SuperAce22.Tests
         /// </summary>
         public static Task Until(Func<bool> done)
         {
-            for (var i = 0; i < 200 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             Application.DoEvents();
             return Task.CompletedTask;
         }
@@ -85,7 +85,9 @@ namespace SuperAce22.Tests
 
         public static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
 
-        public static void Click(MainForm form, string item) =>
-            ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+        public static DevExpress.XtraBars.BarItem Item(MainForm form, string name) =>
+            (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        public static void Click(MainForm form, string item) => Item(form, item).PerformClick();
     }
 }

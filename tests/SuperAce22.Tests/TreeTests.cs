@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SuperAce22.Tests
 {
-    /// <summary>The tree-input page's Check Tree and the measure-from-distance calculators.</summary>
+    /// <summary>The tree-input page's Check Tree, Show Errors and the measure-from-distance calculators.</summary>
     [Collection("Connectors")]
     public class TreeTests
     {
@@ -58,7 +58,7 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
-        public async Task CheckTreeListsTheComputedTreeAndItsLogs()
+        public async Task CheckTreeListsTheComputedTreeAndItsLogsAndTheErrorPanelToggles()
         {
             using (var form = await onTreeInput())
             {
@@ -75,6 +75,10 @@ namespace SuperAce22.Tests
                 }
                 Assert.Equal("TREE.", sheet[0]);
                 Assert.Equal(3, sheet.Count(x => x == "SEGMENT."));
+                var errors = TheWindow.Item(form, "barBtnShowErrors");
+                var captions = new List<string>();
+                for (var i = 0; i < 2; i++) { errors.PerformClick(); captions.Add(errors.Caption); }
+                Assert.Equal(new[] { "Hide Errors", "Show Errors" }, captions.OrderBy(x => x));
             }
         }
 
