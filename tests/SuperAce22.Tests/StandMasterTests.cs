@@ -89,6 +89,7 @@ namespace SuperAce22.Tests
                 form.Activate();
                 var said = new System.Collections.Generic.List<string>();
                 using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                using (new TheWindow.Posts())
                 {
                     TheWindow.Find<SimpleButton>(form, "btnSmGrowToNow").PerformClick();
                     await TheWindow.Until(() => form._saMgrs.stand.NeedsRowRefresh);

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Common;
 using Db_Two2;
 using DbAccess;
@@ -76,9 +78,24 @@ namespace SuperAce22.Tests
         /// </summary>
         public static Task Until(Func<bool> done)
         {
-            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); (SynchronizationContext.Current as Posts)?.Run(); Thread.Sleep(50); }
             Application.DoEvents();
             return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Keeps the continuations posted on this thread for Until to run. Mono's WinForms context
+        /// posts to the thread that first made one, which under the test runner may be another
+        /// test's thread that no longer pumps.
+        /// </summary>
+        public sealed class Posts : SynchronizationContext, IDisposable
+        {
+            readonly SynchronizationContext _old = Current;
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public Posts() => SetSynchronizationContext(this);
+            public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue(() => d(state));
+            public void Run() { while (_posted.TryDequeue(out var a)) a(); }
+            public void Dispose() => SetSynchronizationContext(_old);
         }
 
         public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
