@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
+using Common;
+using Db_Two2;
+using DbAccess;
+
+namespace SuperAce22.Tests
+{
+    /// <summary>
+    /// The main window behind the licence gate, as MainWindowTests builds it, on new databases
+    /// holding project P1 with stands S1 and S2; and the answers to the dialogs it opens.
+    /// </summary>
+    static class TheWindow
+    {
+        public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null, AppGlobals licensed = null, Action settings = null)
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(TheWindow).Assembly.Location));
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
+            ManageSettings.UpdateSetting("SuperAceDb", "");
+            MainForm.LoadConfiguration();
+            DbConfigure.InitDbConfiguration("");
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var db = dbh._One8Handler;
+                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain };
+                var d = new ShadowSetForData { CompanyFolder = folder, DataProjectMain = p };
+                var r = new ShadowSetForRule { CompanyFolder = folder, DataProjectMain = p };
+                var s = new ShadowSetForSupple { CompanyFolder = folder, DataProjectMain = p };
+                db.DataShadows.Add(d); db.RuleShadows.Add(r); db.SuppleShadows.Add(s);
+                db.Save();
+                p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
+                db.Save();
+                Sql(DbConfigure.SqliteFilename, "insert into [State] (Abbr) values ('OR'); insert into [StateCounty] (StateId, CountyName, CountyCD) values (1, 'LANE', 39)");
+                var crud = new BllCrud.Crudder();
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
+                seed?.Invoke(db, p);
+            }
+            // Settings given here hold for this window only: the next Open reads app.config again.
+            settings?.Invoke();
+            var form = new MainForm(licensed ?? new AppGlobals { HasLicenseForGrowth = true });
+            form.Show();
+            await form._saCtrl.loader.loadStartupProject("P1");
+            return form;
+        }
+
+        /// <summary>Runs SQL on one of the test database files; gives the first column of the first row.</summary>
+        public static object Sql(string file, string text)
+        {
+            using (var c = new System.Data.SQLite.SQLiteConnection($"Data Source={file}")) { c.Open(); return new System.Data.SQLite.SQLiteCommand(text, c).ExecuteScalar(); }
+        }
+
+        /// <summary>Every 100 ms each open dialog is handed to answer; dispose to stop.</summary>
+        public static Timer Answer(Action<Form> answer)
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (o, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList()) answer(f); };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>The text of a message box, or null for any other window.</summary>
+        public static string Said(Form f) => f.GetType().Name == "MessageBoxForm"
+            ? (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) : null;
+
+        /// <summary>
+        /// Runs the window's messages until done holds, for the menu items that finish after an
+        /// await: their continuations are posted to this thread, so it pumps rather than awaits.
+        /// </summary>
+        public static Task Until(Func<bool> done)
+        {
+            for (var i = 0; i < 600 && !done(); i++) { Application.DoEvents(); (SynchronizationContext.Current as Posts)?.Run(); Thread.Sleep(50); }
+            Application.DoEvents();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Keeps the continuations posted on this thread for Until to run. Mono's WinForms context
+        /// posts to the thread that first made one, which under the test runner may be another
+        /// test's thread that no longer pumps.
+        /// </summary>
+        public sealed class Posts : SynchronizationContext, IDisposable
+        {
+            readonly SynchronizationContext _old = Current;
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public Posts() => SetSynchronizationContext(this);
+            public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue(() => d(state));
+            public void Run() { while (_posted.TryDequeue(out var a)) a(); }
+            public void Dispose() => SetSynchronizationContext(_old);
+        }
+
+        public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        public static T Find<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
+
+        public static DevExpress.XtraBars.BarItem Item(MainForm form, string name) =>
+            (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        public static void Click(MainForm form, string item) => Item(form, item).PerformClick();
+    }
+}
