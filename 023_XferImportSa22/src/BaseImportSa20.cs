@@ -204,7 +204,8 @@ namespace XferImportSa22
         }
 
         /// <summary>
-        /// With no imported shadows, every live shadow maps to itself (Id == Parent), so the
+        /// Imported shadows are matched by name to the shadows of the import's own folder. With no
+        /// imported shadows, every live shadow of that folder maps to itself (Id == Parent), so the
         /// shadowed remaps below still key consistently.
         /// </summary>
         protected List<IdLink> getMappedShadows(DbHandler ohOne)
@@ -212,11 +213,11 @@ namespace XferImportSa22
             return
                 (ohOne._One8CsvHandler.Count<Shadow>() > 0
                         ? ohOne._One8CsvHandler.Get<Shadow>()
-                            .Join(ohOne._One8Handler.ReadAll<Shadow>(),
+                            .Join(ohOne._One8Handler.ReadFoldered<Shadow>(_folderId),
                                 csv =>
                                     csv.Name, o => o.Name,
                                 (csv, o) => new IdLink { Id = o.Id, Parent = csv.Id, Name = o.Name })
-                        : ohOne._One8Handler.ReadAll<Shadow>()
+                        : ohOne._One8Handler.ReadFoldered<Shadow>(_folderId)
                             .Select(p => new IdLink { Id = p.Id, Parent = p.Id, Name = p.Name })
                 ).ToList();
         }

@@ -87,12 +87,24 @@ namespace SuperAce22.Tests
             _db.Save();
             var file = exportProject(Path.Combine(_dir, "p1.csv"), new List<int> { _stand.Id });
             Assert.Contains(File.ReadLines(file), l => l.Contains("Douglas fir"));
+            int supples() { using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler) return db.SuppleData.ReadAll().Count(x => x.Shadow.CompanyFolderId == _folder.Id); }
+            var before = supples();
 
             Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
             var rtn = new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result;
             Assert.True(rtn.Item2 > 0);
             Assert.Equal(new[] { "DF 16 2" }, trees("P2"));
-            Assert.NotNull(Xfer.ImportReader.FindFolder(_folder.CompanyMainId, "F2"));
+            var f2 = Xfer.ImportReader.FindFolder(_folder.CompanyMainId, "F2").Id;
+            // the new project's table sets point only at the new folder's tables; the first folder keeps its rows
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                var p2 = db.DataProjects.ReadAll().Single(x => x.ProjectName == "P2");
+                var sets = new object[] { db.DataShadows.ReadOne(p2.ShadowSetForDataId.Value), db.RuleShadows.ReadOne(p2.ShadowSetForRulesId.Value), db.SuppleShadows.ReadOne(p2.ShadowSetForSupplesId.Value) };
+                var ids = sets.SelectMany(x => x.GetType().GetProperties().Where(p => p.Name.EndsWith("ShadowId")).Select(p => (int?)p.GetValue(x))).Where(x => x != null).ToList();
+                Assert.NotEmpty(ids);
+                Assert.All(ids, x => Assert.Equal(f2, db.Shadows.ReadOne(x.Value).CompanyFolderId));
+            }
+            Assert.Equal(before, supples());
         }
 
         [Fact]
