@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using BllImport;
 using Common;
 using DbAccess;
+using DbDrivers;
 using DTOs;
 
 namespace UiForms
@@ -48,6 +49,7 @@ namespace UiForms
                 return false;
             }
             var defaults = tbDefaults.Text.Trim().Length > 0 ? tbDefaults.Text.Trim() : null;
+            ConnectorFactory._connectors.Oh8Mechanism = DbMechanism.EF6_SQLITE;
             DbHandler.SetDbConnection(WhichDb.Client, null, tbData.Text);
             DbHandler.SetDbConnection(WhichDb.Flip, null, tbFlips.Text);
             DbHandler.SetDbConnection(WhichDb.Default, null, defaults);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BllImport;
 using Common;
 using DbAccess;
+using DbDrivers;
 using DTOs;
 
 namespace UiForms
@@ -35,6 +36,7 @@ namespace UiForms
         protected override async Task<bool> transfer()
         {
             var vmi = new vmImport();
+            ConnectorFactory._connectors.Oh8Mechanism = DbMechanism.EF6_MSSQQL;
             DbHandler.SetDbConnection(WhichDb.Client, _server, tbData.Text.Trim());
             DbHandler.SetDbConnection(WhichDb.Flip, _server, tbFlips.Text.Trim());
             DbHandler.SetDbConnection(WhichDb.Default, _server, tbDefaults.Text.Trim());

@@ -51,7 +51,8 @@ namespace DbDrivers
             }
         }
         private DbMechanism _one8mechanism = DbMechanism.EF6_MSSQQL;
-        // the '08 databases are read from SQLite copies
+        // each '08 import dialog sets the mechanism of its source: SQLite copies of the Access
+        // files, or SQL Server
         private DbMechanism _oh8mechanism = DbMechanism.EF6_SQLITE;
 
 

@@ -61,7 +61,8 @@ namespace SuperAce22 {
 
         /// <summary>
         /// Exports the project picked from the list, not the open one, so it runs even when no
-        /// project is open, and it returns true once the transfer call completes.
+        /// project is open, and it returns true once the transfer call completes; a failed export
+        /// shows its message.
         /// </summary>
         public async Task<bool> exportMobileAce() {
 
@@ -73,7 +74,8 @@ namespace SuperAce22 {
             if (project == null) { return false; }
 
             var options = getTransferOptions();
-            await new vmExport().AsyncExportToAndroid(_ActiveCompanyId, options, dataEntryFolder.Name, project, null);
+            var (ok, message) = await new vmExport().AsyncExportToAndroid(_ActiveCompanyId, options, dataEntryFolder.Name, project, null);
+            if (!ok) MessageBox.Show(message, "Error", MessageBoxButtons.OK);
 
             return true;
         }
