@@ -6,13 +6,13 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using System.IO;
-using System.Data.OleDb;
+using NetTopologySuite.IO.Esri.Dbf;
 
 namespace DbDrivers
 {
     /// <summary>
-    /// Reads a dBASE file through Jet. The connection points at the folder, and the table is chosen
-    /// by the file name without its extension.
+    /// Reads a dBASE file with the shapefile library's DBF reader: the field names become the
+    /// header and every record not marked deleted a row of strings.
     /// </summary>
     public class DbGisAdo : DbJetAdo
     {
@@ -25,8 +25,7 @@ namespace DbDrivers
 
         protected override bool setupConnector(string server, string dbOrFilename)
         {
-            // The base call has to run first because it sets ConnectionString, which loadRows
-            // uses.
+            // The base call sets the connection strings; loadRows reads the file itself.
             var ret = base.setupConnector(server, dbOrFilename);
 
             HeaderData = null;
@@ -46,46 +45,35 @@ namespace DbDrivers
             return "Provider = Microsoft.Jet.OLEDB.4.0; Data Source=" + dir + "; Extended Properties = dBASE IV; ";
         }
 
-        private string getTable(DataTable tbl, string fname)
-        {
-            if (!(tbl?.Rows?.Count > 0))
-                return null;
-            foreach (DataRow dr in tbl.Rows)
-            {
-                // Table names are matched without regard to case.
-                if (dr["table_name"].ToString().ToUpper() == fname.ToUpper())
-                    return dr["table_name"].ToString();
-            }
-            return null;
-        }
-
-
         protected void loadRows(string server, string fullfilename)
         {
-            var cnstr = ConnectionString;
-            using (OleDbConnection conn = (OleDbConnection)BuildConnection(cnstr))
+            DbfReader rdr;
+            try
             {
-                conn.Open();
-
-                DataTable schemaTable = conn.GetSchema(OleDbMetaDataCollectionNames.Tables);
-                var fname = Path.GetFileNameWithoutExtension(fullfilename);
-                var tablename = getTable(schemaTable, fname);
-                if (tablename == null)
-                {
-                    Common.ErrorHandler.LogError("Error finding tables in " + fullfilename);
-                    return;
-                }
-
-                HeaderData = loadHeaders(conn, tablename);
+                rdr = new DbfReader(fullfilename);
+            }
+            catch (Exception ex)
+            {
+                // A file the reader cannot open leaves no header, which the caller reports.
+                Common.ErrorHandler.LogError(ex, "Error finding tables in " + fullfilename);
+                return;
+            }
+            using (rdr)
+            {
+                HeaderData = loadHeaders(rdr);
                 if (!(HeaderData?.Length > 0))
                 {
                     Common.ErrorHandler.LogError("Error reading headers from "+fullfilename);
                     return;
                 }
 
-                GenericStringArrayReader rdr = new GenericStringArrayReader(conn, tablename);
-                // The whole table is read over the open connection before it is disposed.
-                RawRows = rdr.ReadAll();
+                // The whole table is read before the reader is disposed.
+                while (rdr.Read(out bool deleted))
+                {
+                    if (deleted) continue;
+                    // Every column is read as a string, in column order.
+                    RawRows.Add(rdr.Fields.Select(x => x.Value?.ToString().Trim()).ToArray());
+                }
                 if (!(RawRows?.Count > 0))
                 {
                     Common.ErrorHandler.LogError("Error reading data rows from " + fullfilename);
@@ -93,20 +81,12 @@ namespace DbDrivers
             }
         }
 
-        private string[] loadHeaders(OleDbConnection con, string tblname)
+        private string[] loadHeaders(DbfReader rdr)
         {
-            var dt = con.GetSchema(OleDbMetaDataCollectionNames.Columns, new string[] { null, null, tblname, null });
-            var fldx = dt.Columns["COLUMN_NAME"].Ordinal;
-            var ordx = dt.Columns["ORDINAL_POSITION"].Ordinal;
-
-            var strings = new string[dt.Rows.Count];
-            for (int rx=0; rx< dt.Rows.Count; rx++)
+            var strings = new string[rdr.Fields.Count];
+            for (int rx=0; rx< rdr.Fields.Count; rx++)
             {
-                var dr = dt.Rows[rx];
-                // ORDINAL_POSITION starts at 1, so a header lands at its zero-based column index.
-                var cx = dr.ItemArray[ordx].cvt_zi() - 1;
-                var fld = dr.ItemArray[fldx].ToString();
-                strings[cx] = fld;
+                strings[rx] = rdr.Fields[rx].Name;
             }
            return strings;
         }

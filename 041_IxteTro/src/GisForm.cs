@@ -101,7 +101,11 @@ namespace IxteTro
             Helper.loadList(lbProject, _projects.ToArray());
             if (!loadGisLinkFile(_srcfilename))
             {
-                throw new ApplicationException("Could not load data from link file " + _srcfilename + "\nPlease check file and try again.");
+                // An exception thrown here would reach only the application's handler, so the
+                // form tells the user itself and closes.
+                ErrorHandler.ShowMessage("Could not load data from link file " + _srcfilename + "\nPlease check file and try again.");
+                Close();
+                return;
             }
             _amLoading = false;
         }

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using BllCrud;
 using Common;
 using Db_Growth;
@@ -9,6 +14,8 @@ using Db_Two2;
 using DbAccess;
 using DbDrivers;
 using DTOs;
+using NetTopologySuite.IO.Esri.Dbf;
+using NetTopologySuite.IO.Esri.Dbf.Fields;
 using ObneBex;
 using Xfer;
 using Xunit;
@@ -178,6 +185,83 @@ namespace SuperAce22.Tests
                 var trees = db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName != "P1").ToList();
                 Assert.Equal(("DF", 16.0, "2"), (trees.Single().SpcsAbrv, trees.Single().Dbh.Value, trees.Single().DataTreeSegments.Single().SortCode));
             }
+        }
+
+        [Fact]
+        public async Task GisLinkFileUpdatesAndAddsStandsAndWritesTheGisFile()
+        {
+            // a tree, so that the stand has figures for the GIS file
+            var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMainId = _db.Plots.ReadAll().First().Id };
+            tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S", Length = 32 });
+            _db.Trees.Add(tree);
+            _db.Save();
+            // a link .dbf: S1 is in the project, S9 is not
+            var fields = new List<DbfField> { new DbfCharacterField("TWN", 4), new DbfCharacterField("RGE", 4), new DbfCharacterField("SEC", 2),
+                new DbfCharacterField("TRACT", 8), new DbfCharacterField("STAND", 8), new DbfFloatField("ACRE"), new DbfCharacterField("FIFVKEY", 8) };
+            var link = Path.Combine(_dir, "link.dbf");
+            using (var w = new DbfWriter(link, fields, Encoding.ASCII))
+                foreach (var row in new[] { new object[] { "1N", "2W", "3", "T1", "S1", 12.5, "K1" }, new object[] { "1N", "2W", "3", "T1", "S9", 7.25, "K2" } })
+                    w.Write(fields.Select((f, i) => (f.Name, row[i])).ToDictionary(x => x.Name, x => x.Item2));
+            // the window behind the gate opens this test's database, as MainWindowTests does its own
+            SQLiteConnection.ClearAllPools();
+            File.Copy(DbConfigure.SqliteFilename, "TestMain.db", true);
+            ManageSettings.UpdateSetting("SuperAceDb", "");
+            // Mono's WinForms context posts through one control, made on the first thread that used it; in a
+            // whole run that may be another test's thread, so here it is made on this one for the form's awaits
+            var post = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            var before = post.GetValue(null);
+            using (var form = new MainForm(new AppGlobals()))
+            {
+                form.Show();
+                post.SetValue(null, form);
+                var said = new List<string>();
+                int step = 0;
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (o, e) =>
+                {
+                    var forms = Application.OpenForms.Cast<Form>().ToList();
+                    var box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null) { said.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)); box.Close(); return; }
+                    var pick = forms.OfType<UiForms.frmBasicFileSelector>().FirstOrDefault();
+                    if (pick != null) { var tb = pick.Controls.OfType<TextBox>().ToList(); tb[0].Text = _dir; ((Button)pick.AcceptButton).PerformClick(); return; }
+                    var gis = forms.OfType<IxteTro.GisForm>().FirstOrDefault();
+                    if (gis == null || step % 2 == 1) return;
+                    T find<T>(string name) where T : Control => (T)gis.Controls.Find(name, true).Single();
+                    step++;
+                    // the steps run after the tick, so that the timer goes on answering the boxes they open
+                    if (step == 1) gis.BeginInvoke((Action)(() =>
+                    {
+                        find<ListBox>("lbProject").SelectedIndex = 0;
+                        foreach (IxteTro.GisData m in (System.Collections.IEnumerable)find<DevExpress.XtraGrid.GridControl>("gcMatch").DataSource)
+                            m.inv = m.gis == "TRACT" ? "TractName" : m.gis == "STAND" ? "StandName" : null;
+                        find<Button>("btnProcess").PerformClick();
+                        find<Button>("btnMatch").PerformClick();
+                        foreach (var c in new[] { "cbGenGis", "cbGenInvFromMatched", "cbGenInvFromUnmatch" }) find<CheckBox>(c).Checked = true;
+                        find<DevExpress.XtraEditors.TextEdit>("teGisOutputFile").Text = "gisout";
+                        find<NumericUpDown>("numericUpDown1").Value = 1;
+                        find<Button>("btnProcess").PerformClick();
+                        step++;
+                    }));
+                    else if (find<RichTextBox>("rtbSummary").Text.Contains("rows written to GIS file")) gis.Close();
+                    else step--;
+                };
+                answer.Start();
+                Assert.Equal(1, await form._saCtrl.loader.loadStartupProject("P1"));
+                var gisItem = (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("barBtnGis", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                gisItem.PerformClick();
+                // a file the reader cannot take is told in the form's own message
+                File.WriteAllText(link, "not a dBASE file");
+                gisItem.PerformClick();
+                answer.Dispose();
+                post.SetValue(null, before);
+                Assert.Equal(new[] { "No processing options checked.\nPlease check an option to process.",
+                    "Could not load data from link file " + link + "\nPlease check file and try again." }, said);
+            }
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(new[] { "S1 12.5", "S9 7.25" }, db.Stands.ReadAll().OrderBy(x => x.StandName).ToList().Select(x => $"{x.StandName} {x.GrossGeographicAcres}"));
+            var csv = File.ReadAllLines(Path.Combine(_dir, "gisout.csv"));
+            Assert.Equal(2, csv.Length);
+            Assert.StartsWith("K1,", csv[1]);
         }
     }
 }
