@@ -88,7 +88,8 @@ namespace BllComputeHelpers
                 store.generateCurvesAndAverages(_net, acres);
                 store.applySpeciesMetrics(_net, null, ignoreDbh);
             }
-            _net.FinalizeMetrics(-1f, 1f, 1f);
+            _net.ProofedAcres = acres;
+            _net.FinalizeMetrics(acres, 1f, 1f);
             var measured = _counts.Values.SelectMany(x => x.MeasuredTrees).ToList();
             var nodbh = _counts.Values.SelectMany(x => x.NoDbhTrees).ToList();
             var withdbh = _counts.Values.SelectMany(x => x.WithDbhTrees).ToList();

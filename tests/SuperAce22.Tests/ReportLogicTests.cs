@@ -127,6 +127,28 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task SpeciesSummaryVolumesSumToTheStandTotals()
+        {
+            var pid = makeProject();
+            var cp = new ComputeProject(false);
+            var rptOptions = new OptionsReport();
+            cp.SetProject(_h, pid, rptOptions);
+            var standId = _h.Stands.ReadAll().Single().Id;
+            var stand = cp.GetComputed(_dbh, new OptionsCompute(), standId);
+
+            var rpt = new RptSpeciesPercents();
+            var data = await rpt.Build(_dbh, cp, new OptionsCompute(), rptOptions, new List<int> { standId }, new List<ComputeStand> { stand });
+            var report = new SpeciesSummaryVolumePercentReport();
+            Assert.True(rpt.Assign(report, data));
+
+            var totals = stand.StandMetrics;
+            Assert.True(totals.TotalMbf > 0);
+            Assert.Equal(totals.TotalMbf.Value, report.Details.Sum(r => r.Metrics.TotalMbf ?? 0), 3);
+            Assert.Equal(totals.TotalCcf.Value, report.Details.Sum(r => r.Metrics.TotalCcf ?? 0), 3);
+            Assert.Equal(totals.TotalTons.Value, report.Details.Sum(r => r.Metrics.TotalTons ?? 0), 2);
+        }
+
+        [Fact]
         public void StatisticsTakeTheSampleDeviationOverThePresentValuesOnly()
         {
             var stats = new HelperStatistics();
