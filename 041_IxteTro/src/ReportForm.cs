@@ -1,17 +1,22 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BllCompute;
+using BllShadow;
 using Common;
 using Db_Two2;
+using DbAccess;
 using DevExpress.XtraEditors;
 
 namespace IxteTro
 {
     /// <summary>
     /// Picks the reports to run for the project: ticked titles (the titles MapReportToType knows),
-    /// Combined and Process growth. OK closes with OK; Cancel or the close box with Cancel. This
-    /// form offers no table overrides, so the three override sets stay null.
+    /// Combined and Process growth. OK closes with OK; Cancel or the close box with Cancel. Each
+    /// kind of table in the project's folder may be overridden for the run: on Run the project's
+    /// three sets are copied with the chosen tables in them and saved, for the run to swap in and
+    /// remove afterwards; with no table chosen the three override sets stay null.
     /// </summary>
     public class ReportForm : XtraForm
     {
@@ -35,6 +40,12 @@ namespace IxteTro
         readonly CheckedListBox _lbReports = new CheckedListBox { CheckOnClick = true, Dock = DockStyle.Fill };
         readonly CheckBox _cbCombined = new CheckBox { Text = "Combined", Dock = DockStyle.Bottom };
         readonly CheckBox _cbGrowth = new CheckBox { Text = "Process growth", Dock = DockStyle.Bottom };
+        readonly FlowLayoutPanel _pnOverrides = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, Dock = DockStyle.Right, Width = 220 };
+        readonly Dictionary<ShadowedObject, ComboBox> _overrides = new Dictionary<ShadowedObject, ComboBox>();
+        readonly DbHandler _dbh = new DbHandler(WhichDb.SuperAce22);
+        readonly ShadowManager _shadower = new ShadowManager();
+        readonly int _projectId;
+        readonly Flags _flags;
 
         public ShadowSetForData OverrideData { get; private set; }
         public ShadowSetForRule OverrideRules { get; private set; }
@@ -46,15 +57,62 @@ namespace IxteTro
         public ReportForm(int projectId, ComputeProject project, Flags flags, OptionsReport rptOptions)
         {
             Text = "Reports";
-            ClientSize = new System.Drawing.Size(420, 560);
+            ClientSize = new System.Drawing.Size(640, 560);
+            _projectId = projectId;
+            _flags = flags;
+            var folderId = _dbh._One8Handler.DataProjects.GetOne(projectId)?.ShadowSetForData?.CompanyFolderId;
+            _pnOverrides.Controls.Add(new Label { Text = "Override tables", AutoSize = true });
+            foreach (ShadowedObject kind in Enum.GetValues(typeof(ShadowedObject)))
+            {
+                var tables = _shadower.ReadTableIdNamesForShadow(_dbh._One8Handler, folderId, kind);
+                if (!(tables?.Count > 0)) continue;
+                var cb = new ComboBox { Name = kind.ToString(), DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name", Width = 190 };
+                cb.Items.Add("");
+                cb.Items.AddRange(tables.ToArray());
+                _overrides[kind] = cb;
+                _pnOverrides.Controls.Add(new Label { Text = kind.ToString(), AutoSize = true });
+                _pnOverrides.Controls.Add(cb);
+            }
             _lbReports.Items.AddRange(TITLES);
             _cbCombined.Checked = rptOptions.CombineMultiSelect;
             _cbGrowth.Checked = rptOptions.ReportOnGrowthData;
             var ok = new Button { Text = "Run", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
-            Controls.AddRange(new Control[] { _lbReports, _cbGrowth, _cbCombined, ok, cancel });
+            ok.Click += (s, e) => setOverrides();
+            Controls.AddRange(new Control[] { _lbReports, _pnOverrides, _cbGrowth, _cbCombined, ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;
+        }
+
+        // Lengths and diameters are one pair of tables, as the project's own table change keeps them.
+        void setOverrides()
+        {
+            var chosen = _overrides.Where(x => x.Value.SelectedItem is IdName).ToList();
+            if (chosen.Count == 0) return;
+            var db = _dbh._One8Handler;
+            var dbproject = db.DataProjects.GetOne(_projectId);
+            var data = _shadower.Clone(db, dbproject.ShadowSetForData);
+            var rules = _shadower.Clone(db, dbproject.ShadowSetForRule);
+            var supples = _shadower.Clone(db, dbproject.ShadowSetForSupple);
+            foreach (var kv in chosen)
+            {
+                var kinds = kv.Key == ShadowedObject.LogLength || kv.Key == ShadowedObject.LogDia ? new[] { ShadowedObject.LogLength, ShadowedObject.LogDia } : new[] { kv.Key };
+                foreach (var kind in kinds)
+                {
+                    _shadower.SetProjectShadowSetEntry(data, rules, kind, ((IdName)kv.Value.SelectedItem).Id);
+                    _shadower.assessShadowChangeImpact(_flags, kind);
+                }
+            }
+            db.Save();
+            OverrideData = data;
+            OverrideRules = rules;
+            OverrideSupples = supples;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _dbh.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using BllCompute;
 using BllComputeHelpers;
 using BllComputeReports;
@@ -11,6 +12,7 @@ using Db_Two2;
 using DbAccess;
 using DTOs;
 using Reports_DevEx;
+using VmFalcon;
 using Xunit;
 
 namespace SuperAce22.Tests
@@ -146,6 +148,63 @@ namespace SuperAce22.Tests
             Assert.Equal(totals.TotalMbf.Value, report.Details.Sum(r => r.Metrics.TotalMbf ?? 0), 3);
             Assert.Equal(totals.TotalCcf.Value, report.Details.Sum(r => r.Metrics.TotalCcf ?? 0), 3);
             Assert.Equal(totals.TotalTons.Value, report.Details.Sum(r => r.Metrics.TotalTons ?? 0), 2);
+        }
+
+        // The project prices its saw logs at $500 an Mbf; a second table in the folder at $800 is
+        // chosen in the report dialog for one Timber Value Analysis run.
+        [Fact]
+        public void AReportRunWithAnOverridePriceTablePricesFromItAndPutsTheProjectsTableBack()
+        {
+            var pid = makeProject();
+            var project = _h.DataProjects.GetOne(pid);
+            var folder = project.ShadowSetForData.CompanyFolder;
+            project.ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = folder };
+            var own = project.ShadowSetForData.ClassesLogPricingShadowId;
+            var mbf = new StaticsUnitType { Name = "MBF", EnumValue = (int)UnitType.Mbf };
+            var len = _h.LogLengths.ReadAll().Single();
+            void prices(Shadow shadow, double price) => _h.LogPrices.Add(new PricesLog { ClassesLogLength = len, IsActive = true, Price = price,
+                ClassesLogPricing = new ClassesLogPricing { Shadow = shadow, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitType = mbf } });
+            prices(_h.Shadows.GetOne(own.Value), 500);
+            prices(new Shadow { Name = "PR2", CompanyFolder = folder }, 800);
+            _h.Save();
+            project.ShadowSetForSupple.DataProjectMainId = pid;
+            _h.Save();
+
+            var rpt = new OptionsReport();
+            var reader = new VmfRead(folder.CompanyMainId);
+            var mProject = new MetaProject(reader, new VmfCompute(), new VmfSummarize(), new Dictionary<int, double>(), false);
+            mProject.SetProject(pid, _h, rpt);
+            var mStand = new MetaStand(null, mProject, reader, new VmfEdit(), new BindingSource());
+            var ids = _h.Stands.ReadAll().Select(x => x.Id).ToList();
+            // The dialog is answered; the messages on the missing cost tables are closed.
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (o, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList()) f.Close();
+                var frm = Application.OpenForms.OfType<IxteTro.ReportForm>().FirstOrDefault();
+                if (frm == null) return;
+                var titles = frm.Controls.OfType<CheckedListBox>().Single();
+                titles.SetItemChecked(titles.Items.IndexOf("Timber Value Analysis"), true);
+                var tables = (ComboBox)frm.Controls.Find("LogPricing", true).Single();
+                tables.SelectedItem = tables.Items.OfType<IdName>().Single(x => x.Name == "PR2");
+                ((Button)frm.AcceptButton).PerformClick();
+            };
+            answer.Start();
+            // The splash runs a window thread of its own, which under Mono's X11 can lock up with a
+            // window opened at the same time on this thread; this run goes without it.
+            typeof(DevExCommon.SplashScreenHandler).GetField("_shown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
+            // The run awaits on the window's message loop, as in the program.
+            var run = new VmfReports().RunReports(_dbh, new OptionsCompute(), rpt, mProject, mStand, ids, ids);
+            while (!run.IsCompleted) Application.DoEvents();
+            answer.Dispose();
+            Assert.True(run.Result);
+
+            var preview = Application.OpenForms.Cast<Form>().Single(x => x.Text == nameof(TimberValueAnalysisReport));
+            var lines = preview.Controls.OfType<TextBox>().Single().Lines;
+            preview.Close();
+            Assert.Contains(lines, l => l.StartsWith("DF    SAW") && l.Contains("800.00"));
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(own, dbh._One8Handler.DataProjects.GetOne(pid).ShadowSetForData.ClassesLogPricingShadowId);
         }
 
         [Fact]
