@@ -16,7 +16,8 @@ namespace Reports_DevEx
 
         protected PlotTreeListVolumeReport(string title) : base(title)
         {
-            Listing.Column("Plot", 50, null, (ComboTreeComputed r) => r.PlotNumberGroup, (CoreMetrics m) => m.SpeciesCode ?? "Total")
+            // The footers are the plot totals, keyed by plot, and the stand's totals.
+            Listing.Column("Plot", 50, null, (ComboTreeComputed r) => r.PlotNumberGroup, (CoreMetrics m) => m == Footers?.outer_sumry ? "Total" : m.SummaryKey)
                 .Column("Tree", 40, null, (ComboTreeComputed r) => r.TreeNum)
                 .Column("Spc", 40, null, (ComboTreeComputed r) => r.tree?.Species)
                 .Column("St", 30, null, (ComboTreeComputed r) => r.tree?.Status)

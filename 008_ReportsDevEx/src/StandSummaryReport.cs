@@ -16,10 +16,11 @@ namespace Reports_DevEx
 
         protected StandSummaryReport(string title, bool bySizeClass) : base(title)
         {
-            Listing.Column("Spc", 50, null, (ComputesSpeciesSummary r) => r.SpeciesCode ?? r.SummaryKey)
+            // The stand total carries the species code of a row it summed; it is labelled as the total.
+            Listing.Column("Spc", 50, null, (ComputesSpeciesSummary r) => r == Footers?.outer_sumry ? "Total" : r.SpeciesCode ?? r.SummaryKey)
                 .Column("St", 30, null, (ComputesSpeciesSummary r) => r.StatusCode);
             if (bySizeClass) Listing.Column("Dbh Class", 70, null, (ComputesSpeciesSummary r) => r.DiaClassName ?? r.DiaClassRange);
-            Listing.Column("Trees", 50, "{0:#,##0}", (ComputesSpeciesSummary r) => r.nTrees)
+            Listing.Column("Trees", 50, "{0:#,##0}", (ComputesSpeciesSummary r) => r.Metrics?.nTreesSampled)
                 .Column("TPA", 60, "{0:#,##0.0}", (ComputesSpeciesSummary r) => r.Metrics?.StandTpa)
                 .Column("BAPA", 60, "{0:#,##0.0}", (ComputesSpeciesSummary r) => r.Metrics?.Bapa)
                 .Column("QM DBH", 50, "{0:0.0}", (ComputesSpeciesSummary r) => r.Metrics?.QMDbh)

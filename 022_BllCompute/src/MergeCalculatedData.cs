@@ -112,6 +112,8 @@ namespace BllCompute
                 if (t_c == null) continue;
                 row.t_computes = t_c.Metrics;
                 overlayGrownTree(row, t_c);
+                // The computed form factor is a fraction; the row shows the percent, as entered.
+                row.tree.FormFactor = CC.Round(t_c.FormFactor * 100d);
                 }
             }
 
