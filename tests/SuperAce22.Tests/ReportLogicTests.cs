@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BllCompute;
 using BllComputeHelpers;
@@ -177,7 +178,7 @@ namespace SuperAce22.Tests
             var mStand = new MetaStand(null, mProject, reader, new VmfEdit(), new BindingSource());
             var ids = _h.Stands.ReadAll().Select(x => x.Id).ToList();
             // The dialog is answered; the messages on the missing cost tables are closed.
-            var answer = new Timer { Interval = 100 };
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
             answer.Tick += (o, e) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList()) f.Close();
@@ -193,9 +194,16 @@ namespace SuperAce22.Tests
             // The splash runs a window thread of its own, which under Mono's X11 can lock up with a
             // window opened at the same time on this thread; this run goes without it.
             typeof(DevExCommon.SplashScreenHandler).GetField("_shown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
-            // The run awaits on the window's message loop, as in the program.
+            // The run awaits on this thread's message loop, as in the program. Mono's window context
+            // posts to the first window thread of the process, which an earlier test may own, so the
+            // run's continuations are queued here instead.
+            var loop = new LoopContext();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(loop);
             var run = new VmfReports().RunReports(_dbh, new OptionsCompute(), rpt, mProject, mStand, ids, ids);
-            while (!run.IsCompleted) Application.DoEvents();
+            while (!run.IsCompleted) { Application.DoEvents(); while (loop.Posted.TryDequeue(out var p)) p.d(p.state); }
+            SynchronizationContext.SetSynchronizationContext(null);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
             answer.Dispose();
             Assert.True(run.Result);
 
@@ -207,6 +215,12 @@ namespace SuperAce22.Tests
             Assert.Contains(lines, l => l.Contains("Stand: S1") && l.Contains("PR2"));
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
                 Assert.Equal(own, dbh._One8Handler.DataProjects.GetOne(pid).ShadowSetForData.ClassesLogPricingShadowId);
+        }
+
+        class LoopContext : SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback d, object state)> Posted = new System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)>();
+            public override void Post(SendOrPostCallback d, object state) => Posted.Enqueue((d, state));
         }
 
         [Fact]
