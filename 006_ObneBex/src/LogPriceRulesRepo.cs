@@ -51,13 +51,13 @@ namespace ObneBex
         }
 
         /// <summary>
-        /// Prices, with their length classes, of the rules LoadSpecs gives, in the length classes
+        /// Prices, with their length classes and rules, of the rules LoadSpecs gives, in the length classes
         /// of the given length table.
         /// </summary>
         public IList<PricesLog> LoadPrices(int ShadowId, int? StaticsSpeciesId, int? LogLengthShadowId)
         {
             var specids = LoadSpecs(ShadowId, StaticsSpeciesId).Select(x => x.Id).ToList();
-            return ((SuperAceDb)_context).PricesLogs.AsNoTracking().Include(x => x.ClassesLogLength)
+            return ((SuperAceDb)_context).PricesLogs.AsNoTracking().Include(x => x.ClassesLogLength).Include(x => x.ClassesLogPricing)
                 .Where(x => specids.Contains(x.ClassesLogPricingId) && x.ClassesLogLength.ShadowId == LogLengthShadowId).ToList();
         }
 

@@ -259,7 +259,7 @@ namespace SuperAce22
 
         void initHome()
         {
-            this.gvStands = new GridView();
+            this.gvStands = new GridView { OptionsSelection = { MultiSelect = true } };
             this.gcStands = grid(this.pgHome, this.gvStands, this.bindingStands);
             this.pnlMainScreenVolumes = dock(this.pgHome, new Panel { Height = 80 }, DockStyle.Bottom);
         }

@@ -93,6 +93,7 @@ namespace IxteTro
             if (_dbstand == null) return;
             _ChangeTracker.Cancelled = false;
             _ChangeTracker.Changed = true;
+            _ChangeTracker.RecomputeProject = true;
             // Every field is checked, even after one fails, so each one shows its own message.
             var errors = new Errors();
             foreach (var field in FIELDS)

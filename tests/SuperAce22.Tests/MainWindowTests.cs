@@ -44,7 +44,7 @@ namespace SuperAce22.Tests
             {
                 Assert.False(form.HasExpired);
                 form.Show();
-                Assert.Equal(1, await form._saCtrl.loader.loadStartupProject("P1"));
+                Assert.Equal(1, pump(form._saCtrl.loader.loadStartupProject("P1")));
                 var stands = (System.Collections.IList)form._saView.binding.DataSource;
                 Assert.Equal("S1", ((DTOs.ReadStandView)stands[0]).StandName);
 
@@ -75,6 +75,101 @@ namespace SuperAce22.Tests
                 Assert.Equal(1, said);
                 using (var dbh = new DbHandler(WhichDb.SuperAce22))
                     Assert.Equal("P1", dbh._One8Handler.DataProjects.GetAll().Single().ProjectName);
+            }
+        }
+
+        // The window's awaits resume through its message loop, which the test runs while it waits.
+        static T pump<T>(Task<T> task)
+        {
+            while (!task.IsCompleted) Application.DoEvents();
+            return task.Result;
+        }
+
+        [Fact]
+        public async Task HomeShowsComputedStandsRecomputesThemAndSelectsThemAll()
+        {
+            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
+            ManageSettings.UpdateSetting("SuperAceDb", "");
+            MainForm.LoadConfiguration();
+            DbConfigure.InitDbConfiguration("");
+            // DF (Doyle, Smalian, bark 0.9), saw logs $500 an MBF; stands S1 of 10 and S2 of 20
+            // acres, each one 1/10-acre plot with a 20 inch tree of three 16 foot logs.
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var db = dbh._One8Handler;
+                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
+                Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; db.Shadows.Add(s); return s; }
+                Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF");
+                var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = new StaticsSpecy { SpcsAbrv = "DF" }, MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80,
+                    RulesBoardFoot = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" },
+                    RulesCubicFoot = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" } };
+                db.Species.Add(df);
+                db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
+                db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
+                db.LogPrices.Add(new PricesLog { ClassesLogLength = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 }, IsActive = true, Price = 500,
+                    ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitType = new StaticsUnitType { Name = "MBF", EnumValue = (int)UnitType.Mbf } } });
+                var set = new ShadowSetForData { CompanyFolder = folder };
+                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain, ShadowSetForData = set,
+                    ShadowSetForRule = new ShadowSetForRule { CompanyFolder = folder }, ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = folder } };
+                db.Save();
+                set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
+                set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogPricingShadowId = prS.Id;
+                p.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; p.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id;
+                foreach (var (name, acres) in new[] { ("S1", 10), ("S2", 20) })
+                {
+                    var stand = new DataStandMain { StandName = name, TractName = "T1", NetGeographicAcres = acres, LegalAcres = acres };
+                    p.DataStandMains.Add(stand);
+                    var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMain = stand };
+                    var tree = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
+                        Dbh = 20, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D" };
+                    for (byte n = 1; n <= 3; n++)
+                        tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
+                    var plot = new DataPlotMain { PlotNumber = "1" };
+                    plot.DataTreeMains.Add(tree);
+                    stand.DataPlotMains.Add(plot);
+                }
+                db.DataProjects.Add(p);
+                db.Save();
+                set.DataProjectMainId = p.Id;
+                db.Save();
+            }
+
+            using (var form = new MainForm(new AppGlobals()))
+            {
+                Assert.False(form.HasExpired);
+                form.Show();
+                // Doyle 100 + 36 + 1 board feet a tree, 10 trees an acre: 1370 an acre, 13.7 MBF on
+                // 10 acres and 27.4 on 20.
+                string home() => string.Join("; ", ((System.Collections.Generic.List<DTOs.ReadStandView>)form._saView.binding.DataSource)
+                    .OrderBy(x => x.StandName).Select(x => $"{x.StandName} {x.Metrics?.StandTpa} {x.Metrics?.BdFtPa} {x.Metrics?.TotalMbf}"));
+                Assert.Equal(2, pump(form._saCtrl.loader.loadStartupProject("P1")));
+                Assert.Equal("S1 10 1370 13.7; S2 10 1370 27.4", home());
+
+                // The tree of S1 now counts twice; Recompute shows the doubled stand.
+                var db = form.getDb()._One8Handler;
+                db.Trees.GetAll().OrderBy(x => x.Id).First().TreeCount = 2;
+                db.Save();
+                pump(form._saCtrl.sync.forceRecomputeAndRefresh());
+                Assert.Equal("S1 20 2740 27.4; S2 10 1370 27.4", home());
+
+                // Select All selects both rows, and Delete Stands offers both; the user cancels.
+                form._saView.view.selectAll();
+                var offered = "";
+                var answer = new Timer { Interval = 100 };
+                answer.Tick += (o, e) =>
+                {
+                    foreach (var pick in Application.OpenForms.OfType<UiForms.frmListOkCancel>().ToList())
+                    {
+                        offered = string.Join(", ", pick.Controls.OfType<ListBox>().Single().Items.Cast<IdName>().Select(x => x.Name).OrderBy(x => x));
+                        ((Button)pick.CancelButton).PerformClick();
+                    }
+                };
+                answer.Start();
+                Assert.True(await form._crud.DeleteStands());
+                answer.Dispose();
+                Assert.Equal("S1, S2", offered);
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    Assert.Equal(2, dbh._One8Handler.Stands.ReadAll().Count());
             }
         }
     }
