@@ -20,10 +20,14 @@ namespace DevExCommon
             if (_form != null && _form.InvokeRequired) Hide();
             if (_form == null || _form.IsDisposed)
             {
+                // Making the window must not give a thread that had no message context one, or
+                // its awaits would wait for messages that thread never reads.
+                var context = SynchronizationContext.Current;
                 _label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
                 _form = new Form { FormBorderStyle = FormBorderStyle.None, TopMost = true, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, Size = new Size(320, 80) };
                 _form.Controls.Add(_label);
                 _form.Show();
+                SynchronizationContext.SetSynchronizationContext(context);
             }
             _label.Text = caption;
             _form.Refresh();
