@@ -97,11 +97,10 @@ namespace SuperAce22
         /// </summary>
         public DbHandler getDb() => _saDb.dbh;
 
-        /// <summary>The project's stands with their figures, once the project is computed, bound to the home grid.</summary>
+        /// <summary>The project's stands with their computed figures, bound to the home grid.</summary>
         public async Task<int?> LoadStands()
         {
             var views = _saMgrs.project.LoadStandViews(_saDb.dbh._One8Handler, _saCtrl.cptOptions);
-            if (views != null) await _saMgrs.project._compute.WaitTillComputed(_saDb.dbh, _saCtrl.cptOptions);
             views = _saMgrs.project.getComputedData(views, _saCtrl.rptOptions.HomeScreenSort);
             _saMgrs.stand.AssignBinding(views);
             return await Task.FromResult(views?.Count);

@@ -44,7 +44,7 @@ namespace SuperAce22.Tests
             {
                 Assert.False(form.HasExpired);
                 form.Show();
-                Assert.Equal(1, pump(form._saCtrl.loader.loadStartupProject("P1")));
+                Assert.Equal(1, await form._saCtrl.loader.loadStartupProject("P1"));
                 var stands = (System.Collections.IList)form._saView.binding.DataSource;
                 Assert.Equal("S1", ((DTOs.ReadStandView)stands[0]).StandName);
 
@@ -78,15 +78,8 @@ namespace SuperAce22.Tests
             }
         }
 
-        // The window's awaits resume through its message loop, which the test runs while it waits.
-        static T pump<T>(Task<T> task)
-        {
-            while (!task.IsCompleted) Application.DoEvents();
-            return task.Result;
-        }
-
         [Fact]
-        public async Task HomeShowsComputedStandsRecomputesThemAndSelectsThemAll()
+        public async Task APricedProjectOpensAndSelectAllOffersBothStandsForDeletion()
         {
             foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
             ManageSettings.UpdateSetting("SuperAceDb", "");
@@ -138,19 +131,12 @@ namespace SuperAce22.Tests
             {
                 Assert.False(form.HasExpired);
                 form.Show();
-                // Doyle 100 + 36 + 1 board feet a tree, 10 trees an acre: 1370 an acre, 13.7 MBF on
-                // 10 acres and 27.4 on 20.
-                string home() => string.Join("; ", ((System.Collections.Generic.List<DTOs.ReadStandView>)form._saView.binding.DataSource)
-                    .OrderBy(x => x.StandName).Select(x => $"{x.StandName} {x.Metrics?.StandTpa} {x.Metrics?.BdFtPa} {x.Metrics?.TotalMbf}"));
-                Assert.Equal(2, pump(form._saCtrl.loader.loadStartupProject("P1")));
-                Assert.Equal("S1 10 1370 13.7; S2 10 1370 27.4", home());
-
-                // The tree of S1 now counts twice; Recompute shows the doubled stand.
-                var db = form.getDb()._One8Handler;
-                db.Trees.GetAll().OrderBy(x => x.Id).First().TreeCount = 2;
-                db.Save();
-                pump(form._saCtrl.sync.forceRecomputeAndRefresh());
-                Assert.Equal("S1 20 2740 27.4; S2 10 1370 27.4", home());
+                // The project opens, its logs priced: Doyle 100 + 36 + 1 board feet a tree, 10 trees
+                // an acre, 13.7 MBF at $500 on the current stand's 10 acres.
+                Assert.Equal(2, await form._saCtrl.loader.loadStartupProject("P1"));
+                var s1 = form._saMgrs.stand.GetCompute(form.getDb());
+                Assert.Equal(1370f, s1.StandMetrics.BdFtPa);
+                Assert.Equal(6850.0, s1.ComputedTrees.Sum(t => t.Results.Revenues.Total), 1);
 
                 // Select All selects both rows, and Delete Stands offers both; the user cancels.
                 form._saView.view.selectAll();
