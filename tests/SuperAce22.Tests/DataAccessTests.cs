@@ -38,13 +38,11 @@ namespace SuperAce22.Tests
 
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
             {
-                dbh._One8Handler.Companies.Add(new Db_Two2.CompanyMain { Name = "Default Company" });
-                dbh._One8Handler.Save();
                 dbh._GrowthHandler.GrownTrees.Add(new DataTreeGrown { DataStandMainId = 7 });
                 dbh._GrowthHandler.Save();
                 Assert.Same(dbh._One8Handler, dbh._One8Handler);
 
-                // The import tables live in the main file, beside the companies.
+                // The import tables live in the main file, beside the company the schema seeds.
                 var company = dbh._ImportHandler.Companies.GetAll().Single();
                 Assert.Equal("Default Company", company.Name);
                 Assert.Equal(74, dbh._ImportHandler.ImportStages.Count());
@@ -67,14 +65,14 @@ namespace SuperAce22.Tests
             using (var front = new DbHandler(WhichDb.SuperAce22))
             using (var back = new DbHandler(WhichDb.SuperAce22))
             {
-                Assert.Equal(0, front._One8Handler.Companies.Count());
+                Assert.Equal(1, front._One8Handler.Companies.Count());
                 back._One8Handler.Companies.Add(new Db_Two2.CompanyMain { Name = "Written Behind" });
                 back._One8Handler.Save();
 
                 var before = front._One8Handler;
                 front.RenewContext(WhichDb.SuperAce22);
                 Assert.NotSame(before, front._One8Handler);
-                Assert.Equal("Written Behind", front._One8Handler.Companies.GetAll().Single().Name);
+                Assert.Equal("Written Behind", front._One8Handler.Companies.GetAll().Last().Name);
             }
             File.Delete(DbConfigure.SqliteFilename);
         }

@@ -66,15 +66,10 @@ namespace SuperAce22.Tests
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        // A 10-acre DF stand in Lane county, Oregon, cruised mid-2020 on one 1/10-acre plot: two
-        // trees of 16-foot sawlogs.
+        // A 10-acre DF stand in Lane County, Oregon (state 41, county 39 of the new database),
+        // cruised mid-2020 on one 1/10-acre plot: two trees of 16-foot sawlogs.
         (ComputeProject cp, int standId) makeStand()
         {
-            using (var c = new SQLiteConnection("Data Source=" + DbConfigure.SqliteFilename))
-            {
-                c.Open();
-                new SQLiteCommand("insert into [State] (Id, Abbr) values (41, 'OR'); insert into StateCounty (StateId, CountyName, CountyCD) values (41, 'Lane', 39)", c).ExecuteNonQuery();
-            }
             var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
             _h.Folders.Add(folder);
             Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; _h.Shadows.Add(s); return s; }
@@ -106,7 +101,7 @@ namespace SuperAce22.Tests
             set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogDiaShadowId = diS.Id;
             set.ClassesLogPricingShadowId = set.ClassesCostCoreShadowId = set.ClassesPolePricingShadowId = set.ClassesPilingPricingShadowId = set.ClassesHaulingCostShadowId = set.ClassesPilingLengthShadowId = x.Id;
             project.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; project.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id; project.ShadowSetForRule.RulesBarkFactorShadowId = bkS.Id;
-            var stand = new DataStandMain { StandName = "S1", TractName = "T", NetGeographicAcres = 10, LegalAcres = 10, State = "OR", County = "LANE",
+            var stand = new DataStandMain { StandName = "S1", TractName = "T", NetGeographicAcres = 10, LegalAcres = 10, State = "OR", County = "LANE COUNTY",
                 DateOfStandData = new DateTime(2020, 6, 30) };
             project.DataStandMains.Add(stand);
             var si = new DataStandSiteIndex { SiteIndex = 120, Sequence = 1 };

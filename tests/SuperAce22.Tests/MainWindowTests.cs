@@ -28,14 +28,9 @@ namespace SuperAce22.Tests
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
             {
                 var db = dbh._One8Handler;
-                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
-                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain };
-                var d = new ShadowSetForData { CompanyFolder = folder, DataProjectMain = p };
-                var r = new ShadowSetForRule { CompanyFolder = folder, DataProjectMain = p };
-                var s = new ShadowSetForSupple { CompanyFolder = folder, DataProjectMain = p };
-                db.DataShadows.Add(d); db.RuleShadows.Add(r); db.SuppleShadows.Add(s);
-                db.Save();
-                p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
+                // The new database's first project, renamed.
+                var p = db.DataProjects.GetAll().Single();
+                p.ProjectName = "P1";
                 db.Save();
                 new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
             }
