@@ -204,15 +204,16 @@ namespace XferImportSa22
         }
 
         /// <summary>
-        /// With no imported shadows, every live shadow maps to itself (Id == Parent), so the
-        /// shadowed remaps below still key consistently.
+        /// Imported shadows map by name to the shadows of the import's folder, where TwoOhShadow
+        /// adds the missing names. With no imported shadows, every live shadow maps to itself
+        /// (Id == Parent), so the shadowed remaps below still key consistently.
         /// </summary>
         protected List<IdLink> getMappedShadows(DbHandler ohOne)
         {
             return
                 (ohOne._One8CsvHandler.Count<Shadow>() > 0
                         ? ohOne._One8CsvHandler.Get<Shadow>()
-                            .Join(ohOne._One8Handler.ReadAll<Shadow>(),
+                            .Join(ohOne._One8Handler.ReadAll<Shadow>().Where(o => o.CompanyFolderId == _folderId),
                                 csv =>
                                     csv.Name, o => o.Name,
                                 (csv, o) => new IdLink { Id = o.Id, Parent = csv.Id, Name = o.Name })

@@ -53,16 +53,15 @@ namespace SuperAce22.Tests
             _h.Folders.Add(folder);
             Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; _h.Shadows.Add(s); return s; }
             Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF"), bkS = sh("BK"), ffS = sh("FF");
-            var mbf = new StaticsUnitType { Name = "MBF", EnumValue = (int)UnitType.Mbf };
-            _h.UnitTypes.Add(mbf); _h.UnitTypes.Add(new StaticsUnitType { Name = "Piece", EnumValue = (int)UnitType.Piece });
+            // The unit types and species codes are the new database's own.
+            var mbf = _h.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf);
             var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
             var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
             _h.BoardFootRules.Add(bd); _h.CubicFootRules.Add(cu);
             foreach (var a in new[] { "DF", "WH" })
             {
-                var stat = new StaticsSpecy { SpcsAbrv = a };
-                _h.StaticSpecies.Add(stat);
-                var s = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = a, Abbreviation = a, InputCode = a == "DF" ? 1 : 2, StaticsSpecy = stat,
+                var stat = _h.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == a);
+                var s = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = a, Abbreviation = a, InputCode = a == "DF" ? 1 : 2, StaticsSpeciesId = stat.Id,
                     RulesBoardFoot = bd, RulesCubicFoot = cu, MinDia = 4, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 0.5 };
                 if (a == "DF") s.BarkFactorHardCode = 0.9;
                 else
@@ -79,7 +78,7 @@ namespace SuperAce22.Tests
             var len = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 };
             _h.LogLengths.Add(len);
             _h.LogPrices.Add(new PricesLog { ClassesLogLength = len, IsActive = true, Price = 500,
-                ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitType = mbf } });
+                ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = mbf.Id } });
             var project = new DataProjectMain { ProjectName = "P", CompanyMain = folder.CompanyMain,
                 ShadowSetForData = new ShadowSetForData { CompanyFolder = folder }, ShadowSetForRule = new ShadowSetForRule { CompanyFolder = folder } };
             _h.Save();
@@ -124,7 +123,7 @@ namespace SuperAce22.Tests
         // piling the same at 3 feet.
         void addPnpTables(Func<string, Shadow> sh, ShadowSetForData set, StaticsSpecy df)
         {
-            var piece = _h.UnitTypes.ReadAll().First(x => x.Name == "Piece");
+            var piece = _h.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Piece);
             var combo = new SpecSpeciesCombo { SpcsAbrvGroup = "DF" };
             _h.SpeciesComboMaps.Add(new MapSpeciesCombo { SpecSpeciesCombo = combo, StaticsSpeciesId = df.Id });
             Shadow pg = sh("PG"), pl = sh("PL"), pp = sh("PP"), ig = sh("IG"), il = sh("IL"), ip = sh("IP");

@@ -89,10 +89,11 @@ namespace SuperAce22.Tests
             var p = _crud.CreateNewProject(_db, _proj.CompanyMainId, _proj.Id, "P2");
             Assert.Equal(_spcs.Id, p.ShadowSetForData.ClassesTreeSpeciesShadowId);
             Assert.NotEqual(_proj.ShadowSetForDataId, p.ShadowSetForDataId);
-            Assert.Equal(2, count("select count(*) from ShadowSetForRules"));
+            // The new database's first project holds one set of each beside P1's.
+            Assert.Equal(3, count("select count(*) from ShadowSetForRules"));
             _crud.UndoNewProject(_db, p);
-            Assert.Equal(1, count("select count(*) from DataProjectMain"));
-            Assert.Equal(1, count("select count(*) from ShadowSetForSupples"));
+            Assert.Equal(2, count("select count(*) from DataProjectMain"));
+            Assert.Equal(2, count("select count(*) from ShadowSetForSupples"));
         }
 
         [Fact]
@@ -105,8 +106,11 @@ namespace SuperAce22.Tests
             Assert.Equal(4, count("select count(*) from DataTreeSegment"));
             Assert.Equal(1, count("select count(*) from DataStandTreeAge"));
             _crud.DeleteProject(_db, _proj.Id);
-            foreach (var t in new[] { "DataProjectMain", "DataStandMain", "DataTreeMain", "DataSectionMain", "ShadowSetForData" })
+            foreach (var t in new[] { "DataStandMain", "DataTreeMain", "DataSectionMain" })
                 Assert.Equal(0, count("select count(*) from " + t));
+            // Only the new database's first project and its set remain.
+            foreach (var t in new[] { "DataProjectMain", "ShadowSetForData" })
+                Assert.Equal(1, count("select count(*) from " + t));
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace SuperAce22.Tests
             _db.LogSorts.Add(new ClassesLogSort { Shadow = cls, InputCode = "2", Abbreviation = "SM", Description = "Saw" });
             _db.LogGrades.Add(new ClassesLogGrade { Shadow = cls, InputCode = "S", Abbreviation = "SC", Description = "Scale" });
             foreach (var t in new[] { "NONSTOCKED", "NONTIMBERED" })
-                _db.SuppleData.Add(new SupplementaryData { Shadow = g, SupplementaryTitle = new SupplementaryTitle { Name = t }, Code = t.Substring(3, 2), Category = "N" });
+                _db.SuppleData.Add(new SupplementaryData { Shadow = g, SupplementaryTitle = _db.SuppleTitles.ReadAll().Single(x => x.Name == t), Code = t.Substring(3, 2), Category = "N" });
             _db.Save();
             var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj, ClassesTreeSpeciesShadowId = cls.Id, ClassesLogSortShadowId = cls.Id, ClassesLogGradeShadowId = cls.Id };
             var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = _proj };

@@ -50,8 +50,9 @@ namespace SuperAce22.Tests
         public void AnOlderDatabaseRunsTheStepsAfterItsVersionAndStopsWhereAScriptIsMissing()
         {
             Sql("UPDATE Version SET Version = '4.4.0.0'");
-            // 4.5 removes the duplicate; 4.6 needs a script that does not ship, so the stored
-            // version stays at the last step that ran.
+            Sql("DELETE FROM StaticsLineItem WHERE Description = 'OTHER - Road'");
+            // 4.5 removes the duplicate; 4.6 adds the 'OTHER - Road' line item by a script that
+            // does not ship, so the stored version stays at the last step that ran.
             Assert.False(new SaUpgrades(null, _dir).UpgradeDatabasesAndFiles());
             Assert.Equal("4.5.0.0", Sql("SELECT Version FROM Version"));
             Assert.Equal(2L, Sql("SELECT COUNT(*) FROM ClassesReforestGrade"));
