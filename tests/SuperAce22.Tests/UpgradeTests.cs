@@ -52,8 +52,10 @@ namespace SuperAce22.Tests
         public void AnOlderDatabaseRunsTheStepsAfterItsVersionAndStopsWhereAScriptIsMissing()
         {
             Sql("UPDATE Version SET Version = '4.4.0.0'");
-            // 4.5 removes the duplicate; 4.6 needs a script that does not ship, so its message is
-            // closed and the stored version stays at the last step that ran.
+            Sql("DELETE FROM StaticsLineItem WHERE Description = 'OTHER - Road'");
+            // 4.5 removes the duplicate; 4.6 adds the 'OTHER - Road' line item by a script that
+            // does not ship, so its message is closed and the stored version stays at the last
+            // step that ran.
             using (var closer = new Timer { Interval = 100 })
             {
                 closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close(); };
