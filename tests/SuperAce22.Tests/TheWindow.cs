@@ -30,19 +30,13 @@ namespace SuperAce22.Tests
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
             {
                 var db = dbh._One8Handler;
-                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
-                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain };
-                var d = new ShadowSetForData { CompanyFolder = folder, DataProjectMain = p };
-                var r = new ShadowSetForRule { CompanyFolder = folder, DataProjectMain = p };
-                var s = new ShadowSetForSupple { CompanyFolder = folder, DataProjectMain = p };
-                db.DataShadows.Add(d); db.RuleShadows.Add(r); db.SuppleShadows.Add(s);
+                // The new database's first project, renamed, in its own Oregon and Lane County.
+                var p = db.DataProjects.GetAll().Single();
+                p.ProjectName = "P1";
                 db.Save();
-                p.ShadowSetForData = d; p.ShadowSetForRule = r; p.ShadowSetForSupple = s;
-                db.Save();
-                Sql(DbConfigure.SqliteFilename, "insert into [State] (Abbr) values ('OR'); insert into [StateCounty] (StateId, CountyName, CountyCD) values (1, 'LANE', 39)");
                 var crud = new BllCrud.Crudder();
-                crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
-                crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE", true);
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE COUNTY", true);
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE COUNTY", true);
                 seed?.Invoke(db, p);
             }
             // Settings given here hold for this window only: the next Open reads app.config again.
