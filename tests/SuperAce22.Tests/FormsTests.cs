@@ -37,8 +37,7 @@ namespace SuperAce22.Tests
             TestDatabases.Configure(_dir);
             _dbh = new DbHandler(WhichDb.SuperAce22);
             _db = _dbh._One8Handler;
-            foreach (SuppleTitles t in Enum.GetValues(typeof(SuppleTitles)))
-                _db.SuppleTitles.Add(new SupplementaryTitle { Name = t.ToString() });
+            // The supplementary titles are the new database's own.
             _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain,
                 ShadowSetForData = new ShadowSetForData { CompanyFolder = _folder }, ShadowSetForRule = new ShadowSetForRule { CompanyFolder = _folder },
                 ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = _folder } };

@@ -85,20 +85,20 @@ namespace SuperAce22.Tests
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
             {
                 var db = dbh._One8Handler;
-                var folder = new CompanyFolder { CompanyMain = new CompanyMain { Name = "Co" } };
-                Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; db.Shadows.Add(s); return s; }
+                // The new database's first project, renamed, with its own DF and MBF.
+                var p = db.DataProjects.GetAll().Single();
+                p.ProjectName = "P1";
+                Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolderId = p.ShadowSetForData.CompanyFolderId }; db.Shadows.Add(s); return s; }
                 Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF");
-                var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = new StaticsSpecy { SpcsAbrv = "DF" }, MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80,
+                var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "DF").Id, MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80,
                     RulesBoardFoot = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" },
                     RulesCubicFoot = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" } };
                 db.Species.Add(df);
                 db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
                 db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
                 db.LogPrices.Add(new PricesLog { ClassesLogLength = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 }, IsActive = true, Price = 500,
-                    ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitType = new StaticsUnitType { Name = "MBF", EnumValue = (int)UnitType.Mbf } } });
-                var set = new ShadowSetForData { CompanyFolder = folder };
-                var p = new DataProjectMain { ProjectName = "P1", CompanyMain = folder.CompanyMain, ShadowSetForData = set,
-                    ShadowSetForRule = new ShadowSetForRule { CompanyFolder = folder }, ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = folder } };
+                    ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = db.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf).Id } });
+                var set = p.ShadowSetForData;
                 db.Save();
                 set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
                 set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogPricingShadowId = prS.Id;
@@ -116,9 +116,6 @@ namespace SuperAce22.Tests
                     plot.DataTreeMains.Add(tree);
                     stand.DataPlotMains.Add(plot);
                 }
-                db.DataProjects.Add(p);
-                db.Save();
-                set.DataProjectMainId = p.Id;
                 db.Save();
             }
 

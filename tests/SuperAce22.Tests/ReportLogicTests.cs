@@ -51,13 +51,13 @@ namespace SuperAce22.Tests
             _h.Folders.Add(folder);
             Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolder = folder }; _h.Shadows.Add(s); return s; }
             Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), diS = sh("DI"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF"), bkS = sh("BK"), x = sh("X");
-            var stat = new StaticsSpecy { SpcsAbrv = "DF" };
-            _h.StaticSpecies.Add(stat);
+            // The species codes and unit types are the new database's own.
+            var stat = _h.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "DF");
             var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
             var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
             var bk = new RulesBarkFactor { Shadow = bkS, SpcsAbrv = "DF", Intercept = 0, Slope = 1 };
             _h.BoardFootRules.Add(bd); _h.CubicFootRules.Add(cu); _h.BarkFactor.Add(bk);
-            var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpecy = stat,
+            var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpeciesId = stat.Id,
                 RulesBoardFoot = bd, RulesCubicFoot = cu, RulesBarkFactor = bk, MinDia = 2, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 1.5 };
             _h.Species.Add(df);
             _h.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW" });
@@ -161,10 +161,10 @@ namespace SuperAce22.Tests
             var folder = project.ShadowSetForData.CompanyFolder;
             project.ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = folder };
             var own = project.ShadowSetForData.ClassesLogPricingShadowId;
-            var mbf = new StaticsUnitType { Name = "MBF", EnumValue = (int)UnitType.Mbf };
+            var mbf = _h.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf);
             var len = _h.LogLengths.ReadAll().Single();
             void prices(Shadow shadow, double price) => _h.LogPrices.Add(new PricesLog { ClassesLogLength = len, IsActive = true, Price = price,
-                ClassesLogPricing = new ClassesLogPricing { Shadow = shadow, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitType = mbf } });
+                ClassesLogPricing = new ClassesLogPricing { Shadow = shadow, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = mbf.Id } });
             prices(_h.Shadows.GetOne(own.Value), 500);
             prices(new Shadow { Name = "PR2", CompanyFolder = folder }, 800);
             _h.Save();

@@ -53,10 +53,12 @@ namespace SuperAce22.Tests
         {
             Properties.Settings.Default.DefaultBackupsFolder = "Backups";
             if (Directory.Exists("Backups")) Directory.Delete("Backups", true);
-            var p = new DataProjectMain { ProjectName = "P1", CompanyMain = new CompanyMain { Name = "Co" } };
+            DataProjectMain p;
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
             {
-                dbh._One8Handler.DataProjects.Add(p);
+                // The new database's first project, renamed.
+                p = dbh._One8Handler.DataProjects.GetAll().Single();
+                p.ProjectName = "P1";
                 dbh._One8Handler.Save();
                 new BllCrud.Crudder().CreateNewStand(dbh._One8Handler, p.Id, "1N", "2W", "3", "T1", "S1");
             }
@@ -85,6 +87,8 @@ namespace SuperAce22.Tests
                 {
                     c.Open();
                     new SQLiteCommand($"UPDATE Version SET Version = '{version}'", c).ExecuteNonQuery();
+                    // Without the line item the new database holds, 4.6 looks for its script.
+                    new SQLiteCommand("DELETE FROM StaticsLineItem WHERE Description = 'OTHER - Road'", c).ExecuteNonQuery();
                 }
                 MainForm form = null;
                 var told = answering(() => form = new MainForm(new AppGlobals()));
