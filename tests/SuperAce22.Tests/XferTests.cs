@@ -52,6 +52,8 @@ namespace SuperAce22.Tests
         {
             TestDatabases.Configure(_dir);
             _db = _dbh._One8Handler;
+            // Folder F and P1 belong to the new database's own company, which the window opens.
+            _folder.CompanyMain = _db.Companies.GetAll().Single();
             _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
             var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj };
             var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = _proj };
@@ -66,7 +68,7 @@ namespace SuperAce22.Tests
             _db.Save();
             _proj.ShadowSetForData = d; _proj.ShadowSetForRule = r; _proj.ShadowSetForSupple = u;
             _db.Save();
-            _stand = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
+            _stand = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE COUNTY", true);
             _db.Plots.Add(new DataPlotMain { PlotNumber = "1", DataStandMainId = _stand.Id });
             _db.Save();
         }
@@ -231,7 +233,7 @@ namespace SuperAce22.Tests
                     // the steps run after the tick, so that the timer goes on answering the boxes they open
                     if (step == 1) gis.BeginInvoke((Action)(() =>
                     {
-                        find<ListBox>("lbProject").SelectedIndex = 0;
+                        var lb = find<ListBox>("lbProject"); lb.SelectedIndex = lb.FindStringExact("P1");
                         foreach (IxteTro.GisData m in (System.Collections.IEnumerable)find<DevExpress.XtraGrid.GridControl>("gcMatch").DataSource)
                             m.inv = m.gis == "TRACT" ? "TractName" : m.gis == "STAND" ? "StandName" : null;
                         find<Button>("btnProcess").PerformClick();
