@@ -191,9 +191,6 @@ namespace SuperAce22.Tests
                 ((Button)frm.AcceptButton).PerformClick();
             };
             answer.Start();
-            // The splash runs a window thread of its own, which under Mono's X11 can lock up with a
-            // window opened at the same time on this thread; this run goes without it.
-            typeof(DevExCommon.SplashScreenHandler).GetField("_shown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
             // The run awaits on this thread's message loop, as in the program. Mono's window context
             // posts to the first window thread of the process, which an earlier test may own, so the
             // run's continuations are queued here instead.
