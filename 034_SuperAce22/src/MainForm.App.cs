@@ -102,6 +102,9 @@ namespace SuperAce22
         public async Task<int?> LoadStands()
         {
             var views = _saMgrs.project.LoadStandViews(_saDb.dbh._One8Handler, _saCtrl.cptOptions);
+            // The project is computed before its figures are merged; the wait runs off this thread,
+            // so the compute's continuations don't wait on this thread's messages.
+            if (views != null) Task.Run(() => _saMgrs.project._compute.WaitTillComputed(_saDb.dbh, _saCtrl.cptOptions)).Wait();
             views = _saMgrs.project.getComputedData(views, _saCtrl.rptOptions.HomeScreenSort);
             _saMgrs.stand.AssignBinding(views);
             return await Task.FromResult(views?.Count);

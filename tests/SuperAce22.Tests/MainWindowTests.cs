@@ -134,9 +134,20 @@ namespace SuperAce22.Tests
                 // The project opens, its logs priced: Doyle 100 + 36 + 1 board feet a tree, 10 trees
                 // an acre, 13.7 MBF at $500 on the current stand's 10 acres.
                 Assert.Equal(2, await form._saCtrl.loader.loadStartupProject("P1"));
+                // Home shows both stands computed: 1370 an acre, 13.7 MBF on 10 acres and 27.4 on 20.
+                string home() => string.Join("; ", ((System.Collections.Generic.List<DTOs.ReadStandView>)form._saView.binding.DataSource)
+                    .OrderBy(x => x.StandName).Select(x => $"{x.StandName} {x.Metrics?.StandTpa} {x.Metrics?.BdFtPa} {x.Metrics?.TotalMbf}"));
+                Assert.Equal("S1 10 1370 13.7; S2 10 1370 27.4", home());
                 var s1 = form._saMgrs.stand.GetCompute(form.getDb());
                 Assert.Equal(1370f, s1.StandMetrics.BdFtPa);
                 Assert.Equal(6850.0, s1.ComputedTrees.Sum(t => t.Results.Revenues.Total), 1);
+                // The tree of S1 now counts twice; Recompute shows the doubled stand.
+                var tree = form.getDb()._One8Handler.Trees.GetAll().OrderBy(x => x.Id).First();
+                tree.TreeCount = 2;
+                form.getDb()._One8Handler.Save();
+                var recompute = form._saCtrl.sync.forceRecomputeAndRefresh();
+                await TheWindow.Until(() => recompute.IsCompleted);
+                Assert.Equal("S1 20 2740 27.4; S2 10 1370 27.4", home());
 
                 // Select All selects both rows, and Delete Stands offers both; the user cancels.
                 form._saView.view.selectAll();
