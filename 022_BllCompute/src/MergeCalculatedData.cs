@@ -112,8 +112,6 @@ namespace BllCompute
                 if (t_c == null) continue;
                 row.t_computes = t_c.Metrics;
                 overlayGrownTree(row, t_c);
-                // The computed form factor is a fraction; the row shows the percent, as entered.
-                row.tree.FormFactor = CC.Round(t_c.FormFactor * 100d);
                 }
             }
 
@@ -299,8 +297,8 @@ namespace BllCompute
             rTree.CR = tCS.CR.ToString();
             rTree.dTotalHeight = tCS.CruiserTotalHeight;
             rTree.dBoleHeight = t_c.BoleHeight;
-            // Unlike the other overload, the form factor is rounded without scaling by 100.
-            rTree.FormFactor = CC.Round(t_c.FormFactor);
+            // As in the other overload, the computed fraction is shown as the percent entered.
+            rTree.FormFactor = CC.Round(t_c.FormFactor * 100d);
             }
 
 
