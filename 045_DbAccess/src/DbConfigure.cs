@@ -1,3 +1,4 @@
+using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
@@ -57,7 +58,7 @@ namespace DbAccess
         }
 
         /// <summary>Pairs of assembly and script name, run in order on a new file.</summary>
-        static void createFromSchema(string file, params object[] scripts)
+        public static void createFromSchema(string file, params object[] scripts)
         {
             if (string.IsNullOrEmpty(file) || File.Exists(file)) return;
             var dir = Path.GetDirectoryName(Path.GetFullPath(file));
@@ -65,10 +66,17 @@ namespace DbAccess
             using (var conn = new SQLiteConnection($"Data Source={file};Version=3"))
             {
                 conn.Open();
-                for (int i = 0; i < scripts.Length; i += 2)
-                    using (var reader = new StreamReader(((Assembly)scripts[i]).GetManifestResourceStream((string)scripts[i + 1])))
-                    using (var cmd = new SQLiteCommand(reader.ReadToEnd(), conn))
-                        cmd.ExecuteNonQuery();
+                // One transaction for the schema and its seed rows, a command a statement: one command
+                // for the whole script re-reads the rest of the script at each of its statements.
+                using (var tx = conn.BeginTransaction())
+                {
+                    for (int i = 0; i < scripts.Length; i += 2)
+                        using (var reader = new StreamReader(((Assembly)scripts[i]).GetManifestResourceStream((string)scripts[i + 1])))
+                            foreach (var statement in reader.ReadToEnd().Split(new[] { ";\n", ";\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                                using (var cmd = new SQLiteCommand(statement, conn, tx))
+                                    cmd.ExecuteNonQuery();
+                    tx.Commit();
+                }
             }
         }
     }

@@ -30,14 +30,7 @@ namespace SuperAce22.Tests
         static string NewMainDb()
         {
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-            string sql;
-            using (var s = typeof(SuperAceDb).Assembly.GetManifestResourceStream("DbTwo2.SuperAce22Sqlite.sql"))
-                sql = new StreamReader(s).ReadToEnd();
-            using (var c = new SQLiteConnection($"Data Source={file}"))
-            {
-                c.Open();
-                new SQLiteCommand(sql, c).ExecuteNonQuery();
-            }
+            DbAccess.DbConfigure.createFromSchema(file, typeof(SuperAceDb).Assembly, "DbTwo2.SuperAce22Sqlite.sql");
             return file;
         }
 

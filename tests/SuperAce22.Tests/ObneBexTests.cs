@@ -25,12 +25,7 @@ namespace SuperAce22.Tests
         public ObneBexTests()
         {
             Environment.CurrentDirectory = Path.GetDirectoryName(typeof(ObneBexTests).Assembly.Location);
-            using (var s = new StreamReader(typeof(SuperAceDb).Assembly.GetManifestResourceStream("DbTwo2.SuperAce22Sqlite.sql")))
-            using (var c = new SQLiteConnection($"Data Source={_file}"))
-            {
-                c.Open();
-                new SQLiteCommand(s.ReadToEnd(), c).ExecuteNonQuery();
-            }
+            DbAccess.DbConfigure.createFromSchema(_file, typeof(SuperAceDb).Assembly, "DbTwo2.SuperAce22Sqlite.sql");
             var cons = ConnectorFactory._connectors;
             cons.SetMechanism(WhichDb.SuperAce22, DbMechanism.EF6_SQLITE);
             cons.SetDbConnection(WhichDb.SuperAce22, null, _file);
