@@ -29,11 +29,10 @@ namespace BllEdit
                Errors                     messages,
                int?                     ShadowId = null)
         {
-            // The primary column InputCode is handled here before the base pipeline. When the
-            // primary check fails it returns null, so reading Item1 then throws rather than
-            // falling through.
+            // The primary column InputCode is handled here before the base pipeline. A failed
+            // primary check returns null, which is passed on as the failure whose text is in messages.
             var prim = validateAndAssignPrimary( data, field, val, messages );
-            if (prim.Item1)
+            if (prim?.Item1 != false)
                 return prim;
             return base.ValidateAndAssign( db, folder, project, data, field, val, messages );
         }

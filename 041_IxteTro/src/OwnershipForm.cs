@@ -197,6 +197,7 @@ namespace IxteTro {
                 // A placeholder state or county of "**" is passed as null to the new stand.
                 var newOne = _crudder.CreateZmzpStand (sec, deltaAcres, _zmid.Value, _zpid.Value, row.State != "**" ? row.State : null, row.County != "**" ? row.County : null);
                 _dbforms.Stands.Add (newOne);
+                _zmzp.Add (newOne);
                 AnyChanges = WasModified = true;
                 // The new stand is saved at once, which also saves any other pending edits.
                 save ();

@@ -240,6 +240,14 @@ namespace SuperAce22.Tests
             Assert.Equal(0, count("select count(*) from DataTreeSegment"));
         }
         [Fact]
+        public void AnEmptyGradeCodeIsRefusedWithItsMessage()
+        {
+            var errs = new Errors();
+            var grade = new DTOs.FormsLogGradeRecord { logGrade = new ClassesLogGrade() };
+            Assert.Null(new ValidateGrade().ValidateAndAssign(_db, _folder, _proj, grade, "InputCode", " ", errs));
+            Assert.Equal("Primary column cannot be empty", errs.joined);
+        }
+        [Fact]
         public void ShadowTablesAreSavedAsSetAsDefaultRefusedInUseAndDeleted()
         {
             int copy = _sm.FindOrAddShadowTableName(_db, _folder.Id, "ACI");

@@ -369,6 +369,8 @@ namespace SuperAce22.Tests
                 frm.Show();
                 var gv = field<GridView>(frm, "gridView1");
                 Assert.Null(edit(frm, gv, 0, "ubLegalAcres", "42.5"));
+                // A second change updates that stand and makes no other.
+                Assert.Null(edit(frm, gv, 0, "ubLegalAcres", "42.5"));
                 frm.Close();
             }
             using (var h = new DbHandler(WhichDb.SuperAce22))
