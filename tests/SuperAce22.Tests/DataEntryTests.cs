@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -23,41 +22,13 @@ namespace SuperAce22.Tests
 
         // A project P1 whose stand S1 has the fixed-area plot factor F1 (1/10 acre), species DF
         // with Doyle and Smalian rules, saw sort 1 and grade 2 at $500 per MBF.
-        static void makeProject()
+        static void makeProject() => TheWindow.NewDatabases((db, p) =>
         {
-            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(DataEntryTests).Assembly.Location));
-            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
-            ManageSettings.UpdateSetting("SuperAceDb", "");
-            MainForm.LoadConfiguration();
-            DbConfigure.InitDbConfiguration("");
-            using (var dbh = new DbHandler(WhichDb.SuperAce22))
-            {
-                var db = dbh._One8Handler;
-                // The new database's first project, renamed, with its own DF and MBF.
-                var p = db.DataProjects.GetAll().Single();
-                p.ProjectName = "P1";
-                Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolderId = p.ShadowSetForData.CompanyFolderId }; db.Shadows.Add(s); return s; }
-                Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF");
-                var bd = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" };
-                var cu = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" };
-                db.Species.Add(new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "DF").Id,
-                    RulesBoardFoot = bd, RulesCubicFoot = cu, MinDia = 4, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9 });
-                db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
-                db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
-                var len = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 };
-                db.LogPrices.Add(new PricesLog { ClassesLogLength = len, IsActive = true, Price = 500, ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW",
-                    Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = db.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf).Id } });
-                db.Save();
-                ShadowSetForData d = p.ShadowSetForData; ShadowSetForRule r = p.ShadowSetForRule;
-                d.ClassesTreeSpeciesShadowId = spS.Id; d.ClassesLogSortShadowId = soS.Id; d.ClassesLogGradeShadowId = grS.Id;
-                d.ClassesLogLengthShadowId = lnS.Id; d.ClassesLogPricingShadowId = prS.Id;
-                r.RulesBoardFootShadowId = bfS.Id; r.RulesCubicFootShadowId = cfS.Id;
-                db.Save();
-                var stand = new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE COUNTY", true);
-                db.PlotFactors.Add(new DataStandPlotFactor { DataStandMainId = stand.Id, InputCode = "F1", PfNumber = 1, PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1 });
-                db.Save();
-            }
-        }
+            TheWindow.PriceDf(db, p);
+            var stand = new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE COUNTY", true);
+            db.PlotFactors.Add(new DataStandPlotFactor { DataStandMainId = stand.Id, InputCode = "F1", PfNumber = 1, PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1 });
+            db.Save();
+        });
 
         static IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
 

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -13,27 +12,10 @@ namespace SuperAce22.Tests
     [Collection("Connectors")]
     public class MainWindowTests
     {
-        public MainWindowTests()
-        {
-            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(MainWindowTests).Assembly.Location));
-        }
-
         [Fact]
         public async Task TheWindowLoadsTheLastProjectAndItsStandPages()
         {
-            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
-            ManageSettings.UpdateSetting("SuperAceDb", "");
-            MainForm.LoadConfiguration();
-            DbConfigure.InitDbConfiguration("");
-            using (var dbh = new DbHandler(WhichDb.SuperAce22))
-            {
-                var db = dbh._One8Handler;
-                // The new database's first project, renamed.
-                var p = db.DataProjects.GetAll().Single();
-                p.ProjectName = "P1";
-                db.Save();
-                new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
-            }
+            TheWindow.NewDatabases((db, p) => new BllCrud.Crudder().CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true));
 
             using (var form = new MainForm(new AppGlobals()))
             {
@@ -76,33 +58,11 @@ namespace SuperAce22.Tests
         [Fact]
         public async Task APricedProjectOpensAndSelectAllOffersBothStandsForDeletion()
         {
-            foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
-            ManageSettings.UpdateSetting("SuperAceDb", "");
-            MainForm.LoadConfiguration();
-            DbConfigure.InitDbConfiguration("");
             // DF (Doyle, Smalian, bark 0.9), saw logs $500 an MBF; stands S1 of 10 and S2 of 20
             // acres, each one 1/10-acre plot with a 20 inch tree of three 16 foot logs.
-            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            TheWindow.NewDatabases((db, p) =>
             {
-                var db = dbh._One8Handler;
-                // The new database's first project, renamed, with its own DF and MBF.
-                var p = db.DataProjects.GetAll().Single();
-                p.ProjectName = "P1";
-                Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolderId = p.ShadowSetForData.CompanyFolderId }; db.Shadows.Add(s); return s; }
-                Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF");
-                var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "DF").Id, MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80,
-                    RulesBoardFoot = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" },
-                    RulesCubicFoot = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" } };
-                db.Species.Add(df);
-                db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
-                db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
-                db.LogPrices.Add(new PricesLog { ClassesLogLength = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 }, IsActive = true, Price = 500,
-                    ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = db.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf).Id } });
-                var set = p.ShadowSetForData;
-                db.Save();
-                set.ClassesTreeSpeciesShadowId = spS.Id; set.ClassesLogSortShadowId = soS.Id; set.ClassesLogGradeShadowId = grS.Id;
-                set.ClassesLogLengthShadowId = lnS.Id; set.ClassesLogPricingShadowId = prS.Id;
-                p.ShadowSetForRule.RulesBoardFootShadowId = bfS.Id; p.ShadowSetForRule.RulesCubicFootShadowId = cfS.Id;
+                var df = TheWindow.PriceDf(db, p);
                 foreach (var (name, acres) in new[] { ("S1", 10), ("S2", 20) })
                 {
                     var stand = new DataStandMain { StandName = name, TractName = "T1", NetGeographicAcres = acres, LegalAcres = acres };
@@ -117,7 +77,7 @@ namespace SuperAce22.Tests
                     stand.DataPlotMains.Add(plot);
                 }
                 db.Save();
-            }
+            });
 
             using (var form = new MainForm(new AppGlobals()))
             {

@@ -21,6 +21,28 @@ namespace SuperAce22.Tests
     {
         public static async Task<MainForm> Open(Action<ObneBex.One8Handler, DataProjectMain> seed = null, AppGlobals licensed = null, Action settings = null)
         {
+            NewDatabases((db, p) =>
+            {
+                // The new database's first project in its own Oregon and Lane County.
+                var crud = new BllCrud.Crudder();
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE COUNTY", true);
+                crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE COUNTY", true);
+                seed?.Invoke(db, p);
+            });
+            // Settings given here hold for this window only: the next Open reads app.config again.
+            settings?.Invoke();
+            var form = new MainForm(licensed ?? new AppGlobals { HasLicenseForGrowth = true });
+            form.Show();
+            await form._saCtrl.loader.loadStartupProject("P1");
+            return form;
+        }
+
+        /// <summary>
+        /// New databases made from their schemas, as the start makes them, in the test bin; their
+        /// first project is renamed P1 and handed to seed.
+        /// </summary>
+        public static void NewDatabases(Action<ObneBex.One8Handler, DataProjectMain> seed)
+        {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(TheWindow).Assembly.Location));
             System.Data.SQLite.SQLiteConnection.ClearAllPools();
             foreach (var f in new[] { "TestMain.db", "TestGrowth.db", "landadex/TestSaToLandadex.db", "landadex/TestLandadexToSa.db" }) File.Delete(f);
@@ -30,21 +52,37 @@ namespace SuperAce22.Tests
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
             {
                 var db = dbh._One8Handler;
-                // The new database's first project, renamed, in its own Oregon and Lane County.
                 var p = db.DataProjects.GetAll().Single();
                 p.ProjectName = "P1";
                 db.Save();
-                var crud = new BllCrud.Crudder();
-                crud.CreateNewStand(db, p.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE COUNTY", true);
-                crud.CreateNewStand(db, p.Id, "1N", "2W", "4", "T1", "S2", 20, "OR", "LANE COUNTY", true);
-                seed?.Invoke(db, p);
+                seed(db, p);
             }
-            // Settings given here hold for this window only: the next Open reads app.config again.
-            settings?.Invoke();
-            var form = new MainForm(licensed ?? new AppGlobals { HasLicenseForGrowth = true });
-            form.Show();
-            await form._saCtrl.loader.loadStartupProject("P1");
-            return form;
+        }
+
+        /// <summary>
+        /// Tables of project p's own: DF (Doyle, Smalian, bark 0.9), saw sort 1 and grade 2, logs of
+        /// 8 to 32 feet at $500 per MBF. Gives DF.
+        /// </summary>
+        public static ClassesTreeSpecy PriceDf(ObneBex.One8Handler db, DataProjectMain p)
+        {
+            Shadow sh(string n) { var s = new Shadow { Name = n, CompanyFolderId = p.ShadowSetForData.CompanyFolderId }; db.Shadows.Add(s); return s; }
+            Shadow spS = sh("SP"), soS = sh("SO"), grS = sh("GR"), lnS = sh("LN"), prS = sh("PR"), bfS = sh("BF"), cfS = sh("CF");
+            var df = new ClassesTreeSpecy { Shadow = spS, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "DF").Id,
+                MinDia = 4, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80,
+                RulesBoardFoot = new RulesBoardFoot { Shadow = bfS, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "EVEN", SplitLogLength = 40, Diameter = "Floor", Taper = "Standard" },
+                RulesCubicFoot = new RulesCubicFoot { Shadow = cfS, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" } };
+            db.Species.Add(df);
+            db.LogSorts.Add(new ClassesLogSort { Shadow = soS, InputCode = "1", Abbreviation = "SAW", Description = "SAW" });
+            db.LogGrades.Add(new ClassesLogGrade { Shadow = grS, InputCode = "2", Abbreviation = "2" });
+            db.LogPrices.Add(new PricesLog { ClassesLogLength = new ClassesLogLength { Shadow = lnS, Length = 32, Lower = 8, Upper = 32 }, IsActive = true, Price = 500,
+                ClassesLogPricing = new ClassesLogPricing { Shadow = prS, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = db.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf).Id } });
+            db.Save();
+            ShadowSetForData d = p.ShadowSetForData; ShadowSetForRule r = p.ShadowSetForRule;
+            d.ClassesTreeSpeciesShadowId = spS.Id; d.ClassesLogSortShadowId = soS.Id; d.ClassesLogGradeShadowId = grS.Id;
+            d.ClassesLogLengthShadowId = lnS.Id; d.ClassesLogPricingShadowId = prS.Id;
+            r.RulesBoardFootShadowId = bfS.Id; r.RulesCubicFootShadowId = cfS.Id;
+            db.Save();
+            return df;
         }
 
         /// <summary>Runs SQL on one of the test database files; gives the first column of the first row.</summary>
