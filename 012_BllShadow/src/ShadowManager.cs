@@ -464,6 +464,7 @@ namespace BllShadow
             // DataProjectMainId and DataStandMainId are not copied. The clone is not attached to
             // any project or stand until the caller links it, for example through SwapShadowSets.
             retVal.CompanyFolderId = ssd.CompanyFolderId;
+            retVal.ClassesAdjustmentShadowId = ssd.ClassesAdjustmentShadowId;
             retVal.ClassesCostCoreShadowId = ssd.ClassesCostCoreShadowId;
             retVal.ClassesCostVariableShadowId = ssd.ClassesCostVariableShadowId;
             retVal.ClassesHarvestSystemShadowId = ssd.ClassesHarvestSystemShadowId;
@@ -479,11 +480,13 @@ namespace BllShadow
             retVal.ClassesPoleGradeShadowId = ssd.ClassesPoleGradeShadowId;
             retVal.ClassesPoleLengthShadowId = ssd.ClassesPoleLengthShadowId;
             retVal.ClassesPolePricingShadowId = ssd.ClassesPolePricingShadowId;
+            retVal.ClassesReforestGradeShadowId = ssd.ClassesReforestGradeShadowId;
             retVal.ClassesStandSourceShadowId = ssd.ClassesStandSourceShadowId;
             retVal.ClassesTreeSourceShadowId = ssd.ClassesTreeSourceShadowId;
             retVal.ClassesTreeSpeciesShadowId = ssd.ClassesTreeSpeciesShadowId;
             retVal.ClassesTreeStatusShadowId = ssd.ClassesTreeStatusShadowId;
             retVal.ClassesYardingSystemShadowId = ssd.ClassesYardingSystemShadowId;
+            retVal.PricesLogShadowId = ssd.PricesLogShadowId;
             db.DataShadows.Add(retVal);
             return retVal;
 
@@ -507,20 +510,34 @@ namespace BllShadow
 
         }
         /// <summary>
-        /// Copies the supple set into a new unsaved set that the handler tracks. Only the fields
-        /// assigned below are carried over, and all others start at their defaults.
+        /// Copies every supple title's id and the folder into a new unsaved set that the handler
+        /// tracks.
         /// </summary>
         public ShadowSetForSupple Clone(One8Handler db, ShadowSetForSupple sss)
         {
             var retVal = new ShadowSetForSupple();
             retVal.CompanyFolderId = sss.CompanyFolderId;
+            retVal.SuppleAspectShadowId = sss.SuppleAspectShadowId;
+            retVal.SuppleCategoryShadowId = sss.SuppleCategoryShadowId;
             retVal.SuppleComponentShadowId = sss.SuppleComponentShadowId;
             retVal.SuppleCrownPositionShadowId = sss.SuppleCrownPositionShadowId;
+            retVal.SuppleCrownRatioShadowId = sss.SuppleCrownRatioShadowId;
             retVal.SuppleDamageShadowId = sss.SuppleDamageShadowId;
+            retVal.SuppleEnvironmentShadowId = sss.SuppleEnvironmentShadowId;
+            retVal.SuppleLandformShadowId = sss.SuppleLandformShadowId;
             retVal.SuppleNonStockedShadowId = sss.SuppleNonStockedShadowId;
             retVal.SuppleNonTimberedShadowId = sss.SuppleNonTimberedShadowId;
+            retVal.SuppleRoadShadowId = sss.SuppleRoadShadowId;
+            retVal.SuppleSeedZoneShadowId = sss.SuppleSeedZoneShadowId;
+            retVal.SuppleSlashDistributionShadowId = sss.SuppleSlashDistributionShadowId;
+            retVal.SuppleSoilShadowId = sss.SuppleSoilShadowId;
+            retVal.SuppleStatusShadowId = sss.SuppleStatusShadowId;
+            retVal.SuppleStreamShadowId = sss.SuppleStreamShadowId;
+            retVal.SuppleTaxShadowId = sss.SuppleTaxShadowId;
+            retVal.SuppleTreatmentShadowId = sss.SuppleTreatmentShadowId;
             retVal.SuppleTreeSourceShadowId = sss.SuppleTreeSourceShadowId;
             retVal.SuppleUserDefinedShadowId = sss.SuppleUserDefinedShadowId;
+            retVal.SuppleVegetationShadowId = sss.SuppleVegetationShadowId;
             retVal.SuppleVigorShadowId = sss.SuppleVigorShadowId;
             retVal.SuppleWoodtypeShadowId = sss.SuppleWoodtypeShadowId;
             db.SuppleShadows.Add(retVal);

@@ -389,6 +389,10 @@ WITH split(word, str, hascomma) AS(
             stand.DataProjectMainId = ProjectId;
             stand.DateOfStandData = DateTime.Now;
             stand.ZZv2d2_StandSourceCode = StandSourceCode;
+            // A new stand is timbered until it is marked non-timbered or non-stocked: '' is the
+            // timbered category the stand master stores and the reports read. A copied stand
+            // keeps its source's category.
+            stand.NtnsCategory = stand.NtnsCategory ?? "";
             db.Stands.Add(stand);
             db.Save();
 

@@ -30,12 +30,17 @@ namespace VmFalcon {
 
 		/// <summary>
 		/// The three override sets below stay null until the dialog returns override choices, so a
-		/// non-null _overdata is what marks a run as overridden.
+		/// non-null _overdata is what marks a run as overridden. While the project holds them,
+		/// _owndata, _ownrule and _ownsupple keep the project's own sets for the revert.
 		/// </summary>
 		private BllShadow.ShadowManager _shadower = new ShadowManager();
 		ShadowSetForData _overdata;
 		ShadowSetForRule _overrule;
 		ShadowSetForSupple _oversupple;
+		ShadowSetForData _owndata;
+		ShadowSetForRule _ownrule;
+		ShadowSetForSupple _ownsupple;
+		bool _swapped;
 
 		#endregion Queued Overrides Store
 
@@ -59,7 +64,7 @@ namespace VmFalcon {
 		/// <summary>
 		/// Returns false when the user stops at the mixed-growth prompt or cancels the dialog.
 		/// Otherwise it returns trigger's result, and any overrides are applied before the build
-		/// and reverted after it.
+		/// and reverted after it, also when the run is cancelled or fails.
 		/// </summary>
 		public async Task<bool> RunReports(
 				DbHandler dbh,
@@ -83,63 +88,64 @@ namespace VmFalcon {
 
 			#endregion Set ReportOptions
 
-			#region UI for Report Run
+			// Once the dialog has saved override sets, the finally below puts the project's own sets
+			// back and removes the override sets, however the run ends: a cancel, a report or a
+			// recompute that throws, or a finished run.
+			try {
 
-			List<string> reports;
-			using (ReportForm frm = new ReportForm((int)mProject?._Id, mProject._compute, f, rptOptions)) {
-				frm.StartPosition = FormStartPosition.CenterParent;
-				var dyslekzia = frm.ShowDialog();
-				// Overrides are loaded before the cancel check, so that a cancel can still swap
-				// them back out.
-				if (frm.OverrideData != null) {
-					loadOverrides(db, frm);
-				}
-				if (dyslekzia == DialogResult.Cancel) {
+				#region UI for Report Run
+
+				List<string> reports;
+				using (ReportForm frm = new ReportForm((int)mProject?._Id, mProject._compute, f, rptOptions)) {
+					frm.StartPosition = FormStartPosition.CenterParent;
+					var dyslekzia = frm.ShowDialog();
+					// Overrides are loaded before the cancel check, so that a cancel still removes
+					// them.
 					if (frm.OverrideData != null) {
-						SplashScreenHandler.Show("Reverting overrides...");
-						await undoOverrides(dbh, options, rptOptions, f, dbproject, mProject, mstand);
-						SplashScreenHandler.Hide();
+						loadOverrides(db, frm);
 					}
-					return false;
+					if (dyslekzia == DialogResult.Cancel) {
+						return false;
 					}
-				reports = new List<string>(frm.Results);
-				rptOptions.CombineMultiSelect = frm.bCombined;
-				rptOptions.ReportOnGrowthData = frm.bProcessGrowth;
+					reports = new List<string>(frm.Results);
+					rptOptions.CombineMultiSelect = frm.bCombined;
+					rptOptions.ReportOnGrowthData = frm.bProcessGrowth;
+				}
+
+				#endregion UI for Report Run
+
+				#region Run Overrides
+
+				// _overdata is set only by loadOverrides, so runs without overrides skip the
+				// recompute.
+				if (_overdata != null) {
+					SplashScreenHandler.Show("Recomputing for overrides ...");
+					await setupOverrides(dbh, options, rptOptions, f, dbproject, mProject, mstand);
+				}
+
+				#endregion Run Overrides
+
+				#region Run Reports
+
+				SplashScreenHandler.Show("Building reports ...");
+				return await trigger(dbh, options, rptOptions, mProject, reports);
+
+				#endregion Run Reports
+
 			}
+			finally {
 
-			#endregion UI for Report Run
+				#region Cleanup Overrides
 
-			#region Run Overrides
+				if (_overdata != null) {
+					SplashScreenHandler.Show("Reverting overrides...");
+					await undoOverrides(dbh, options, rptOptions, f, dbproject, mProject, mstand);
+				}
+				SplashScreenHandler.Hide();
 
-			// _overdata is set only by loadOverrides, so runs without overrides skip the
-			// recompute.
-			if (_overdata != null) {
-				SplashScreenHandler.Show("Recomputing for overrides ...");
-				await setupOverrides(dbh, options, rptOptions, f, dbproject, mProject, mstand);
+				#endregion Cleanup Overrides
+
 			}
-
-			#endregion Run Overrides
-
-			#region Run Reports
-
-			SplashScreenHandler.Show("Building reports ...");
-			bool done = await trigger(dbh, options, rptOptions, mProject, reports);
-
-			#endregion Run Reports
-
-			#region Cleanup Overrides
-
-			// Reverting runs after every report build that had overrides, so the project does not
-			// keep the temporary data.
-			if (_overdata != null) {
-				SplashScreenHandler.Show("Reverting overrides...");
-				await undoOverrides(dbh, options, rptOptions, f, dbproject, mProject, mstand);
-			}
-
-			#endregion Cleanup Overrides
-
-			SplashScreenHandler.Hide();
-			return done;
 		}
 		/// <summary>
 		/// Sets the selection range and growth flag on rptOptions. When stands span two or more
@@ -269,32 +275,45 @@ namespace VmFalcon {
 			_oversupple = db.SuppleShadows.GetOne(frm.OverrideSupples.Id);
 			}
 		/// <summary>
-		/// The swap hands back the sets to restore later into the same fields. Saving before the
+		/// The swap hands back the project's own sets, kept for the revert. Saving before the
 		/// recompute lets processFlags reload data that holds the overrides.
 		/// </summary>
 		async Task<bool> setupOverrides(DbHandler dbh, OptionsCompute options, OptionsReport rptOptions,
 				Flags flags, DataProjectMain dbproject,
 				MetaProject mproject, MetaStand mstand) {
-			(_overdata, _overrule, _oversupple) =
+			(_owndata, _ownrule, _ownsupple) =
 				_shadower.SwapShadowSets(dbproject, _overdata, _overrule, _oversupple);
-			dbh._One8Handler.TrySave(); // here is a Save
+			_swapped = true;
+			dbh._One8Handler.Save();
 			return await processFlags(dbh, options, rptOptions, mproject, mstand, flags);
 		}
+		/// <summary>
+		/// Puts the project's own sets back when the run swapped them out, links the project's
+		/// records (the trees' species) back to them where the override sets differ, and removes
+		/// the override sets, each step saved before the recompute for the own sets runs. After a
+		/// cancel the project still holds its own sets, and only the relink and the removal run.
+		/// </summary>
 		async Task<bool> undoOverrides(DbHandler dbh,
 				OptionsCompute options, OptionsReport rptOptions, Flags f,
 				DataProjectMain dbproject, MetaProject mProject, MetaStand mstand) {
 			var db = dbh._One8Handler;
 
-			(var prevdata, var prevrule, var prevsupple) =
-				_shadower.SwapShadowSets(dbproject, _overdata, _overrule, _oversupple);
-			db.TrySave();
+			if (_swapped) {
+				_shadower.SwapShadowSets(dbproject, _owndata, _ownrule, _ownsupple);
+				_swapped = false;
+				db.Save();
+				}
 
 			_shadower.UnwindLinkage(db, dbproject.Id,
 				dbproject.ShadowSetForData, dbproject.ShadowSetForRule, dbproject.ShadowSetForSupple,
-				prevdata, prevrule, prevsupple);
-			db.DataShadows.Remove(prevdata);
-			db.RuleShadows.Remove(prevrule);
-			db.SuppleShadows.Remove(prevsupple);
+				_overdata, _overrule, _oversupple);
+			db.DataShadows.Remove(_overdata);
+			db.RuleShadows.Remove(_overrule);
+			db.SuppleShadows.Remove(_oversupple);
+			db.Save();
+			_overdata = null;
+			_overrule = null;
+			_oversupple = null;
 
 			return await processFlags(dbh, options, rptOptions, mProject, mstand, f);
 			}
@@ -335,7 +354,11 @@ namespace VmFalcon {
 
 		#region Report Invocation
 
-		IReporter getReporter(ReportTypes rt) {
+		/// <summary>
+		/// Makes and previews the report documents; a run whose preview fails still puts the
+		/// project's own tables back.
+		/// </summary>
+		protected virtual IReporter getReporter(ReportTypes rt) {
 			return new Reports_DevExMain();
 				}
 		private List<ComputeStand> getComputedStandsToReport(DbHandler dbh,

@@ -40,7 +40,12 @@ namespace BllComputeReports
              DataProjectMain dbProject,
              List<ComputeStand> stands)
         {
-            loadClasses(one8, dbProject, _messaging);
+            // Without the project's reforestation grades there is nothing to grade the plots
+            // by, so the run ends here and the report is left out.
+            if (!loadClasses(one8, dbProject, _messaging))
+            {
+                return false;
+            }
             // _nLabels is used as the index of the totals bucket, so grades take indices
             // 0.._nLabels-1 and totals take _nLabels.
             _nLabels = _labels.Count;

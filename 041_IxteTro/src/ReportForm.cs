@@ -85,6 +85,9 @@ namespace IxteTro
         }
 
         // Lengths and diameters are one pair of tables, as the project's own table change keeps them.
+        // The project's records are relinked to the chosen tables as the project's own table change
+        // relinks them (the trees to the chosen species table's species of the same code); the run
+        // links them back to the project's own sets when it puts those back.
         void setOverrides()
         {
             var chosen = _overrides.Where(x => x.Value.SelectedItem is IdName).ToList();
@@ -96,12 +99,10 @@ namespace IxteTro
             var supples = _shadower.Clone(db, dbproject.ShadowSetForSupple);
             foreach (var kv in chosen)
             {
+                _shadower.SetShadowSetEntry(db, kv.Key, ((IdName)kv.Value.SelectedItem).Id, _projectId, data, rules);
                 var kinds = kv.Key == ShadowedObject.LogLength || kv.Key == ShadowedObject.LogDia ? new[] { ShadowedObject.LogLength, ShadowedObject.LogDia } : new[] { kv.Key };
                 foreach (var kind in kinds)
-                {
-                    _shadower.SetProjectShadowSetEntry(data, rules, kind, ((IdName)kv.Value.SelectedItem).Id);
                     _shadower.assessShadowChangeImpact(_flags, kind);
-                }
             }
             db.Save();
             OverrideData = data;

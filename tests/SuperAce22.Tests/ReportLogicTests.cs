@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BllCompute;
 using BllComputeHelpers;
@@ -151,10 +152,9 @@ namespace SuperAce22.Tests
             Assert.Equal(totals.TotalTons.Value, report.Details.Sum(r => r.Metrics.TotalTons ?? 0), 2);
         }
 
-        // The project prices its saw logs at $500 an Mbf; a second table in the folder at $800 is
-        // chosen in the report dialog for one Timber Value Analysis run.
-        [Fact]
-        public void AReportRunWithAnOverridePriceTablePricesFromItAndPutsTheProjectsTableBack()
+        // The project prices its saw logs at $500 an Mbf; a second table in the folder, PR2, at
+        // $800, and a second species table, SP2, of DF, may be chosen in the report dialog.
+        (int pid, int? ownPrices) overrideTables()
         {
             var pid = makeProject();
             var project = _h.DataProjects.GetOne(pid);
@@ -167,17 +167,27 @@ namespace SuperAce22.Tests
                 ClassesLogPricing = new ClassesLogPricing { Shadow = shadow, ProductName = "SAW", Destination = "MILL", SortCodeGroup = "1", StaticsUnitTypeId = mbf.Id } });
             prices(_h.Shadows.GetOne(own.Value), 500);
             prices(new Shadow { Name = "PR2", CompanyFolder = folder }, 800);
+            var df = _h.Species.ReadAll().Single();
+            _h.Species.Add(new ClassesTreeSpecy { Shadow = new Shadow { Name = "SP2", CompanyFolder = folder }, SpcsAbrv = "DF", Abbreviation = "DF", InputCode = 1,
+                StaticsSpeciesId = df.StaticsSpeciesId, RulesBoardFootId = df.RulesBoardFootId, RulesCubicFootId = df.RulesCubicFootId, RulesBarkFactorId = df.RulesBarkFactorId,
+                MinDia = 2, MinLen = 8, MaxLen = 40, Trim = 0, LbsPerCcf = 3000, ASubOHardCode = 1.5 });
             _h.Save();
             project.ShadowSetForSupple.DataProjectMainId = pid;
             _h.Save();
+            return (pid, own);
+        }
 
+        // Runs one report of the project's stands from the report dialog, as Reports > Run Reports
+        // does, with the named tables chosen; the messages on the missing cost tables are closed.
+        // Gives the finished run and the lines of the preview.
+        (Task<bool> run, string[] lines) runReport(VmfReports reports, int pid, string title, params (string kind, string table)[] tables)
+        {
             var rpt = new OptionsReport();
-            var reader = new VmfRead(folder.CompanyMainId);
+            var reader = new VmfRead(_h.DataProjects.GetOne(pid).CompanyMainId);
             var mProject = new MetaProject(reader, new VmfCompute(), new VmfSummarize(), new Dictionary<int, double>(), false);
             mProject.SetProject(pid, _h, rpt);
             var mStand = new MetaStand(null, mProject, reader, new VmfEdit(), new BindingSource());
             var ids = _h.Stands.ReadAll().Select(x => x.Id).ToList();
-            // The dialog is answered; the messages on the missing cost tables are closed.
             var answer = new System.Windows.Forms.Timer { Interval = 100 };
             answer.Tick += (o, e) =>
             {
@@ -185,9 +195,12 @@ namespace SuperAce22.Tests
                 var frm = Application.OpenForms.OfType<IxteTro.ReportForm>().FirstOrDefault();
                 if (frm == null) return;
                 var titles = frm.Controls.OfType<CheckedListBox>().Single();
-                titles.SetItemChecked(titles.Items.IndexOf("Timber Value Analysis"), true);
-                var tables = (ComboBox)frm.Controls.Find("LogPricing", true).Single();
-                tables.SelectedItem = tables.Items.OfType<IdName>().Single(x => x.Name == "PR2");
+                titles.SetItemChecked(titles.Items.IndexOf(title), true);
+                foreach (var (kind, table) in tables)
+                {
+                    var box = (ComboBox)frm.Controls.Find(kind, true).Single();
+                    box.SelectedItem = box.Items.OfType<IdName>().Single(x => x.Name == table);
+                }
                 ((Button)frm.AcceptButton).PerformClick();
             };
             answer.Start();
@@ -197,21 +210,104 @@ namespace SuperAce22.Tests
             var loop = new LoopContext();
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(loop);
-            var run = new VmfReports().RunReports(_dbh, new OptionsCompute(), rpt, mProject, mStand, ids, ids);
+            var run = reports.RunReports(_dbh, new OptionsCompute(), rpt, mProject, mStand, ids, ids);
             while (!run.IsCompleted) { Application.DoEvents(); while (loop.Posted.TryDequeue(out var p)) p.d(p.state); }
             SynchronizationContext.SetSynchronizationContext(null);
             WindowsFormsSynchronizationContext.AutoInstall = true;
             answer.Dispose();
+            var preview = Application.OpenForms.Cast<Form>().SingleOrDefault(x => x.Controls.Count == 1 && x.Controls[0] is TextBox);
+            var lines = preview?.Controls.OfType<TextBox>().Single().Lines;
+            preview?.Close();
+            preview?.Dispose();
+            return (run, lines);
+        }
+
+        // The project's three sets, the number of sets and the species each tree is linked to.
+        static string projectTables(int pid)
+        {
+            string sql(string text) => Convert.ToString(TheWindow.Sql(DbConfigure.SqliteFilename, text));
+            return sql($"select ShadowSetForDataId || ' ' || ShadowSetForRulesId || ' ' || ShadowSetForSupplesId from DataProjectMain where Id = {pid}")
+                + "; sets " + sql("select (select count(*) from ShadowSetForData) || ' ' || (select count(*) from ShadowSetForRules) || ' ' || (select count(*) from ShadowSetForSupples)")
+                + "; trees " + sql("select group_concat(s.Id || ' ' || sh.Name, ', ') from DataTreeMain t join ClassesTreeSpecies s on s.Id = t.ClassesTreeSpeciesId join Shadow sh on sh.Id = s.ShadowId");
+        }
+
+        [Fact]
+        public void AReportRunWithAnOverridePriceTablePricesFromItAndPutsTheProjectsTableBack()
+        {
+            var (pid, own) = overrideTables();
+
+            var (run, lines) = runReport(new VmfReports(), pid, "Timber Value Analysis", ("LogPricing", "PR2"));
             Assert.True(run.Result);
 
-            var preview = Application.OpenForms.Cast<Form>().Single(x => x.Text == nameof(TimberValueAnalysisReport));
-            var lines = preview.Controls.OfType<TextBox>().Single().Lines;
-            preview.Close();
             Assert.Contains(lines, l => l.StartsWith("DF    SAW") && l.Contains("800.00"));
             // The page header carries the stand's values.
             Assert.Contains(lines, l => l.Contains("Stand: S1") && l.Contains("PR2"));
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
                 Assert.Equal(own, dbh._One8Handler.DataProjects.GetOne(pid).ShadowSetForData.ClassesLogPricingShadowId);
+        }
+
+        // The program's reports, but their preview fails.
+        class PreviewFails : VmfReports
+        {
+            public string Tables;
+            public int Pid;
+            protected override IReporter getReporter(ReportTypes rt) => new Failing(this);
+            class Failing : IReporter
+            {
+                readonly PreviewFails _run;
+                readonly Reports_DevExMain _reports = new Reports_DevExMain();
+                public Failing(PreviewFails run) { _run = run; }
+                public object CreateReport(ReportTypes rt) => _reports.CreateReport(rt);
+                public object CreateReportAddendum(ReportTypes rt) => _reports.CreateReportAddendum(rt);
+                public bool TriggerReport(object report) { _run.Tables = projectTables(_run.Pid); throw new InvalidOperationException("The preview failed"); }
+                public bool TriggerReport(object[] reports) => TriggerReport(reports[0]);
+            }
+        }
+
+        // A run with PR2 and SP2 chosen fails at the preview; the project is left on its own sets
+        // and its trees on its own species table, the override sets are gone, and the next run
+        // prices from the project's own table again.
+        [Fact]
+        public void AFailedOverrideRunPutsTheProjectsOwnTablesBack()
+        {
+            var (pid, _) = overrideTables();
+            var before = projectTables(pid);
+            Assert.Matches(@"; trees \d+ SP, \d+ SP$", before);
+
+            var failing = new PreviewFails { Pid = pid };
+            var (run, _) = runReport(failing, pid, "Timber Value Analysis", ("TreeSpecies", "SP2"), ("LogPricing", "PR2"));
+            Assert.Equal("The preview failed", Assert.IsType<InvalidOperationException>(run.Exception.InnerException).Message);
+            // During the run the project held the override sets, and its trees SP2's DF.
+            Assert.NotEqual(before.Split(';')[0], failing.Tables.Split(';')[0]);
+            Assert.Matches(@"; trees \d+ SP2, \d+ SP2$", failing.Tables);
+            Assert.Equal(before, projectTables(pid));
+
+            var (again, lines) = runReport(new VmfReports(), pid, "Timber Value Analysis");
+            Assert.True(again.Result);
+            Assert.Contains(lines, l => l.StartsWith("DF    SAW") && l.Contains("500.00"));
+        }
+
+        // Add Stand makes an empty stand, which its dialog then names and sizes: it is timberland in
+        // the Non Timbered report. A stand marked non-stocked, as the stand master stores it, is
+        // non-stocked timberland.
+        [Fact]
+        public async Task AStandMadeByAddStandIsTimberlandInTheNonTimberedReport()
+        {
+            var p = _h.DataProjects.GetAll().Single(x => x.ProjectName == "Default Project");
+            var crud = new BllCrud.Crudder();
+            DataStandMain add(string name, double acres) { var s = crud.CreateNewStand(_h, p.Id); s.StandName = name; s.GrossGeographicAcres = acres; _h.Save(); return s; }
+            var k1 = add("K1", 5);
+            var n1 = add("N1", 3);
+            n1.NtnsCategory = "NS"; n1.NtnsSubCode = "BR";
+            _h.Save();
+
+            var cp = new ComputeProject(false);
+            var rptOptions = new OptionsReport();
+            cp.SetProject(_h, p.Id, rptOptions);
+            var ids = new List<int> { k1.Id, n1.Id };
+            var stands = ids.Select(id => cp.GetComputed(_dbh, new OptionsCompute(), id)).ToList();
+            var data = await new RptNtns().Build(_dbh, cp, new OptionsCompute(), rptOptions, ids, stands);
+            Assert.Equal(new[] { "NON-STOCKED TIMBERLAND 3", "TIMBERLAND 5" }, ((List<ReadNtns>)data.Details).Select(r => $"{r.LandClass} {r.Acres}").OrderBy(x => x));
         }
 
         class LoopContext : SynchronizationContext
