@@ -954,8 +954,10 @@ namespace VmFalcon
         {
             // While loading or while one handler is writing into sibling boxes, a null tag makes
             // every handler return at once, so text set programmatically does not cascade into
-            // more recomputes or database writes.
-            if (amLoading || amProcessing) { return null; }
+            // more recomputes or database writes. Until a stand's plot factors are loaded (the
+            // Stand Sampling page not yet shown) the boxes have no stand to write to, so the checks
+            // that run on every box when the window closes return here.
+            if (amLoading || amProcessing || _plotfactors == null) { return null; }
             TextEdit te = sender as TextEdit;
             // This checks sender rather than te, so a sender that is not a TextEdit (such as the
             // combo box if it is not one) ends up with te null and throws on Tag.

@@ -345,8 +345,10 @@ namespace SuperAce22
             on(barBtnLic_DaysLeft, () => barBtnLic_DaysLeft.Caption = $"Days left: {lm.ReadDaysLeft(lic)}");
             on(barBtnLic_Renew, () =>
             {
-                if (lm.RefreshFeatures(lic, lm.GetComputerId(), lm.ReadComputerKey(lic)) == null)
-                    lm.WriteExpiry(lic, DateTime.Today.AddDays(lm.ReadDurationProductProperty(lic) ?? LicensingConstants.DEFAULT_CHECKOUT_DURATION));
+                // A refusal is shown as the activation shows its own, and nothing is renewed.
+                var refused = lm.RefreshFeatures(lic, lm.GetComputerId(), lm.ReadComputerKey(lic));
+                if (refused != null) { showMessage(refused); return; }
+                lm.WriteExpiry(lic, DateTime.Today.AddDays(lm.ReadDurationProductProperty(lic) ?? LicensingConstants.DEFAULT_CHECKOUT_DURATION));
             });
             on(barBtnLic_Release, () => { lm.ClearLocal(lic); Close(); });
 

@@ -345,12 +345,13 @@ namespace SuperAce22
         {
             // "SuperAceMain-0.bak" - pattern = <name>-<id>.bak
             var parts = Path.GetFileName(filename).Split(new[] { BACKUP_ID_SEPARATOR, '.' });
-            // Fewer than three parts means the name has no "<name>-<id>.<ext>" shape. An extra '-'
-            // or '.' shifts the parts, so parts[1] may not be the id.
-            if (parts == null || parts.Length <= 2)
+            // Only a name of the "<name>-<id>.<ext>" shape with a whole number for its id has one:
+            // a manual backup saved here, such as "SuperAceMain.bak" with its
+            // "SuperAceMain-Growth.bak", has none and is left out.
+            if (parts == null || parts.Length != 3)
                 return null;
 
-            return ConvertExtensions.cvt_zi(parts[1]);
+            return int.TryParse(parts[1], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out var id) ? id : (int?)null;
         }
 
         private List<IdName> getBackupFileTimes(string path, List<IdName> names)

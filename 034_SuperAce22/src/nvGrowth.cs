@@ -76,14 +76,13 @@ namespace SuperAce22
             var ids = gDataIds?.Intersect(pAllIds).ToList();
             if (!(ids?.Count > 0))
                 return null;
-            // gather range of dates
-            var range = _parent._saModel.reader.ReadGrownRange(_db, ids.ToArray());
-            // pick the growth date and call LANDADEX on all affected stands
-            var changed = (range?.Item2 == range?.Item1) ? (_standmanager._data?.GrownDate ?? DateTime.Now) : (DateTime?)null;
+            // No growth date is given, so each grown stand is grown again to its own stored grown
+            // date and keeps it, whether the stands share one date or not; the current stand's date
+            // (none, when it was never grown) is not put on the others.
             // Regrowth is forced, so existing growth rows for these stands are deleted first and
             // LANDADEX reruns on all of them. Returns the count of intersected stands on success, null
             // on failure.
-            var r = (await grow(ids, changed, true)) ? ids?.Count : null;
+            var r = (await grow(ids, null, true)) ? ids?.Count : null;
             return r;
         }
         /// <summary>

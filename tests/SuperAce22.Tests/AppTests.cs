@@ -5,6 +5,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Common;
 using DevExpress.XtraBars;
+using Licensing;
+using QlmLicenseLib;
 using Xunit;
 
 namespace SuperAce22.Tests
@@ -37,6 +39,41 @@ namespace SuperAce22.Tests
                 days.PerformClick();
                 // The licence library's stand-in keeps no checkout date.
                 Assert.Equal("Days left: ", days.Caption);
+            }
+        }
+
+        [Fact]
+        public async Task ReleaseClosesTheWindowFromAnyPage()
+        {
+            // On the home page, on Stand Master before the Stand Sampling page was ever loaded, and
+            // on Stand Sampling.
+            foreach (var page in new WhichScreen?[] { null, WhichScreen.StandMaster, WhichScreen.StandSamplings })
+            {
+                var form = await TheWindow.Open(licensed: new AppGlobals { IsLibraryLicensing = true });
+                try
+                {
+                    if (page is WhichScreen p) { form.SwitchScreen(p); form.Activate(); }
+                    var closed = false;
+                    form.FormClosed += (s, e) => closed = true;
+                    TheWindow.Click(form, "barBtnLic_Release");
+                    Assert.True(closed, $"closed from {page?.ToString() ?? "the home page"}");
+                }
+                finally { form.Dispose(); }
+            }
+        }
+
+        [Fact]
+        public async Task RenewShowsTheLicenceServersRefusal()
+        {
+            using (var form = await TheWindow.Open(licensed: new AppGlobals { IsLibraryLicensing = true }))
+            {
+                var said = new List<string>();
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                    TheWindow.Click(form, "barBtnLic_Renew");
+                // The stand-in keeps no key, so the check refuses with its own words.
+                Assert.Equal(new[] { new QlmLicense().ValidateLicenseEx(null, null) }, said);
+                // Nothing was renewed: no checkout date is written.
+                Assert.Null(new LicensingModel().ReadDaysLeft(new QlmLicense()));
             }
         }
 

@@ -203,4 +203,61 @@ namespace SuperAce22.Tests
             Assert.Equal(new DateTime(2032, 6, 30), _h.Stands.ReadAll().Single().GrownDate);
         }
     }
+
+    /// <summary>The growth menu's project regrow, from the main window.</summary>
+    [Collection("Connectors")]
+    public class ProjectRegrowTests
+    {
+        static object sql(string text) => TheWindow.Sql(DbConfigure.SqliteFilename, text);
+
+        [Fact]
+        public async Task ARegrowKeepsEachGrownStandAtItsOwnDate()
+        {
+            // The growth simulator's stand-in runs from landadex/ beside the program, as for Grow To Now.
+            var bin = Path.GetDirectoryName(typeof(ProjectRegrowTests).Assembly.Location);
+            Directory.CreateDirectory(Path.Combine(bin, "landadex"));
+            foreach (var f in new[] { "qLANDADEXpn.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
+                File.Copy(Path.Combine(bin, f), Path.Combine(bin, "landadex", f), true);
+            var said = new List<string>();
+            using (var form = await TheWindow.Open(TreeTests.tree, settings: () =>
+            {
+                ManageSettings.UpdateSetting("SaToLandadexFilename", "landadex/SaToLandadexLite.db");
+                ManageSettings.UpdateSetting("LandadexToSaFilename", "landadex/LandadexToSaLite.db");
+            }))
+            using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+            {
+                // Each growth's continuations are posted to this thread, which pumps until it is done.
+                // Its own Posts, as the pages shown in between put WinForms' context in place.
+                async Task<T> run<T>(Func<Task<T>> start)
+                {
+                    using (new TheWindow.Posts())
+                    {
+                        var job = start();
+                        await TheWindow.Until(() => job.IsCompleted);
+                        Assert.True(job.IsCompleted, "the growth has not finished; said: " + string.Join(" | ", said));
+                        return job.Result;
+                    }
+                }
+                var grownTo = new DateTime(2040, 6, 30);
+                Assert.True(await run(() => form.growStand(1, grownTo)));
+                Assert.Equal(grownTo, (DateTime)sql("select GrownDate from DataStandMain where Id = 1"));
+
+                // S2, with no grown date, is the current stand.
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                TheWindow.Click(form, "barBtnMoveNext");
+                await TheWindow.Until(() => form._saMgrs.stand._Id == 2);
+                Assert.Equal(2, form._saMgrs.stand._Id);
+                Assert.Null(form._saMgrs.stand._data.GrownDate);
+
+                // The Landadex recompute with regrow, for the project: S1 alone has grown data.
+                Assert.Equal(1, await run(() => form._saCtrl.grow.landadexRecomputeProject()));
+                Assert.Equal(grownTo, (DateTime)sql("select GrownDate from DataStandMain where Id = 1"));
+                Assert.Equal(DBNull.Value, sql("select GrownDate from DataStandMain where Id = 2"));
+                Assert.Null(form._saMgrs.stand._data.GrownDate);
+                Assert.Equal(2040L, TheWindow.Sql(DbConfigure.GrowthFilename, "select max(Year) from DataTreeGrown where DataStandMainId = 1"));
+                Assert.Empty(said);
+            }
+        }
+    }
 }
