@@ -50,7 +50,7 @@ namespace Common
         //////////////////////////////////////////////////////////////////
         // static constants
         public const string DEFAULT_COMPANY = "Default Company";
-        public const string DEFAULT_PROJECT = "Default Project";
+        public const string DEFAULT_PROJECT = "DEFAULT PROJECT";
 
         //////////////////////////////////////////////////////////////////
         public const string DEFAULT_SHADOW_TABLE = "GENERAL";

@@ -98,7 +98,12 @@ namespace SuperAce22
         /// </summary>
         public DbHandler getDb() => _saDb.dbh;
 
-        /// <summary>The project's stands with their computed figures, bound to the home grid.</summary>
+        /// <summary>
+        /// The project's stands with their computed figures, bound to the home grid in their sort
+        /// order, with the tract footers' figures. The current stand stays current on its row of
+        /// the new order (a grow or a recompute can move it), and the pages sync to that row once;
+        /// a list without it (a new project, a deleted stand) keeps the binding's position.
+        /// </summary>
         public async Task<int?> LoadStands()
         {
             var views = _saMgrs.project.LoadStandViews(_saDb.dbh._One8Handler, _saCtrl.cptOptions);
@@ -106,9 +111,21 @@ namespace SuperAce22
             // so the compute's continuations don't wait on this thread's messages.
             if (views != null) Task.Run(() => _saMgrs.project._compute.WaitTillComputed(_saDb.dbh, _saCtrl.cptOptions)).Wait();
             views = _saMgrs.project.getComputedData(views, _saCtrl.rptOptions.HomeScreenSort);
-            _saMgrs.stand.AssignBinding(views);
+            var current = _saMgrs.stand._Id;
+            // The row at the old position may be another stand in the new list; it is not synced to.
+            _rebindingStands = true;
+            try
+            {
+                _saMgrs.stand.AssignBinding(views);
+                var at = current is int id ? views?.FindIndex(x => x.StandId == id) ?? -1 : -1;
+                if (at >= 0) bindingStands.Position = at;
+            }
+            finally { _rebindingStands = false; }
+            _saCtrl.sync.syncMetaAndSelectedToCurrentFocus();
+            _saView.view.summarizeAndDisplay();
             return await Task.FromResult(views?.Count);
         }
+        bool _rebindingStands;
 
         /// <summary>The current stand's plots with their computed figures, bound to the plot grid.</summary>
         public int? LoadPlots()
@@ -206,7 +223,7 @@ namespace SuperAce22
                 view.resetApplicationCaption();
             };
             gvStands.CustomSummaryCalculate += (s, e) => _saCtrl.summarize.AssignTractSummary(e);
-            bindingStands.CurrentChanged += (s, e) => sync.syncMetaAndSelectedToCurrentFocus();
+            bindingStands.CurrentChanged += (s, e) => { if (!_rebindingStands) sync.syncMetaAndSelectedToCurrentFocus(); };
             gvStands.DoubleClick += (s, e) => loader.changeStand((gvStands.GetFocusedRow() as DTOs.ReadStandView)?.Id, true);
             Shown += async (s, e) => await loader.loadStartupProject();
             FormClosing += (s, e) =>

@@ -344,14 +344,11 @@ namespace SuperAce22
         }
         private async Task<int?> displayChanges()
         {
-            // transfer derived data to currently viewed object
-            var views = _projectmanager?.LoadStandViews(_db, _ctrl.cptOptions);
-            // Computed values are attached to the views before binding so the home page sort uses
-            // them.
-            _projectmanager.getComputedData(views, _ctrl.rptOptions.HomeScreenSort);
-            _standmanager.AssignBinding(views);
-            // and display possibly new sort order
-            return await _ctrl.loader.reload(false);
+            // The home list is read again with the grown figures, in its possibly new sort order,
+            // the grown stand staying the current one; then the page in view shows it.
+            var count = await _ctrl.loader.reloadMainPage();
+            await _ctrl.loader.reload(true);
+            return count;
         }
     } // class nvGrowth
 } // ns

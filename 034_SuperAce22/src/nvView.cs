@@ -395,10 +395,11 @@ namespace SuperAce22
         }
 
         /// <summary>
-        /// Summarize the tract 
+        /// Summarize the tract; the home page's footers read these figures, so every new load of
+        /// the stands (LoadStands) makes them too, as a filter, an edit or a move does.
         /// </summary>
         //------------------------------------------------------------------------
-        private void summarizeAndDisplay()
+        public void summarizeAndDisplay()
         {
             // Summaries are built only from the rows left visible by the active grid filter.
             var list = DevExHelper.GetFilteredData<ReadStandView>(_gv);

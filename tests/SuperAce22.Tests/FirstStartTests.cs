@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,7 +26,7 @@ namespace SuperAce22.Tests
             {
                 form.Show();
                 await form._saCtrl.loader.loadStartupProject();
-                Assert.Contains("Current Project: Default Project", form.Text);
+                Assert.Contains("Current Project: DEFAULT PROJECT", form.Text);
 
                 // Add Stand: the user names the stand and picks Oregon, then Lane County, from the lists.
                 var answer = new Timer { Interval = 100 };
@@ -53,8 +54,25 @@ namespace SuperAce22.Tests
                 {
                     var stand = dbh._One8Handler.Stands.GetAll().Single();
                     Assert.Equal(("S1", "OR", "LANE COUNTY"), (stand.StandName, stand.State, stand.County));
-                    Assert.Equal("Default Project", dbh._One8Handler.DataProjects.GetOne(stand.DataProjectMainId).ProjectName);
+                    Assert.Equal("DEFAULT PROJECT", dbh._One8Handler.DataProjects.GetOne(stand.DataProjectMainId).ProjectName);
                 }
+
+                // Stand Maintain's Copy To New Project refuses the first project's name, as typed.
+                var said = new System.Collections.Generic.List<string>();
+                bool clicked = false, typed = false;
+                using (TheWindow.Answer(f =>
+                {
+                    if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); }
+                    else if (f is UiForms.frmBasicInput input) { typed = true; input.Controls.OfType<TextBox>().Single().Text = "Default Project"; ((Button)input.AcceptButton).PerformClick(); }
+                    else if (!(f is IxteTro.StandMaintainForm sm)) return;
+                    // Clicked off the answering tick, so that the dialogs it opens are answered too.
+                    else if (!clicked) { clicked = true; sm.BeginInvoke((Action)TheWindow.Find<Button>(sm, "btnNewProject").PerformClick); }
+                    else if (typed) TheWindow.Find<Button>(sm, "btnCancel").PerformClick();
+                }))
+                    await forms.triggerFormMulti(CrudForms.StandMaintain);
+                Assert.Equal(new[] { "Name exists. Please enter unique project name." }, said);
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    Assert.Equal(1, dbh._One8Handler.DataProjects.GetAll().Count());
             }
         }
     }

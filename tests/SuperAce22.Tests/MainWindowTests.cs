@@ -90,6 +90,9 @@ namespace SuperAce22.Tests
                 string home() => string.Join("; ", ((System.Collections.Generic.List<DTOs.ReadStandView>)form._saView.binding.DataSource)
                     .OrderBy(x => x.StandName).Select(x => $"{x.StandName} {x.Metrics?.StandTpa} {x.Metrics?.BdFtPa} {x.Metrics?.TotalMbf}"));
                 Assert.Equal("S1 10 1370 13.7; S2 10 1370 27.4", home());
+                // The tract footers' figures come with the load: the tract's 41.1 MBF.
+                float? footer() => form._saCtrl.summarize.TractSummaries?.outer_sumry?.Metrics?.TotalMbf;
+                Assert.Equal(41.1f, footer() ?? 0, 3);
                 var s1 = form._saMgrs.stand.GetCompute(form.getDb());
                 Assert.Equal(1370f, s1.StandMetrics.BdFtPa);
                 Assert.Equal(6850.0, s1.ComputedTrees.Sum(t => t.Results.Revenues.Total), 1);
@@ -100,6 +103,7 @@ namespace SuperAce22.Tests
                 var recompute = form._saCtrl.sync.forceRecomputeAndRefresh();
                 await TheWindow.Until(() => recompute.IsCompleted);
                 Assert.Equal("S1 20 2740 27.4; S2 10 1370 27.4", home());
+                Assert.Equal(54.8f, footer() ?? 0, 3);
 
                 // Select All selects both rows, and Delete Stands offers both; the user cancels.
                 form._saView.view.selectAll();

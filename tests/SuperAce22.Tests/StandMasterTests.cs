@@ -71,19 +71,25 @@ namespace SuperAce22.Tests
             }
         }
 
-        [Fact]
-        public async Task GrowToNowGrowsTheStandToThisMonth()
+        // The growth simulator's stand-in runs from landadex/ beside the program, and reads its
+        // exchange files there under the names the program's own app.config gives them.
+        static Task<MainForm> openWithSimulator(Action<ObneBex.One8Handler, DataProjectMain> seed)
         {
-            // The growth simulator's stand-in runs from landadex/ beside the program, and reads
-            // its exchange files there under the names the program's own app.config gives them.
             var bin = System.IO.Path.GetDirectoryName(typeof(StandMasterTests).Assembly.Location);
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(bin, "landadex"));
             foreach (var f in new[] { "qLANDADEXpn.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
                 System.IO.File.Copy(System.IO.Path.Combine(bin, f), System.IO.Path.Combine(bin, "landadex", f), true);
-            using (var form = await TheWindow.Open(TreeTests.tree, settings: () =>
+            return TheWindow.Open(seed, settings: () =>
             {
                 ManageSettings.UpdateSetting("SaToLandadexFilename", "landadex/SaToLandadexLite.db");
                 ManageSettings.UpdateSetting("LandadexToSaFilename", "landadex/LandadexToSaLite.db");
-            }))
+            });
+        }
+
+        [Fact]
+        public async Task GrowToNowGrowsTheStandToThisMonth()
+        {
+            using (var form = await openWithSimulator(TreeTests.tree))
             {
                 form.SwitchScreen(WhichScreen.StandMaster);
                 form.Activate();
@@ -103,6 +109,54 @@ namespace SuperAce22.Tests
                     var grown = dbh._One8Handler.Stands.GetOne(1).GrownDate;
                     Assert.Equal((now.Year, now.Month), (grown?.Year, grown?.Month));
                 }
+            }
+        }
+
+        [Fact]
+        public async Task GrowingTheStandKeepsItTheCurrentStand()
+        {
+            // S1 and S2 each hold the same tree, so Home lists S1 first; grown to 7/2050, S1 loses
+            // trees to mortality and Home lists it second.
+            using (var form = await openWithSimulator((db, p) =>
+            {
+                TreeTests.tree(db, p);
+                var s2 = db.Stands.GetOne(2);
+                var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = 2 };
+                var tree = new DataTreeMain { ClassesTreeSpeciesId = db.Trees.GetAll().Single().ClassesTreeSpeciesId, DataStandTreeAge = s2.DataStandTreeAges.FirstOrDefault(), TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
+                    Dbh = 20, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D" };
+                for (byte n = 1; n <= 3; n++)
+                    tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
+                var plot = new DataPlotMain { PlotNumber = "1", DataStandMainId = 2 };
+                plot.DataTreeMains.Add(tree);
+                db.Plots.Add(plot);
+                db.Save();
+            }))
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                Assert.Equal("S1", TheWindow.Find<TextEdit>(form, "tbStand").Text);
+                foreach (var (box, text) in new[] { ("tbGrowToMonth", "7"), ("tbGrowToYear", "2050") })
+                {
+                    var tb = TheWindow.Find<TextEdit>(form, box);
+                    tb.Controls[0].Focus();
+                    tb.Text = text;
+                }
+                TheWindow.Find<TextEdit>(form, "tbStand").Controls[0].Focus();
+                Assert.Equal(new DateTime(2050, 7, 1), form._saMgrs.stand._data.GrownDate);
+                // The typed date marked the row for a refresh; the grow marks it again when done.
+                form._saMgrs.stand.NeedsRowRefresh = false;
+                var said = new System.Collections.Generic.List<string>();
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                using (new TheWindow.Posts())
+                {
+                    TheWindow.Find<SimpleButton>(form, "btnSmGrow").PerformClick();
+                    await TheWindow.Until(() => form._saMgrs.stand.NeedsRowRefresh);
+                }
+                Assert.Empty(said);
+                var home = (System.Collections.Generic.List<DTOs.ReadStandView>)form._saView.binding.DataSource;
+                Assert.Equal("S2, S1", string.Join(", ", home.Select(x => x.StandName)));
+                // The grown stand stays the current one, on the page and for the next edit.
+                Assert.Equal(("S1", 1, 1), (TheWindow.Find<TextEdit>(form, "tbStand").Text, form._saMgrs.stand._Id, ((DTOs.ReadStandView)form._saView.binding.Current).StandId));
             }
         }
     }
