@@ -412,6 +412,7 @@ namespace IxteTro
         protected virtual string initShadowTableDropDown(string initname)
         {
             _shadowtables = _grid._shadower.GetShadowTableNames<TShadowed>(_dbforms, _folder.Id);
+            addMissingTable(_grid._currentDefaultShadowTableId, _grid._currentDefaultShadowTableName);
 
             if (_shadowtables.Any(x => x.Name == initname))
                 _cb.Text = initname;
@@ -420,6 +421,16 @@ namespace IxteTro
         }
 
         // list and dd utilities
+
+        /// <summary>
+        /// Adds a named table the list lacks: the project's default is a table of its kind before
+        /// it owns a row, as a new database's GENERAL.
+        /// </summary>
+        protected void addMissingTable(int? id, string name)
+        {
+            if (id != null && name != null && !_shadowtables.Any(x => x.Id == id))
+                _shadowtables.Add(new IdName { Id = id.Value, Name = name });
+        }
 
         protected void removeItem(List<IdName> list, string name)
         {

@@ -117,7 +117,10 @@ namespace IxteTro
             _currentDefaultShadowTableId = _shadower.GetShadowSetEntry(_dbstand?.ShadowSetForData, _dbproject.ShadowSetForRule, _shadowing.Value)
                                             ?? _shadower.GetShadowSetEntry(_dbproject.ShadowSetForData, _dbproject.ShadowSetForRule, _shadowing.Value);
             _currentDefaultShadowTableName = _dbforms.Shadows.GetName(_currentDefaultShadowTableId);
-
+            // A default that owns no rows yet, as a new database's GENERAL, is in no use to guard.
+            _emptyDefaultAtOpen = _currentDefaultShadowTableId != null
+                && !_dbforms.ReadAll<TShadowed>().Any(x => x.ShadowId == _currentDefaultShadowTableId)
+                ? _currentDefaultShadowTableId : null;
 
             return _currentDefaultShadowTableName != null;
         }
@@ -214,18 +217,25 @@ namespace IxteTro
         /// <summary>
         /// Returns a null table id and a message when the validator rejects the edit. A missing
         /// edited-table name counts as the default table, which is protected, and with no validator
-        /// every edit is allowed.
+        /// every edit is allowed. The default table that owned no rows when the window opened
+        /// takes its first rows in that window as any other table does.
         /// </summary>
         public (int? tableid, string errorMessage) getEditable(string fieldname=null, object data=null, object val=null)
         { 
-            bool isDefault = _shadowNames.BeingEditedShadowTableName?.Equals(_currentDefaultShadowTableName) ?? true;
+            int? tableid = _shadowNames.BeingEditedShadowTableId ?? _currentDefaultShadowTableId;
+            bool isDefault = (_shadowNames.BeingEditedShadowTableName?.Equals(_currentDefaultShadowTableName) ?? true)
+                             && !(_emptyDefaultAtOpen != null && tableid == _emptyDefaultAtOpen);
             if(!(_validder?.CanEditItem(isDefault, fieldname, data, val) ?? true))
                         return (null, NOT_EDITABLE);
 
-            return (_shadowNames.BeingEditedShadowTableId ?? _currentDefaultShadowTableId, null);
+            return (tableid, null);
         }
 
         IValidator _validder;
+        /// <summary>
+        /// the default table's id when it owned no rows at shadowInit, else null
+        /// </summary>
+        int? _emptyDefaultAtOpen;
 
         private void validateAndUpdateIfGood(string member, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {

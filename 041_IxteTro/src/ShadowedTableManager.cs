@@ -75,9 +75,13 @@ namespace IxteTro
                                                            shadowing.Value);
             string defaultName = _dbforms.Shadows.GetName(thisTableId);
             CurrentDefaultShadowTableName = defaultName;
+            // The default is a table of this kind before it owns a row, as a new database's
+            // GENERAL, so the list gets it when it lacks it.
+            if (defaultName != null && !_shadowtables.Any(x => x.Id == thisTableId))
+                _shadowtables.Add(new IdName { Id = thisTableId.Value, Name = defaultName });
             IdName _item = initShadowTableDropDown(defaultName);
-            // The default id is taken from the list entry. It stays null if the default name is
-            // not in the list.
+            // The default id is taken from the list entry. It stays null only when the project's
+            // sets name no table for this kind.
             CurrentDefaultShadowTableId = _item?.Id;
             BeingEditedShadowTableId = CurrentDefaultShadowTableId;
             BeingEditedShadowTableName = CurrentDefaultShadowTableName;

@@ -32,9 +32,8 @@ namespace IxteTro
         {
             InitSelectors(cbTitle);
             _grid._currentDefaultShadowTableName = _shadower.GetSuppleShadowTablename(dbProject, _title);
-            if (!base.shadowInit()) return false;
-            _grid._currentDefaultShadowTableId = getIdFromName(_shadowtables, _grid._currentDefaultShadowTableName);
-            return true;
+            _grid._currentDefaultShadowTableId = _shadower.GetSuppleSetEntry(dbProject.ShadowSetForSupple, _title);
+            return base.shadowInit();
         }
     }
 }

@@ -80,10 +80,11 @@ namespace IxteTro
             }
 
             _shadowtables = _shadower.GetSuppleShadowTableNames(_dbforms, _folder.Id, destitleid.Value);
+            var projectTable = _shadower.GetSuppleShadowTablename(dbProject, _enTitle);
+            addMissingTable(_shadower.GetSuppleSetEntry(dbProject.ShadowSetForSupple, _enTitle), projectTable);
             // Keeps the current table selected if it also exists for the new title; otherwise
             // falls back to the project's table for this title.
-            var initname = _shadowtables.Any(x => x.Name == _cb.Text) ? _cb.Text :
-                _shadower.GetSuppleShadowTablename(dbProject, _enTitle);
+            var initname = _shadowtables.Any(x => x.Name == _cb.Text) ? _cb.Text : projectTable;
             loadDropDownBox(_cb, _shadowtables, initname);
 
             _grid.LoadData();
@@ -215,6 +216,7 @@ namespace IxteTro
             if (!_titleid.HasValue) return null;
 
             _shadowtables = _shadower.GetSuppleShadowTableNames(_dbforms, _folder.Id, _titleid.Value);
+            addMissingTable(_grid._currentDefaultShadowTableId, _grid._currentDefaultShadowTableName);
 
             // Keeps the current combo text when the wanted name is not among this title's tables.
             if (_shadowtables.Any(x => x.Name == initname))

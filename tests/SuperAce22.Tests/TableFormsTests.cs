@@ -130,6 +130,34 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task ANewDatabasesEmptyLengthTableTakesItsFirstRow()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                var said = new List<string>();
+                var table = "";
+                open<IxteTro.DualDiaLthForm>(form, "barBtnTableLogLengths", f =>
+                {
+                    table = TheWindow.Find<ComboBoxEdit>(f, "comboBoxEditTableName").Text;
+                    var gc = TheWindow.Find<DevExpress.XtraGrid.GridControl>(f, "gcLogLengths");
+                    gc.Focus();
+                    button(f, "Add Row").PerformClick();
+                    // The upper bound is typed as the grid's editor takes it.
+                    var dgv = gc.Controls.OfType<DataGridView>().Single();
+                    ((GridView)gc.MainView).FocusedColumn = ((GridView)gc.MainView).Columns["Upper"];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = "16";
+                    dgv.EndEdit();
+                    button(f, "Save").PerformClick();
+                }, said);
+                Assert.Empty(said);
+                Assert.Equal("GENERAL", table);
+                Assert.Equal(16, Convert.ToInt32(TheWindow.Sql(DbConfigure.SqliteFilename,
+                    "select Upper from ClassesLogLength join ShadowSetForData d on ShadowId = d.ClassesLogLengthShadowId where d.DataProjectMainId = 1")));
+            }
+        }
+
+        [Fact]
         public async Task ANewNormalityRowMustBeFinishedBeforeAnother()
         {
             using (var form = await TheWindow.Open((db, p) =>
