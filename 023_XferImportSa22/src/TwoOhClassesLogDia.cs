@@ -81,12 +81,13 @@ namespace XferImportSa22
 
 			var	remaps						= getMappedShadows ( ohOne ) ;	
 
-			// A missing remap gives 0, so 0 here means no mapped shadow, not a real id.
+			// A missing remap gives 0, so 0 here means no mapped shadow, not a real id. A lexicon
+			// CSV has no table-set row: both are then 0 and the rows stay where they were matched.
 			int	csv	=	getRemap	(	remaps,
-															shadowRecCached.FirstOrDefault().ClassesLogDiaShadowId )
+															shadowRecCached.FirstOrDefault()?.ClassesLogDiaShadowId )
 															?? 0 ; 
 
-			int classesLogLengthShadowId = getRemap ( remaps, shadowRecCached.FirstOrDefault().ClassesLogLengthShadowId ) ?? 0 ;
+			int classesLogLengthShadowId = getRemap ( remaps, shadowRecCached.FirstOrDefault()?.ClassesLogLengthShadowId ) ?? 0 ;
 
 			// When both remapped ids match, rows already point where the diameter records belong,
 			// so nothing is moved.

@@ -57,10 +57,10 @@ namespace XferImportSa22
             var boardsFeet = getMappedRulesBoardFoot(ohOne);
             var cubicFeet = getMappedRulesCubicFoot(ohOne);
 
-            // The inner joins on the shadow, the mapped static species and the mapped yield shadow
-            // drop any record that has no match, so such a record is silently left out. The group
-            // and rule joins are left joins, so an unmatched group or rule only leaves that id
-            // null.
+            // The inner joins on the shadow and the mapped static species drop any record that has
+            // no match, so such a record is silently left out. The group, rule and yield joins are
+            // left joins, so an unmatched group or rule, or a species with no yield table (the
+            // species form allows a blank one), only leaves that id null.
             return OhOneClassesTreeSpecies.UpgradeLandadexSpecies(
                 (from twoShadow in ohOne._One8CsvHandler.Get<ClassesTreeSpecy>()
                  join staticSpec in staticSpc on twoShadow.ShadowId equals staticSpec.Id
@@ -85,7 +85,8 @@ namespace XferImportSa22
                  from lj_mbd in gj_mbd.DefaultIfEmpty()
                  from lj_mcu in gj_mcu.DefaultIfEmpty()
 
-                 join yld in mappedShadows on twoShadow.RulesYieldShadowId equals yld.Parent
+                 join mappedYld in mappedShadows on twoShadow.RulesYieldShadowId equals mappedYld.Parent into gj_yld
+                 from yld in gj_yld.DefaultIfEmpty()
 
                  select new ClassesTreeSpecy
                  {

@@ -37,7 +37,11 @@ namespace SuperAce22.Tests
             _proj = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
             var cls = new Shadow { Name = "ACI-2023", CompanyFolder = _folder };
             var g = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
-            _db.Species.Add(new ClassesTreeSpecy { Shadow = cls, InputCode = 1, SpcsAbrv = "DF", Description = "Douglas fir", ASubOHardCode = 0.7, FormFactorHardCode = 0.8 });
+            int? statics(string abbrev) => _db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == abbrev).Id;
+            // neither has a yield table, as the species form allows
+            _db.Species.Add(new ClassesTreeSpecy { Shadow = cls, InputCode = 1, SpcsAbrv = "DF", Description = "Douglas fir", ASubOHardCode = 0.7, FormFactorHardCode = 0.8, StaticsSpeciesId = statics("DF") });
+            _db.Species.Add(new ClassesTreeSpecy { Shadow = cls, InputCode = 2, SpcsAbrv = "WH", Description = "Western hemlock", ASubOHardCode = 0.7, FormFactorHardCode = 0.8, StaticsSpeciesId = statics("WH") });
+            _db.LogDiams.Add(new ClassesLogDia { Shadow = cls, Lower = 6, Upper = 12 });
             _db.LogSorts.Add(new ClassesLogSort { Shadow = cls, InputCode = "2", Abbreviation = "SM", Description = "Saw" });
             _db.LogGrades.Add(new ClassesLogGrade { Shadow = cls, InputCode = "S", Abbreviation = "SC", Description = "Scale" });
             foreach (var t in new[] { "NONSTOCKED", "NONTIMBERED" })
@@ -73,6 +77,12 @@ namespace SuperAce22.Tests
                     .Select(x => $"{x.SpcsAbrv} {x.Dbh} {x.DataTreeSegments.Single().SortCode}").ToList();
         }
 
+        static List<string> species(string folder)
+        {
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                return db.Species.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == folder).Select(x => x.SpcsAbrv).OrderBy(x => x).ToList();
+        }
+
         string exportProject(string file, List<int> stands = null) =>
             new vmExport().ExportProjectAndLexicon(file, new TransferOptions(), _folder.CompanyMainId, "F", "P1", stands).Result.Item1 == null ? null : file;
 
@@ -94,6 +104,8 @@ namespace SuperAce22.Tests
             var rtn = new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result;
             Assert.True(rtn.Item2 > 0);
             Assert.Equal(new[] { "DF 16 2" }, trees("P2"));
+            // every species comes with the lexicon, also one with no yield table
+            Assert.Equal(new[] { "DF", "WH" }, species("F2"));
             var f2 = Xfer.ImportReader.FindFolder(_folder.CompanyMainId, "F2").Id;
             // the new project's table sets point only at the new folder's tables; the first folder keeps its rows
             using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
@@ -118,6 +130,11 @@ namespace SuperAce22.Tests
             Assert.DoesNotContain(lines, l => l.Contains("DataTreeMain"));
             // a folder the company does not have gives no session
             Assert.Null(new vmExport().ExportEntireLexicon(file, new TransferOptions(), _folder.CompanyMainId, "NoSuch").Result);
+
+            // the lexicon alone, with no table-set row, imports into a new folder with every species
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportLexiconFromFile(_folder.CompanyMainId, new TransferOptions(), "F3", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            Assert.Equal(new[] { "DF", "WH" }, species("F3"));
         }
 
         [Fact]
@@ -167,7 +184,7 @@ namespace SuperAce22.Tests
 
             Assert.Equal((true, (string)null), new vmExport().AsyncExportToPocketEasy(_proj.Id).Result);
             var lines = File.ReadAllLines("rapidevice/My Documents/PE/hhtable.dat");
-            Assert.Equal(new[] { "S", "O", "G" }, lines.Select(l => l.Split(',')[0]));
+            Assert.Equal(new[] { "S", "S", "O", "G" }, lines.Select(l => l.Split(',')[0]));
             Assert.Equal((false, "Invalid project id."), new vmExport().AsyncExportToPocketEasy(-1).Result);
         }
 
