@@ -44,9 +44,10 @@ namespace BllComputeHelpers
             _pilinggrades = db.PilingGrades.ShadowRead(grades_id)?.ToList();
             _pilinglengths = db.PilingLengths.ShadowRead(lengths_id)?.OrderBy(x => x.Lower)?.ToList();
             // Lengths are sorted by Lower, so the first entry holds the overall minimum and the
-            // last the overall maximum.
-            _pilingminlen = _pilinglengths?[0].Lower;
-            _pilingmaxlen = _pilinglengths?.Last().Upper;
+            // last the overall maximum. No lengths at all, a null or an empty list, leave both
+            // null: no length table, nothing rejected.
+            _pilingminlen = _pilinglengths?.FirstOrDefault()?.Lower;
+            _pilingmaxlen = _pilinglengths?.LastOrDefault()?.Upper;
             _pilingspecs = db.PilingPriceSpecs.ShadowRead(pricing_id, lengths_id, grades_id);
             _pilingdims = db.PilingDims.ShadowRead(pricing_id, lengths_id, grades_id);
             _pilingprices = db.PilingPrices.ShadowRead(pricing_id, lengths_id, grades_id, _unit);

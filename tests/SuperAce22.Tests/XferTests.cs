@@ -140,6 +140,86 @@ namespace SuperAce22.Tests
             Assert.Equal("Data previously imported.", drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "DataTreeMain").Id, "DataTreeMain", false, opts).Item2);
         }
     
+        // An '08 table as its SQLite copy holds it: the columns of its Db_Oh8 class in order, typed
+        // as the readers read them ([Table Name] for Table_Name), with rows given by column name.
+        static void oh8(string file, string table, Type entity, params object[] rows)
+        {
+            string type(Type t) => (Nullable.GetUnderlyingType(t) ?? t).Name switch { "String" => "text", "Int16" => "smallint", "Single" => "real", "Boolean" => "boolean", "DateTime" => "datetime", _ => "int" };
+            exec(file, $"create table [{table}] (" + string.Join(",", entity.GetProperties().Where(p => p.Name != "Id").Select(p => $"[{p.Name.Replace('_', ' ')}] {type(p.PropertyType)}")) + ")");
+            using (var c = new SQLiteConnection($"Data Source={file}"))
+            {
+                c.Open();
+                foreach (var row in rows)
+                {
+                    var cols = row.GetType().GetProperties();
+                    var cmd = new SQLiteCommand($"insert into [{table}] (" + string.Join(",", cols.Select(p => $"[{p.Name.Replace('_', ' ')}]")) + ") values (" + string.Join(",", cols.Select(p => "@" + p.Name)) + ")", c);
+                    foreach (var p in cols) cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(row));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public async Task An08ProjectImportsIntoANewFolderOfANewDatabaseAndOpens()
+        {
+            // The SQLite copies of an '08 project of two stands and five trees, and of the flips and
+            // defaults that give its folder DF, WH and a non-timbered code in GENERAL.
+            string client = Path.Combine(_dir, "client.db"), flips = Path.Combine(_dir, "flips.db"), defaults = Path.Combine(_dir, "defaults.db");
+            Type oh(string name) => typeof(Db_Oh8.TMASTER).Assembly.GetType("Db_Oh8." + name);
+            oh8(client, "TMASTER", oh("TMASTER"), new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S1", Acres = 40f, BAFactor1 = 20f },
+                new { Township = "1N", Range = "2W", Section = "4", Tract = "T1", Type = "S2", Acres = 20f, BAFactor1 = 20f });
+            object tree(string sec, string stand, string plot, string species, string dbh) => new { Township = "1N", Range = "2W", Section = sec, Tract = "T1", Type = stand,
+                PlotNo = plot, Continuation = "9", PrsmFactor = "B1", Species = species, D4h = dbh, TreeCount = "1", FormPoint = "16", FormFactor = "80", BoleLength = "32",
+                Sort1 = "1", Grade1 = "2", Length1 = "32", DeleteFlag = false };
+            oh8(client, "TCRUISE", oh("TCRUISE"), tree("3", "S1", "1", "DF", "20"), tree("3", "S1", "1", "WH", "14"), tree("3", "S1", "2", "DF", "18"),
+                tree("4", "S2", "1", "DF", "22"), tree("4", "S2", "1", "WH", "12"));
+            foreach (var t in new[] { "TPLOTLOC", "TPLOTMASTER", "TSECDATA", "TSiteBark", "TSTNDD4H", "TSTNDSG" }) oh8(client, t, oh(t));
+            foreach (var t in new[] { "TLogStk", "TReportFormat", "TSpSrGr", "TSTNDSIZ" }) oh8(defaults, t, oh(t));
+            oh8(defaults, "TTables", oh("TTable"), new { Species = "GENERAL", SortGrade = "GENERAL", Price = "GENERAL" });
+            foreach (var t in ("TAge TAspect TCatagory TComponent TCOST TCruAdjustments:TCruAdjustment TCruSys:TCruSy TCrwnPos TCrwnRatio TDamage TEnvir TForm THarvest THistPlan " +
+                "TInvAdjustments:TInvAdjustment TLandForm TNormal TNormalX TNStock TPRICE TRoads:TRoad TSeedZone TSlash TSoils:TSoil TSORGRD TStatus:TStatu TStream TT5 TTax " +
+                "TTreatment TTreeSrc TVeg TVigor TWeight TWoodType TYIELD").Split(' ').Select(x => x.Split(':')))
+                oh8(flips, t[0], oh(t.Last()));
+            oh8(flips, "TNTimber", oh("TNTimber"), new { Table_Name = "GENERAL", Code = "ZM", Catagory = "NT", Description = "Meadow" });
+            oh8(flips, "TSPECIES", oh("TSPECy"), new { Table_Name = "GENERAL", Code = (short)1, Abrv = "DF", Description = "Douglas fir", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f },
+                new { Table_Name = "GENERAL", Code = (short)2, Abrv = "WH", Description = "Western hemlock", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f });
+
+            // Import '08 Project into a new folder, from the new database's own first project.
+            using (var form = await TheWindow.Open(settings: () => DbConfigure.UseAdoForImports = true))
+            using (var posts = new TheWindow.Posts())
+            {
+                string failed = null;
+                using (TheWindow.Answer(f =>
+                {
+                    posts.Run();
+                    if (!(f is UiForms.frmImport_from_08Mdb m)) return;
+                    var status = TheWindow.All(m).OfType<RichTextBox>().Single().Text;
+                    if (status.StartsWith("Failed transfer.")) { failed = status; m.Close(); }
+                    if (m.Tag != null) return;
+                    m.Tag = "run";
+                    var files = TheWindow.All(m).OfType<TextBox>().ToList();
+                    (files[0].Text, files[1].Text, files[2].Text) = (client, flips, defaults);
+                    TheWindow.All(m).OfType<ComboBox>().Single().Text = "F08";
+                    TheWindow.All(m).OfType<Button>().Single(b => b.Text == "Import").PerformClick();
+                }))
+                {
+                    TheWindow.Click(form, "barBtnImport08");
+                    await TheWindow.Until(() => form.Text.Contains("Current Project: client;"));
+                }
+                Assert.Null(failed);
+                using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                {
+                    Assert.Equal(new[] { "S1 DF", "S1 DF", "S1 WH", "S2 DF", "S2 WH" }, db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName == "client")
+                        .Select(x => x.DataPlotMain.DataStandMain.StandName + " " + x.SpcsAbrv).OrderBy(x => x));
+                    // the import's own piling length bands, in the new folder
+                    Assert.Equal(20, db.PilingLengths.ReadAll().Count(x => x.Shadow.CompanyFolder.Name == "F08" && x.Shadow.Name == "ACI-2018"));
+                }
+                // the imported project is open, its stands computed
+                Assert.Contains("Current Project: client;", form.Text);
+                Assert.Equal(new[] { "S1", "S2" }, ((List<DTOs.ReadStandView>)form._saView.binding.DataSource).Where(x => x.Metrics != null).Select(x => x.StandName).OrderBy(x => x));
+            }
+        }
+
         [Fact]
         public void NormalityOfAn08FlipsCopyGivesOneRulePerAgeClass()
         {
