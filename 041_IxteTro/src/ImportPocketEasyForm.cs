@@ -151,9 +151,11 @@ namespace IxteTro {
             // process
             loadComboBoxes();
             manageImportButton();
-            // Runs after the connection attempt; with a null _filename, findDatafile fails and the
-            // status shows the file-not-found message instead of the connection result.
-            _projectname = processProjectName(_filename);
+            // Only a connection that brought a file has one to process; after a failed connection
+            // the status keeps the connection's message and there is no project to import.
+            if (a.Item1) {
+                _projectname = processProjectName(_filename);
+            }
             _amworking = false;
             return true;
         }

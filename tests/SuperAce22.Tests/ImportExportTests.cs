@@ -189,6 +189,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task PocketEasyImportWithNoHandheldTellsTheConnectionError()
+        {
+            string status = null;
+            using (var form = await TheWindow.Open())
+            using (var posts = new TheWindow.Posts())
+            using (TheWindow.Answer(f =>
+            {
+                posts.Run();
+                if (!(f is IxteTro.ImportPocketEasyForm m) || m.IsDisposed) return;
+                var text = TheWindow.Find<System.Windows.Forms.RichTextBox>(m, "rtbStatus").Text;
+                if (text == "Attempting connection to handheld") return;
+                status = text;
+                m.Close();
+            }))
+                TheWindow.Click(form, "barBtnImportPocketEasy");
+            Assert.Equal("Could not connect to RemoteDevice", status);
+        }
+
+        [Fact]
         public void PocketEasyImportPullsTheCruiseFromTheHandheld()
         {
             writeDbDir(@"\My Documents\PE");
