@@ -193,10 +193,9 @@ namespace SuperAce22.Tests
         {
             string status = null;
             using (var form = await TheWindow.Open())
-            using (var posts = new TheWindow.Posts())
+            using (new TheWindow.Posts())
             using (TheWindow.Answer(f =>
             {
-                posts.Run();
                 if (!(f is IxteTro.ImportPocketEasyForm m) || m.IsDisposed) return;
                 var text = TheWindow.Find<System.Windows.Forms.RichTextBox>(m, "rtbStatus").Text;
                 if (text == "Attempting connection to handheld") return;

@@ -91,11 +91,14 @@ namespace SuperAce22.Tests
             using (var c = new System.Data.SQLite.SQLiteConnection($"Data Source={file}")) { c.Open(); return new System.Data.SQLite.SQLiteCommand(text, c).ExecuteScalar(); }
         }
 
-        /// <summary>Every 100 ms each open dialog is handed to answer; dispose to stop.</summary>
+        /// <summary>
+        /// Every 100 ms each open dialog is handed to answer; dispose to stop. Under Posts the
+        /// continuations posted meanwhile run first, so that a modal dialog's awaits go on.
+        /// </summary>
         public static Timer Answer(Action<Form> answer)
         {
             var t = new Timer { Interval = 100 };
-            t.Tick += (o, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList()) answer(f); };
+            t.Tick += (o, e) => { (SynchronizationContext.Current as Posts)?.Run(); foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList()) answer(f); };
             t.Start();
             return t;
         }
@@ -116,18 +119,19 @@ namespace SuperAce22.Tests
         }
 
         /// <summary>
-        /// Keeps the continuations posted on this thread for Until to run. Mono's WinForms context
-        /// posts to the thread that first made one, which under the test runner may be another
-        /// test's thread that no longer pumps.
+        /// Keeps the continuations posted on this thread for Until and Answer to run. Mono's WinForms
+        /// context posts to the thread that first made one, which under the test runner may be another
+        /// test's thread that no longer pumps; and Mono puts it back in place with each new control,
+        /// such as a dialog, unless told not to.
         /// </summary>
         public sealed class Posts : SynchronizationContext, IDisposable
         {
             readonly SynchronizationContext _old = Current;
             readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-            public Posts() => SetSynchronizationContext(this);
+            public Posts() { SetSynchronizationContext(this); WindowsFormsSynchronizationContext.AutoInstall = false; }
             public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue(() => d(state));
             public void Run() { while (_posted.TryDequeue(out var a)) a(); }
-            public void Dispose() => SetSynchronizationContext(_old);
+            public void Dispose() { WindowsFormsSynchronizationContext.AutoInstall = true; SetSynchronizationContext(_old); }
         }
 
         public static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));

@@ -186,12 +186,11 @@ namespace SuperAce22.Tests
 
             // Import '08 Project into a new folder, from the new database's own first project.
             using (var form = await TheWindow.Open(settings: () => DbConfigure.UseAdoForImports = true))
-            using (var posts = new TheWindow.Posts())
+            using (new TheWindow.Posts())
             {
                 string failed = null;
                 using (TheWindow.Answer(f =>
                 {
-                    posts.Run();
                     if (!(f is UiForms.frmImport_from_08Mdb m)) return;
                     var status = TheWindow.All(m).OfType<RichTextBox>().Single().Text;
                     if (status.StartsWith("Failed transfer.")) { failed = status; m.Close(); }
