@@ -293,7 +293,7 @@ namespace SuperAce22.Tests
         [Fact]
         public async Task AStandMadeByAddStandIsTimberlandInTheNonTimberedReport()
         {
-            var p = _h.DataProjects.GetAll().Single(x => x.ProjectName == "Default Project");
+            var p = _h.DataProjects.GetAll().Single(x => x.ProjectName == "DEFAULT PROJECT");
             var crud = new BllCrud.Crudder();
             DataStandMain add(string name, double acres) { var s = crud.CreateNewStand(_h, p.Id); s.StandName = name; s.GrossGeographicAcres = acres; _h.Save(); return s; }
             var k1 = add("K1", 5);
