@@ -448,15 +448,18 @@ public class nvCrud : nvBase
 		if (!InvokeListOkCancel("Delete Tree", "Confirm Delete Tree", idns.ToList()))
 			return true;
 
+		// The neighbour is read from the list before the delete, while it still holds the deleted
+		// tree's row.
+		var ds = binding.DataSource as List<ComboTree12Seg>;
 		var id = getIndexOfNextTree(binding, combo.tree.TreeId);
+		var tid = id == null ? null : ds?.ElementAt(id.Value)?.tree?.TreeId;
 		SplashScreenHandler.Show("Deleting ...");
 		deleteTree(dbh._One8Handler, combo.tree.TreeId);
 		_treemanager.AnyChanges = true;
 		var ret = await _ctrl.sync.ValidateSaveRecalc(false);
 
-		//_ctrl.sync.ValidateSaveRecalc(), often thro' TriggerMajorAction, reload whole list possibly resetting this.index
-		var ds = binding.DataSource as List<ComboTree12Seg>;
-		var tid = id == null ? null : ds?.ElementAt(id.Value)?.tree?.TreeId;
+		// The save reloads no page, so changeTree reloads the tree page: the deleted tree leaves
+		// the grid, and the neighbour is the focused row and the current tree.
 		changeTree(dbh, tid);
 
 		SplashScreenHandler.Hide();

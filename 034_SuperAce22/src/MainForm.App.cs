@@ -118,7 +118,24 @@ namespace SuperAce22
             if (standId.HasValue && plots != null)
                 _saCtrl.compute.UpdateWithComputedPlots(_saMgrs.project._compute, _saDb.dbh, _saCtrl.cptOptions, standId.Value, plots);
             bindingPlots.DataSource = plots;
+            followPlot();
             return plots?.Count;
+        }
+
+        /// <summary>
+        /// After a load the plot grid and the plot manager hold one plot: the manager's plot is
+        /// focused when the grid lists it, else the manager takes the focused plot. A reload that
+        /// leaves the focus on the same row raises no FocusedRowChanged, and a project or stand
+        /// change has cleared the manager, so without this the grid would highlight a plot whose
+        /// edits had nowhere to go.
+        /// </summary>
+        void followPlot()
+        {
+            var held = (bindingPlots.DataSource as List<DTOs.ComboPlot>)?.FindIndex(x => x.dbplot?.Id != null && x.dbplot.Id == _saMgrs.plot._Id) ?? -1;
+            if (held >= 0) gvPlots.FocusedRowHandle = gvPlots.GetRowHandle(held);
+            var focused = (gvPlots.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.Id;
+            if (focused == null) _saMgrs.plot.Clear();
+            else _saMgrs.plot.SetPlot(focused, _saDb.dbh._One8Handler);
         }
 
         void initPages(OptionsCompute cpt, OptionsUi ui)

@@ -291,7 +291,8 @@ namespace SuperAce22
 
 		/// <summary>
 		/// - Selects the given stand's row in the main grid and syncs meta data to the current focus.
-		/// - Optionally switches to the stand screen.
+		/// - Optionally switches to the stand screen; the stand page left showing is reloaded, so it
+		///   shows the selected stand.
 		/// </summary>
 		/// <param name="sid"></param>
 		/// <param name="switchToMaster"></param>
@@ -309,8 +310,15 @@ namespace SuperAce22
 				_ctrl.sync.syncMetaAndSelectedToCurrentFocus();
 			}
 
-			if( switchToMaster ) {
+			// The page shown must show the stand now current. A page change loads the new page;
+			// a page that stays (Stand Master when already there, or any stand page when not
+			// switching) is reloaded, since no page change will.
+			var screen = _view.getCurrentScreen();
+			if( switchToMaster && screen != WhichScreen.StandMaster ) {
 				_view.SwitchScreen( WhichScreen.StandMaster );
+			}
+			else if( screen != null && screen != WhichScreen.Main ) {
+				_ctrl.loader.reloadSubPage( screen );
 			}
 
 			// Always returns 1.
@@ -357,7 +365,7 @@ namespace SuperAce22
 		/// <summary>
 		/// - Sets meta data's points to new tree foci.
 		/// - Clears out SEGMENT repo.
-		/// - Reloads the tree page if it is the current screen.
+		/// - Reloads the tree page if it is the current screen; the reload focuses the new tree.
 		/// </summary>
 		/// <param name="dbh"></param>
 		/// <param name="pid"></param>
@@ -372,9 +380,10 @@ namespace SuperAce22
 			}
 			_segmentmanager.Clear();
 
-			// If current page is the tree page, reload it
-			if( _view.getCurrentScreen() == WhichScreen.TreeEdit ) {
-				_ctrl.loader.reloadSubPage( WhichScreen.TreeEdit );
+			// If current page is a tree page, reload it
+			var screen = _view.getCurrentScreen();
+			if( screen == WhichScreen.TreeInput || screen == WhichScreen.TreeEdit || screen == WhichScreen.TreeGrown ) {
+				_ctrl.loader.reloadSubPage( screen );
 			}
 
 			return pid;

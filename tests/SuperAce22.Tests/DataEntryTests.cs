@@ -153,5 +153,42 @@ namespace SuperAce22.Tests
             Assert.Equal(new[] { "plot with plot number '0001' already exists", "Proceed with delete?" }, _said);
             Assert.Equal((1, 0), (plots(), plots("JS")));
         }
+
+        [Fact]
+        public async Task AfterAStandChangeThePlotGridEditsThePlotItShows()
+        {
+            string plot(int stand)
+            {
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    return string.Join(",", dbh._One8Handler.Plots.GetAll().Where(x => x.DataStandMainId == stand).Select(x => $"{x.PlotNumber} {x.Cruisers}"));
+            }
+            // S1 and S2 each have plot 1, with no trees.
+            using (answer())
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                foreach (var stand in db.Stands.GetAll().ToList())
+                    new BllCrud.Crudder().CreateNewPlot(db, stand.Id).PlotNumber = "1";
+                db.Save();
+            }))
+            {
+                var gv = field<GridView>(form, "gvPlots");
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                Assert.Equal(1, form._saMgrs.stand._Id);
+                Assert.Equal(1, gv.DataRowCount);
+                // Home, stand S2, and back to Plot Data: the grid shows S2's plot.
+                form.SwitchScreen(WhichScreen.Main);
+                form._saView.binding.Position = form._saView.binding.List.Cast<DTOs.ReadStandView>().ToList().FindIndex(x => x.StandName == "S2");
+                Assert.Equal(2, form._saMgrs.stand._Id);
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                var shown = (gv.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.Id;
+                Assert.Equal(2, (gv.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.DataStandMainId);
+                Assert.Equal(shown, form._saMgrs.plot._Id);
+                type(gv, "dbplot.PlotNumber", "5");
+                type(gv, "dbplot.Cruisers", "JS");
+                Assert.True(await form.ValidateSaveRecalc());
+            }
+            Assert.Empty(_said);
+            Assert.Equal(("1 ", "0005 JS"), (plot(1), plot(2)));
+        }
     }
 }

@@ -35,6 +35,48 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task AStandAddedFromStandMasterIsTheStandThePageShowsAndEdits()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                var stand = TheWindow.Find<TextEdit>(form, "tbStand");
+                Assert.Equal("S1", stand.Text);
+                using (TheWindow.Answer(f =>
+                {
+                    if (!(f is IxteTro.StandAddForm add) || add.Tag != null) return;
+                    add.Tag = "done";
+                    var eds = add.Controls.OfType<TextEdit>().ToList();
+                    eds[0].Text = "S3";
+                    eds[1].Text = "T2";
+                    eds[5].Text = "60";
+                    var state = (ComboBoxEdit)eds[6];
+                    state.SelectedIndex = state.Properties.Items.IndexOf("OR");
+                    var county = (ComboBoxEdit)eds[7];
+                    county.SelectedIndex = county.Properties.Items.Cast<object>().ToList().FindIndex(x => string.Equals($"{x}", "Linn County", StringComparison.OrdinalIgnoreCase));
+                    add.Controls.OfType<SimpleButton>().Single(b => b.Text == "Save").PerformClick();
+                }))
+                {
+                    var forms = (nvForms)typeof(MainForm).GetField("_forms", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    await forms.triggerForm(CrudForms.AddStand);
+                }
+                int added;
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    added = dbh._One8Handler.Stands.GetAll().Single(x => x.StandName == "S3").Id;
+                Assert.Equal(added, form._saMgrs.stand._Id);
+                Assert.Equal(("S3", "T2"), (stand.Text, TheWindow.Find<TextEdit>(form, "tbTract").Text));
+                // A tract typed on the page goes to the stand it shows.
+                TheWindow.Find<TextEdit>(form, "tbTract").Controls[0].Focus();
+                TheWindow.Find<TextEdit>(form, "tbTract").Text = "TX";
+                stand.Controls[0].Focus();
+                Assert.True(await form.ValidateSaveRecalc());
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    Assert.Equal(("T1", "TX"), (dbh._One8Handler.Stands.GetOne(1).TractName, dbh._One8Handler.Stands.GetOne(added).TractName));
+            }
+        }
+
+        [Fact]
         public async Task NonTimberedClassTurnsACruisedStandToKeyboard()
         {
             using (var form = await TheWindow.Open((db, p) =>

@@ -49,9 +49,24 @@ namespace SuperAce22.Tests
             db.Save();
         }
 
-        static async Task<MainForm> onTreeInput()
+        // The plot of tree() with two more Douglas firs, trees 2 and 3, of one 16 foot saw log.
+        static void threeTrees(ObneBex.One8Handler db, DataProjectMain p)
         {
-            var form = await TheWindow.Open(tree);
+            tree(db, p);
+            var first = db.Trees.GetAll().Single();
+            foreach (short n in new short[] { 2, 3 })
+            {
+                var t = new DataTreeMain { ClassesTreeSpecy = first.ClassesTreeSpecy, TreeNumber = n, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = first.DataStandPlotFactor,
+                    TreeCount = 1, Dbh = 20, FormFactor = 80, FormPoint = 16, BoleHeight = 16, TopDiameterFractionCode = "F", TreeType = "D", DataStandTreeAge = first.DataStandTreeAge };
+                t.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
+                first.DataPlotMain.DataTreeMains.Add(t);
+            }
+            db.Save();
+        }
+
+        static async Task<MainForm> onTreeInput(Action<ObneBex.One8Handler, DataProjectMain> seed = null)
+        {
+            var form = await TheWindow.Open(seed ?? tree);
             form.SwitchScreen(WhichScreen.TreeInput);
             await TheWindow.Until(() => form._saMgrs.tree._data != null);
             return form;
@@ -79,6 +94,39 @@ namespace SuperAce22.Tests
                 var captions = new List<string>();
                 for (var i = 0; i < 2; i++) { errors.PerformClick(); captions.Add(errors.Caption); }
                 Assert.Equal(new[] { "Hide Errors", "Show Errors" }, captions.OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public async Task ADeletedTreeLeavesTheGridAndTheNextTreeIsTheOneShownAndWorkedOn()
+        {
+            using (var form = await onTreeInput(threeTrees))
+            {
+                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                int? treeOf(int row) => (gv.GetRow(row) as DTOs.ComboTree12Seg)?.tree?.TreeId;
+                int?[] rows() => Enumerable.Range(0, gv.DataRowCount).Select(i => treeOf(gv.GetVisibleRowHandle(i))).ToArray();
+                Assert.Equal(3, gv.DataRowCount);
+                var doomed = rows()[1];
+                gv.FocusedRowHandle = gv.GetVisibleRowHandle(1);
+                Assert.Equal(doomed, form._saMgrs.tree._Id);
+                using (TheWindow.Answer(f => { if (f is UiForms.frmListOkCancel ok) ((Button)ok.AcceptButton).PerformClick(); }))
+                using (new TheWindow.Posts())
+                {
+                    TheWindow.Click(form, "barBtnDeleteTree");
+                    await TheWindow.Until(() => form._saMgrs.tree._Id != doomed && !form._saMgrs.tree.AnyChanges);
+                }
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    Assert.DoesNotContain(doomed, dbh._One8Handler.Trees.GetAll().Select(x => (int?)x.Id).ToList());
+                // The grid lists the two trees left, its focused row is the tree now worked on,
+                // and each row can be clicked.
+                Assert.Equal(2, gv.DataRowCount);
+                Assert.DoesNotContain(doomed, rows());
+                Assert.Equal(form._saMgrs.tree._Id, treeOf(gv.FocusedRowHandle));
+                foreach (var i in new[] { 0, 1 })
+                {
+                    gv.FocusedRowHandle = gv.GetVisibleRowHandle(i);
+                    Assert.Equal(treeOf(gv.FocusedRowHandle), form._saMgrs.tree._data.Id);
+                }
             }
         }
 
