@@ -4,7 +4,7 @@ using DTOs;
 
 namespace Reports_DevEx
 {
-    /// <summary>Fifty years of growth by age class: acres, stand metrics and the percent of each species (Labels).</summary>
+    /// <summary>Fifty years of growth of a stand: acres, stand metrics and the percent of each species (Labels).</summary>
     public class Growth50YearReport : ColumnsReport, IReportDetails<ComputesSpeciesAgeClassRecord>, IReportLabels<string>
     {
         private bool _speciesColumns;
@@ -15,8 +15,10 @@ namespace Reports_DevEx
 
         public Growth50YearReport() : base("Growth 50 Year")
         {
-            Listing.Column("Age Class", 90, null, (ComputesSpeciesAgeClassRecord r) => r.AgeClass)
-                .Column("Acres", 70, "{0:#,##0.00}", (ComputesSpeciesAgeClassRecord r) => r.Acres)
+            // A row per five years grown (its year in Age), each after its yearly increment over the first
+            // (no Age); the row's figures are the grown stand's, its acres among them.
+            Listing.Column("Year", 90, null, (ComputesSpeciesAgeClassRecord r) => r.Age?.ToString() ?? "PAI")
+                .Column("Acres", 70, "{0:#,##0.00}", (ComputesSpeciesAgeClassRecord r) => r.Metrics?.ProofedAcres)
                 .Column("% Ac", 50, "{0:0.0}", (ComputesSpeciesAgeClassRecord r) => r.PercentAcres)
                 .Column("TPA", 50, "{0:#,##0.0}", (ComputesSpeciesAgeClassRecord r) => r.Metrics?.StandTpa)
                 .Column("BAPA", 50, "{0:#,##0.0}", (ComputesSpeciesAgeClassRecord r) => r.Metrics?.Bapa)

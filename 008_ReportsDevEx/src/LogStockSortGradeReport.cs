@@ -30,15 +30,17 @@ namespace Reports_DevEx
             _reportVariantType = t;
             Name = GetType().Name;
             string net = _reportVariantType == LogStockSortGradeType.Tons ? "{0:#,0.0}" : "{0:#,0.000}";
-            Listing.Column("Spc", 50, null, (ComputesSpeciesLogRecord r) => r.SpeciesCode ?? r.SummaryKey)
+            // The grand total carries the species code of a row it summed, and the sum of its rows' shares
+            // within their species; it is labelled as the total, with the species totals' shares.
+            Listing.Column("Spc", 50, null, (ComputesSpeciesLogRecord r) => r == Footers?.outer_sumry ? "Total" : r.SpeciesCode ?? r.SummaryKey)
                 .Column("St", 30, null, (ComputesSpeciesLogRecord r) => r.StatusCode)
                 .Column("Sort", 40, null, (ComputesSpeciesLogRecord r) => r.SortCode)
                 .Column("Grade", 40, null, (ComputesSpeciesLogRecord r) => r.GradeCode)
                 .Column("Len", 50, null, (ComputesSpeciesLogRecord r) => r.LogLenClass)
                 .Column($"Gross {t}", 80, net, (ComputesSpeciesLogRecord r) => r.GrossVolume)
-                .Column("Def%", 50, "{0:0.0}", (ComputesSpeciesLogRecord r) => r.DefectPercent)
+                .Column("Def%", 50, "{0:0.0}", (ComputesSpeciesLogRecord r) => r.DefectPercent ?? (r.GrossVolume != 0 ? 100 * (r.GrossVolume - r.NetVolume) / r.GrossVolume : (float?)null))
                 .Column($"Net {t}", 80, net, (ComputesSpeciesLogRecord r) => r.NetVolume)
-                .Column("%Tot", 50, "{0:0.0}", (ComputesSpeciesLogRecord r) => r.PercentTotal);
+                .Column("%Tot", 50, "{0:0.0}", (ComputesSpeciesLogRecord r) => r == Footers?.outer_sumry && Footers.inner_sumry?.Count > 0 ? Footers.inner_sumry.Sum(x => x.PercentTotal) : r.PercentTotal);
             // The diameter class columns follow the classes handed in, known only once the report prints.
             BeforePrint += (s, e) =>
             {

@@ -23,7 +23,8 @@ namespace Reports_DevEx
                 .Column("St", 30, null, (ComboTreeComputed r) => r.tree?.Status)
                 .Column("Dbh", 50, "{0:0.0}", (ComboTreeComputed r) => r.tree?.Dbh)
                 .Column("Ht", 50, "{0:#}", (ComboTreeComputed r) => r.DisplayTreeHeight)
-                .Column("TPA", 70, "{0:#,##0.000}", (ComboTreeComputed r) => r.t_computes?.StandTpa, (CoreMetrics m) => m.StandTpa)
+                // A plot's total holds its trees per acre as the plot's own (PlotTpa), as it does its basal area and volumes.
+                .Column("TPA", 70, "{0:#,##0.000}", (ComboTreeComputed r) => r.t_computes?.StandTpa, (CoreMetrics m) => m == Footers?.outer_sumry ? m.StandTpa : m.PlotTpa)
                 .Column("BAPA", 60, "{0:#,##0.00}", (ComboTreeComputed r) => r.t_computes?.Bapa, (CoreMetrics m) => m.Bapa)
                 .Column("BdFt/Ac", 70, "{0:#,##0}", (ComboTreeComputed r) => r.t_computes?.BdFtPa, (CoreMetrics m) => m.BdFtPa)
                 .Column("CuFt/Ac", 70, "{0:#,##0}", (ComboTreeComputed r) => r.t_computes?.CuFtPa, (CoreMetrics m) => m.CuFtPa)
@@ -36,7 +37,7 @@ namespace Reports_DevEx
     {
         public TreeSegmentVolumeReport() : base("Tree Segment Volume")
         {
-            Listing.Column("Seg", 30, null, (ComboTreeComputed r) => r.VirtualSegmentNumber)
+            Listing.Column("Seg", 30, null, (ComboTreeComputed r) => r.seg?.SegmentNumber)
                 .Column("Len", 40, "{0:#}", (ComboTreeComputed r) => r.s_computes?.Length)
                 .Column("Top Dib", 50, "{0:0.0}", (ComboTreeComputed r) => r.s_computes?.TopDib)
                 .Column("BdFt", 50, "{0:#,##0}", (ComboTreeComputed r) => r.s_computes?.BoardFeet)

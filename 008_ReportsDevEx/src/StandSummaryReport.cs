@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using Common;
 using DTOs;
 
 namespace Reports_DevEx
@@ -23,7 +24,8 @@ namespace Reports_DevEx
             Listing.Column("Trees", 50, "{0:#,##0}", (ComputesSpeciesSummary r) => r.Metrics?.nTreesSampled)
                 .Column("TPA", 60, "{0:#,##0.0}", (ComputesSpeciesSummary r) => r.Metrics?.StandTpa)
                 .Column("BAPA", 60, "{0:#,##0.0}", (ComputesSpeciesSummary r) => r.Metrics?.Bapa)
-                .Column("QM DBH", 50, "{0:0.0}", (ComputesSpeciesSummary r) => r.Metrics?.QMDbh)
+                // The species and stand totals carry no quadratic mean diameter: it is the one of their basal area and trees.
+                .Column("QM DBH", 50, "{0:0.0}", (ComputesSpeciesSummary r) => r.Metrics?.QMDbh > 0 ? r.Metrics.QMDbh : ComputeCore.ComputeDbhFromPerAcreMetrics(r.Metrics?.Bapa, r.Metrics?.StandTpa))
                 .Column("Ht", 40, "{0:#}", (ComputesSpeciesSummary r) => r.Metrics?.ComputedHeight)
                 .Column("BdFt/Ac", 70, "{0:#,##0}", (ComputesSpeciesSummary r) => r.Metrics?.BdFtPa)
                 .Column("CuFt/Ac", 70, "{0:#,##0}", (ComputesSpeciesSummary r) => r.Metrics?.CuFtPa)

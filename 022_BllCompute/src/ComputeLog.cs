@@ -124,17 +124,19 @@ namespace BllCompute
             cuft = _tree.TruncateCubicFeet ? cuft.Floor() : cuft;
             float cuftPa = cuft * tpa;
 
+            var ccf = Common.ComputeCore.Cvt2Ccf(cuftPa);
+            // Tons use the sort's pounds per CCF when a sort exists, otherwise the species value.
+            // A null result is stored as 0.
+            var tons = Common.ComputeCore.ComputeTons(ccf, (float?)(_sort?.LbsPerCcf ?? _tree.Species.LbsPerCcf)) ?? 0;
             if (bAssignGross)
             {
                 _SG.Volumes.GrosCuFtPa = cuftPa;
+                _SG.Volumes.GrosTonsPa = tons;
             }
             // Net is always overwritten, but gross only when requested. That lets a caller set
             // gross once and then net again after deductions.
             _SG.Volumes.NettCuFtPa = cuftPa;
-            var ccf = Common.ComputeCore.Cvt2Ccf(cuftPa);
-            // Tons use the sort's pounds per CCF when a sort exists, otherwise the species value.
-            // A null result is stored as 0.
-            _SG.Volumes.NettTonsPa = Common.ComputeCore.ComputeTons(ccf, (float?)(_sort?.LbsPerCcf ?? _tree.Species.LbsPerCcf)) ?? 0;
+            _SG.Volumes.NettTonsPa = tons;
         }
 
         /// <summary>

@@ -326,6 +326,9 @@ namespace BllCompute
             var tpa = this._tree.Results.Metrics.StandTpa ?? 0;
 
 			_SG.Volumes = new CCoreVolumes(tpa, this._tree._acres, _SG.BoardFeet, _SG.CubicFeet, _SG.GrosBdFt, _SG.GrosCuFt, tons);
+			// Gross tons are the logs' tons of the unadjusted cubic pass, as gross cubic feet are.
+			_SG.Volumes.GrosTonsPa = logs.Sum(x => x._SG.Volumes.GrosTonsPa);
+			_SG.Volumes.FinalizeMetrics(this._tree._acres);
 			computeRevenues();
 			validateSpecies();
             // When poles and pilings are treated as logs, they get sort/grade checks and log

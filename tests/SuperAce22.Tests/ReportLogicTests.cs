@@ -208,8 +208,8 @@ namespace SuperAce22.Tests
             var lines = preview.Controls.OfType<TextBox>().Single().Lines;
             preview.Close();
             Assert.Contains(lines, l => l.StartsWith("DF    SAW") && l.Contains("800.00"));
-            // The page header carries the stand's values.
-            Assert.Contains(lines, l => l.Contains("Stand: S1") && l.Contains("PR2"));
+            // The page header carries the stand's values, each beside its label.
+            Assert.Contains(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^Stand:\s+S1\s.*Price:\s+PR2\s"));
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
                 Assert.Equal(own, dbh._One8Handler.DataProjects.GetOne(pid).ShadowSetForData.ClassesLogPricingShadowId);
         }
