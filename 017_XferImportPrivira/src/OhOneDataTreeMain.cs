@@ -26,6 +26,9 @@ namespace XferImportPrivira
 
             var standlink = ohOne._One8Handler.Stands.GetMatchKeys(projectId.Value);
             var plotlink = ohOne._One8Handler.Plots.GetLinks(projectId.Value);
+            // a tree takes the first species of its code in the project's species table
+            var shadowId = ohOne._One8Handler.DataProjects.GetOne(projectId.Value)?.ShadowSetForData?.ClassesTreeSpeciesShadowId;
+            var species = shadowId.HasValue ? ohOne._One8Handler.Species.ShadowRead(shadowId.Value).OrderBy(x => x.Id).ToList() : new List<ClassesTreeSpecy>();
 
             var rows = ohOne._ClientHandler.T_Cruise.ReadAll().ToList()
                 .OrderBy(s => $"{s.Township}:{s.Range}:{s.Section}:{s.Type}:{s.Tract}")
@@ -44,6 +47,7 @@ namespace XferImportPrivira
                         DataPlotMainId = b.p.Id,
                         TreeNumber = r.TreeNo.parse_s(),
                         SpcsAbrv = r.Species?.Trim(),
+                        ClassesTreeSpeciesId = species.FirstOrDefault(x => x.SpcsAbrv == r.Species?.Trim())?.Id,
                         PlotFactorInput = r.PrsmFactor?.Trim(),
                         TopDiameterFractionCode = r.TDF?.Trim(),
                         Dbh = r.D4h.parse_d(),
