@@ -26,6 +26,8 @@ namespace XferImportPrivira
 
             var standlink = ohOne._One8Handler.Stands.GetMatchKeys(projectId.Value);
             var plotlink = ohOne._One8Handler.Plots.GetLinks(projectId.Value);
+            // a tree takes its stand's plot factor of its prism factor code
+            var factorlink = ohOne._One8Handler.PlotFactors.GetLinks(projectId.Value).ToList();
             // a tree takes the first species of its code in the project's species table
             var shadowId = ohOne._One8Handler.DataProjects.GetOne(projectId.Value)?.ShadowSetForData?.ClassesTreeSpeciesShadowId;
             var species = shadowId.HasValue ? ohOne._One8Handler.Species.ShadowRead(shadowId.Value).OrderBy(x => x.Id).ToList() : new List<ClassesTreeSpecy>();
@@ -49,6 +51,7 @@ namespace XferImportPrivira
                         SpcsAbrv = r.Species?.Trim(),
                         ClassesTreeSpeciesId = species.FirstOrDefault(x => x.SpcsAbrv == r.Species?.Trim())?.Id,
                         PlotFactorInput = r.PrsmFactor?.Trim(),
+                        DataStandPlotFactorId = factorlink.FirstOrDefault(f => f.Parent == b.stn.Id && f.Name == r.PrsmFactor?.Trim())?.Id,
                         TopDiameterFractionCode = r.TDF?.Trim(),
                         Dbh = r.D4h.parse_d(),
                         TreeCount = r.TreeCount.parse_s(),

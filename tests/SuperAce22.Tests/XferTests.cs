@@ -210,9 +210,10 @@ namespace SuperAce22.Tests
                 {
                     Assert.Equal(new[] { "S1 DF", "S1 DF", "S1 WH", "S2 DF", "S2 WH" }, db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName == "client")
                         .Select(x => x.DataPlotMain.DataStandMain.StandName + " " + x.SpcsAbrv).OrderBy(x => x));
-                    // each tree is linked to the species of its code in the project's species table
+                    // each tree is linked to the species of its code in the project's species table, and to its stand's plot factor of its code
                     Assert.All(db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName == "client"), x => Assert.Equal(
-                        (x.SpcsAbrv, x.DataPlotMain.DataStandMain.DataProjectMain.ShadowSetForData.ClassesTreeSpeciesShadowId), (x.ClassesTreeSpecy?.SpcsAbrv, x.ClassesTreeSpecy?.ShadowId)));
+                        (x.SpcsAbrv, x.DataPlotMain.DataStandMain.DataProjectMain.ShadowSetForData.ClassesTreeSpeciesShadowId, x.PlotFactorInput, x.DataPlotMain.DataStandMainId),
+                        (x.ClassesTreeSpecy?.SpcsAbrv, x.ClassesTreeSpecy?.ShadowId, x.DataStandPlotFactor?.InputCode, x.DataStandPlotFactor?.DataStandMainId)));
                     // the import's own piling length bands, in the new folder
                     Assert.Equal(20, db.PilingLengths.ReadAll().Count(x => x.Shadow.CompanyFolder.Name == "F08" && x.Shadow.Name == "ACI-2018"));
                 }
