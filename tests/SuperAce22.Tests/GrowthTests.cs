@@ -213,17 +213,8 @@ namespace SuperAce22.Tests
         [Fact]
         public async Task ARegrowKeepsEachGrownStandAtItsOwnDate()
         {
-            // The growth simulator's stand-in runs from landadex/ beside the program, as for Grow To Now.
-            var bin = Path.GetDirectoryName(typeof(ProjectRegrowTests).Assembly.Location);
-            Directory.CreateDirectory(Path.Combine(bin, "landadex"));
-            foreach (var f in new[] { "qLANDADEXpn.exe", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
-                File.Copy(Path.Combine(bin, f), Path.Combine(bin, "landadex", f), true);
             var said = new List<string>();
-            using (var form = await TheWindow.Open(TreeTests.tree, settings: () =>
-            {
-                ManageSettings.UpdateSetting("SaToLandadexFilename", "landadex/SaToLandadexLite.db");
-                ManageSettings.UpdateSetting("LandadexToSaFilename", "landadex/LandadexToSaLite.db");
-            }))
+            using (var form = await StandMasterTests.openWithSimulator(TreeTests.tree))
             using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
             {
                 // Each growth's continuations are posted to this thread, which pumps until it is done.

@@ -115,7 +115,7 @@ namespace SuperAce22.Tests
 
         // The growth simulator's stand-in runs from landadex/ beside the program, and reads its
         // exchange files there under the names the program's own app.config gives them.
-        static Task<MainForm> openWithSimulator(Action<ObneBex.One8Handler, DataProjectMain> seed)
+        internal static Task<MainForm> openWithSimulator(Action<ObneBex.One8Handler, DataProjectMain> seed)
         {
             var bin = System.IO.Path.GetDirectoryName(typeof(StandMasterTests).Assembly.Location);
             System.IO.Directory.CreateDirectory(System.IO.Path.Combine(bin, "landadex"));
