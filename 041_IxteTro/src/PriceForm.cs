@@ -41,7 +41,7 @@ namespace IxteTro
             {
                 var col = _c.view.Columns["LthClass" + n];
                 col.Visible = n <= _lengths.Count;
-                if (col.Visible) col.Caption = _lengths[n - 1].Length?.ToString();
+                if (col.Visible) col.Caption = _lengths[n - 1].Upper > 0 ? $"{_lengths[n - 1].Lower}-{_lengths[n - 1].Upper}" : $"{_lengths[n - 1].Lower}+";
             }
             return base.shadowInit();
         }
