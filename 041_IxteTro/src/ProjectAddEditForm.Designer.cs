@@ -49,6 +49,7 @@ namespace IxteTro
 				return te;
 			}
 			ProjectNameTextBoxEdit = bound<TextEdit>("ProjectName", "Project Name");
+			ProjectNameTextBoxEdit.Properties.CharacterCasing = CharacterCasing.Upper;
 			ProjectNameTextBoxEdit.Validating += ProjectNameTextBoxEdit_Validating;
 			ProjectNumberTextEdit = bound<TextEdit>("ProjectNumber", "Project Number");
 			GISProjectNameTextEdit = bound<TextEdit>("GISProjectName", "GIS Project Name");

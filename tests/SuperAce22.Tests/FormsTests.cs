@@ -99,7 +99,9 @@ namespace SuperAce22.Tests
                 save.PerformClick();
                 Assert.Equal("Project Name is required", field<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(frm, "dxErrorProvider1").GetError(name));
                 Assert.Equal("P1", projectName());
-                name.Text = "NORTH RIDGE";
+                name.Text = "";
+                // Typed key by key, as the box takes a user's keys.
+                foreach (var c in "north ridge") call(name.Controls.OfType<TextBox>().Single(), "WndProc", Message.Create(IntPtr.Zero, 0x102, (IntPtr)c, IntPtr.Zero));
                 save.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
