@@ -1,6 +1,7 @@
 -- Copies plots into stand @DestStandId: every plot of @Opt_SrcStandId, or when that is null the plots in @id_list
--- (comma separated ids). A plot whose number the destination already has gives its trees to that plot. Age codes and
--- plot factor codes the destination lacks are added; trees link to the destination's rows with the same code.
+-- (comma separated ids). A plot whose number the destination already has gives its trees to that plot, numbered after
+-- its own trees. Age codes and plot factor codes the destination lacks are added; trees link to the destination's rows
+-- with the same code.
 DROP TABLE IF EXISTS temp._mp;
 CREATE TEMP TABLE _mp (SrcId INTEGER, DstId INTEGER);
 INSERT INTO _mp (SrcId, DstId)
@@ -33,7 +34,8 @@ INSERT INTO DataTreeMain (TreeNumber, DataPlotMainId, DataStandTreeAgeId, Classe
     DamageCode, IsCountTree, PlotFactorInput, TopDiameterFractionCode, Dbh, TreeCount, FormFactor, FormPoint, BoleHeight,
     TotalHeight, TreeType, StaticsSpeciesId, DataStandPlotFactorId, T1CrownPos, T2CrownRatio, T3Vigor, T4Damage,
     T5UserDefined, InternalCopyId)
-SELECT t.TreeNumber, m.DstId,
+SELECT COALESCE((SELECT MAX(x.TreeNumber) FROM DataTreeMain x WHERE x.DataPlotMainId = m.DstId)
+        + ROW_NUMBER() OVER (PARTITION BY m.DstId ORDER BY t.TreeNumber, t.Id), t.TreeNumber), m.DstId,
     (SELECT MIN(x.Id) FROM DataStandTreeAge x INNER JOIN DataStandTreeAge a ON a.AgeCode = x.AgeCode
         WHERE a.Id = t.DataStandTreeAgeId AND x.DataStandMainId = @DestStandId),
     t.ClassesTreeSpeciesId, t.SpcsAbrv, t.ClassesTreeStatusId, t.DamageCode, t.IsCountTree, t.PlotFactorInput,

@@ -221,6 +221,15 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void MergedTreesAreNumberedAfterTheirPlotsOwn()
+        {
+            var s1 = stand(_proj);
+            var s2 = stand(_proj, "S2");
+            _crud.MergePlots(_db, s1, s2, null, _proj.Id, _proj.Id);
+            Assert.Equal(4, count($"select count(distinct p.PlotNumber || '/' || t.TreeNumber) from DataTreeMain t join DataPlotMain p on p.Id = t.DataPlotMainId where p.DataStandMainId = {s2.Id} and t.TreeNumber in (1, 2)"));
+        }
+
+        [Fact]
         public void PlotsAndTreesAreAddedAndDeleted()
         {
             var s1 = stand(_proj);
