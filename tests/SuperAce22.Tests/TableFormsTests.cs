@@ -130,6 +130,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task PriceColumnsNameTheirLengths()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                var t = table(db, p, "GENERAL");
+                db.LogLengths.Add(new ClassesLogLength { ShadowId = t.Id, Lower = 1, Upper = 20 });
+                db.LogLengths.Add(new ClassesLogLength { ShadowId = t.Id, Lower = 21 });
+                p.ShadowSetForData.ClassesLogLengthShadowId = p.ShadowSetForData.ClassesLogPricingShadowId = t.Id;
+                db.Save();
+            }))
+            {
+                var captions = new string[0];
+                open<IxteTro.PriceForm>(form, "barBtnTablePrices", f =>
+                    captions = grid(f).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.FieldName.StartsWith("LthClass") && c.Visible).Select(c => c.Caption).ToArray(), new List<string>());
+                Assert.Equal(new[] { "1-20", "21+" }, captions);
+            }
+        }
+
+        [Fact]
         public async Task ANewDatabasesEmptyLengthTableTakesItsFirstRow()
         {
             using (var form = await TheWindow.Open())
@@ -154,6 +173,29 @@ namespace SuperAce22.Tests
                 Assert.Equal("GENERAL", table);
                 Assert.Equal(16, Convert.ToInt32(TheWindow.Sql(DbConfigure.SqliteFilename,
                     "select Upper from ClassesLogLength join ShadowSetForData d on ShadowId = d.ClassesLogLengthShadowId where d.DataProjectMainId = 1")));
+            }
+        }
+
+        [Fact]
+        public async Task AnotherTitlesDefaultTableCannotBeDeleted()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                var general = table(db, p, "GENERAL");
+                p.ShadowSetForSupple.SuppleAspectShadowId = table(db, p, "SPARE").Id;
+                p.ShadowSetForSupple.SuppleVegetationShadowId = general.Id;
+                db.SuppleData.Add(new SupplementaryData { ShadowId = general.Id, TitleId = db.SuppleTitles.ReadOne(x => x.Name == "VEGETATION").Id, Code = "G" });
+                db.Save();
+            }))
+            {
+                var said = new List<string>();
+                open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
+                {
+                    TheWindow.All(f).OfType<ComboBoxEdit>().Single(c => c.Properties.Items.Contains("VEGETATION")).EditValue = "VEGETATION";
+                    button(f, "Delete Table").PerformClick();
+                }, said);
+                Assert.Equal(new[] { "Cannot delete the Project default table.\nTo delete, change the default table to a different table." }, said);
+                Assert.Equal(1L, TheWindow.Sql(DbConfigure.SqliteFilename, "select count(*) from SupplementaryData where Code = 'G'"));
             }
         }
 
