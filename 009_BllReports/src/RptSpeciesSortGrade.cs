@@ -30,7 +30,7 @@ namespace BllReports
             h.Footers = _compute.Footers;
             // Two label sets are passed in this order: species/sort labels first, length labels
             // second.
-            l.LabelSets = new object[] {_compute.Labels.ToArray(), _compute.LenLabels.ToArray()};
+            l.LabelSets = new object[] {_compute.Labels?.ToArray(), _compute.LenLabels?.ToArray()};
             return base.Assign(report, data);
         }
 

@@ -30,8 +30,7 @@ namespace BllReports
         internal override async Task<object> buildDetails(One8Handler db, OptionsReport rptOptions, ReportData ongoing)
         {
             // Compute must run before buildFooter, which only reads the Footers it leaves behind.
-            _compute.Compute(db, _project.DbData(), _cpstands);
-            return _compute.Results;
+            return _compute.Compute(db, _project.DbData(), _cpstands) ? _compute.Results : null;
         }
         internal override object buildFooter(One8Handler db, ReportData ongoing)
         {

@@ -29,7 +29,8 @@ public abstract class ComputeSpcsBase<T, S> : ISpeciesLogBase
 
     public virtual bool Compute(ObneBex.One8Handler one8, DataProjectMain dbProject, List<ComputeStand> stands)
     {
-        loadClasses(one8, dbProject);
+        if (!loadClasses(one8, dbProject))
+            return false;
 
         var storage = new HelperSsg<S>(this);
         var tacres = 0f;
@@ -179,8 +180,8 @@ public abstract class ComputeSpcsBase<T, S> : ISpeciesLogBase
                   .ThenBy(x => x.Upper)
                   .ToList();
 
-        // With no diameter classes the length classes are never loaded, and the lookups that
-        // dereference both lists would then throw.
+        // With no diameter classes the length classes are never loaded; the false stops Compute
+        // before the lookups that dereference both lists.
         if (_diaclasses?.Count is null or 0)
             return false;
 

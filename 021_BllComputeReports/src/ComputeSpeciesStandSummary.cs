@@ -24,6 +24,9 @@ namespace BllComputeReports
             return base.Compute(one8, dbProject, stands);
         }
 
+        // The summary is by tree diameter and uses no log classes, so it computes without them.
+        protected override bool loadClasses(One8Handler one8, Db_Two2.DataProjectMain dbProject) => true;
+
         public override List<ComputesSpeciesSummary> BuildResults(SsgSmryStore storage, float Acres)
         {
             var res = new List<ComputesSpeciesSummary>();

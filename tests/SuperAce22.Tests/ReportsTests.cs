@@ -90,6 +90,75 @@ namespace SuperAce22.Tests
         }
 
         // S1 (40 acres) and S2 (20) of P1, each two 1/10-acre plots of a 21 or 22 inch DF and a 15 or 16
+        // inch WH of three 16 foot logs.
+        static void Trees(ObneBex.One8Handler db, DataProjectMain p)
+        {
+            var df = TheWindow.PriceDf(db, p);
+            var wh = new ClassesTreeSpecy { ShadowId = df.ShadowId, SpcsAbrv = "WH", Abbreviation = "WH", InputCode = 2, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "WH").Id,
+                MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 2800, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80, RulesBoardFootId = df.RulesBoardFootId, RulesCubicFootId = df.RulesCubicFootId };
+            db.Species.Add(wh);
+            db.Save();
+            foreach (var id in new[] { 1, 2 })
+            {
+                var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = id };
+                for (int n = 1; n <= 2; n++)
+                {
+                    var plot = new DataPlotMain { PlotNumber = n.ToString(), DataStandMainId = id };
+                    foreach (var (sp, d) in new[] { (df, 20 + n), (wh, 14 + n) })
+                    {
+                        var t = new DataTreeMain { ClassesTreeSpeciesId = sp.Id, TreeNumber = (short)(plot.DataTreeMains.Count + 1), SpcsAbrv = sp.SpcsAbrv, PlotFactorInput = "F", DataStandPlotFactor = pf,
+                            TreeCount = 1, Dbh = d, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D" };
+                        for (byte g = 1; g <= 3; g++)
+                            t.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = g, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
+                        plot.DataTreeMains.Add(t);
+                    }
+                    db.Plots.Add(plot);
+                }
+            }
+            db.Save();
+        }
+
+        // The reports of these titles run from the menu on the stands selected on Home; each preview's
+        // lines by its title, and each message's text.
+        static void Run(MainForm form, string[] titles, Dictionary<string, string[]> previews, List<string> said = null)
+        {
+            form.SwitchScreen(WhichScreen.Main);
+            form._saView.view.selectAll();
+            using (TheWindow.Answer(f =>
+            {
+                if (TheWindow.Said(f) != null) { said?.Add(TheWindow.Said(f)); f.Close(); }
+                else if (f is IxteTro.ReportForm frm)
+                {
+                    var list = frm.Controls.OfType<CheckedListBox>().Single();
+                    foreach (var title in titles) list.SetItemChecked(list.Items.IndexOf(title), true);
+                    ((Button)frm.AcceptButton).PerformClick();
+                }
+                else if (f.Controls.OfType<TextBox>().SingleOrDefault() is TextBox box) { previews[f.Text] = box.Lines; f.Close(); }
+            }))
+            using (new TheWindow.Posts())
+            {
+                TheWindow.Click(form, "barBtnReports");
+                TheWindow.Until(() => previews.Count + (said?.Count ?? 0) >= titles.Length);
+            }
+        }
+
+        // The reports of log or tree diameter classes, on a project that has none typed yet: no message; Stand Summary prints.
+        [Fact]
+        public async Task ReportsOfDiameterClassesGiveNoMessageWhenThereAreNoClasses()
+        {
+            var previews = new Dictionary<string, string[]>();
+            var said = new List<string>();
+            using (var form = await TheWindow.Open(Trees))
+                Run(form, new[] { "Stand Summary", "Stand Summary - Size Class", "Species, Sort, Grade, Len - Board Foot Volumes", "Species, Sort, Grade, Len - Cubic Foot Volumes",
+                    "Species, Sort, Grade - Board Foot Volumes", "Species, Sort, Grade - Cubic Foot Volumes", "Log Stock - MBF by Species, Sort, Grade, Len, Diam",
+                    "Log Stock - CCF by Species, Sort, Grade, Len, Diam", "Log Stock - Tons by Species, Sort, Grade, Len, Diam" }, previews, said);
+
+            Assert.Equal(new string[0], said);
+            Assert.Equal(9, previews.Count);
+            Assert.Contains(previews["Stand Summary"], l => l.StartsWith("Total"));
+        }
+
+        // S1 (40 acres) and S2 (20) of P1, each two 1/10-acre plots of a 21 or 22 inch DF and a 15 or 16
         // inch WH of three 16 foot logs; both stands selected on Home, six reports run from the menu.
         [Fact]
         public async Task ReportsRunFromTheMenuPrintHeaderValuesBesideTheirLabelsAndTotalsThatAgreeWithTheirRows()
@@ -97,55 +166,17 @@ namespace SuperAce22.Tests
             var previews = new Dictionary<string, string[]>();
             using (var form = await TheWindow.Open((db, p) =>
             {
-                var df = TheWindow.PriceDf(db, p);
-                var wh = new ClassesTreeSpecy { ShadowId = df.ShadowId, SpcsAbrv = "WH", Abbreviation = "WH", InputCode = 2, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "WH").Id,
-                    MinDia = 4, MinLen = 8, MaxLen = 40, LbsPerCcf = 2800, ASubOHardCode = 0.5, BarkFactorHardCode = 0.9, MaxTreeDBH = 80, RulesBoardFootId = df.RulesBoardFootId, RulesCubicFootId = df.RulesCubicFootId };
-                db.Species.Add(wh);
                 var dia = new Shadow { Name = "DI", CompanyFolderId = p.ShadowSetForData.CompanyFolderId };
                 db.LogDiams.Add(new ClassesLogDia { Shadow = dia, Lower = 6, Upper = 11 });
                 db.LogDiams.Add(new ClassesLogDia { Shadow = dia, Lower = 12, Upper = 0 });
                 db.Save();
                 p.ShadowSetForData.ClassesLogDiaShadowId = dia.Id;
-                foreach (var id in new[] { 1, 2 })
-                {
-                    var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = id };
-                    for (int n = 1; n <= 2; n++)
-                    {
-                        var plot = new DataPlotMain { PlotNumber = n.ToString(), DataStandMainId = id };
-                        foreach (var (sp, d) in new[] { (df, 20 + n), (wh, 14 + n) })
-                        {
-                            var t = new DataTreeMain { ClassesTreeSpeciesId = sp.Id, TreeNumber = (short)(plot.DataTreeMains.Count + 1), SpcsAbrv = sp.SpcsAbrv, PlotFactorInput = "F", DataStandPlotFactor = pf,
-                                TreeCount = 1, Dbh = d, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D" };
-                            for (byte g = 1; g <= 3; g++)
-                                t.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = g, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
-                            plot.DataTreeMains.Add(t);
-                        }
-                        db.Plots.Add(plot);
-                    }
-                }
-                db.Save();
+                Trees(db, p);
             }))
             {
                 var titles = new[] { "Distribution by Age Groups", "Stand Summary", "Log Stock - Tons by Species, Sort, Grade, Len, Diam",
                     "Plot Tree List Volume", "Tree Segment Volume", "Catalog Species Volume" };
-                form.SwitchScreen(WhichScreen.Main);
-                form._saView.view.selectAll();
-                using (TheWindow.Answer(f =>
-                {
-                    if (TheWindow.Said(f) != null) f.Close();
-                    else if (f is IxteTro.ReportForm frm)
-                    {
-                        var list = frm.Controls.OfType<CheckedListBox>().Single();
-                        foreach (var title in titles) list.SetItemChecked(list.Items.IndexOf(title), true);
-                        ((Button)frm.AcceptButton).PerformClick();
-                    }
-                    else if (f.Controls.OfType<TextBox>().SingleOrDefault() is TextBox box) { previews[f.Text] = box.Lines; f.Close(); }
-                }))
-                using (new TheWindow.Posts())
-                {
-                    TheWindow.Click(form, "barBtnReports");
-                    await TheWindow.Until(() => previews.Count == titles.Length);
-                }
+                Run(form, titles, previews);
             }
             float[] numbers(string line) => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(x => float.TryParse(x.Replace(",", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : float.NaN).Where(v => !float.IsNaN(v)).ToArray();
