@@ -15,7 +15,7 @@ namespace Reports_DevEx
 
         public RevenueBySpeciesProductSubReport()
         {
-            Column("Spc", 50, null, (FinanceRevenueRecord r) => r.SpeciesCode ?? r.SummaryKey)
+            Column("Spc", 50, null, (FinanceRevenueRecord r) => r == Footers?.outer_sumry ? "Total" : r.SpeciesCode ?? r.SummaryKey)
                 .Column("Sort", 40, null, (FinanceRevenueRecord r) => r.SortCode)
                 .Column("Grade", 40, null, (FinanceRevenueRecord r) => r.GradeCode)
                 .Column("Destination", 110, null, (FinanceRevenueRecord r) => r.Destination ?? r.ProductName)
