@@ -355,6 +355,9 @@ namespace BllCompute
                 _SG.BoardFeet = (float)(ConvertExtensions.Round((_SG.BoardFeet - (_SG.BoardFeet * bfp / 100.0f)) / 10.0f) * 10);
             if (cfp > 0)
                 _SG.CubicFeet = (float)ConvertExtensions.Round(_SG.CubicFeet - (_SG.CubicFeet * cfp / 100.0f));
+            // The logs' net tons, which computeTonsPa sums, fall by the same percentage.
+            foreach (var log in logs)
+                log._SG.Volumes.NettTonsPa -= log._SG.Volumes.NettTonsPa * cfp / 100.0f;
         }
 
         private ComputeLog[] scaleTopDown(int[] lengths)

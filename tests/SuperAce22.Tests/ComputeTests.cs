@@ -35,11 +35,12 @@ namespace SuperAce22.Tests
         }
 
         // A tree: species (null for none), dbh, cruiser form factor (whole percent, 0 for none),
-        // bole and total height, top diameter code, and its segments (length, -1 for "--";
-        // sort; grade; board and cubic diameter deduction).
+        // bole and total height, top diameter code, percent code of its segments ("1" for
+        // deductions in percent), and its segments (length, -1 for "--"; sort; grade; board and
+        // cubic diameter deduction).
         public class T
         {
-            public string sp = "DF"; public double dbh = 20, bole = 48; public double? total; public short ff = 80; public string tdf = "F";
+            public string sp = "DF"; public double dbh = 20, bole = 48; public double? total; public short ff = 80; public string tdf = "F", pd;
             public (short len, string sort, string grade, short dd)[] segs;
         }
 
@@ -106,7 +107,7 @@ namespace SuperAce22.Tests
                     byte n = 0;
                     foreach (var s in t.segs)
                         tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = ++n, Length = s.len > 0 ? s.len : (short?)null, IsLengthDashDash = s.len < 0,
-                            SortCode = s.sort, GradeCode = s.grade, BdFtDD = s.dd, CuFtDD = s.dd });
+                            SortCode = s.sort, GradeCode = s.grade, BdFtDD = s.dd, CuFtDD = s.dd, BdFtPD = t.pd });
                     plot.DataTreeMains.Add(tree);
                 }
             }
@@ -178,6 +179,15 @@ namespace SuperAce22.Tests
             // $500 an MBF: per tree 117/1000 x 500 = 58.50; the stand 11.7 MBF x 500 = 5850.
             Assert.Equal(58.5f, tree.Results.Revenues.PerPiece, 2);
             Assert.Equal(5850.0, tree.Results.Revenues.Total, 1);
+        }
+
+        [Fact]
+        public void APercentDeductionTakesItsShareOffTheNetTons()
+        {
+            // Under the percent code the deduction 5 takes 5% off the cubic feet, and so off the tons.
+            var m = compute(new[] { new T { pd = "1", segs = new[] { saw(16, 5) } } }).ComputedTrees.Single().Results.Metrics;
+            Assert.True(m.CuFtPa < m.GrossCuFtPa);
+            Assert.Equal(0.95 * m.GrossTonsPa.Value, m.TonsPa.Value, 2);
         }
 
         [Fact]
