@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Common;
 using DbImp = Db_Import;
 using DbTbls = Db_Two2;
 using Imps = Xfer;
@@ -110,6 +111,19 @@ namespace XferImportPrivira
                      StaticsSpeciesId = st_spc.Id,
                      RulesBoardFootId = bft?.Id,
                      RulesCubicFootId = cft?.Id,
+                     InputCode = src.Code,
+                     Description = src.Description,
+                     ASubOHardCode = src.ASubo.parse_d(),
+                     BarkFactorHardCode = src.Bark.parse_d(),
+                     FormFactorHardCode = src.Form_Factor.parse_d(),
+                     MinDia = src.Min_Dia,
+                     MaxDia = src.MaxDia,
+                     MinLen = src.Min_Len,
+                     MaxLen = src.Max_Len,
+                     MaxHeight = (short?)src.MaxHeight,
+                     Trim = src.Trim,
+                     WoodtypeCode = src.Wood_Type,
+                     ComponentCode = src.Component,
                      LbsPerCcf = lbs.Where(msk => msk.Key == src.Abrv.ToUpper().Trim()).Select(msk => msk.Value).FirstOrDefault()
                  };
 

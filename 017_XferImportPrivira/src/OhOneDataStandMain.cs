@@ -119,7 +119,7 @@ namespace XferImportPrivira
                      IntervalZero = s.Interval_Zero,
                      NonStockedId = n?.nsid,
                      NonTimberedId = n?.ntid,
-                     NtnsCategory = n?.category,
+                     NtnsCategory = n?.category ?? "",
 
                      NtnsSubCode = s.Non_Forest,
                      CruiseFlag = s.Cruise_Flag,

@@ -16,11 +16,12 @@ namespace XferImportPrivira
     public class OhOneRulesBoardFoot : OhOneInit<Db8>
     {
         /// <summary>
-        /// A nonzero result means the board-foot table is still empty, so defaults are wanted.
+        /// A nonzero result means the folder holds no board-foot rule yet, so defaults are wanted.
         /// </summary>
         protected override int getcount(Oh ohOne, int id_ImporterStatus)
         {
-            return ohOne._One8Handler.BoardFootRules.QueryRead().Count() > 0 ? 0 : 1;
+            var FolderId = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+            return ohOne._One8Handler.BoardFootRules.QueryRead().Count(x => x.Shadow.CompanyFolderId == FolderId) > 0 ? 0 : 1;
         }
         /// <summary>
         /// Always 1, so the copy path runs whatever rows already exist.

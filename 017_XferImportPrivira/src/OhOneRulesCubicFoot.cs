@@ -16,8 +16,9 @@ namespace XferImportPrivira
     {
         protected override int getcount(Oh ohOne, int id_ImporterStatus)
         {
-            // Returns 1 only while no cubic-foot rule exists.
-            return ohOne._One8Handler.CubicFootRules.QueryRead().Count() > 0 ? 0 : 1;
+            // Returns 1 only while the folder holds no cubic-foot rule.
+            var FolderId = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+            return ohOne._One8Handler.CubicFootRules.QueryRead().Count(x => x.Shadow.CompanyFolderId == FolderId) > 0 ? 0 : 1;
         }
         /// <summary>
         /// Always 1, so cubic-foot rules are copied on every transfer, whatever rows already exist.

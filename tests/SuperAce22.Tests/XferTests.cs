@@ -163,25 +163,27 @@ namespace SuperAce22.Tests
         public async Task An08ProjectImportsIntoANewFolderOfANewDatabaseAndOpens()
         {
             // The SQLite copies of an '08 project of two stands and five trees, and of the flips and
-            // defaults that give its folder DF, WH and a non-timbered code in GENERAL.
+            // defaults that give its folder DF (with its values and rules), WH, a saw sort and grade
+            // and a non-timbered code in GENERAL.
             string client = Path.Combine(_dir, "client.db"), flips = Path.Combine(_dir, "flips.db"), defaults = Path.Combine(_dir, "defaults.db");
             Type oh(string name) => typeof(Db_Oh8.TMASTER).Assembly.GetType("Db_Oh8." + name);
             oh8(client, "TMASTER", oh("TMASTER"), new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S1", Acres = 40f, BAFactor1 = 20f },
                 new { Township = "1N", Range = "2W", Section = "4", Tract = "T1", Type = "S2", Acres = 20f, BAFactor1 = 20f });
             object tree(string sec, string stand, string plot, string species, string dbh) => new { Township = "1N", Range = "2W", Section = sec, Tract = "T1", Type = stand,
                 PlotNo = plot, Continuation = "9", PrsmFactor = "B1", Species = species, D4h = dbh, TreeCount = "1", FormPoint = "16", FormFactor = "80", BoleLength = "32",
-                Sort1 = "1", Grade1 = "2", Length1 = "32", DeleteFlag = false };
+                Sort1 = "1", Grade1 = "2", Length1 = "32", TDF = "H", DeleteFlag = false };
             oh8(client, "TCRUISE", oh("TCRUISE"), tree("3", "S1", "1", "DF", "20"), tree("3", "S1", "1", "WH", "14"), tree("3", "S1", "2", "DF", "18"),
                 tree("4", "S2", "1", "DF", "22"), tree("4", "S2", "1", "WH", "12"));
             foreach (var t in new[] { "TPLOTLOC", "TPLOTMASTER", "TSECDATA", "TSiteBark", "TSTNDD4H", "TSTNDSG" }) oh8(client, t, oh(t));
             foreach (var t in new[] { "TLogStk", "TReportFormat", "TSpSrGr", "TSTNDSIZ" }) oh8(defaults, t, oh(t));
             oh8(defaults, "TTables", oh("TTable"), new { Species = "GENERAL", SortGrade = "GENERAL", Price = "GENERAL" });
             foreach (var t in ("TAge TAspect TCatagory TComponent TCOST TCruAdjustments:TCruAdjustment TCruSys:TCruSy TCrwnPos TCrwnRatio TDamage TEnvir TForm THarvest THistPlan " +
-                "TInvAdjustments:TInvAdjustment TLandForm TNormal TNormalX TNStock TPRICE TRoads:TRoad TSeedZone TSlash TSoils:TSoil TSORGRD TStatus:TStatu TStream TT5 TTax " +
+                "TInvAdjustments:TInvAdjustment TLandForm TNormal TNormalX TNStock TPRICE TRoads:TRoad TSeedZone TSlash TSoils:TSoil TStatus:TStatu TStream TT5 TTax " +
                 "TTreatment TTreeSrc TVeg TVigor TWeight TWoodType TYIELD").Split(' ').Select(x => x.Split(':')))
                 oh8(flips, t[0], oh(t.Last()));
+            oh8(flips, "TSORGRD", oh("TSORGRD"), new { Table_Name = "GENERAL", Sort = "1", Grade = "2", Abrv = "SW", Description = "Saw" });
             oh8(flips, "TNTimber", oh("TNTimber"), new { Table_Name = "GENERAL", Code = "ZM", Catagory = "NT", Description = "Meadow" });
-            oh8(flips, "TSPECIES", oh("TSPECy"), new { Table_Name = "GENERAL", Code = (short)1, Abrv = "DF", Description = "Douglas fir", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f },
+            oh8(flips, "TSPECIES", oh("TSPECy"), new { Table_Name = "GENERAL", Code = (short)1, Abrv = "DF", Description = "Douglas fir", Bark = "0.9", ASubo = "0.7", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f, Trim = 1f, BdFt_Rule = "W", CuFt_Rule = "1" },
                 new { Table_Name = "GENERAL", Code = (short)2, Abrv = "WH", Description = "Western hemlock", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f });
 
             // Import '08 Project into a new folder, from the new database's own first project.
@@ -214,12 +216,14 @@ namespace SuperAce22.Tests
                     Assert.All(db.Trees.ReadAll().Where(x => x.DataPlotMain.DataStandMain.DataProjectMain.ProjectName == "client"), x => Assert.Equal(
                         (x.SpcsAbrv, x.DataPlotMain.DataStandMain.DataProjectMain.ShadowSetForData.ClassesTreeSpeciesShadowId, x.PlotFactorInput, x.DataPlotMain.DataStandMainId),
                         (x.ClassesTreeSpecy?.SpcsAbrv, x.ClassesTreeSpecy?.ShadowId, x.DataStandPlotFactor?.InputCode, x.DataStandPlotFactor?.DataStandMainId)));
+                    // its stands are timbered, as a stand typed in is
+                    Assert.All(db.Stands.ReadAll().Where(x => x.DataProjectMain.ProjectName == "client"), x => Assert.Equal("", x.NtnsCategory));
                     // the import's own piling length bands, in the new folder
                     Assert.Equal(20, db.PilingLengths.ReadAll().Count(x => x.Shadow.CompanyFolder.Name == "F08" && x.Shadow.Name == "ACI-2018"));
                 }
-                // the imported project is open, its stands computed
+                // the imported project is open, its stands computed, with volumes by the new folder's species and rules
                 Assert.Contains("Current Project: client;", form.Text);
-                Assert.Equal(new[] { "S1", "S2" }, ((List<DTOs.ReadStandView>)form._saView.binding.DataSource).Where(x => x.Metrics != null).Select(x => x.StandName).OrderBy(x => x));
+                Assert.Equal(new[] { "S1", "S2" }, ((List<DTOs.ReadStandView>)form._saView.binding.DataSource).Where(x => x.Metrics?.BdFtPa > 0 && x.Metrics.GrossCuFtPa > 0).Select(x => x.StandName).OrderBy(x => x));
             }
         }
 
