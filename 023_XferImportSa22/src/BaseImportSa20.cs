@@ -187,19 +187,21 @@ namespace XferImportSa22
 
         protected List<IdLink> getMappedRulesBoardFoot(DbHandler ohOne)
         {
+            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesBoardFoot>()
                 .Join(ohOne._One8Handler.ReadAll<RulesBoardFoot>(),
-                    csv => new { csv.ShadowId, csv.InputCode },
-                    o => new { o.ShadowId, o.InputCode },
+                    csv => new { ShadowId = getRemap(shadowmaps, csv.ShadowId), csv.InputCode },
+                    o => new { ShadowId = (int?)o.ShadowId, o.InputCode },
                     (csv, o) => new IdLink { Id = o.Id, Parent = csv.Id }).ToList();
         }
 
         protected List<IdLink> getMappedRulesCubicFoot(DbHandler ohOne)
         {
+            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesCubicFoot>()
                 .Join(ohOne._One8Handler.ReadAll<RulesCubicFoot>(),
-                    csv => new { csv.ShadowId, csv.InputCode },
-                    o => new { o.ShadowId, o.InputCode },
+                    csv => new { ShadowId = getRemap(shadowmaps, csv.ShadowId), csv.InputCode },
+                    o => new { ShadowId = (int?)o.ShadowId, o.InputCode },
                     (csv, o) => new IdLink { Id = o.Id, Parent = csv.Id }).ToList();
         }
 

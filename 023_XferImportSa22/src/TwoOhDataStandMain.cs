@@ -208,10 +208,10 @@ namespace XferImportSa22
             dsm.ClassesYardingSystemId = yrd?.Id;
 
             // Only one of these two ids is set for "NT" or "NS" entries. A stand without an entry
-            // gets nulls here.
+            // gets null ids and the timbered category "".
             dsm.NonStockedId = n?.ntid;
             dsm.NonTimberedId = n?.nsid;
-            dsm.NtnsCategory = n?.category;
+            dsm.NtnsCategory = n?.category ?? "";
 
 
             dsm.NtnsSubCode = source.NtnsSubCode;

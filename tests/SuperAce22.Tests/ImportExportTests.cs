@@ -38,8 +38,11 @@ namespace SuperAce22.Tests
             var cls = new Shadow { Name = "ACI-2023", CompanyFolder = _folder };
             var g = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
             int? statics(string abbrev) => _db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == abbrev).Id;
-            // neither has a yield table, as the species form allows
-            _db.Species.Add(new ClassesTreeSpecy { Shadow = cls, InputCode = 1, SpcsAbrv = "DF", Description = "Douglas fir", ASubOHardCode = 0.7, FormFactorHardCode = 0.8, StaticsSpeciesId = statics("DF") });
+            // neither has a yield table, as the species form allows; DF has its values and rules for a volume
+            var df = new ClassesTreeSpecy { Shadow = cls, InputCode = 1, SpcsAbrv = "DF", Description = "Douglas fir", ASubOHardCode = 0.7, FormFactorHardCode = 0.8, StaticsSpeciesId = statics("DF"),
+                BarkFactorHardCode = 0.9, MinDia = 4, MinLen = 8, MaxLen = 40, Trim = 0, RulesCubicFoot = new RulesCubicFoot { Shadow = g, InputCode = "S", RuleName = "Smalian", CubicVolumeFormula = "SMALIAN" },
+                RulesBoardFoot = new RulesBoardFoot { Shadow = g, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", SplitLogRule = "LONGBOTTOM", SplitLogLength = 20, Diameter = "ROUND", Taper = "STANDARD" } };
+            _db.Species.Add(df);
             _db.Species.Add(new ClassesTreeSpecy { Shadow = cls, InputCode = 2, SpcsAbrv = "WH", Description = "Western hemlock", ASubOHardCode = 0.7, FormFactorHardCode = 0.8, StaticsSpeciesId = statics("WH") });
             _db.LogDiams.Add(new ClassesLogDia { Shadow = cls, Lower = 6, Upper = 12 });
             _db.LogSorts.Add(new ClassesLogSort { Shadow = cls, InputCode = "2", Abbreviation = "SM", Description = "Saw" });
@@ -47,15 +50,17 @@ namespace SuperAce22.Tests
             foreach (var t in new[] { "NONSTOCKED", "NONTIMBERED" })
                 _db.SuppleData.Add(new SupplementaryData { Shadow = g, SupplementaryTitle = _db.SuppleTitles.ReadAll().Single(x => x.Name == t), Code = t.Substring(3, 2), Category = "N" });
             _db.Save();
-            var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj, ClassesTreeSpeciesShadowId = cls.Id, ClassesLogSortShadowId = cls.Id, ClassesLogGradeShadowId = cls.Id };
-            var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = _proj };
+            var d = new ShadowSetForData { CompanyFolder = _folder, DataProjectMain = _proj, ClassesTreeSpeciesShadowId = cls.Id, ClassesLogSortShadowId = cls.Id, ClassesLogGradeShadowId = cls.Id,
+                ClassesLogDiaShadowId = cls.Id, ClassesLogLengthShadowId = cls.Id, ClassesLogPricingShadowId = cls.Id };
+            var r = new ShadowSetForRule { CompanyFolder = _folder, DataProjectMain = _proj, RulesBoardFootShadowId = g.Id, RulesCubicFootShadowId = g.Id };
             var u = new ShadowSetForSupple { CompanyFolder = _folder, DataProjectMain = _proj, SuppleNonStockedShadowId = g.Id, SuppleNonTimberedShadowId = g.Id };
             _db.DataShadows.Add(d); _db.RuleShadows.Add(r); _db.SuppleShadows.Add(u);
             _db.Save();
             _proj.ShadowSetForData = d; _proj.ShadowSetForRule = r; _proj.ShadowSetForSupple = u;
             _db.Save();
             _stand = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40, "OR", "LANE", true);
-            var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMain = new DataPlotMain { PlotNumber = "1", DataStandMainId = _stand.Id } };
+            var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", ClassesTreeSpecy = df, Dbh = 16, DataPlotMain = new DataPlotMain { PlotNumber = "1", DataStandMainId = _stand.Id }, FormPoint = 16, BoleHeight = 32,
+                TopDiameterFractionCode = "F", PlotFactorInput = "F", DataStandPlotFactor = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = _stand.Id } };
             tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = 1, SortCode = "2", GradeCode = "S", Length = 32 });
             _db.Trees.Add(tree);
             _db.Save();
@@ -104,6 +109,18 @@ namespace SuperAce22.Tests
             var rtn = new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result;
             Assert.True(rtn.Item2 > 0);
             Assert.Equal(new[] { "DF 16 2" }, trees("P2"));
+            // the project opens, as the window opens one with lazy loading off, and its tree computes a volume by the new folder's rules
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+            {
+                var p2 = dbh._One8Handler.DataProjects.ReadAll().Single(x => x.ProjectName == "P2");
+                var s1 = p2.DataStandMains.Single();
+                // a timbered stand, as one typed in
+                Assert.Equal("", s1.NtnsCategory);
+                dbh._One8Handler.ToggleLazyLoading(false);
+                var cp = new BllCompute.ComputeProject(false);
+                cp.SetProject(dbh._One8Handler, p2.Id, new OptionsReport());
+                Assert.True(cp.GetComputed(dbh, new OptionsCompute(), s1.Id).ComputedTrees.Single().Results.Metrics.BdFtPa > 0);
+            }
             // every species comes with the lexicon, also one with no yield table
             Assert.Equal(new[] { "DF", "WH" }, species("F2"));
             var f2 = Xfer.ImportReader.FindFolder(_folder.CompanyMainId, "F2").Id;
@@ -135,6 +152,10 @@ namespace SuperAce22.Tests
             Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
             Assert.True(new vmImport().ImportLexiconFromFile(_folder.CompanyMainId, new TransferOptions(), "F3", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
             Assert.Equal(new[] { "DF", "WH" }, species("F3"));
+            // DF's rules are those of the new folder
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(("F3", "F3"), db.Species.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == "F3" && x.SpcsAbrv == "DF")
+                    .Select(x => (x.RulesBoardFoot.Shadow.CompanyFolder.Name, x.RulesCubicFoot.Shadow.CompanyFolder.Name)).Single());
         }
 
         [Fact]
