@@ -139,11 +139,12 @@ namespace XferImportSa22
 
         /// <summary>
         /// Imported rules are first tied to their imported group to get its Abbrev. They are then
-        /// matched on (ShadowId, Abbrev), because group ids differ between the two databases.
+        /// matched on (ShadowId mapped to the import's folder, Abbrev), because group ids differ between the two databases.
         /// Anonymous-type keys compare by value.
         /// </summary>
         protected List<IdLink> getMappedRulesASubO(DbHandler ohOne)
         {
+            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesASubO>().Join(
                     ohOne._One8CsvHandler.Get<GroupSpeciesASubO>(),
                     csv => csv.GroupSpeciesASubOId,
@@ -151,20 +152,21 @@ namespace XferImportSa22
                     (csv, g) => new { csv, g })
                 .Join(
                     ohOne._One8Handler.ReadAll<RulesASubO>(),
-                    a => new { a.csv.ShadowId, a.g.Abbrev },
-                    o => new { o.ShadowId, o.GroupSpeciesASubO.Abbrev },
+                    a => new { ShadowId = getRemap(shadowmaps, a.csv.ShadowId), a.g.Abbrev },
+                    o => new { ShadowId = (int?)o.ShadowId, o.GroupSpeciesASubO.Abbrev },
                     (a, o) => new IdLink { Id = o.Id, Parent = a.csv.Id }).ToList();
         }
 
         protected List<IdLink> getMappedRulesBarkFactor(DbHandler ohOne)
         {
+            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesBarkFactor>().Join(
                     ohOne._One8CsvHandler.Get<GroupSpeciesBarkFactor>(),
                     csv => csv.GroupSpeciesBarkFactorId,
                     g => (int?)g.Id,
                     (csv, g) => new { csv, g }).Join(ohOne._One8Handler.ReadAll<RulesBarkFactor>(),
-                    a => new { a.csv.ShadowId, a.g.Abbrev },
-                    o => new { o.ShadowId, o.GroupSpeciesBarkFactor.Abbrev },
+                    a => new { ShadowId = getRemap(shadowmaps, a.csv.ShadowId), a.g.Abbrev },
+                    o => new { ShadowId = (int?)o.ShadowId, o.GroupSpeciesBarkFactor.Abbrev },
                     (a, o) => new IdLink { Id = o.Id, Parent = a.csv.Id }
                 )
                 .ToList();
@@ -173,13 +175,14 @@ namespace XferImportSa22
 
         protected List<IdLink> getMappedRulesFormFactor(DbHandler ohOne)
         {
+            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesFormFactor>().Join(
                     ohOne._One8CsvHandler.Get<GroupSpeciesFormFactor>(),
                     csv => csv.GroupSpeciesFormFactorId,
                     g => (int?)g.Id,
                     (csv, g) => new { csv, g }).Join(ohOne._One8Handler.ReadAll<RulesFormFactor>(),
-                    a => new { a.csv.ShadowId, a.g.Abbrev },
-                    o => new { o.ShadowId, o.GroupSpeciesFormFactor.Abbrev },
+                    a => new { ShadowId = getRemap(shadowmaps, a.csv.ShadowId), a.g.Abbrev },
+                    o => new { ShadowId = (int?)o.ShadowId, o.GroupSpeciesFormFactor.Abbrev },
                     (a, o) => new IdLink { Id = o.Id, Parent = a.csv.Id }
                 )
                 .ToList();
