@@ -598,6 +598,10 @@ namespace VmFalcon
             }
             this.NeedsProjectCacheRefresh = false;
 
+            // A row refresh is reported when either flag was set, read before the recompute below
+            // (GetCompute clears NeedsRecompute); only NeedsRecompute is cleared here;
+            // NeedsRowRefresh stays set for the caller to clear after refreshing the row.
+            bool rslt = this.NeedsRecompute || this.NeedsRowRefresh;
             if (this.NeedsRecompute) 
             {
                 // Raw data must be reloaded before regrowing so the growth run and the later
@@ -612,10 +616,6 @@ namespace VmFalcon
                 this.resyncWithComputeGrown(db);
             }
 
-            // A row refresh is reported when either flag was set, but only NeedsRecompute is
-            // cleared here; NeedsRowRefresh stays set for the caller to clear after refreshing the
-            // row.
-            bool rslt = this.NeedsRecompute || this.NeedsRowRefresh;
             this.NeedsRecompute = false;
             return rslt;
         }

@@ -467,12 +467,12 @@ namespace VmMainScreens
                     if (_mStand._data.GrownDate is DateTime gd)
                     {
                         SplashScreenHandler.Show("Growing ...");
-                        // After the awaited grow, computed results are resynced and the view
-                        // reloaded. The stand is then marked current but needing a row refresh.
+                        // After the awaited grow, whose list load gives the Home row its grown
+                        // figures, computed results are resynced. The stand is then marked
+                        // current but needing a row refresh.
                         await _parent.growStand(_mStand._Id.Value, gd);
                         {
                             _mStand?.ResyncWithComputes(_dbh.getDb());
-                            _mStand?.ReloadStandview(_db, _optionsCompute);
                             _mStand.NeedsRecompute = false;
                             _mStand.NeedsRowRefresh = true;
                         }
@@ -498,7 +498,6 @@ namespace VmMainScreens
                 await _parent.growStand(_mStand._Id.Value, date);
                 {
                     _mStand?.ResyncWithComputes(_dbh.getDb());
-                    _mStand?.ReloadStandview(_db, _optionsCompute);
                     _mStand.NeedsRecompute = false;
                     _mStand.NeedsRowRefresh = true;
                 }

@@ -107,8 +107,8 @@ namespace SuperAce22.Tests
                 type(gv, "seg1.GradeCode", "2");
                 type(gv, "seg1.Length", "32");
                 type(gv, "tree.TreeNumber", "");
+                // The save shows the stand's new figures on its Home row, with no reload.
                 Assert.True(await form.ValidateSaveRecalc());
-                await form.LoadStands();
                 Assert.Equal((null, 720f), (before, standVolume(form)));
             }
             Assert.Equal(new[] { "Invalid PlotFactor format of Variable Radius(V) types. V must be followed by numeric.", "Tree number is required" }, _said);

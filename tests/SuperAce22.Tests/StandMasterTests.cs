@@ -199,6 +199,9 @@ namespace SuperAce22.Tests
                 Assert.Equal("S2, S1", string.Join(", ", home.Select(x => x.StandName)));
                 // The grown stand stays the current one, on the page and for the next edit.
                 Assert.Equal(("S1", 1, 1), (TheWindow.Find<TextEdit>(form, "tbStand").Text, form._saMgrs.stand._Id, ((DTOs.ReadStandView)form._saView.binding.Current).StandId));
+                // Its Home row shows the grown figures.
+                var grown = form._saMgrs.stand.GetAlreadyComputeMetrics();
+                Assert.Equal((grown.StandTpa, grown.Bapa), (home[1].Metrics.StandTpa, home[1].Metrics.Bapa));
             }
         }
     }
