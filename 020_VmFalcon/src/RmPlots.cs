@@ -123,13 +123,15 @@ namespace VmFalcon {
     }
 
     /// <summary>
-    /// Rebinding to a newly sorted list keeps plots in PlotNumber order after an add.
+    /// Rebinding to a newly sorted list keeps plots in PlotNumber order after an add; the focus
+    /// goes to the new plot's row, which the rebind leaves at the old row index.
     /// </summary>
     protected override void doSort(string caption) {
       var ds = _binding.DataSource as List<ComboPlot>;
 
       if(ds != null) {
         _binding.DataSource = ds.OrderBy(x => x.dbplot.PlotNumber).ToList();
+        _gv.FocusedRowHandle = _gv.GetRowHandle(((List<ComboPlot>)_binding.DataSource).FindIndex(x => x.dbplot == _plotmanager._wipNewPlot));
 
       }
     }

@@ -422,13 +422,17 @@ public class nvCrud : nvBase
 		if (!InvokeListOkCancel("Delete Plots", "Confirm Delete Plots", idns))
 			return true;
 		var index = getIndexOfNextPlot(binding, idns);
+		// The neighbour's index is one of the list without the deleted plots, so it is read among
+		// the plots that stay, before the delete.
+		var list = binding.DataSource as List<ComboPlot>;
+		var pid = index == null ? null : list?.Where(x => !idns.Any(d => d.Id == x.Id)).ElementAt(index.Value)?.dbplot?.Id;
 		SplashScreenHandler.Show("Deleting ...");
 		deletePlots(db, idns);
 		_plotmanager.AnyChanges = true;
 		var vu = await _ctrl.sync.ValidateSaveRecalc(false);
-		var list = binding.DataSource as List<ComboPlot>;
-		var pid = index == null ? null : list?.ElementAt(index.Value)?.dbplot?.Id;
-		changePlot(db, pid, false);
+		// The save reloads no page, so changePlot reloads the plot page: the deleted plots leave
+		// the grid, and the neighbour is the focused row and the current plot.
+		changePlot(db, pid);
 		SplashScreenHandler.Hide();
 		return vu;
 	}

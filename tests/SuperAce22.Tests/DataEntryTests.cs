@@ -190,5 +190,47 @@ namespace SuperAce22.Tests
             Assert.Empty(_said);
             Assert.Equal(("1 ", "0005 JS"), (plot(1), plot(2)));
         }
+
+        [Fact]
+        public async Task DeletedPlotsLeaveThePlotGridAndANewPlotIsTheRowEdited()
+        {
+            string plots()
+            {
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                    return string.Join(",", dbh._One8Handler.Plots.GetAll().OrderBy(x => x.PlotNumber).Select(x => $"{x.PlotNumber} {x.Cruisers}"));
+            }
+            // S1 has plots 0001, 0002 and 0004.
+            using (answer())
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                foreach (var n in new[] { "0001", "0002", "0004" })
+                    new BllCrud.Crudder().CreateNewPlot(db, 1).PlotNumber = n;
+                db.Save();
+            }))
+            {
+                var gv = field<GridView>(form, "gvPlots");
+                string shown() => string.Join(",", Enumerable.Range(0, gv.DataRowCount).Select(i => (gv.GetRow(gv.GetVisibleRowHandle(i)) as DTOs.ComboPlot)?.dbplot?.PlotNumber));
+                int? focused() => (gv.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.Id;
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                gv.FocusedRowHandle = gv.GetVisibleRowHandle(1);
+                var doomed = form._saMgrs.plot._Id;
+                // Delete Plots on 0002: the grid lists 0001 and 0004, and 0004 is the row edited.
+                using (TheWindow.Answer(f => { if (f is UiForms.frmListOkCancel ok) ((Button)ok.AcceptButton).PerformClick(); }))
+                using (new TheWindow.Posts())
+                {
+                    TheWindow.Click(form, "barBtnDeletePlots");
+                    await TheWindow.Until(() => form._saMgrs.plot._Id != doomed);
+                }
+                Assert.Equal(("0001,0004", focused()), (shown(), form._saMgrs.plot._Id));
+                type(gv, "dbplot.Cruisers", "GH");
+                // Add Plot: the new 0002 sorts above 0004, and is the row focused and edited.
+                menu(gv, "Add Plot");
+                Assert.Equal(("0001,0002,0004", focused()), (shown(), form._saMgrs.plot._Id));
+                type(gv, "dbplot.Cruisers", "JS");
+                Assert.True(await form.ValidateSaveRecalc());
+            }
+            Assert.Empty(_said);
+            Assert.Equal("0001 ,0002 JS,0004 GH", plots());
+        }
     }
 }
