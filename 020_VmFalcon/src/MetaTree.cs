@@ -360,11 +360,13 @@ namespace VmFalcon
                 return;
             }
 
-            // remove fake tree: deletes tree from db and removes segments from cached tables
-            _crudder.DeleteTree(db, _data, true);
-
-            // remove previous new tree from the index
+            // remove previous new tree from the index first: the focus that moves off its row
+            // sets another tree, whose lookup a pending delete would refuse
+            var ghost = _data;
             _refresher.RemoveGhostTree((int)_Id);
+
+            // remove fake tree: deletes tree from db and removes segments from cached tables
+            _crudder.DeleteTree(db, ghost, true);
         }
 
         /// <summary>

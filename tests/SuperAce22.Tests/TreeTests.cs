@@ -131,6 +131,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task AnEmptyNewTreeLeftBehindIsRemoved()
+        {
+            // Tree 3 moves to plot 2, so the new tree of plot 1 sorts above a row of the grid.
+            using (var form = await onTreeInput((db, p) =>
+            {
+                threeTrees(db, p);
+                db.Trees.GetAll().Single(x => x.TreeNumber == 3).DataPlotMain = new DataPlotMain { PlotNumber = "2", DataStandMainId = 1 };
+                db.Save();
+            }))
+            {
+                TheWindow.Click(form, "barBtnAddTree");
+                Assert.True(form._saMgrs.tree.AddedNewTree);
+                form.SwitchScreen(WhichScreen.Main);
+            }
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(3, dbh._One8Handler.Trees.GetAll().Count());
+        }
+
+        [Fact]
         public async Task HeightsMeasuredFromADistanceGoToTheCurrentTree()
         {
             using (var form = await onTreeInput())
