@@ -930,7 +930,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_dgv == null) return;
             _syncing = true;
-            // The current cell goes first: Mono's grid otherwise leaves it on a cleared column.
+            // The current cell goes first: Mono's grid otherwise leaves it on a cleared column. An
+            // edit the validation refused is cancelled before, or the cell cannot be left.
+            if (_dgv.IsCurrentCellInEditMode) _dgv.CancelEdit();
             _dgv.CurrentCell = null;
             _dgv.Columns.Clear();
             foreach (var c in VisibleColumns)

@@ -232,5 +232,28 @@ namespace SuperAce22.Tests
             Assert.Empty(_said);
             Assert.Equal("0001 ,0002 JS,0004 GH", plots());
         }
+
+        [Fact]
+        public async Task ARefusedStandInputRowDoesNotStopTheNextLoad()
+        {
+            using (answer())
+            using (var form = await TheWindow.Open(TreeTests.tree))
+            {
+                // S2 has no trees, so Stand Input takes its rows from the keyboard.
+                var gv = field<GridView>(form, "gvStandInputOrig");
+                form._saView.binding.Position = form._saView.binding.List.Cast<DTOs.ReadStandView>().ToList().FindIndex(x => x.StandName == "S2");
+                form.SwitchScreen(WhichScreen.StandInput);
+                foreach (var add in new[] { false, true })
+                {
+                    if (add) menu(gv, "Add Row");
+                    type(gv, "SpeciesCode", "DF");
+                    type(gv, "Age", "50");
+                }
+                // The second DF 50 row is refused and left in its cell; the page loads again.
+                form.SwitchScreen(WhichScreen.Main);
+                form.SwitchScreen(WhichScreen.StandInput);
+            }
+            Assert.StartsWith("Combination Species, Status, Age (DF, , 50) already exists", _said.First());
+        }
     }
 }
