@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
@@ -261,6 +262,12 @@ namespace SuperAce22
         void initHome()
         {
             this.gvStands = new GridView { OptionsSelection = { MultiSelect = true } };
+            // The stands grouped by tract, whose group footers give the tract's figures.
+            columns(this.gvStands, new[] { "TractGroup", "StandName", "Township", "Range", "Section", "Acres" }.Concat(new[] { "Plots", "StandTpa", "Bapa",
+                "CuFtPa", "BdFtPa", "TotalCcf", "TotalMbf" }.Select(f => "Metrics." + f)).ToArray());
+            this.gvStands.Columns["TractGroup"].GroupIndex = 0;
+            footers(this.gvStands, ("Acres", 0), ("Metrics.Plots", 16), ("Metrics.StandTpa", 3), ("Metrics.Bapa", 4), ("Metrics.CuFtPa", 6),
+                ("Metrics.BdFtPa", 7), ("Metrics.TotalCcf", 8), ("Metrics.TotalMbf", 9));
             this.gcStands = grid(this.pgHome, this.gvStands, this.bindingStands);
             this.pnlMainScreenVolumes = dock(this.pgHome, new Panel { Height = 80 }, DockStyle.Bottom);
         }
@@ -468,6 +475,18 @@ namespace SuperAce22
         // Bound columns shown in the order given.
         static void columns(ColumnView gv, params string[] fields) =>
             gv.Columns.AddRange(fields.Select((f, i) => new GridColumn { FieldName = f, VisibleIndex = i }).ToArray());
+
+        // A Custom footer item on each column given, its Tag the code of the figure that the view's
+        // CustomSummaryCalculate gives; a grouped view gets the same items in its group footers.
+        static void footers(GridView gv, params (string field, int code)[] items)
+        {
+            foreach (var (field, code) in items)
+            {
+                gv.Columns[field].Summary.Add(new GridSummaryItem(SummaryItemType.Custom, field, null) { Tag = code });
+                if (gv.Columns.Any(c => c.GroupIndex >= 0))
+                    gv.GroupSummary.Add(new GridGroupSummaryItem(SummaryItemType.Custom, field, gv.Columns[field], null) { Tag = code });
+            }
+        }
 
         static GridControl grid(Control parent, BaseView view, BindingSource binding)
         {

@@ -125,6 +125,15 @@ namespace DevExpress.XtraGrid
         public object Tag { get; set; }
         public object SummaryValue { get; internal set; }
     }
+
+    /// <summary>A summary shown in each group's footer, under the column given; its value is kept per group.</summary>
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
+            : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
+        public GridColumn ShowInGroupColumnFooter { get; set; }
+        internal Dictionary<string, object> GroupValues { get; } = new Dictionary<string, object>();
+    }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -824,6 +833,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public List<GridGroupSummaryItem> GroupSummary { get; } = new List<GridGroupSummaryItem>();
 
         public void BeginInit() => BeginUpdate();
         public void EndInit() => EndUpdate();
@@ -856,41 +866,69 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CloseEditor() { if (IsEditing) _dgv.EndEdit(); }
 
         // ---- summaries ----
+        bool _summaryAsked;
         public void UpdateTotalSummary() => UpdateSummaryCore(true);
         public void UpdateGroupSummary() { }
         public void UpdateSummary() { UpdateGroupSummary(); UpdateTotalSummary(); }
 
-        /// <summary>Computes every footer summary over the visible rows; Custom items go through Start, Calculate per row and Finalize.</summary>
+        /// <summary>
+        /// Computes every footer summary over the visible rows; Custom items go through Start, Calculate per row and Finalize.
+        /// With a grouped column, a footer line per group (its GroupSummary items over the group's rows) goes above the total footer.
+        /// </summary>
         internal override void UpdateSummaryCore(bool raise)
         {
+            // Between BeginUpdate and EndUpdate the rows wait for their refresh, and so does a summary asked for.
+            if (UpdateLocks > 0) { _summaryAsked |= raise; return; }
+            raise |= _summaryAsked;
+            _summaryAsked = false;
+            var rows = VisibleListRows.Select(i => List[i]).ToList();
+            var lines = new List<string>();
+            var grouped = Columns.FirstOrDefault(c => c.GroupIndex == 0);
+            if (grouped != null && GroupSummary.Count > 0)
+                foreach (var g in rows.GroupBy(r => Convert.ToString(FieldAccess.Get(r, grouped.FieldName))))
+                    lines.Add(grouped.Caption + ": " + g.Key + "    " + string.Join("    ", GroupSummary.Select(item =>
+                    {
+                        item.GroupValues.TryGetValue(g.Key, out var kept);
+                        var value = item.GroupValues[g.Key] = Summarize(item, item.ShowInGroupColumnFooter, g.ToList(), false, raise, kept);
+                        return FooterText(item.ShowInGroupColumnFooter, item, value);
+                    })));
             var parts = new List<string>();
             foreach (var column in VisibleColumns)
                 foreach (var item in column.Summary)
                 {
-                    var field = string.IsNullOrEmpty(item.FieldName) ? column.FieldName : item.FieldName;
-                    var rows = VisibleListRows.Select(i => List[i]).ToList();
-                    switch (item.SummaryType)
-                    {
-                        case SummaryItemType.Count: item.SummaryValue = rows.Count; break;
-                        case SummaryItemType.Sum: item.SummaryValue = rows.Sum(r => Convert.ToDecimal(FieldAccess.Get(r, field) ?? 0m)); break;
-                        case SummaryItemType.Custom:
-                            if (!raise) break;
-                            var e = new CustomSummaryEventArgs { Item = item, IsTotalSummary = true, SummaryProcess = CustomSummaryProcess.Start };
-                            CustomSummaryCalculate?.Invoke(this, e);
-                            e.SummaryProcess = CustomSummaryProcess.Calculate;
-                            foreach (var r in rows) { e.Row = r; e.FieldValue = FieldAccess.Get(r, field); CustomSummaryCalculate?.Invoke(this, e); }
-                            e.SummaryProcess = CustomSummaryProcess.Finalize;
-                            CustomSummaryCalculate?.Invoke(this, e);
-                            item.SummaryValue = e.TotalValue;
-                            break;
-                    }
-                    var text = item.SummaryValue == null ? "" : string.IsNullOrEmpty(item.DisplayFormat) ? item.SummaryValue.ToString() : string.Format(item.DisplayFormat, item.SummaryValue);
-                    parts.Add(column.Caption + ": " + text);
+                    item.SummaryValue = Summarize(item, column, rows, true, raise, item.SummaryValue);
+                    parts.Add(FooterText(column, item, item.SummaryValue));
                 }
+            if (parts.Count > 0) lines.Add(string.Join("    ", parts));
             if (GridControl == null || GridControl.MainView != this) return;
-            GridControl.Footer.Text = string.Join("    ", parts);
-            GridControl.Footer.Visible = parts.Count > 0;
+            GridControl.Footer.Text = string.Join(Environment.NewLine, lines);
+            GridControl.Footer.Height = 20 * Math.Max(lines.Count, 1);
+            GridControl.Footer.Visible = lines.Count > 0;
         }
+
+        /// <summary>One summary over the rows given; a Custom item not raised keeps the value it had.</summary>
+        object Summarize(GridSummaryItem item, GridColumn column, List<object> rows, bool total, bool raise, object kept)
+        {
+            var field = string.IsNullOrEmpty(item.FieldName) ? column?.FieldName : item.FieldName;
+            switch (item.SummaryType)
+            {
+                case SummaryItemType.Count: return rows.Count;
+                case SummaryItemType.Sum: return rows.Sum(r => Convert.ToDecimal(FieldAccess.Get(r, field) ?? 0m));
+                case SummaryItemType.Custom:
+                    if (!raise) return kept;
+                    var e = new CustomSummaryEventArgs { Item = item, IsTotalSummary = total, GroupLevel = total ? -1 : 0, SummaryProcess = CustomSummaryProcess.Start };
+                    CustomSummaryCalculate?.Invoke(this, e);
+                    e.SummaryProcess = CustomSummaryProcess.Calculate;
+                    foreach (var r in rows) { e.Row = r; e.FieldValue = FieldAccess.Get(r, field); CustomSummaryCalculate?.Invoke(this, e); }
+                    e.SummaryProcess = CustomSummaryProcess.Finalize;
+                    CustomSummaryCalculate?.Invoke(this, e);
+                    return e.TotalValue;
+            }
+            return kept;
+        }
+
+        static string FooterText(GridColumn column, GridSummaryItem item, object value) => (column?.Caption ?? item.FieldName) + ": " +
+            (value == null ? "" : string.IsNullOrEmpty(item.DisplayFormat) ? value.ToString() : string.Format(item.DisplayFormat, value));
 
         // ---- the DataGridView that shows the view ----
         internal override Control Display

@@ -55,17 +55,14 @@ namespace SuperAce22.Tests
             }
         }
 
-        [Fact]
-        public async Task APricedProjectOpensAndSelectAllOffersBothStandsForDeletion()
-        {
-            // DF (Doyle, Smalian, bark 0.9), saw logs $500 an MBF; stands S1 of 10 and S2 of 20
-            // acres, each one 1/10-acre plot with a 20 inch tree of three 16 foot logs.
-            TheWindow.NewDatabases((db, p) =>
+        // DF (Doyle, Smalian, bark 0.9), saw logs $500 an MBF; the stands given, each one 1/10-acre
+        // plot with a 20 inch tree of three 16 foot logs.
+        static System.Action<ObneBex.One8Handler, DataProjectMain> pricedStands(params (string name, string tract, int acres)[] stands) => (db, p) =>
             {
                 var df = TheWindow.PriceDf(db, p);
-                foreach (var (name, acres) in new[] { ("S1", 10), ("S2", 20) })
+                foreach (var (name, tract, acres) in stands)
                 {
-                    var stand = new DataStandMain { StandName = name, TractName = "T1", NetGeographicAcres = acres, LegalAcres = acres };
+                    var stand = new DataStandMain { StandName = name, TractName = tract, GrossGeographicAcres = acres, NetGeographicAcres = acres, LegalAcres = acres };
                     p.DataStandMains.Add(stand);
                     var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMain = stand };
                     var tree = new DataTreeMain { ClassesTreeSpecy = df, TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
@@ -77,7 +74,40 @@ namespace SuperAce22.Tests
                     stand.DataPlotMains.Add(plot);
                 }
                 db.Save();
-            });
+            };
+
+        [Fact]
+        public async Task HomeShowsTheTractAndTotalFootersOfTheRowsLeftByAFilter()
+        {
+            TheWindow.NewDatabases(pricedStands(("S1", "T1", 10), ("S2", "T1", 25), ("S3", "T2", 40)));
+            using (var form = new MainForm(new AppGlobals()))
+            {
+                form.Show();
+                Assert.Equal(3, await form._saCtrl.loader.loadStartupProject("P1"));
+                // A footer line per tract, then the total line: their acres and MBF at 1370 board feet an acre.
+                var footer = TheWindow.Find<DevExpress.XtraGrid.GridControl>(form, "gcStands").Controls.OfType<Label>().Single();
+                string footers() => string.Join("; ", footer.Text.Split('\n').Select(l => string.Join(" ", l.Trim().Split(new[] { "    " }, System.StringSplitOptions.None)
+                    .Where(x => x.StartsWith("TractGroup") || x.StartsWith("Acres") || x.StartsWith("Metrics.TotalMbf")))));
+                Assert.Equal("TractGroup: T1 Acres: 35.00 Metrics.TotalMbf: 47.95; TractGroup: T2 Acres: 40.00 Metrics.TotalMbf: 54.8; Acres: 75.00 Metrics.TotalMbf: 102.75", footers());
+
+                // The filter leaves S1 and S3; the footers follow.
+                using (TheWindow.Answer(f =>
+                {
+                    TheWindow.All(f).OfType<DataGridView>().Single().Rows.Add("StandName", "<>", "S2");
+                    ((Button)f.AcceptButton).PerformClick();
+                }))
+                {
+                    TheWindow.Click(form, "barBtnFilter");
+                }
+                Assert.Equal("Clear Filter", TheWindow.Item(form, "barBtnFilter").Caption);
+                Assert.Equal("TractGroup: T1 Acres: 10.00 Metrics.TotalMbf: 13.7; TractGroup: T2 Acres: 40.00 Metrics.TotalMbf: 54.8; Acres: 50.00 Metrics.TotalMbf: 68.5", footers());
+            }
+        }
+
+        [Fact]
+        public async Task APricedProjectOpensAndSelectAllOffersBothStandsForDeletion()
+        {
+            TheWindow.NewDatabases(pricedStands(("S1", "T1", 10), ("S2", "T1", 20)));
 
             using (var form = new MainForm(new AppGlobals()))
             {
