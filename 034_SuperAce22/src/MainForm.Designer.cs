@@ -383,12 +383,15 @@ namespace SuperAce22
             this.btnClearAll = at<SimpleButton>(buttons, 314, 20, 90);
             this.btnClearAll.Text = "Clear All";
             this.gvHauling = new GridView();
+            columns(this.gvHauling, "ClassesHaulingCost.Destination", "RoundTripMiles", "Hours", "Minutes", "LoadUnloadHours");
+            this.gvHauling.Columns.Add(new GridColumn { FieldName = "Unit", UnboundType = UnboundColumnType.String, VisibleIndex = 5, OptionsColumn = { AllowEdit = false } });
+            this.gvHauling.Columns["ClassesHaulingCost.Destination"].OptionsColumn.AllowEdit = false;
             this.gcHauling = grid(this.pgStandHauling, this.gvHauling, this.bindingHauling);
         }
 
         void initPlotData()
         {
-            this.gvPlots = new AdvBandedGridView();
+            this.gvPlots = new AdvBandedGridView { OptionsSelection = { MultiSelect = true } };
             columns(this.gvPlots, "dbplot.PlotNumber", "dbplot.PlotDate", "dbplot.Cruisers");
             this.gcPlots = grid(this.pgPlotData, this.gvPlots, this.bindingPlots);
         }
@@ -423,17 +426,23 @@ namespace SuperAce22
             this.pnlTopStandInput = topPanel(this.pgStandInput, out this.tbsStandInput);
             this.grpCruise = dock(this.pgStandInput, new GroupControl { Text = "Cruised", Height = 300 }, DockStyle.Top);
             this.gvStandInputOrig = new GridView();
-            columns(this.gvStandInputOrig, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
-                "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
+            this.gvStandInputPai = new GridView();
+            this.gvStandInputGrown = new GridView();
+            // The cruised, PAI and grown grids show the same columns and footers.
+            foreach (var gv in new[] { this.gvStandInputOrig, this.gvStandInputPai, this.gvStandInputGrown })
+            {
+                columns(gv, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
+                    "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
+                footers(gv, ("Age", 1), ("Metrics.SiteIndex", 15), ("Metrics.Dbh", 17), ("Metrics.Bapa", 4), ("Metrics.StandTpa", 3), ("Metrics.Lpa", 11),
+                    ("Metrics.Stocking", 2), ("Metrics.GrossCuFtPa", 12), ("Metrics.CuFtPa", 6), ("Metrics.GrossBdFtPa", 13), ("Metrics.BdFtPa", 7));
+            }
             this.gcStandInputCruised = grid(this.grpCruise, this.gvStandInputOrig, this.bindingStandInputCruised);
             this.grpGrown = dock(this.pgStandInput, new GroupControl { Text = "Grown To" }, DockStyle.Fill);
             var grown = dock(this.grpGrown, new Panel { Height = 44 }, DockStyle.Top);
             this.tbGrownToStandInput = cell<TextEdit>(grown, "Grown To", 8, 2, 100);
-            this.gvStandInputPai = new GridView();
             this.gcStandInputPai = grid(this.grpGrown, this.gvStandInputPai, this.bindingStandInputCai);
             this.gcStandInputPai.Dock = DockStyle.Bottom;
             this.gcStandInputPai.Height = 160;
-            this.gvStandInputGrown = new GridView();
             this.gcStandInputGrown = grid(this.grpGrown, this.gvStandInputGrown, this.bindingStandInputGrown);
         }
 
