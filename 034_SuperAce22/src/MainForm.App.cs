@@ -468,6 +468,8 @@ namespace SuperAce22
                 barBtnDeleteTree: barBtnDeleteTree, barBtnCheckTree: barBtnCheckTree, barBtnShowErrors: barBtnShowErrors);
 
             _vmTreeErrorHandler.Init(tlTreeErrors, clbTree, sccTree, ui.TreeErrorSplit, _mnFieldInput, ui.TreeErrorFilterCsv);
+            // Laid out, the error panel shows at its split, or stays hidden at a split of 0; the button says what a click does.
+            barBtnShowErrors.Caption = ui.TreeErrorSplit > 0 ? Constants.BTN_HIDE_ERRORS : Constants.BTN_SHOW_ERRORS;
             _vmSegErrors.Init(tlSegErrors, clbSeg, sccSeg, ui.EditorErrorSplit, _mnEdit, ui.EditorErrorFilterCsv);
             _saCtrl.refreshInput.Init(_vmTreeErrorHandler, gvTrees, bindingTrees);
             _saCtrl.refreshEdit.Init(_vmSegErrors, gvSegments, bindingSegments);
