@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
@@ -261,6 +262,12 @@ namespace SuperAce22
         void initHome()
         {
             this.gvStands = new GridView { OptionsSelection = { MultiSelect = true } };
+            // The stands grouped by tract, whose group footers give the tract's figures.
+            columns(this.gvStands, new[] { "TractGroup", "StandName", "Township", "Range", "Section", "Acres" }.Concat(new[] { "Plots", "StandTpa", "Bapa",
+                "CuFtPa", "BdFtPa", "TotalCcf", "TotalMbf" }.Select(f => "Metrics." + f)).ToArray());
+            this.gvStands.Columns["TractGroup"].GroupIndex = 0;
+            footers(this.gvStands, ("Acres", 0), ("Metrics.Plots", 16), ("Metrics.StandTpa", 3), ("Metrics.Bapa", 4), ("Metrics.CuFtPa", 6),
+                ("Metrics.BdFtPa", 7), ("Metrics.TotalCcf", 8), ("Metrics.TotalMbf", 9));
             this.gcStands = grid(this.pgHome, this.gvStands, this.bindingStands);
             this.pnlMainScreenVolumes = dock(this.pgHome, new Panel { Height = 80 }, DockStyle.Bottom);
         }
@@ -376,12 +383,15 @@ namespace SuperAce22
             this.btnClearAll = at<SimpleButton>(buttons, 314, 20, 90);
             this.btnClearAll.Text = "Clear All";
             this.gvHauling = new GridView();
+            columns(this.gvHauling, "ClassesHaulingCost.Destination", "RoundTripMiles", "Hours", "Minutes", "LoadUnloadHours");
+            this.gvHauling.Columns.Add(new GridColumn { FieldName = "Unit", UnboundType = UnboundColumnType.String, VisibleIndex = 5, OptionsColumn = { AllowEdit = false } });
+            this.gvHauling.Columns["ClassesHaulingCost.Destination"].OptionsColumn.AllowEdit = false;
             this.gcHauling = grid(this.pgStandHauling, this.gvHauling, this.bindingHauling);
         }
 
         void initPlotData()
         {
-            this.gvPlots = new AdvBandedGridView();
+            this.gvPlots = new AdvBandedGridView { OptionsSelection = { MultiSelect = true } };
             columns(this.gvPlots, "dbplot.PlotNumber", "dbplot.PlotDate", "dbplot.Cruisers");
             this.gcPlots = grid(this.pgPlotData, this.gvPlots, this.bindingPlots);
         }
@@ -416,17 +426,23 @@ namespace SuperAce22
             this.pnlTopStandInput = topPanel(this.pgStandInput, out this.tbsStandInput);
             this.grpCruise = dock(this.pgStandInput, new GroupControl { Text = "Cruised", Height = 300 }, DockStyle.Top);
             this.gvStandInputOrig = new GridView();
-            columns(this.gvStandInputOrig, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
-                "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
+            this.gvStandInputPai = new GridView();
+            this.gvStandInputGrown = new GridView();
+            // The cruised, PAI and grown grids show the same columns and footers.
+            foreach (var gv in new[] { this.gvStandInputOrig, this.gvStandInputPai, this.gvStandInputGrown })
+            {
+                columns(gv, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
+                    "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
+                footers(gv, ("Age", 1), ("Metrics.SiteIndex", 15), ("Metrics.Dbh", 17), ("Metrics.Bapa", 4), ("Metrics.StandTpa", 3), ("Metrics.Lpa", 11),
+                    ("Metrics.Stocking", 2), ("Metrics.GrossCuFtPa", 12), ("Metrics.CuFtPa", 6), ("Metrics.GrossBdFtPa", 13), ("Metrics.BdFtPa", 7));
+            }
             this.gcStandInputCruised = grid(this.grpCruise, this.gvStandInputOrig, this.bindingStandInputCruised);
             this.grpGrown = dock(this.pgStandInput, new GroupControl { Text = "Grown To" }, DockStyle.Fill);
             var grown = dock(this.grpGrown, new Panel { Height = 44 }, DockStyle.Top);
             this.tbGrownToStandInput = cell<TextEdit>(grown, "Grown To", 8, 2, 100);
-            this.gvStandInputPai = new GridView();
             this.gcStandInputPai = grid(this.grpGrown, this.gvStandInputPai, this.bindingStandInputCai);
             this.gcStandInputPai.Dock = DockStyle.Bottom;
             this.gcStandInputPai.Height = 160;
-            this.gvStandInputGrown = new GridView();
             this.gcStandInputGrown = grid(this.grpGrown, this.gvStandInputGrown, this.bindingStandInputGrown);
         }
 
@@ -468,6 +484,18 @@ namespace SuperAce22
         // Bound columns shown in the order given.
         static void columns(ColumnView gv, params string[] fields) =>
             gv.Columns.AddRange(fields.Select((f, i) => new GridColumn { FieldName = f, VisibleIndex = i }).ToArray());
+
+        // A Custom footer item on each column given, its Tag the code of the figure that the view's
+        // CustomSummaryCalculate gives; a grouped view gets the same items in its group footers.
+        static void footers(GridView gv, params (string field, int code)[] items)
+        {
+            foreach (var (field, code) in items)
+            {
+                gv.Columns[field].Summary.Add(new GridSummaryItem(SummaryItemType.Custom, field, null) { Tag = code });
+                if (gv.Columns.Any(c => c.GroupIndex >= 0))
+                    gv.GroupSummary.Add(new GridGroupSummaryItem(SummaryItemType.Custom, field, gv.Columns[field], null) { Tag = code });
+            }
+        }
 
         static GridControl grid(Control parent, BaseView view, BindingSource binding)
         {
