@@ -213,6 +213,7 @@ namespace SuperAce22.Tests
                 int? focused() => (gv.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.Id;
                 form.SwitchScreen(WhichScreen.PlotMaster);
                 gv.FocusedRowHandle = gv.GetVisibleRowHandle(1);
+                gv.SelectRow(gv.FocusedRowHandle);
                 var doomed = form._saMgrs.plot._Id;
                 // Delete Plots on 0002: the grid lists 0001 and 0004, and 0004 is the row edited.
                 using (TheWindow.Answer(f => { if (f is UiForms.frmListOkCancel ok) ((Button)ok.AcceptButton).PerformClick(); }))
