@@ -18,12 +18,13 @@ namespace XferImportPrivira
     public class OhOneRulesASubO : OhOneInit<Db8>
     {
         /// <summary>
-        /// Returns 0 when any ASubO rule already exists and 1 when the table is empty, so the count
-        /// reads as a yes-or-no for whether defaults are still needed.
+        /// Returns 0 when the folder already holds an ASubO rule and 1 when it holds none, so the
+        /// count reads as a yes-or-no for whether defaults are still needed.
         /// </summary>
         protected override int getcount(Oh ohOne, int id_ImporterStatus)
         {
-            return ohOne._One8Handler.ASubO.QueryRead().Count() > 0 ? 0 : 1;
+            var FolderId = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+            return ohOne._One8Handler.ASubO.QueryRead().Count(x => x.Shadow.CompanyFolderId == FolderId) > 0 ? 0 : 1;
         }
 
         private IEnumerable<IdName> getGroupSpecies(Oh ohOne, int? folderid)

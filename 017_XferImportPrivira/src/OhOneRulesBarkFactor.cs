@@ -18,12 +18,13 @@ namespace XferImportPrivira
     public class OhOneRulesBarkFactor : OhOneInit<Db8>
     {
         /// <summary>
-        /// Returns 1 only while the bark factor table is empty. Any existing row turns the defaults
-        /// off.
+        /// Returns 1 only while the folder holds no bark factor rule. Any row of the folder turns
+        /// the defaults off.
         /// </summary>
         protected override int getcount(Oh ohOne, int id_ImporterStatus)
         {
-            return ohOne._One8Handler.BarkFactor.QueryRead().Count() > 0 ? 0 : 1;
+            var FolderId = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+            return ohOne._One8Handler.BarkFactor.QueryRead().Count(x => x.Shadow.CompanyFolderId == FolderId) > 0 ? 0 : 1;
         }
 
         private IEnumerable<IdName> getGroupSpecies(Oh ohOne, int? folderid)

@@ -13,8 +13,9 @@ using Common;
 namespace XferImportPrivira {
 	class OhOneRulesPrioritySelector: XferImporter<RulesPrioritySelector> {
 		protected override int getcount(DbHandler ohOne, int id_ImporterStatus) {
-			// Returns 0 once any priority rule exists and 1 otherwise.
-			return ohOne._One8Handler.PriorityRules.QueryRead().Count() > 0
+			// Returns 0 once the folder holds a priority rule and 1 otherwise.
+			var FolderId = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+			return ohOne._One8Handler.PriorityRules.QueryRead().Count(x => x.Shadow.CompanyFolderId == FolderId) > 0
 				? 0
 				: 1;
 		}
