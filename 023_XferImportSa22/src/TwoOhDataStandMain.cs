@@ -209,8 +209,8 @@ namespace XferImportSa22
 
             // Only one of these two ids is set for "NT" or "NS" entries. A stand without an entry
             // gets null ids and the timbered category "".
-            dsm.NonStockedId = n?.ntid;
-            dsm.NonTimberedId = n?.nsid;
+            dsm.NonStockedId = n?.nsid;
+            dsm.NonTimberedId = n?.ntid;
             dsm.NtnsCategory = n?.category ?? "";
 
 

@@ -137,6 +137,21 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ANonTimberedStandStaysNonTimberedThroughA2020Csv()
+        {
+            _stand.NtnsCategory = "NT"; _stand.NtnsSubCode = "TI"; _stand.NonTimberedId = _db.SuppleData.ReadAll().Single(x => x.Code == "TI").Id;
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                var s = db.DataProjects.ReadAll().Single(x => x.ProjectName == "P2").DataStandMains.Single();
+                Assert.Equal(("NT", "TI", null), (s.NtnsCategory, db.SuppleData.ReadOne(s.NonTimberedId ?? 0)?.Code, s.NonStockedId));
+            }
+        }
+
+        [Fact]
         public void TablesExportHoldsTheLexiconOnly()
         {
             var file = Path.Combine(_dir, "tables.csv");
