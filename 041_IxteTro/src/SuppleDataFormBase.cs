@@ -234,6 +234,9 @@ namespace IxteTro
             var suppletitle = (SuppleTitles)Enum.Parse(typeof(SuppleTitles), _titlename);
             _shadower.SetSuppleSetEntry(_dbforms, suppletitle, ShadowId, _dbproject);
             AnyChanges = true;
+            // The table in the combo becomes the grid's current default.
+            _grid._currentDefaultShadowTableId = BeingEditedShadowTableId;
+            _grid._currentDefaultShadowTableName = BeingEditedShadowTableName;
             // Saves at once; the default is stored as soon as the user sets it.
             Save();
         }

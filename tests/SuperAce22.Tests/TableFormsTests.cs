@@ -182,9 +182,11 @@ namespace SuperAce22.Tests
             using (var form = await TheWindow.Open((db, p) =>
             {
                 var general = table(db, p, "GENERAL");
-                p.ShadowSetForSupple.SuppleAspectShadowId = table(db, p, "SPARE").Id;
+                var spare = table(db, p, "SPARE");
+                p.ShadowSetForSupple.SuppleAspectShadowId = spare.Id;
                 p.ShadowSetForSupple.SuppleVegetationShadowId = general.Id;
-                db.SuppleData.Add(new SupplementaryData { ShadowId = general.Id, TitleId = db.SuppleTitles.ReadOne(x => x.Name == "VEGETATION").Id, Code = "G" });
+                foreach (var t in new[] { general, spare })
+                    db.SuppleData.Add(new SupplementaryData { ShadowId = t.Id, TitleId = db.SuppleTitles.ReadOne(x => x.Name == "VEGETATION").Id, Code = t.Name.Substring(0, 1) });
                 db.Save();
             }))
             {
@@ -192,9 +194,15 @@ namespace SuperAce22.Tests
                 open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
                 {
                     TheWindow.All(f).OfType<ComboBoxEdit>().Single(c => c.Properties.Items.Contains("VEGETATION")).EditValue = "VEGETATION";
+                    var tables = TheWindow.All(f).OfType<ComboBoxEdit>().Single(c => c.Properties.Items.Contains("SPARE"));
+                    tables.EditValue = "GENERAL";
+                    button(f, "Delete Table").PerformClick();
+                    // SPARE, set as VEGETATION's default, is refused in its turn
+                    tables.EditValue = "SPARE";
+                    button(f, "Set As Default").PerformClick();
                     button(f, "Delete Table").PerformClick();
                 }, said);
-                Assert.Equal(new[] { "Cannot delete the Project default table.\nTo delete, change the default table to a different table." }, said);
+                Assert.Equal(Enumerable.Repeat("Cannot delete the Project default table.\nTo delete, change the default table to a different table.", 2), said);
                 Assert.Equal(1L, TheWindow.Sql(DbConfigure.SqliteFilename, "select count(*) from SupplementaryData where Code = 'G'"));
             }
         }
