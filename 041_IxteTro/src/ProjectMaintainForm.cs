@@ -17,7 +17,7 @@ namespace IxteTro
     {
         private DataProjectMain _source;
         private Flags _ChangeTracker;
-        private TextEdit tbNewName = new TextEdit { Location = new Point(130, 40), Size = new Size(220, 20) };
+        private TextEdit tbNewName = new TextEdit { Location = new Point(130, 40), Size = new Size(220, 20), Properties = { CharacterCasing = CharacterCasing.Upper } };
 
         public override int? _Id { get => _source?.Id; }
         public override DataProjectMain dbProject { get => _source; }
