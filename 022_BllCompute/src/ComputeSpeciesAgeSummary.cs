@@ -123,6 +123,7 @@ namespace BllCompute
                     hp.Metrics.DbId = dbstand.Id;
                     hp.SpeciesCode = m.SpeciesCode;
                     hp.StatusCode = m.StatusCode;
+                    hp.Age = m.Age;
                     // SummaryKey holds the age, zero-padded to three digits so text order matches
                     // numeric order below 1000, e.g. age 7 becomes "007".
                     hp.SortKey = $"{m.SummaryKey:000}";

@@ -202,6 +202,12 @@ namespace SuperAce22.Tests
                 // Its Home row shows the grown figures.
                 var grown = form._saMgrs.stand.GetAlreadyComputeMetrics();
                 Assert.Equal((grown.StandTpa, grown.Bapa), (home[1].Metrics.StandTpa, home[1].Metrics.Bapa));
+                // Stand Input's PAI row: the grown less the cruised board feet over the years between their ages.
+                form.SwitchScreen(WhichScreen.StandInput);
+                DTOs.ComputesSpeciesSummary row(string b) => (DTOs.ComputesSpeciesSummary)((System.Windows.Forms.BindingSource)typeof(MainForm)
+                    .GetField(b, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).List[0];
+                var (c, g) = (row("bindingStandInputCruised"), row("bindingStandInputGrown"));
+                Assert.Equal((double)((g.Metrics.BdFtPa - c.Metrics.BdFtPa) / (g.Age - c.Age)), (double)row("bindingStandInputCai").Metrics.BdFtPa, 3);
             }
         }
     }
