@@ -320,11 +320,13 @@ namespace VmFalcon
             if (ds == null)
                 return;
             // Sorting by plot and then tree number keeps each plot's trees contiguous, which the
-            // plot-start index logic depends on.
+            // plot-start index logic depends on. The focus goes to the new tree's row, which the
+            // rebind leaves at the old row index.
             var temp = ds.OrderBy(x => x.tree?.PlotNumber)
                 .ThenBy(y => y.tree?.TreeNumber)
                 .ToList();
             _binding.DataSource = temp;
+            _gv.FocusedRowHandle = _gv.GetRowHandle(temp.FindIndex(x => x.tree?.TreeId == _treemanager._Id));
         }
     }
 }

@@ -436,9 +436,9 @@ namespace VmMainScreens
             var treeid = cruisedata.tree?.TreeId;
 
             var db = _idbh.getDb();
-            // A placeholder tree left from an unfinished add is removed before switching, so it is
-            // not left in the database.
-            if (_manager.AddedNewTree)
+            // A placeholder tree left from an unfinished add is removed before switching to another
+            // tree, so it is not left in the database.
+            if (_manager.AddedNewTree && treeid != _manager._Id)
             {
                 _manager.RemoveGhostTree(db._One8Handler);
             }

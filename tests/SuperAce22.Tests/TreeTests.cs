@@ -143,6 +143,8 @@ namespace SuperAce22.Tests
             {
                 TheWindow.Click(form, "barBtnAddTree");
                 Assert.True(form._saMgrs.tree.AddedNewTree);
+                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(form._saMgrs.tree._Id, ((DTOs.ComboTree12Seg)gv.GetFocusedRow()).tree.TreeId);
                 form.SwitchScreen(WhichScreen.Main);
             }
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
