@@ -142,9 +142,8 @@ namespace XferImportSa22
         /// matched on (ShadowId mapped to the import's folder, Abbrev), because group ids differ between the two databases.
         /// Anonymous-type keys compare by value.
         /// </summary>
-        protected List<IdLink> getMappedRulesASubO(DbHandler ohOne)
+        protected List<IdLink> getMappedRulesASubO(DbHandler ohOne, List<IdLink> shadowmaps)
         {
-            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesASubO>().Join(
                     ohOne._One8CsvHandler.Get<GroupSpeciesASubO>(),
                     csv => csv.GroupSpeciesASubOId,
@@ -157,9 +156,8 @@ namespace XferImportSa22
                     (a, o) => new IdLink { Id = o.Id, Parent = a.csv.Id }).ToList();
         }
 
-        protected List<IdLink> getMappedRulesBarkFactor(DbHandler ohOne)
+        protected List<IdLink> getMappedRulesBarkFactor(DbHandler ohOne, List<IdLink> shadowmaps)
         {
-            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesBarkFactor>().Join(
                     ohOne._One8CsvHandler.Get<GroupSpeciesBarkFactor>(),
                     csv => csv.GroupSpeciesBarkFactorId,
@@ -173,9 +171,8 @@ namespace XferImportSa22
         }
 
 
-        protected List<IdLink> getMappedRulesFormFactor(DbHandler ohOne)
+        protected List<IdLink> getMappedRulesFormFactor(DbHandler ohOne, List<IdLink> shadowmaps)
         {
-            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesFormFactor>().Join(
                     ohOne._One8CsvHandler.Get<GroupSpeciesFormFactor>(),
                     csv => csv.GroupSpeciesFormFactorId,
@@ -188,9 +185,8 @@ namespace XferImportSa22
                 .ToList();
         }
 
-        protected List<IdLink> getMappedRulesBoardFoot(DbHandler ohOne)
+        protected List<IdLink> getMappedRulesBoardFoot(DbHandler ohOne, List<IdLink> shadowmaps)
         {
-            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesBoardFoot>()
                 .Join(ohOne._One8Handler.ReadAll<RulesBoardFoot>(),
                     csv => new { ShadowId = getRemap(shadowmaps, csv.ShadowId), csv.InputCode },
@@ -198,9 +194,8 @@ namespace XferImportSa22
                     (csv, o) => new IdLink { Id = o.Id, Parent = csv.Id }).ToList();
         }
 
-        protected List<IdLink> getMappedRulesCubicFoot(DbHandler ohOne)
+        protected List<IdLink> getMappedRulesCubicFoot(DbHandler ohOne, List<IdLink> shadowmaps)
         {
-            var shadowmaps = getMappedShadows(ohOne);
             return ohOne._One8CsvHandler.Get<RulesCubicFoot>()
                 .Join(ohOne._One8Handler.ReadAll<RulesCubicFoot>(),
                     csv => new { ShadowId = getRemap(shadowmaps, csv.ShadowId), csv.InputCode },

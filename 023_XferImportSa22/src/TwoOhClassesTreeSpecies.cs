@@ -51,11 +51,11 @@ namespace XferImportSa22
                   ;
             var mappedShadows = getMappedShadows(ohOne);
             var mappedStaticsSpecies = getMappedStaticsSpecies(ohOne);
-            var aSubOs = getMappedRulesASubO(ohOne);
-            var barkFactors = getMappedRulesBarkFactor(ohOne);
-            var formFactors = getMappedRulesFormFactor(ohOne);
-            var boardsFeet = getMappedRulesBoardFoot(ohOne);
-            var cubicFeet = getMappedRulesCubicFoot(ohOne);
+            var aSubOs = getMappedRulesASubO(ohOne, mappedShadows);
+            var barkFactors = getMappedRulesBarkFactor(ohOne, mappedShadows);
+            var formFactors = getMappedRulesFormFactor(ohOne, mappedShadows);
+            var boardsFeet = getMappedRulesBoardFoot(ohOne, mappedShadows);
+            var cubicFeet = getMappedRulesCubicFoot(ohOne, mappedShadows);
 
             // The inner joins on the shadow and the mapped static species drop any record that has
             // no match, so such a record is silently left out. The group, rule and yield joins are
