@@ -231,10 +231,13 @@ namespace SuperAce22
             var grow = _saCtrl.grow;
 
             tabPaneMain.SelectedPageChanging += (s, e) => { if (!view.AlreadyLoaded && !sync.tryValidateSave()) e.Cancel = true; };
-            tabPaneMain.SelectedPageChanged += (s, e) =>
+            tabPaneMain.SelectedPageChanged += async (s, e) =>
             {
                 if (view.AlreadyLoaded) return;
                 var screen = view.getCurrentScreen();
+                // The edits saved on leaving the page are computed before the new page loads, so
+                // it and the Home row show them.
+                await sync.recalc();
                 loader.reloadSubPage(screen);
                 _menu.toggleMenusOnPageChange(screen);
                 view.resetApplicationCaption();

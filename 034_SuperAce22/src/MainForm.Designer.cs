@@ -428,13 +428,17 @@ namespace SuperAce22
             this.gvStandInputOrig = new GridView();
             this.gvStandInputPai = new GridView();
             this.gvStandInputGrown = new GridView();
-            // The cruised, PAI and grown grids show the same columns and footers.
+            // The cruised, PAI and grown grids show the same columns and the summed footers; the
+            // PAI rows are yearly increments, so age, site index, diameter and stocking are
+            // footed on the cruised and grown grids only.
             foreach (var gv in new[] { this.gvStandInputOrig, this.gvStandInputPai, this.gvStandInputGrown })
             {
                 columns(gv, new[] { "SpeciesCode", "StatusCode", "Age" }.Concat(new[] { "SiteIndex", "Height", "Dbh", "Bapa", "StandTpa", "Lpa", "Stocking",
                     "GrossCuFtPa", "CuFtPa", "GrossBdFtPa", "BdFtPa" }.Select(f => "Metrics." + f)).ToArray());
-                footers(gv, ("Age", 1), ("Metrics.SiteIndex", 15), ("Metrics.Dbh", 17), ("Metrics.Bapa", 4), ("Metrics.StandTpa", 3), ("Metrics.Lpa", 11),
-                    ("Metrics.Stocking", 2), ("Metrics.GrossCuFtPa", 12), ("Metrics.CuFtPa", 6), ("Metrics.GrossBdFtPa", 13), ("Metrics.BdFtPa", 7));
+                if (gv != this.gvStandInputPai)
+                    footers(gv, ("Age", 1), ("Metrics.SiteIndex", 15), ("Metrics.Dbh", 17), ("Metrics.Stocking", 2));
+                footers(gv, ("Metrics.Bapa", 4), ("Metrics.StandTpa", 3), ("Metrics.Lpa", 11),
+                    ("Metrics.GrossCuFtPa", 12), ("Metrics.CuFtPa", 6), ("Metrics.GrossBdFtPa", 13), ("Metrics.BdFtPa", 7));
             }
             this.gcStandInputCruised = grid(this.grpCruise, this.gvStandInputOrig, this.bindingStandInputCruised);
             this.grpGrown = dock(this.pgStandInput, new GroupControl { Text = "Grown To" }, DockStyle.Fill);

@@ -105,6 +105,10 @@ namespace VmMainScreens
             _fvmGrown.initCustom(options);
             _fvmPai.init(_mainform, _idbh, options, _standmanager, bndCai, _gvPai, _summarizer, _computer, manager);
             _fvmPai.initCustom(options);
+            // Grown and PAI rows are computed and have grids of their own, so those views always
+            // refuse an edit with their read-only message.
+            _fvmGrown.Enabled = true;
+            _fvmPai.Enabled = true;
         }
 
         /// <summary>

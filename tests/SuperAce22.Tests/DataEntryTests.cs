@@ -256,5 +256,37 @@ namespace SuperAce22.Tests
             }
             Assert.StartsWith("Combination Species, Status, Age (DF, , 50) already exists", _said.First());
         }
+
+        [Fact]
+        public async Task KeyboardRowsShowAfterAPageSwitchAndAddRowAddsTheNext()
+        {
+            using (answer())
+            using (var form = await TheWindow.Open(TreeTests.tree))
+            {
+                // S2 has no trees: two keyboard rows typed, then a switch to Stand Master and back.
+                var gv = field<GridView>(form, "gvStandInputOrig");
+                string rows() => string.Join(", ", Enumerable.Range(0, gv.DataRowCount).Select(i => gv.GetRow(gv.GetVisibleRowHandle(i)) as DTOs.ComputesSpeciesSummary)
+                    .Select(r => $"{r?.SpeciesCode} {r?.Age}").OrderBy(x => x));
+                form._saView.binding.Position = form._saView.binding.List.Cast<DTOs.ReadStandView>().ToList().FindIndex(x => x.StandName == "S2");
+                form.SwitchScreen(WhichScreen.StandInput);
+                foreach (var (add, species, age) in new[] { (false, "DF", "45"), (true, "WH", "30") })
+                {
+                    if (add) menu(gv, "Add Row");
+                    type(gv, "SpeciesCode", species);
+                    type(gv, "Age", age);
+                }
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.SwitchScreen(WhichScreen.StandInput);
+                Assert.Equal("DF 45, WH 30", rows());
+                // Add Row adds the next row, which is saved with the two.
+                menu(gv, "Add Row");
+                type(gv, "SpeciesCode", "DF");
+                type(gv, "Age", "60");
+                Assert.Equal("DF 45, DF 60, WH 30", rows());
+            }
+            Assert.Empty(_said);
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(3, dbh._One8Handler.TreeDbhMetrics.ReadAll().Count());
+        }
     }
 }

@@ -208,6 +208,23 @@ namespace SuperAce22.Tests
                     .GetField(b, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).List[0];
                 var (c, g) = (row("bindingStandInputCruised"), row("bindingStandInputGrown"));
                 Assert.Equal((double)((g.Metrics.BdFtPa - c.Metrics.BdFtPa) / (g.Age - c.Age)), (double)row("bindingStandInputCai").Metrics.BdFtPa, 3);
+                // Its footers are the PAI row's own figures, with no age, site index, diameter or stocking.
+                DevExpress.XtraGrid.Views.Grid.GridView view(string v) => (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm)
+                    .GetField(v, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var pai = row("bindingStandInputCai").Metrics;
+                Assert.Equal($"Metrics.Bapa: {pai.Bapa}    Metrics.StandTpa: {pai.StandTpa}    Metrics.Lpa: {pai.Lpa}    Metrics.GrossCuFtPa: {pai.GrossCuFtPa}    "
+                    + $"Metrics.CuFtPa: {pai.CuFtPa}    Metrics.GrossBdFtPa: {pai.GrossBdFtPa}    Metrics.BdFtPa: {pai.BdFtPa}", view("gvStandInputPai").GridControl.Controls.OfType<Label>().Single().Text);
+                // A grown or PAI row refuses an edit with its view's message, and keeps its figures.
+                var tpa = (g.Metrics.StandTpa, pai.StandTpa);
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                    foreach (var v in new[] { "gvStandInputGrown", "gvStandInputPai" })
+                    {
+                        var dgv = view(v).GridControl.Controls.OfType<DataGridView>().Single();
+                        view(v).FocusedColumn = view(v).Columns["Metrics.StandTpa"];
+                        if (dgv.BeginEdit(true)) { dgv.EditingControl.Text = "99"; dgv.EndEdit(); }
+                    }
+                Assert.Equal(new[] { "Growth data cannot be edited.", "CAI data cannot be edited." }, said);
+                Assert.Equal(tpa, (row("bindingStandInputGrown").Metrics.StandTpa, row("bindingStandInputCai").Metrics.StandTpa));
             }
         }
     }
