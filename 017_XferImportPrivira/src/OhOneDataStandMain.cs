@@ -165,8 +165,8 @@ namespace XferImportPrivira
             }
 
             // default ntid when the code is in neither dictionary:
-            // the first entry in ntDictionary
-            var ntidDefault = ntDictionary.First().Value;
+            // the first entry in ntDictionary, read only when a row needs it
+            Func<int> ntidDefault = () => ntDictionary.First().Value;
 
             foreach (var s in source)
             {
@@ -184,7 +184,7 @@ namespace XferImportPrivira
                 {
                     case "NT":
                         var ntid = ntDictionary.
-                            ContainsKey(non_F) ? ntDictionary[non_F] : ntidDefault;
+                            ContainsKey(non_F) ? ntDictionary[non_F] : ntidDefault();
                         retList.Add(new ntns
                         {
                             matchkey = matchKey,
@@ -221,7 +221,7 @@ namespace XferImportPrivira
                         else if (nsDictionary.ContainsKey(non_F))
                             nsidAtDefault = nsDictionary[non_F];
                         else
-                            ntidAtDefault = ntidDefault;
+                            ntidAtDefault = ntidDefault();
 
                         var categoryAt = ntidAtDefault.HasValue ? "NT" : "NS";
 

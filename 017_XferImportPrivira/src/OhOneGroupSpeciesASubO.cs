@@ -35,9 +35,7 @@ namespace XferImportPrivira {
 				.GroupBy( src => src )
 				.Select( src => src.Key );
 
-			// Existing abbreviations are read across all folders, not only this one, so an
-			// abbreviation present in any folder is never added again.
-			var x2 = ohOne._One8Handler.ASubOSpeciesGroups.ReadAll()
+			var x2 = ohOne._One8Handler.ASubOSpeciesGroups.ReadMany( x => x.CompanyFolderId == FolderId )
 				.Select( x => x.Abbrev ).ToList();
 
 			return source.Except( x2 )

@@ -35,9 +35,7 @@ namespace XferImportPrivira {
 				.GroupBy( src => src )
 				.Select( src => src.Key );
 
-			// Existing abbreviations come from all folders, so a match in any folder suppresses
-			// the insert.
-			var x2 = ohOne._One8Handler.BarkFactorSpeciesGroups.ReadAll()
+			var x2 = ohOne._One8Handler.BarkFactorSpeciesGroups.ReadMany( x => x.CompanyFolderId == FolderId )
 				.Select( x => x.Abbrev ).ToList();
 
 			return source.Except( x2 )

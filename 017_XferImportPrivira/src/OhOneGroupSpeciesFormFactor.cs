@@ -35,9 +35,7 @@ namespace XferImportPrivira {
 				.GroupBy( src => src )
 				.Select( src => src.Key );
 
-			// Existing abbreviations are read without a folder filter, so a match anywhere
-			// suppresses the insert.
-			var x2 = ohOne._One8Handler.FormFactorSpeciesGroups.ReadAll()
+			var x2 = ohOne._One8Handler.FormFactorSpeciesGroups.ReadMany( x => x.CompanyFolderId == FolderId )
 				.Select( x => x.Abbrev ).ToList();
 
 			return source.Except( x2 )

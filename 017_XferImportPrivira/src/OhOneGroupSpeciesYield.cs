@@ -33,9 +33,7 @@ namespace XferImportPrivira {
 				.GroupBy( src => src )
 				.Select( src => src.Key );
 
-			// Existing abbreviations are read from every folder, so one present anywhere is not
-			// added.
-			var x2 = ohOne._One8Handler.YieldSpeciesGroups.ReadAll()
+			var x2 = ohOne._One8Handler.YieldSpeciesGroups.ReadMany( x => x.CompanyFolderId == FolderId )
 				.Select( x => x.Abbrev ).ToList();
 
 			return source.Except( x2 )

@@ -91,9 +91,8 @@ namespace XferImportSa22
                 }
             }
 
-            // fallbacks
-            var temp_nt = dn_nt.First();
-            int nt_fallback = temp_nt.Value;
+            // fallbacks: like the "NS" one, the "NT" fallback is read only when a stand needs it
+            Func<int> nt_fallback = () => dn_nt.First().Value;
 
 
 
@@ -105,7 +104,7 @@ namespace XferImportSa22
 
                     switch (cat) {
                         case "NT": {
-                                int nt_id = dn_nt.ContainsKey(nsCode) ? dn_nt[nsCode] : nt_fallback;
+                                int nt_id = dn_nt.ContainsKey(nsCode) ? dn_nt[nsCode] : nt_fallback();
 
 
                                 list.Add(new ntns() {
@@ -146,7 +145,7 @@ namespace XferImportSa22
                                 // When neither list matches, the stand is filed as "NT" with the
                                 // first ntList id, so every tagged stand gets exactly one id.
                                 if (!nt_id.HasValue && !ns_id.HasValue) {
-                                    nt_id = nt_fallback;
+                                    nt_id = nt_fallback();
                                 }
 
                                 string ds = nt_id.HasValue ? "NT" : "NS";

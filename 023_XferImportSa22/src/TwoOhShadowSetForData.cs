@@ -59,8 +59,8 @@ namespace XferImportSa22
 
             var shadowmaps = getMappedShadows(ohOne);
 
-            // This throws if no lookup set named ACI-2023 exists.
-            var defaultAci = ohOne._One8Handler.Shadows.ReadOne(x => x.Name == @"ACI-2023");
+            // The folder's own ACI-2023 set, or null where the folder has none.
+            var defaultAci = ohOne._One8Handler.Shadows.GetId(_folderId, @"ACI-2023");
 
             // This is a left join: a row with no matching stand, including one with no stand id,
             // becomes the project-level set. A stand id that matches more than once yields one row
@@ -71,7 +71,7 @@ namespace XferImportSa22
                     lj => (int?)lj.Parent,
                     (s, gj) => new { s, gj })
                 .SelectMany(a => a.gj.DefaultIfEmpty(),
-                    (a, m) => remap(ohOne, _folderId, shadowmaps, a.s, m?.Id, defaultAci.Id))
+                    (a, m) => remap(ohOne, _folderId, shadowmaps, a.s, m?.Id, defaultAci))
                 .ToList();
 
             _recent = retVal;
@@ -80,7 +80,7 @@ namespace XferImportSa22
         }
 
         private ShadowSetForData remap(DbHandler ohOne, int folderId, List<IdLink> shadowmaps, ShadowSetForData sd,
-            int? DataStandMainId, int defaultAci)
+            int? DataStandMainId, int? defaultAci)
         {
             var retVal = new ShadowSetForData()
             {
@@ -113,8 +113,9 @@ namespace XferImportSa22
             };
 
             // The diameter and length sets must match. When they differ, both are reset to the
-            // ACI-2023 set; for example, sets 5 and 7 both become the id of ACI-2023.
-            if (retVal.ClassesLogDiaShadowId != retVal.ClassesLogLengthShadowId)
+            // folder's ACI-2023 set; for example, sets 5 and 7 both become the id of ACI-2023. A folder
+            // without that set keeps the sets as they come.
+            if (defaultAci.HasValue && retVal.ClassesLogDiaShadowId != retVal.ClassesLogLengthShadowId)
             {
                 retVal.ClassesLogDiaShadowId = defaultAci;
                 retVal.ClassesLogLengthShadowId = defaultAci;

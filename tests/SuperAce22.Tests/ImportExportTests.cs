@@ -137,6 +137,34 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void AProjectOfANewDatabaseGoesThroughA2020CsvIntoANewFolderWithItsFigures()
+        {
+            // as on a new database: no set is named ACI-2023, and the non-timbered codes have no category, as the seeded ZM and ZP
+            _db.Shadows.Get(_folder.Id, "ACI-2023").Name = "SPECIES";
+            foreach (var sd in _db.SuppleData.GetMany(x => true)) sd.Category = null;
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            // the new project opens, as the window opens one with lazy loading off, and computes the source project's figures
+            (float?, float?) figures(string project)
+            {
+                using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                {
+                    var p = dbh._One8Handler.DataProjects.ReadAll().Single(x => x.ProjectName == project);
+                    var s = p.DataStandMains.Single();
+                    dbh._One8Handler.ToggleLazyLoading(false);
+                    var cp = new BllCompute.ComputeProject(false);
+                    cp.SetProject(dbh._One8Handler, p.Id, new OptionsReport());
+                    var m = cp.GetComputed(dbh, new OptionsCompute(), s.Id).ComputedTrees.Single().Results.Metrics;
+                    return (m.BdFtPa, m.GrossCuFtPa);
+                }
+            }
+            Assert.True(figures("P1").Item1 > 0);
+            Assert.Equal(figures("P1"), figures("P2"));
+        }
+
+        [Fact]
         public void ANonTimberedStandStaysNonTimberedThroughA2020Csv()
         {
             _stand.NtnsCategory = "NT"; _stand.NtnsSubCode = "TI"; _stand.NonTimberedId = _db.SuppleData.ReadAll().Single(x => x.Code == "TI").Id;

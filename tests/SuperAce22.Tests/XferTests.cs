@@ -191,22 +191,26 @@ namespace SuperAce22.Tests
             using (new TheWindow.Posts())
             {
                 string failed = null;
-                using (TheWindow.Answer(f =>
+                async Task import(string folder, string project)
                 {
-                    if (!(f is UiForms.frmImport_from_08Mdb m)) return;
-                    var status = TheWindow.All(m).OfType<RichTextBox>().Single().Text;
-                    if (status.StartsWith("Failed transfer.")) { failed = status; m.Close(); }
-                    if (m.Tag != null) return;
-                    m.Tag = "run";
-                    var files = TheWindow.All(m).OfType<TextBox>().ToList();
-                    (files[0].Text, files[1].Text, files[2].Text) = (client, flips, defaults);
-                    TheWindow.All(m).OfType<ComboBox>().Single().Text = "F08";
-                    TheWindow.All(m).OfType<Button>().Single(b => b.Text == "Import").PerformClick();
-                }))
-                {
-                    TheWindow.Click(form, "barBtnImport08");
-                    await TheWindow.Until(() => form.Text.Contains("Current Project: client;"));
+                    using (TheWindow.Answer(f =>
+                    {
+                        if (!(f is UiForms.frmImport_from_08Mdb m)) return;
+                        var status = TheWindow.All(m).OfType<RichTextBox>().Single().Text;
+                        if (status.StartsWith("Failed transfer.")) { failed = status; m.Close(); }
+                        if (m.Tag != null) return;
+                        m.Tag = "run";
+                        var files = TheWindow.All(m).OfType<TextBox>().ToList();
+                        (files[0].Text, files[1].Text, files[2].Text) = (client, flips, defaults);
+                        TheWindow.All(m).OfType<ComboBox>().Single().Text = folder;
+                        TheWindow.All(m).OfType<Button>().Single(b => b.Text == "Import").PerformClick();
+                    }))
+                    {
+                        TheWindow.Click(form, "barBtnImport08");
+                        await TheWindow.Until(() => form.Text.Contains($"Current Project: {project};"));
+                    }
                 }
+                await import("F08", "client");
                 Assert.Null(failed);
                 using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
                 {
@@ -224,6 +228,12 @@ namespace SuperAce22.Tests
                 // the imported project is open, its stands computed, with volumes by the new folder's species and rules
                 Assert.Contains("Current Project: client;", form.Text);
                 Assert.Equal(new[] { "S1", "S2" }, ((List<DTOs.ReadStandView>)form._saView.binding.DataSource).Where(x => x.Metrics?.BdFtPa > 0 && x.Metrics.GrossCuFtPa > 0).Select(x => x.StandName).OrderBy(x => x));
+                // the same files into a second new folder give the same figures, by that folder's own species groups and rules
+                string figures() => string.Join("; ", ((List<DTOs.ReadStandView>)form._saView.binding.DataSource).OrderBy(x => x.StandName).Select(x => $"{x.StandName} {x.Metrics.BdFtPa} {x.Metrics.GrossCuFtPa}"));
+                var f08 = figures();
+                await import("F09", "CLIENT-1");
+                Assert.Null(failed);
+                Assert.Equal(f08, figures());
             }
         }
 
