@@ -16,7 +16,7 @@ namespace Reports_DevEx
         public TransportationSubReport()
         {
             Column("Destination", 110, null, (FinanceHaulingCostRecord r) => r.Destination ?? r.LineItem)
-                .Column("Spc", 50, null, (FinanceHaulingCostRecord r) => r.SpeciesCode)
+                .Column("Spc", 50, null, (FinanceHaulingCostRecord r) => r.SpeciesCode ?? r.SummaryKey)
                 .Column("Loads", 50, "{0:#,##0}", (FinanceHaulingCostRecord r) => r.nLoads)
                 .Column("Miles", 50, "{0:#,##0}", (FinanceHaulingCostRecord r) => r.TripMiles)
                 .Column("Hours", 50, "{0:#,##0.0}", (FinanceHaulingCostRecord r) => r.TripTime)

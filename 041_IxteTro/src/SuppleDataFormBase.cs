@@ -80,10 +80,13 @@ namespace IxteTro
             }
 
             _shadowtables = _shadower.GetSuppleShadowTableNames(_dbforms, _folder.Id, destitleid.Value);
-            // The title's project table becomes the default that Delete Table refuses.
-            var projectTable = _grid._currentDefaultShadowTableName = _shadower.GetSuppleShadowTablename(dbProject, _enTitle);
-            _grid._currentDefaultShadowTableId = _shadower.GetSuppleSetEntry(dbProject.ShadowSetForSupple, _enTitle);
-            addMissingTable(_grid._currentDefaultShadowTableId, projectTable);
+            // The title's project table becomes the default that Delete Table refuses; a title with
+            // no project entry leaves the grid on the table in the box.
+            var projectTable = _shadower.GetSuppleShadowTablename(dbProject, _enTitle);
+            var projectTableId = _shadower.GetSuppleSetEntry(dbProject.ShadowSetForSupple, _enTitle);
+            if (projectTableId != null)
+                (_grid._currentDefaultShadowTableId, _grid._currentDefaultShadowTableName) = (projectTableId, projectTable);
+            addMissingTable(projectTableId, projectTable);
             // Keeps the current table selected if it also exists for the new title; otherwise
             // falls back to the project's table for this title.
             var initname = _shadowtables.Any(x => x.Name == _cb.Text) ? _cb.Text : projectTable;

@@ -246,6 +246,20 @@ namespace SuperAce22.Tests
                 Assert.Equal(own, dbh._One8Handler.DataProjects.GetOne(pid).ShadowSetForData.ClassesLogPricingShadowId);
         }
 
+        // With a hauling rule for MILL, the hauling row of the Timber Value Analysis names its species.
+        [Fact]
+        public void TimberValueAnalysisHaulingRowsNameTheirSpecies()
+        {
+            var (pid, _) = overrideTables();
+            _h.HaulingCosts.Add(new ClassesHaulingCost { ShadowId = _h.DataProjects.GetOne(pid).ShadowSetForData.ClassesHaulingCostShadowId.Value, Destination = "MILL",
+                AvgLoad = 4, RoundTripMiles = 100, CostPerHour = 90, Hours = 3, StaticsUnitTypeId = _h.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Mbf).Id });
+            _h.Save();
+
+            var (run, lines) = runReport(new VmfReports(), pid, "Timber Value Analysis");
+            Assert.True(run.Result);
+            Assert.Contains(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^MILL\s+DF\s"));
+        }
+
         // The program's reports, but their preview fails.
         class PreviewFails : VmfReports
         {

@@ -208,6 +208,41 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task HabitatWithNoProjectTableTakesRowsIntoTheTableInTheBox()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                var said = new List<string>();
+                ComboBoxEdit title(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Single(c => c.Properties.Items.Contains("HABITAT"));
+                open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
+                {
+                    title(f).EditValue = "HABITAT";
+                    button(f, "Add Row").PerformClick();
+                    // The code is typed as the grid's editor takes it.
+                    var gc = TheWindow.All(f).OfType<DevExpress.XtraGrid.GridControl>().First();
+                    var dgv = gc.Controls.OfType<DataGridView>().Single();
+                    ((GridView)gc.MainView).FocusedColumn = ((GridView)gc.MainView).Columns["data.Code"];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = "RP";
+                    dgv.EndEdit();
+                    button(f, "Save").PerformClick();
+                }, said);
+                var codes = new List<object>();
+                open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
+                {
+                    title(f).EditValue = "HABITAT";
+                    var gv = grid(f);
+                    for (var r = 0; r < gv.RowCount; r++) codes.Add(gv.GetRowCellValue(r, gv.Columns["data.Code"]));
+                }, said);
+                Assert.Empty(said);
+                Assert.Equal(new object[] { "RP" }, codes);
+                // GENERAL, the table in the box
+                Assert.Equal(1, Convert.ToInt32(TheWindow.Sql(DbConfigure.SqliteFilename,
+                    "select ShadowId from SupplementaryData join SupplementaryTitle t on t.Id = TitleId where t.Name = 'HABITAT'")));
+            }
+        }
+
+        [Fact]
         public async Task ANewNormalityRowMustBeFinishedBeforeAnother()
         {
             using (var form = await TheWindow.Open((db, p) =>

@@ -103,9 +103,9 @@ namespace SuperAce22.Tests
             return t;
         }
 
-        /// <summary>The text of a message box, or null for any other window.</summary>
+        /// <summary>The text of a message box ("" when it has none), or null for any other window.</summary>
         public static string Said(Form f) => f.GetType().Name == "MessageBoxForm"
-            ? (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) : null;
+            ? (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) ?? "" : null;
 
         /// <summary>
         /// Runs the window's messages until done holds, for the menu items that finish after an
