@@ -483,7 +483,10 @@ namespace SuperAce22
             gvPlots.ValidatingEditor += (s, e) =>
             {
                 var errors = new Errors();
-                if (m.plot.ValidateEdits(_saDb.dbh._One8Handler, gvPlots.FocusedColumn.FieldName, e.Value, errors) != null) return;
+                var r = m.plot.ValidateEdits(_saDb.dbh._One8Handler, gvPlots.FocusedColumn.FieldName, e.Value, errors);
+                // The grid writes back the plot number as the plot manager formatted it.
+                if (r == true && gvPlots.FocusedColumn.FieldName == "dbplot.PlotNumber") e.Value = m.plot._data.PlotNumber;
+                if (r != null) return;
                 e.Valid = false;
                 e.ErrorText = errors.GetFirstMessage();
             };

@@ -518,9 +518,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_focused == GridControl.NewItemRowHandle && _newRowIndex >= 0) { (_list as BindingSource)?.EndEdit(); _newRowIndex = -1; }
             int prev = _focused;
             _focused = handle;
-            // The focused row and the BindingSource's current item move together.
+            // The focused row and the BindingSource's current item move together; while a new,
+            // shorter list is announced the BindingSource still holds the old position, and follows
+            // on its own once it has taken the list.
             int index = ToListIndex(handle);
-            if (DataSource is BindingSource bs && index >= 0 && index < bs.Count && bs.Position != index) bs.Position = index;
+            if (DataSource is BindingSource bs && index >= 0 && index < bs.Count && bs.Position != index && bs.Position < bs.Count) bs.Position = index;
             ShowFocus();
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
             return true;
@@ -1022,6 +1024,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             int v = GetVisibleIndex(FocusedRowHandle);
             if (v < 0 || v >= _dgv.RowCount) return;
             int col = FocusedColumn != null ? _dgv.Columns.Cast<DataGridViewColumn>().ToList().FindIndex(c => c.Tag == FocusedColumn) : 0;
+            // Where a click has put the current cell already, setting it again would clear the click's selection.
+            if (_dgv.CurrentCell != null && _dgv.CurrentCell.RowIndex == v && _dgv.CurrentCell.ColumnIndex == Math.Max(col, 0)) return;
             _syncing = true;
             try { _dgv.CurrentCell = _dgv[Math.Max(col, 0), v]; } catch (Exception ex) when (ex is InvalidOperationException || ex is ArgumentOutOfRangeException) { }
             finally { _syncing = false; }
@@ -1039,7 +1043,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (_syncing || _dgv.CurrentCell == null) return;
             var cell = _dgv.CurrentCell;
+            // The column follows the cell without moving it back to the row still focused.
+            _syncing = true;
             FocusedColumn = ColumnAt(cell.ColumnIndex);
+            _syncing = false;
             if (cell.RowIndex < VisibleListRows.Count) SetFocusedRow(ToHandle(VisibleListRows[cell.RowIndex]), true);
         }
 

@@ -155,6 +155,35 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task APlotNumberTypedIntoThePlotGridIsStoredFormattedAndASecondOneIsRefused()
+        {
+            // S1 has plots 0001 and 0002.
+            using (answer())
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                foreach (var n in new[] { "0001", "0002" })
+                    new BllCrud.Crudder().CreateNewPlot(db, 1).PlotNumber = n;
+                db.Save();
+            }))
+            {
+                var gv = field<GridView>(form, "gvPlots");
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                // Add Plot and 7: the new plot's row shows 0007.
+                menu(gv, "Add Plot");
+                type(gv, "dbplot.PlotNumber", "7");
+                Assert.Equal("0007", gv.GetFocusedRowCellValue("dbplot.PlotNumber"));
+                // 7 on plot 0002 is refused.
+                gv.FocusedRowHandle = Enumerable.Range(0, gv.DataRowCount).Select(gv.GetVisibleRowHandle).First(h => (gv.GetRow(h) as DTOs.ComboPlot)?.dbplot?.PlotNumber == "0002");
+                type(gv, "dbplot.PlotNumber", "7");
+                gv.HideEditor();
+                Assert.True(await form.ValidateSaveRecalc());
+            }
+            Assert.Equal(new[] { "plot with plot number '0007' already exists" }, _said);
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal("0001,0002,0007", string.Join(",", dbh._One8Handler.Plots.GetAll().Where(x => x.DataStandMainId == 1).Select(x => x.PlotNumber).OrderBy(x => x)));
+        }
+
+        [Fact]
         public async Task AfterAStandChangeThePlotGridEditsThePlotItShows()
         {
             string plot(int stand)
