@@ -343,7 +343,7 @@ namespace SuperAce22.Tests
             {
                 frm.Show();
                 var gv = field<GridView>(frm, "gridView1");
-                gv.AddNewRow();
+                button(frm, "Add Row").PerformClick();
                 Assert.Null(edit(frm, gv, gv.FocusedRowHandle, "Abbrev", "CONIF"));
                 Assert.Null(edit(frm, gv, gv.FocusedRowHandle, "CsvSpecies", "DF"));
                 gv.UpdateCurrentRow();
