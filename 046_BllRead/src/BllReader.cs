@@ -24,12 +24,12 @@ namespace BllRead
             return db.Species.getStaticSpeciesNames();
         }
 
-        /// <summary>The species of one species set, by their statics ids.</summary>
+        /// <summary>The species of one species set, by their statics ids, named by their abbreviations.</summary>
         public List<IdName> GetCurrentStaticSpeciesIdns(One8Handler db, int speciesSetId)
         {
             return db.Species.ShadowReadSpcsAbrv(speciesSetId)
                 .Where(x => x.StaticsSpeciesId != null)
-                .Select(x => new IdName(x.StaticsSpeciesId.Value, x.Description))
+                .Select(x => new IdName(x.StaticsSpeciesId.Value, x.SpcsAbrv))
                 .ToList();
         }
 

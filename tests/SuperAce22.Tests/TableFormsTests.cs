@@ -149,6 +149,21 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task PoleAndPilingPricingListASpeciesWithoutADescription()
+        {
+            using (var form = await TheWindow.Open((db, p) => TheWindow.PriceDf(db, p)))
+            {
+                var said = new List<string>();
+                var listed = new List<bool>();
+                bool df(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Any(c => c.Properties.Items.Contains("DF"));
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed.Add(df(f)), said);
+                open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => listed.Add(df(f)), said);
+                Assert.Empty(said);
+                Assert.Equal(new[] { true, true }, listed);
+            }
+        }
+
+        [Fact]
         public async Task ANewDatabasesEmptyLengthTableTakesItsFirstRow()
         {
             using (var form = await TheWindow.Open())
