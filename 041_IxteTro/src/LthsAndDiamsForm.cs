@@ -11,6 +11,7 @@ namespace IxteTro
     {
         public LthsAndDiamsForm(int projectId, Flags flags, ComputeProject project, int shadowSetForDataId) : base(project, null, flags)
         {
+            Text = "Log Lengths & Diameters Tables";
         }
     }
 }
