@@ -79,14 +79,18 @@ namespace IxteTro
                 return;
             }
 
+            // The table in the box, found in the list of the title being left.
+            var boxTableId = BeingEditedShadowTableId;
             _shadowtables = _shadower.GetSuppleShadowTableNames(_dbforms, _folder.Id, destitleid.Value);
             // The title's project table becomes the default that Delete Table refuses; a title with
-            // no project entry leaves the grid on the table in the box.
+            // no project entry keeps the table in the box, and the grid on it.
             var projectTable = _shadower.GetSuppleShadowTablename(dbProject, _enTitle);
             var projectTableId = _shadower.GetSuppleSetEntry(dbProject.ShadowSetForSupple, _enTitle);
             if (projectTableId != null)
                 (_grid._currentDefaultShadowTableId, _grid._currentDefaultShadowTableName) = (projectTableId, projectTable);
             addMissingTable(projectTableId, projectTable);
+            if (projectTableId == null)
+                addMissingTable(boxTableId, _cb.Text);
             // Keeps the current table selected if it also exists for the new title; otherwise
             // falls back to the project's table for this title.
             var initname = _shadowtables.Any(x => x.Name == _cb.Text) ? _cb.Text : projectTable;

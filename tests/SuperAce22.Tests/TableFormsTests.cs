@@ -210,35 +210,60 @@ namespace SuperAce22.Tests
         [Fact]
         public async Task HabitatWithNoProjectTableTakesRowsIntoTheTableInTheBox()
         {
-            using (var form = await TheWindow.Open())
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                db.SuppleData.Add(new SupplementaryData { ShadowId = table(db, p, "SPARE").Id, TitleId = db.SuppleTitles.ReadOne(x => x.Name == "ASPECT").Id, Code = "N" });
+                db.Save();
+            }))
             {
                 var said = new List<string>();
+                var boxes = new List<string>();
                 ComboBoxEdit title(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Single(c => c.Properties.Items.Contains("HABITAT"));
-                open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
+                ComboBoxEdit box(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Single(c => !c.Properties.Items.Contains("HABITAT"));
+                void type(Form f, string code)
                 {
-                    title(f).EditValue = "HABITAT";
+                    boxes.Add(box(f).Text);
                     button(f, "Add Row").PerformClick();
                     // The code is typed as the grid's editor takes it.
                     var gc = TheWindow.All(f).OfType<DevExpress.XtraGrid.GridControl>().First();
                     var dgv = gc.Controls.OfType<DataGridView>().Single();
                     ((GridView)gc.MainView).FocusedColumn = ((GridView)gc.MainView).Columns["data.Code"];
                     dgv.BeginEdit(true);
-                    dgv.EditingControl.Text = "RP";
+                    dgv.EditingControl.Text = code;
                     dgv.EndEdit();
                     button(f, "Save").PerformClick();
-                }, said);
-                var codes = new List<object>();
+                }
+                open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
+                {
+                    // SPARE, chosen on ASPECT, stays in the box on HABITAT, which has no rows yet
+                    box(f).EditValue = "SPARE";
+                    title(f).EditValue = "HABITAT";
+                    type(f, "RP");
+                    // and so does ASP4, ASPECT's new default, which HABITAT's rows are not in
+                    title(f).EditValue = "ASPECT";
+                    button(f, "Save To New Table").PerformClick();
+                    button(f, "Set As Default").PerformClick();
+                    title(f).EditValue = "HABITAT";
+                    type(f, "AP");
+                }, said, "asp4");
+                var codes = new List<string>();
+                void read(Form f)
+                {
+                    var gv = grid(f);
+                    for (var r = 0; r < gv.RowCount; r++) codes.Add(box(f).Text + ":" + gv.GetRowCellValue(r, gv.Columns["data.Code"]));
+                }
                 open<IxteTro.SuppleDataForm>(form, "barBtnTableSuppleData", f =>
                 {
                     title(f).EditValue = "HABITAT";
-                    var gv = grid(f);
-                    for (var r = 0; r < gv.RowCount; r++) codes.Add(gv.GetRowCellValue(r, gv.Columns["data.Code"]));
+                    read(f);
+                    box(f).EditValue = "SPARE";
+                    read(f);
                 }, said);
                 Assert.Empty(said);
-                Assert.Equal(new object[] { "RP" }, codes);
-                // GENERAL, the table in the box
-                Assert.Equal(1, Convert.ToInt32(TheWindow.Sql(DbConfigure.SqliteFilename,
-                    "select ShadowId from SupplementaryData join SupplementaryTitle t on t.Id = TitleId where t.Name = 'HABITAT'")));
+                Assert.Equal(new[] { "SPARE", "ASP4" }, boxes);
+                Assert.Equal(new[] { "ASP4:AP", "SPARE:RP" }, codes);
+                Assert.Equal("ASP4:AP SPARE:RP", TheWindow.Sql(DbConfigure.SqliteFilename,
+                    "select group_concat(n, ' ') from (select s.Name || ':' || Code n from SupplementaryData join SupplementaryTitle t on t.Id = TitleId join Shadow s on s.Id = ShadowId where t.Name = 'HABITAT' order by n)"));
             }
         }
 
