@@ -267,9 +267,9 @@ namespace XferImportSa22
         }
 
         protected List<IdLink> getGenericRemaps<T>(DbHandler ohOne, Func<T, string> predicate)
-            where T : class, Ided
+            where T : class, Ided, IFolder
         {
-            return getGenericRemaps(ohOne._One8Handler.ReadAll<T>(), ohOne._One8CsvHandler.Get<T>(),
+            return getGenericRemaps(ohOne._One8Handler.ReadFoldered<T>(_folderId), ohOne._One8CsvHandler.Get<T>(),
                 predicate);
         }
 

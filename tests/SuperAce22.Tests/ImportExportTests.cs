@@ -180,6 +180,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void AStandsCruiserHeldBySeveralFoldersGivesOneStandPerStandThroughA2020Csv()
+        {
+            // cruiser JD, as its company user's code
+            _db.Users.Add(new CompanyUser { CompanyMain = _folder.CompanyMain, Code = "JD" });
+            _stand.GroupCruiser = new GroupCruiser { Name = "JD", CompanyFolder = _folder };
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            // F2 takes cruiser JD with the first import, so the second one finds it in three folders
+            foreach (var (folder, project) in new[] { ("F2", "P2"), ("F3", "P3") })
+            {
+                Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), folder, project, file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+                using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                    Assert.Equal(new[] { folder }, db.Stands.ReadAll().Where(x => x.DataProjectMain.ProjectName == project).Select(x => x.GroupCruiser.CompanyFolder.Name));
+                Assert.Equal(new[] { "DF 16 2" }, trees(project));
+            }
+        }
+
+        [Fact]
         public void TablesExportHoldsTheLexiconOnly()
         {
             var file = Path.Combine(_dir, "tables.csv");
