@@ -87,35 +87,35 @@ namespace XferImportPrivira
         void copyShadowSet(DbHandler ohOne, int folderid, int CompanyId, ShadowSetForData sfd)
         {
             var refset = getReferenceSet(ohOne, CompanyId);
+            buildDefaults(ohOne, folderid, sfd);
             if (refset == null) {
-                buildDefaults(ohOne, folderid, sfd);
                 return;
             }
             var repo = ohOne._One8Handler.Shadows;
-            // The null-conditional means a missing reference on the source set passes a null name
-            // to GetId rather than throwing. The result is whatever GetId gives for null.
-            sfd.ClassesAdjustmentShadowId = repo.GetId(folderid, refset.ShadowAdjust?.Name);
-            sfd.ClassesCostCoreShadowId = repo.GetId(folderid, refset.ShadowCostCore?.Name);
-            sfd.ClassesHaulingCostShadowId = repo.GetId(folderid, refset.ShadowHaulingCost?.Name);
-            sfd.ClassesLogDiaShadowId = repo.GetId(folderid, refset.ShadowLogDia?.Name);
-            sfd.ClassesLogGradeShadowId = repo.GetId(folderid, refset.ShadowLogGrade?.Name);
-            sfd.ClassesLogLengthShadowId = repo.GetId(folderid, refset.ShadowLogLen?.Name);
-            sfd.ClassesLogPricingShadowId = repo.GetId(folderid, refset.ShadowLogPricing?.Name);
-            sfd.ClassesLogSortShadowId = repo.GetId(folderid, refset.ShadowLogSort?.Name);
-            sfd.ClassesPilingGradeShadowId = repo.GetId(folderid, refset.ShadowPilingGrade?.Name);
-            sfd.ClassesPilingLengthShadowId = repo.GetId(folderid, refset.ShadowPilingLength?.Name);
-            sfd.ClassesPilingPricingShadowId = repo.GetId(folderid, refset.ShadowPilingPricing?.Name);
-            sfd.ClassesPoleGradeShadowId = repo.GetId(folderid, refset.ShadowPoleGrade?.Name);
-            sfd.ClassesPoleLengthShadowId = repo.GetId(folderid, refset.ShadowPoleLength?.Name);
-            sfd.ClassesPolePricingShadowId = repo.GetId(folderid, refset.ShadowPolePricing?.Name);
-            sfd.ClassesReforestGradeShadowId = repo.GetId(folderid, refset.ShadowReforestGrade?.Name);
-            sfd.ClassesStandSourceShadowId = repo.GetId(folderid, refset.ShadowStandSrc?.Name);
-            sfd.ClassesTreeSourceShadowId = repo.GetId(folderid, refset.ShadowTreeSrc?.Name);
-            sfd.ClassesTreeSpeciesShadowId = repo.GetId(folderid, refset.ShadowTreeSpc?.Name);
-            sfd.ClassesTreeStatusShadowId = repo.GetId(folderid, refset.ShadowTreeStat?.Name);
-            sfd.ClassesYardingSystemShadowId = repo.GetId(folderid, refset.ShadowYardingSystem?.Name);
-            sfd.PricesLogShadowId = repo.GetId(folderid, refset.ShadowPricesLog?.Name);
-            sfd.ClassesHarvestSystemShadowId = repo.GetId(folderid, refset.ShadowHarvest?.Name);
+            // A name the folder does not have, or a missing reference on the source set, keeps
+            // the folder's own set that buildDefaults picked.
+            sfd.ClassesAdjustmentShadowId = repo.GetId(folderid, refset.ShadowAdjust?.Name) ?? sfd.ClassesAdjustmentShadowId;
+            sfd.ClassesCostCoreShadowId = repo.GetId(folderid, refset.ShadowCostCore?.Name) ?? sfd.ClassesCostCoreShadowId;
+            sfd.ClassesHaulingCostShadowId = repo.GetId(folderid, refset.ShadowHaulingCost?.Name) ?? sfd.ClassesHaulingCostShadowId;
+            sfd.ClassesLogDiaShadowId = repo.GetId(folderid, refset.ShadowLogDia?.Name) ?? sfd.ClassesLogDiaShadowId;
+            sfd.ClassesLogGradeShadowId = repo.GetId(folderid, refset.ShadowLogGrade?.Name) ?? sfd.ClassesLogGradeShadowId;
+            sfd.ClassesLogLengthShadowId = repo.GetId(folderid, refset.ShadowLogLen?.Name) ?? sfd.ClassesLogLengthShadowId;
+            sfd.ClassesLogPricingShadowId = repo.GetId(folderid, refset.ShadowLogPricing?.Name) ?? sfd.ClassesLogPricingShadowId;
+            sfd.ClassesLogSortShadowId = repo.GetId(folderid, refset.ShadowLogSort?.Name) ?? sfd.ClassesLogSortShadowId;
+            sfd.ClassesPilingGradeShadowId = repo.GetId(folderid, refset.ShadowPilingGrade?.Name) ?? sfd.ClassesPilingGradeShadowId;
+            sfd.ClassesPilingLengthShadowId = repo.GetId(folderid, refset.ShadowPilingLength?.Name) ?? sfd.ClassesPilingLengthShadowId;
+            sfd.ClassesPilingPricingShadowId = repo.GetId(folderid, refset.ShadowPilingPricing?.Name) ?? sfd.ClassesPilingPricingShadowId;
+            sfd.ClassesPoleGradeShadowId = repo.GetId(folderid, refset.ShadowPoleGrade?.Name) ?? sfd.ClassesPoleGradeShadowId;
+            sfd.ClassesPoleLengthShadowId = repo.GetId(folderid, refset.ShadowPoleLength?.Name) ?? sfd.ClassesPoleLengthShadowId;
+            sfd.ClassesPolePricingShadowId = repo.GetId(folderid, refset.ShadowPolePricing?.Name) ?? sfd.ClassesPolePricingShadowId;
+            sfd.ClassesReforestGradeShadowId = repo.GetId(folderid, refset.ShadowReforestGrade?.Name) ?? sfd.ClassesReforestGradeShadowId;
+            sfd.ClassesStandSourceShadowId = repo.GetId(folderid, refset.ShadowStandSrc?.Name) ?? sfd.ClassesStandSourceShadowId;
+            sfd.ClassesTreeSourceShadowId = repo.GetId(folderid, refset.ShadowTreeSrc?.Name) ?? sfd.ClassesTreeSourceShadowId;
+            sfd.ClassesTreeSpeciesShadowId = repo.GetId(folderid, refset.ShadowTreeSpc?.Name) ?? sfd.ClassesTreeSpeciesShadowId;
+            sfd.ClassesTreeStatusShadowId = repo.GetId(folderid, refset.ShadowTreeStat?.Name) ?? sfd.ClassesTreeStatusShadowId;
+            sfd.ClassesYardingSystemShadowId = repo.GetId(folderid, refset.ShadowYardingSystem?.Name) ?? sfd.ClassesYardingSystemShadowId;
+            sfd.PricesLogShadowId = repo.GetId(folderid, refset.ShadowPricesLog?.Name) ?? sfd.PricesLogShadowId;
+            sfd.ClassesHarvestSystemShadowId = repo.GetId(folderid, refset.ShadowHarvest?.Name) ?? sfd.ClassesHarvestSystemShadowId;
         }
         /// <summary>
         /// A set passed in Options takes precedence over the database.
