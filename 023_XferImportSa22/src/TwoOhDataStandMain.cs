@@ -37,15 +37,15 @@ namespace XferImportSa22
 
             var ms_lj_sec = pullNewRemaps<DataSectionMain>(ohOne);
 
-            // A missing shadow id leaves that supplementary list null.
+            // A missing shadow id leaves that supplementary list empty.
             var shadowSet = ohOne._One8Handler.DataProjects.GetOne(_projectId.Value).ShadowSetForSupple;
 
              var ntList = shadowSet.SuppleNonStockedShadowId.HasValue ?
                  ohOne._One8Handler.SuppleData.ReadExtended(shadowSet.SuppleNonStockedShadowId.Value, SuppleTitles.NONSTOCKED.ToString())
-                    : null;
+                    : new List<SupplementaryData>();
             var nsList = shadowSet.SuppleNonTimberedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(shadowSet.SuppleNonTimberedShadowId.Value, SuppleTitles.NONTIMBERED.ToString())
-                    : null;
+                    : new List<SupplementaryData>();
 
             var ntns = processForNtns(rval, nsList, ntList);
 
@@ -91,8 +91,9 @@ namespace XferImportSa22
                 }
             }
 
-            // fallbacks: like the "NS" one, the "NT" fallback is read only when a stand needs it
-            Func<int> nt_fallback = () => dn_nt.First().Value;
+            // fallbacks: like the "NS" one, the "NT" fallback is read only when a stand needs it;
+            // with no "NT" codes there is none
+            Func<int?> nt_fallback = () => dn_nt.Count > 0 ? dn_nt.First().Value : (int?)null;
 
 
 
@@ -104,7 +105,7 @@ namespace XferImportSa22
 
                     switch (cat) {
                         case "NT": {
-                                int nt_id = dn_nt.ContainsKey(nsCode) ? dn_nt[nsCode] : nt_fallback();
+                                int? nt_id = dn_nt.ContainsKey(nsCode) ? dn_nt[nsCode] : nt_fallback();
 
 
                                 list.Add(new ntns() {
@@ -143,12 +144,12 @@ namespace XferImportSa22
 
 
                                 // When neither list matches, the stand is filed as "NT" with the
-                                // first ntList id, so every tagged stand gets exactly one id.
+                                // first ntList id, so every tagged stand gets at most one id.
                                 if (!nt_id.HasValue && !ns_id.HasValue) {
                                     nt_id = nt_fallback();
                                 }
 
-                                string ds = nt_id.HasValue ? "NT" : "NS";
+                                string ds = ns_id.HasValue ? "NS" : "NT";
 
                                 list.Add(new ntns() {
                                     standid = stand.Id,
