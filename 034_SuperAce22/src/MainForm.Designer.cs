@@ -38,7 +38,7 @@ namespace SuperAce22
             this.SuspendLayout();
             initBars();
 
-            this.tabPaneMain = new TabPane();
+            this.tabPaneMain = new TabPane { Size = new Size(1280, 800) };
             this.pgHome = page("Home");
             this.pgStandMaster = page("Stand Master");
             this.pgStandSampling = page("Stand Sampling");
@@ -401,6 +401,7 @@ namespace SuperAce22
             this.pnlTopTreeInput = topPanel(this.pgTreeInput, out this.tbsTreeInput);
             this.sccTree = errorSplit(this.pgTreeInput, out this.tlTreeErrors, out this.clbTree);
             this.gvTrees = new AdvBandedGridView();
+            this.gvTrees.OptionsView.ColumnAutoWidth = false;
             // The tree fields of the column specs, then the twelve segments' fields.
             columns(this.gvTrees, SaColumnSpecs.DefaultColumnSpecs().Select(x => "tree." + x[0])
                 .Concat(Enumerable.Range(1, 12).SelectMany(n => segmentFields.Select(f => $"seg{n}.{f}"))).ToArray());
@@ -414,6 +415,7 @@ namespace SuperAce22
             this.tbGrownToTreeEdit = cell<TextEdit>(this.pnlGrowth, "Grown To", 8, 2, 100);
             this.sccSeg = errorSplit(this.pgTreeEdit, out this.tlSegErrors, out this.clbSeg);
             this.gvSegments = new VmFalcon.CustomGridView();
+            this.gvSegments.OptionsView.ColumnAutoWidth = false;
             columns(this.gvSegments, new[] { "PlotNumberGroup", "TreeNumberGroup" }.Concat(SaColumnSpecs.DefaultColumnSpecs().Select(x => "tree." + x[0]))
                 .Concat(new[] { "seg.SegmentNumber" }).Concat(segmentFields.Select(f => "seg." + f))
                 .Concat(new[] { "s_computes.ButtDib", "s_computes.TopDib", "s_computes.TopHeight", "s_computes.BarkFactor", "t_computes.ASubO", "Comments" }).ToArray());
@@ -546,10 +548,10 @@ namespace SuperAce22
         static SplitContainerControl errorSplit(Control page, out TreeList tl, out CheckedListBoxControl clb)
         {
             var scc = dock(page, new SplitContainerControl { Horizontal = false }, DockStyle.Fill);
+            clb = dock(scc.Panel2, new CheckedListBoxControl { Width = 200 }, DockStyle.Right);
             tl = dock(scc.Panel2, new TreeList(), DockStyle.Fill);
             foreach (var f in new[] { "Id", "Plot", "Tree", "Type", "Category", "Message", "TreeId", "SegmentId" })
                 tl.Columns.Add(new TreeListColumn { FieldName = f, Caption = f });
-            clb = dock(scc.Panel2, new CheckedListBoxControl { Width = 200 }, DockStyle.Right);
             return scc;
         }
 
