@@ -546,7 +546,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public GridColumn FocusedColumn { get => _focusedColumn ?? VisibleColumns.FirstOrDefault(); set { _focusedColumn = value; ShowFocus(); } }
+        // An open editor posts its value to its own cell first; a value refused there keeps the focus.
+        public GridColumn FocusedColumn { get => _focusedColumn ?? VisibleColumns.FirstOrDefault(); set { if (!PostEditor()) return; _focusedColumn = value; ShowFocus(); } }
+        internal virtual bool PostEditor() => true;
 
         // ---- selection ----
         internal bool MultiSelect => (this as GridView)?.OptionsSelection.MultiSelect ?? false;
@@ -866,6 +868,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowEditor() { if (_dgv?.CurrentCell != null) _dgv.BeginEdit(true); }
         public void HideEditor() { if (IsEditing) { _dgv.CancelEdit(); _dgv.EndEdit(); } }
         public void CloseEditor() { if (IsEditing) _dgv.EndEdit(); }
+        internal override bool PostEditor() => !IsEditing || _dgv.EndEdit();
 
         // ---- summaries ----
         bool _summaryAsked;
@@ -938,8 +941,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             get
             {
                 if (_dgv != null) return _dgv;
-                _dgv = new DataGridView
+                _dgv = new ViewTable
                 {
+                    KeyFirst = DgvKeyDown,
                     Dock = DockStyle.Fill, VirtualMode = true, AutoGenerateColumns = false, AllowUserToAddRows = false,
                     AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24,
                     EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2, MultiSelect = OptionsSelection.MultiSelect,
@@ -952,7 +956,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _dgv.RowValidating += (s, e) => { if (!_syncing && e.RowIndex < VisibleListRows.Count && !ValidateFocusedRowIfModified()) e.Cancel = true; };
                 _dgv.CurrentCellChanged += DgvCurrentCellChanged;
                 _dgv.SelectionChanged += (s, e) => { if (!_syncing) SetSelected(_dgv.SelectedRows.Cast<DataGridViewRow>().Where(r => r.Index < VisibleListRows.Count).Select(r => VisibleListRows[r.Index])); };
-                _dgv.KeyDown += DgvKeyDown;
                 _dgv.DoubleClick += (s, e) => RaiseDoubleClick(e);
                 _dgv.MouseUp += DgvMouseUp;
                 _dgv.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty); };
@@ -1096,6 +1099,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Handled) return;
             if (e.KeyCode == Keys.Delete && e.Control && GridControl != null && !GridControl.EmbeddedNavigator.RaiseButtonClick(NavigatorButtonType.Remove))
             { DeleteRow(FocusedRowHandle); e.Handled = true; }
+        }
+
+        /// <summary>
+        /// The table a view shows: a key goes to the view first (the Enter, Tab or Escape of a cell's
+        /// editor too), and the table moves by itself only on a key the view leaves unhandled.
+        /// </summary>
+        sealed class ViewTable : DataGridView
+        {
+            internal KeyEventHandler KeyFirst;
+            protected override void OnKeyDown(KeyEventArgs e) { KeyFirst(this, e); if (!e.Handled) base.OnKeyDown(e); }
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if (!IsCurrentCellInEditMode) return base.ProcessDialogKey(keyData);
+                var e = new KeyEventArgs(keyData);
+                KeyFirst(this, e);
+                return e.Handled || base.ProcessDialogKey(keyData);
+            }
         }
 
         void DgvMouseUp(object sender, MouseEventArgs e)

@@ -131,6 +131,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task EnterAfterADbhTypedOnAMiddleRowKeepsItAndGoesToTheFormFactor()
+        {
+            using (var form = await onTreeInput(threeTrees))
+            {
+                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
+                gv.FocusedRowHandle = gv.GetVisibleRowHandle(1);
+                var tree = form._saMgrs.tree._Id;
+                gv.FocusedColumn = gv.Columns["tree.Dbh"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "22";
+                // Enter as the editor's box takes it from the keyboard.
+                var enter = Message.Create(dgv.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                dgv.EditingControl.PreProcessMessage(ref enter);
+                Assert.Equal(("tree.FormFactor", tree, (double?)22), (gv.FocusedColumn.FieldName, form._saMgrs.tree._Id, ((DTOs.ComboTree12Seg)gv.GetFocusedRow()).tree.Dbh));
+            }
+        }
+
+        [Fact]
         public async Task AnEmptyNewTreeLeftBehindIsRemoved()
         {
             // Tree 3 moves to plot 2, so the new tree of plot 1 sorts above a row of the grid.
