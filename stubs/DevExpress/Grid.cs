@@ -1064,11 +1064,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
         }
 
+        bool _showingEditor;
+
+        // One key shows the editor once: Mono begins the edit again for the same key's character
+        // while the ShowingEditor handlers run (a message box pumps it), and that try joins the first.
         void DgvCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             var column = ColumnAt(e.ColumnIndex);
-            if (!column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly || !RaiseShowingEditor()) { e.Cancel = true; return; }
+            if (_showingEditor || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly || !RaiseShowingEditorOnce()) { e.Cancel = true; return; }
             CustomRowCellEdit?.Invoke(this, new CustomRowCellEditEventArgs(FocusedRowHandle, column, column.ColumnEdit));
+        }
+
+        bool RaiseShowingEditorOnce()
+        {
+            _showingEditor = true;
+            try { return RaiseShowingEditor(); } finally { _showingEditor = false; }
         }
 
         object _pushValue;
