@@ -115,7 +115,8 @@ namespace DevExpress.XtraTreeList
             if (node?.Item?.ListView != this) return;
             node.Item.Selected = true;
             node.Item.Focused = true;
-            node.Item.EnsureVisible();
+            // Mono's list throws scrolling to a row below a list too low to show one; the row stays focused.
+            try { node.Item.EnsureVisible(); } catch (ArgumentOutOfRangeException) { }
         }
 
         public TreeListHitInfo CalcHitInfo(Point point) => new TreeListHitInfo(GetItemAt(point.X, point.Y)?.Tag as TreeListNode);
