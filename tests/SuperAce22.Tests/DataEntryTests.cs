@@ -144,6 +144,7 @@ namespace SuperAce22.Tests
                 menu(gv, "Add Plot");
                 Assert.Equal(2, plots());
                 type(gv, "dbplot.PlotNumber", "1");
+                gv.HideEditor();
                 type(gv, "dbplot.Cruisers", "JS");
                 Assert.True(await form.ValidateSaveRecalc());
                 Assert.Equal(1, plots("JS"));
