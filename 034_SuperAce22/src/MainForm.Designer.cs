@@ -308,6 +308,7 @@ namespace SuperAce22
             this.cbCoreCosts = at<ComboBox>(this.pnlProperties, 452, 66, 140);
             this.cbLandadexVariant = cell<ComboBox>(this.pnlProperties, "Landadex Variant", 8, 92, 140);
             this.cbLandadexLocation = cell<ComboBox>(this.pnlProperties, "Landadex Location", 156, 92, 140);
+            this.cbLandadexLocation.Height = 21;
             this.tbGrowToMonth = cell<TextEdit>(this.pnlProperties, "Grow To Month", 304, 92, 90);
             this.tbGrowToYear = cell<TextEdit>(this.pnlProperties, "Grow To Year", 402, 92, 90);
             this.btnSmGrow = at<SimpleButton>(this.pnlProperties, 500, 108, 90);
