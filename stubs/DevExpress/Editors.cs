@@ -30,11 +30,18 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
     }
 
+    /// <summary>A label that sizes to its text unless its AutoSizeMode is None or Vertical.</summary>
     public class LabelControl : Label
     {
+        LabelAutoSizeMode _autoSizeMode;
+        public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => _autoSizeMode;
+            set { _autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
     }
 
     public class SimpleButton : Button
