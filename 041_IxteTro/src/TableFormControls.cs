@@ -61,6 +61,7 @@ namespace IxteTro
                 UnboundType = f.StartsWith("#") ? DevExpress.Data.UnboundColumnType.Decimal : DevExpress.Data.UnboundColumnType.Bound,
                 VisibleIndex = i,
             }).ToArray());
+            view.OptionsView.ColumnAutoWidth = false;
             grid.MainView = view;
             grid.DataSource = binding;
 
