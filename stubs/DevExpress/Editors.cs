@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors
             var be = new BaseEditValidatingEventArgs();
             base.OnValidating(be);
             if (!be.Cancel) return;
-            var ie = new InvalidValueExceptionEventArgs(be.ErrorText, EditValue);
+            var ie = new InvalidValueExceptionEventArgs(string.IsNullOrEmpty(be.ErrorText) ? "Invalid Value" : be.ErrorText, EditValue);
             InvalidValue?.Invoke(this, ie);
             if (ie.ExceptionMode == ExceptionMode.DisplayError)
                 MessageBox.Show(this, ie.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

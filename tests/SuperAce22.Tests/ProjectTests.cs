@@ -40,5 +40,27 @@ namespace SuperAce22.Tests
                 }
             }
         }
+
+        [Fact]
+        public async Task ANewProjectsEmptyNameIsRefusedWithAMessage()
+        {
+            using (var form = await TheWindow.Open())
+            {
+                var said = new List<string>();
+                using (TheWindow.Answer(f => { if (TheWindow.Said(f) is string s) { said.Add(s); f.Close(); } }))
+                using (TheWindow.Answer(f =>
+                {
+                    if (!(f is IxteTro.ProjectAddEditForm a) || a.Tag != null) return;
+                    a.Tag = "done";
+                    var name = TheWindow.Find<TextEdit>(a, "ProjectName");
+                    name.Controls[0].Focus();
+                    TheWindow.Find<TextEdit>(a, "ProjectNumber").Controls[0].Focus();
+                    name.Text = "P2";
+                    a.Close();
+                }))
+                    TheWindow.Click(form, "barBtnAddProject");
+                Assert.Equal(new[] { "Invalid Value" }, said);
+            }
+        }
     }
 }
