@@ -30,11 +30,18 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
     }
 
+    /// <summary>A label that sizes to its text unless its AutoSizeMode is None or Vertical.</summary>
     public class LabelControl : Label
     {
+        LabelAutoSizeMode _autoSizeMode;
+        public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => _autoSizeMode;
+            set { _autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
     }
 
     public class SimpleButton : Button
@@ -109,7 +116,7 @@ namespace DevExpress.XtraEditors
             var be = new BaseEditValidatingEventArgs();
             base.OnValidating(be);
             if (!be.Cancel) return;
-            var ie = new InvalidValueExceptionEventArgs(be.ErrorText, EditValue);
+            var ie = new InvalidValueExceptionEventArgs(string.IsNullOrEmpty(be.ErrorText) ? "Invalid Value" : be.ErrorText, EditValue);
             InvalidValue?.Invoke(this, ie);
             if (ie.ExceptionMode == ExceptionMode.DisplayError)
                 MessageBox.Show(this, ie.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
