@@ -468,7 +468,11 @@ namespace DevExpress.XtraGrid.Views.Base
         void ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) { RefreshRow(ToHandle(e.NewIndex)); return; }
+            // Reloaded rows lose their selection, and the focused row is then the selection.
+            bool reset = e.ListChangedType == ListChangedType.Reset;
+            if (reset) _selected.Clear();
             if (!PopulateColumnsIfNone()) RefreshData();
+            if (reset) SelectRow(_focused);
         }
 
         public override void RefreshData()
@@ -508,7 +512,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsLastRow => _visible.Count > 0 && GetVisibleIndex(_focused) == _visible.Count - 1;
 
         // ---- focus ----
-        public int FocusedRowHandle { get => _focused; set => SetFocusedRow(value, true); }
+        // With multi-select, a row focused from code becomes the selection.
+        public int FocusedRowHandle { get => _focused; set { if (value != _focused && SetFocusedRow(value, true) && MultiSelect) { _selected.Clear(); SelectRow(value); } } }
 
         /// <summary>Moves the focus; leaving an edited row validates it first, and a refused row keeps the focus.</summary>
         internal bool SetFocusedRow(int handle, bool validate)
