@@ -352,7 +352,7 @@ namespace SuperAce22
             on(barBtnExportPocketEasy, () => _export.exportPocketEasy());
             on(barBtnExportMobileAce, () => _export.exportMobileAce());
 
-            on(barBtnReports, () => _reports.RunReports(cpt, rpt));
+            on(barBtnReports, async () => { if (await sync.ValidateSaveRecalc(false)) await _reports.RunReports(cpt, rpt); });
             on(barBtnComputeOptions, async () =>
             {
                 if (!UiFormsMain.InvokeComputeOptions(cpt)) return;

@@ -11,7 +11,29 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form { }
+    public class XtraForm : Form
+    {
+        /// <summary>
+        /// Validates the focused control, as Windows does (Mono's Validate does nothing): a grid's
+        /// open editor posts its value, and a value the grid refuses fails the validation.
+        /// </summary>
+        public new bool Validate()
+        {
+            Control c = ActiveControl;
+            while (c is ContainerControl cc && cc.ActiveControl != null) c = cc.ActiveControl;
+            for (; c != null && c != this; c = c.Parent)
+                if (c is XtraGrid.GridControl grid && grid.MainView is XtraGrid.Views.Grid.GridView view && view.IsEditing)
+                {
+                    bool refused = false;
+                    InvalidValueExceptionEventHandler no = (s, e) => refused = true;
+                    view.InvalidValueException += no;
+                    view.CloseEditor();
+                    view.InvalidValueException -= no;
+                    return !refused && !view.IsEditing;
+                }
+            return true;
+        }
+    }
 
     public static class XtraMessageBox
     {

@@ -118,12 +118,11 @@ namespace SuperAce22.Tests
             db.Save();
         }
 
-        // The reports of these titles run from the menu on the stands selected on Home; each preview's
-        // lines by its title, and each message's text.
-        static void Run(MainForm form, string[] titles, Dictionary<string, string[]> previews, List<string> said = null)
+        // The reports of these titles run from the menu on the stands selected on Home (or, off Home,
+        // on the current stand); each preview's lines by its title, and each message's text.
+        static void Run(MainForm form, string[] titles, Dictionary<string, string[]> previews, List<string> said = null, bool home = true)
         {
-            form.SwitchScreen(WhichScreen.Main);
-            form._saView.view.selectAll();
+            if (home) { form.SwitchScreen(WhichScreen.Main); form._saView.view.selectAll(); }
             using (TheWindow.Answer(f =>
             {
                 if (TheWindow.Said(f) != null) { said?.Add(TheWindow.Said(f)); f.Close(); }
@@ -204,6 +203,27 @@ namespace SuperAce22.Tests
             var s1 = catalog.Where(l => l.StartsWith("S1 ")).ToList();
             var s1Total = numbers(s1.Single(l => Regex.IsMatch(l, @"^S1\s+Total\s")));
             Assert.InRange(s1.Where(l => !l.Contains("Total")).Sum(l => numbers(l)[numbers(l).Length - 2]) - s1Total[s1Total.Length - 2], -1, 1);
+        }
+
+        // Tree Input: 24 typed over the 20 inch DBH of S1's one tree and left in its editor, and Reports
+        // at once; the Stand Summary prints the typed tree, of a QM DBH of 24 inches.
+        [Fact]
+        public async Task AReportRunRightAfterATypedTreeEditPrintsTheEditedTree()
+        {
+            var previews = new Dictionary<string, string[]>();
+            using (var form = await TheWindow.Open(TreeTests.tree))
+            {
+                form.SwitchScreen(WhichScreen.TreeInput);
+                await TheWindow.Until(() => form._saMgrs.tree._data != null);
+                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
+                gv.FocusedColumn = gv.Columns["tree.Dbh"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "24";
+                Run(form, new[] { "Stand Summary" }, previews, null, false);
+            }
+            var total = previews["Stand Summary"].Single(l => l.StartsWith("Total")).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal("24.0", total[4]);
         }
     }
 }
