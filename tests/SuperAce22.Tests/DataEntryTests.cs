@@ -264,6 +264,40 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task AfterAStandChangeDeletePlotsOffersThePlotFocused()
+        {
+            // S1 has plots 0001 to 0003 and S2 plots 0001 and 0002; 0003 of S1 is focused, then S2 shown.
+            List<string> offered = null;
+            using (answer())
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                foreach (var (stand, n) in new[] { (1, 3), (2, 2) })
+                    for (var k = 1; k <= n; k++) new BllCrud.Crudder().CreateNewPlot(db, stand).PlotNumber = k.ToString("0000");
+                db.Save();
+            }))
+            {
+                var gv = field<GridView>(form, "gvPlots");
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                gv.FocusedRowHandle = gv.GetVisibleRowHandle(2);
+                form.SwitchScreen(WhichScreen.Main);
+                form._saView.binding.Position = form._saView.binding.List.Cast<DTOs.ReadStandView>().ToList().FindIndex(x => x.StandName == "S2");
+                form.SwitchScreen(WhichScreen.PlotMaster);
+                using (TheWindow.Answer(f =>
+                {
+                    if (!(f is UiForms.frmListOkCancel)) return;
+                    offered = TheWindow.All(f).OfType<ListBox>().Single().Items.Cast<IdName>().Select(x => x.Name).ToList();
+                    f.Close();
+                }))
+                using (new TheWindow.Posts())
+                {
+                    TheWindow.Click(form, "barBtnDeletePlots");
+                    await TheWindow.Until(() => offered != null);
+                }
+                Assert.Equal(new[] { (gv.GetFocusedRow() as DTOs.ComboPlot)?.dbplot?.PlotNumber }, offered);
+            }
+        }
+
+        [Fact]
         public async Task ARefusedStandInputRowDoesNotStopTheNextLoad()
         {
             using (answer())
