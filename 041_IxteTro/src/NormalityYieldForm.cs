@@ -30,7 +30,7 @@ namespace IxteTro
         private readonly GridView _gvNormality = new GridView();
         private readonly BindingSource _normalityBinding = new BindingSource();
         private readonly ComboBoxEdit _cbSpecies = new ComboBoxEdit { Location = new Point(350, 8), Size = new Size(80, 20) };
-        private readonly RadioButton _rbNormality = new RadioButton { Text = "Normality", Checked = true, AutoSize = true, Location = new Point(450, 9) };
+        private readonly RadioButton _rbNormality = new RadioButton { Text = "Normality", Checked = true, AutoSize = true, Size = new Size(85, 18), Location = new Point(450, 9) };
         private readonly ShadowedTableManager _tableManager;
         private readonly NormalityDataManager _normalityData;
         private readonly YieldDataManager _yieldData;
@@ -57,7 +57,7 @@ namespace IxteTro
             Controls.Add(_gcNormality);
             _gcNormality.BringToFront();
             _c.pnlTop.Controls.AddRange(new Control[] { new LabelControl { Text = "Species", Location = new Point(300, 11) },
-                _cbSpecies, _rbNormality, new RadioButton { Text = "Yield", AutoSize = true, Location = new Point(540, 9) } });
+                _cbSpecies, _rbNormality, new RadioButton { Text = "Yield", AutoSize = true, Size = new Size(55, 18), Location = new Point(540, 9) } });
             Init(_gvNormality, _c.view, _gcNormality, _c.grid, _rbNormality);
 
             _tableManager = new ShadowedTableManager(_dbh, _c.cbTableName, this, this);
