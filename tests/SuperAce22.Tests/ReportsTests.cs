@@ -211,11 +211,9 @@ namespace SuperAce22.Tests
         public async Task AReportRunRightAfterATypedTreeEditPrintsTheEditedTree()
         {
             var previews = new Dictionary<string, string[]>();
-            using (var form = await TheWindow.Open(TreeTests.tree))
+            using (var form = await TreeTests.onTreeInput())
             {
-                form.SwitchScreen(WhichScreen.TreeInput);
-                await TheWindow.Until(() => form._saMgrs.tree._data != null);
-                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var gv = TreeTests.treeGrid(form);
                 var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
                 gv.FocusedColumn = gv.Columns["tree.Dbh"];
                 dgv.BeginEdit(true);

@@ -64,13 +64,17 @@ namespace SuperAce22.Tests
             db.Save();
         }
 
-        static async Task<MainForm> onTreeInput(Action<ObneBex.One8Handler, DataProjectMain> seed = null)
+        internal static async Task<MainForm> onTreeInput(Action<ObneBex.One8Handler, DataProjectMain> seed = null)
         {
             var form = await TheWindow.Open(seed ?? tree);
             form.SwitchScreen(WhichScreen.TreeInput);
             await TheWindow.Until(() => form._saMgrs.tree._data != null);
             return form;
         }
+
+        // The tree page's grid.
+        internal static DevExpress.XtraGrid.Views.Grid.GridView treeGrid(MainForm form) =>
+            (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
 
         [Fact]
         public async Task CheckTreeListsTheComputedTreeAndItsLogsAndTheErrorPanelToggles()
@@ -102,7 +106,7 @@ namespace SuperAce22.Tests
         {
             using (var form = await onTreeInput(threeTrees))
             {
-                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var gv = treeGrid(form);
                 int? treeOf(int row) => (gv.GetRow(row) as DTOs.ComboTree12Seg)?.tree?.TreeId;
                 int?[] rows() => Enumerable.Range(0, gv.DataRowCount).Select(i => treeOf(gv.GetVisibleRowHandle(i))).ToArray();
                 Assert.Equal(3, gv.DataRowCount);
@@ -135,7 +139,7 @@ namespace SuperAce22.Tests
         {
             using (var form = await onTreeInput(threeTrees))
             {
-                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var gv = treeGrid(form);
                 var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
                 gv.FocusedRowHandle = gv.GetVisibleRowHandle(1);
                 var tree = form._saMgrs.tree._Id;
@@ -162,7 +166,7 @@ namespace SuperAce22.Tests
             {
                 TheWindow.Click(form, "barBtnAddTree");
                 Assert.True(form._saMgrs.tree.AddedNewTree);
-                var gv = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gvTrees", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                var gv = treeGrid(form);
                 Assert.Equal(form._saMgrs.tree._Id, ((DTOs.ComboTree12Seg)gv.GetFocusedRow()).tree.TreeId);
                 form.SwitchScreen(WhichScreen.Main);
             }
