@@ -18,10 +18,10 @@ namespace BllRead
             return db.DataProjects.GetOne(id);
         }
 
-        /// <summary>Every species by its statics id, named by its description.</summary>
+        /// <summary>Every species by its statics id, named by its abbreviation, after the blank species (named "").</summary>
         public List<IdName> GetStaticSpeciesIdns(One8Handler db)
         {
-            return db.Species.getStaticSpeciesNames();
+            return db.StaticSpecies.SelectiveRead(x => new IdName { Id = x.Id, Name = x.SpcsAbrv }).Prepend(new IdName(0, "")).ToList();
         }
 
         /// <summary>The species of one species set, by their statics ids, named by their abbreviations.</summary>
