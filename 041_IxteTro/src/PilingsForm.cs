@@ -17,7 +17,7 @@ namespace IxteTro
         /// The caller's options object: Piling_Units is written back into it when the form closes.
         /// </summary>
         private OptionsReport _options;
-        private ComboBoxEdit cbSpcsSet = Combo(70), cbSpecies_1 = Combo(190), cbSpecies_2 = Combo(260), cbSpecies_3 = Combo(330), cbSpecies_4 = Combo(400), cbUnits = Combo(560);
+        private ComboBoxEdit cbSpcsSet = Combo(78), cbSpecies_1 = Combo(190), cbSpecies_2 = Combo(260), cbSpecies_3 = Combo(330), cbSpecies_4 = Combo(400), cbUnits = Combo(560);
         private RadioButton rbPrices = new RadioButton { Text = "Prices", Location = new Point(640, 10), AutoSize = true, Size = new Size(65, 18) };
         private RadioButton rbDibs = new RadioButton { Text = "DIBs", Location = new Point(710, 10), AutoSize = true, Size = new Size(55, 18), Checked = true };
         private LabelControl lblUnits = new LabelControl { Text = "Units", Location = new Point(525, 34) };

@@ -590,7 +590,7 @@ namespace IxteTro
             // 
             // rbDibs
             // 
-            this.rbDibs.AutoSize = true;
+            this.rbDibs.AutoSize = false;
             this.rbDibs.Checked = true;
             this.rbDibs.Location = new System.Drawing.Point(364, 12);
             this.rbDibs.Name = "rbDibs";
@@ -602,7 +602,7 @@ namespace IxteTro
             // 
             // rbPrices
             // 
-            this.rbPrices.AutoSize = true;
+            this.rbPrices.AutoSize = false;
             this.rbPrices.Location = new System.Drawing.Point(307, 12);
             this.rbPrices.Name = "rbPrices";
             this.rbPrices.Size = new System.Drawing.Size(53, 17);
