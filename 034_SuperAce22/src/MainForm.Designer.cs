@@ -141,7 +141,7 @@ namespace SuperAce22
             this.barBtnTablePoleLengths = btn("Pole Lengths...");
             this.barBtnTablePilingGrades = btn("Piling Grades...");
             this.barBtnTablePilingLengths = btn("Piling Lengths...");
-            this.barBtnTableLengthsAndDiameters = btn("Pole/Piling Lengths and Diameters...");
+            this.barBtnTableLengthsAndDiameters = btn("Log Lengths and Diameters...");
             this.barBtnTableReforestGrades = btn("Reforestation Grades...");
             this.barBtnTableSuppleData = btn("Supplemental Data...");
             this.barBtnTableDominance = btn("Dominance...");
