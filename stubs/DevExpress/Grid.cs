@@ -1086,8 +1086,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             try { return RaiseShowingEditor(); } finally { _showingEditor = false; }
         }
 
+        // The checked value goes to the cell it was checked for, though a check may move the current cell.
         object _pushValue;
         bool _push;
+        Point _pushCell;
 
         void DgvCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -1096,15 +1098,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             var column = ColumnAt(e.ColumnIndex);
             object value = e.FormattedValue;
             if (Equals(Convert.ToString(value), DisplayText(VisibleListRows[e.RowIndex], column))) return;
-            if (ValidateEditorValue(column, ref value, out bool keep)) { _pushValue = value; _push = true; return; }
+            if (ValidateEditorValue(column, ref value, out bool keep)) { _pushValue = value; _pushCell = new Point(e.ColumnIndex, e.RowIndex); _push = true; return; }
             if (keep) e.Cancel = true; else _dgv.CancelEdit();
         }
 
         void DgvCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (!_push || e.RowIndex >= VisibleListRows.Count) return;
+            if (!_push || _pushCell.Y >= VisibleListRows.Count) return;
             _push = false;
-            SetRowCellValue(ToHandle(VisibleListRows[e.RowIndex]), ColumnAt(e.ColumnIndex), _pushValue);
+            SetRowCellValue(ToHandle(VisibleListRows[_pushCell.Y]), ColumnAt(_pushCell.X), _pushValue);
         }
 
         void DgvKeyDown(object sender, KeyEventArgs e)

@@ -352,5 +352,28 @@ namespace SuperAce22.Tests
             using (var dbh = new DbHandler(WhichDb.SuperAce22))
                 Assert.Equal(3, dbh._One8Handler.TreeDbhMetrics.ReadAll().Count());
         }
+
+        [Fact]
+        public async Task EnterAfterTheAgeOfANewKeyboardRowGoesToAnEmptySiteIndex()
+        {
+            using (answer())
+            using (var form = await TheWindow.Open(TreeTests.tree))
+            {
+                var gv = field<GridView>(form, "gvStandInputOrig");
+                var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
+                form._saView.binding.Position = form._saView.binding.List.Cast<DTOs.ReadStandView>().ToList().FindIndex(x => x.StandName == "S2");
+                form.SwitchScreen(WhichScreen.StandInput);
+                type(gv, "SpeciesCode", "DF");
+                gv.FocusedColumn = gv.Columns["Age"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "45";
+                // Enter as the editor's box takes it from the keyboard.
+                var enter = Message.Create(dgv.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                dgv.EditingControl.PreProcessMessage(ref enter);
+                var row = (DTOs.ComputesSpeciesSummary)gv.GetFocusedRow();
+                Assert.Equal(("Metrics.SiteIndex", (int?)45, (int?)null), (gv.FocusedColumn.FieldName, row.Age, row.Metrics.SiteIndex));
+            }
+            Assert.Empty(_said);
+        }
     }
 }
