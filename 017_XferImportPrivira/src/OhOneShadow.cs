@@ -161,10 +161,11 @@ namespace XferImportPrivira
         }
         /// <summary>
         /// Sets that must exist in every folder whatever the source holds; the copy and default
-        /// steps look up names such as "ACI-2018" by name.
+        /// steps look up names such as "GENERAL" and "ACI-2018" by name.
         /// </summary>
         List<string> buildNewConstants() {
             var res = new List<string>();
+            res.Add("GENERAL");
             res.Add("ACI-2018");
             // Each pole or piling group yields five names, one per unit type, so the loop adds 15
             // names.

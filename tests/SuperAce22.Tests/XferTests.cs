@@ -159,12 +159,14 @@ namespace SuperAce22.Tests
             }
         }
 
-        [Fact]
-        public async Task An08ProjectImportsIntoANewFolderOfANewDatabaseAndOpens()
+        [Theory]
+        [InlineData("GENERAL")]
+        [InlineData("WEST")]
+        public async Task An08ProjectImportsIntoANewFolderOfANewDatabaseAndOpens(string table)
         {
             // The SQLite copies of an '08 project of two stands and five trees, and of the flips and
             // defaults that give its folder DF (with its values and rules), WH, a saw sort and grade
-            // and a non-timbered code in GENERAL.
+            // and a non-timbered code in its tables, GENERAL or a name of their own.
             string client = Path.Combine(_dir, "client.db"), flips = Path.Combine(_dir, "flips.db"), defaults = Path.Combine(_dir, "defaults.db");
             Type oh(string name) => typeof(Db_Oh8.TMASTER).Assembly.GetType("Db_Oh8." + name);
             oh8(client, "TMASTER", oh("TMASTER"), new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S1", Acres = 40f, BAFactor1 = 20f },
@@ -176,15 +178,15 @@ namespace SuperAce22.Tests
                 tree("4", "S2", "1", "DF", "22"), tree("4", "S2", "1", "WH", "12"));
             foreach (var t in new[] { "TPLOTLOC", "TPLOTMASTER", "TSECDATA", "TSiteBark", "TSTNDD4H", "TSTNDSG" }) oh8(client, t, oh(t));
             foreach (var t in new[] { "TLogStk", "TReportFormat", "TSpSrGr", "TSTNDSIZ" }) oh8(defaults, t, oh(t));
-            oh8(defaults, "TTables", oh("TTable"), new { Species = "GENERAL", SortGrade = "GENERAL", Price = "GENERAL" });
+            oh8(defaults, "TTables", oh("TTable"), new { Species = table, SortGrade = table, Price = table });
             foreach (var t in ("TAge TAspect TCatagory TComponent TCOST TCruAdjustments:TCruAdjustment TCruSys:TCruSy TCrwnPos TCrwnRatio TDamage TEnvir TForm THarvest THistPlan " +
                 "TInvAdjustments:TInvAdjustment TLandForm TNormal TNormalX TNStock TPRICE TRoads:TRoad TSeedZone TSlash TSoils:TSoil TStatus:TStatu TStream TT5 TTax " +
                 "TTreatment TTreeSrc TVeg TVigor TWeight TWoodType TYIELD").Split(' ').Select(x => x.Split(':')))
                 oh8(flips, t[0], oh(t.Last()));
-            oh8(flips, "TSORGRD", oh("TSORGRD"), new { Table_Name = "GENERAL", Sort = "1", Grade = "2", Abrv = "SW", Description = "Saw" });
-            oh8(flips, "TNTimber", oh("TNTimber"), new { Table_Name = "GENERAL", Code = "ZM", Catagory = "NT", Description = "Meadow" });
-            oh8(flips, "TSPECIES", oh("TSPECy"), new { Table_Name = "GENERAL", Code = (short)1, Abrv = "DF", Description = "Douglas fir", Bark = "0.9", ASubo = "0.7", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f, Trim = 1f, BdFt_Rule = "W", CuFt_Rule = "1" },
-                new { Table_Name = "GENERAL", Code = (short)2, Abrv = "WH", Description = "Western hemlock", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f });
+            oh8(flips, "TSORGRD", oh("TSORGRD"), new { Table_Name = table, Sort = "1", Grade = "2", Abrv = "SW", Description = "Saw" });
+            oh8(flips, "TNTimber", oh("TNTimber"), new { Table_Name = table, Code = "ZM", Catagory = "NT", Description = "Meadow" });
+            oh8(flips, "TSPECIES", oh("TSPECy"), new { Table_Name = table, Code = (short)1, Abrv = "DF", Description = "Douglas fir", Bark = "0.9", ASubo = "0.7", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f, Trim = 1f, BdFt_Rule = "W", CuFt_Rule = "1" },
+                new { Table_Name = table, Code = (short)2, Abrv = "WH", Description = "Western hemlock", Min_Dia = 4f, Min_Len = 8f, Max_Len = 40f });
 
             // Import '08 Project into a new folder, from the new database's own first project.
             using (var form = await TheWindow.Open(settings: () => DbConfigure.UseAdoForImports = true))
