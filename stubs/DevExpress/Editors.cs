@@ -124,6 +124,9 @@ namespace DevExpress.XtraEditors
         public event InvalidValueExceptionEventHandler InvalidValue;
         public virtual object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
         public bool EnterMoveNextControl { get; set; }
+        ErrorProvider _error;
+        /// <summary>Shown as an error icon beside the box, the text as the icon's tooltip.</summary>
+        public string ErrorText { get => _error?.GetError(this) ?? ""; set => (_error ?? (_error = new ErrorProvider())).SetError(this, value ?? ""); }
 
         protected bool RaiseEditValueChanging(object oldValue, object newValue)
         {
@@ -132,16 +135,20 @@ namespace DevExpress.XtraEditors
             return !e.Cancel;
         }
 
-        /// <summary>Validating handlers get args that carry an error text; a refusal raises InvalidValue.</summary>
+        /// <summary>
+        /// Validating handlers get args that carry an error text; a refusal raises InvalidValue and
+        /// shows at the box's error icon, with the text a handler set there if the args give none;
+        /// a value that passes clears the icon.
+        /// </summary>
         protected override void OnValidating(CancelEventArgs e)
         {
             var be = new BaseEditValidatingEventArgs();
             base.OnValidating(be);
-            if (!be.Cancel) return;
-            var ie = new InvalidValueExceptionEventArgs(string.IsNullOrEmpty(be.ErrorText) ? "Invalid Value" : be.ErrorText, EditValue);
+            if (!be.Cancel) { if (_error != null) ErrorText = ""; return; }
+            var ie = new InvalidValueExceptionEventArgs(!string.IsNullOrEmpty(be.ErrorText) ? be.ErrorText : ErrorText != "" ? ErrorText : "Invalid Value", EditValue);
             InvalidValue?.Invoke(this, ie);
             if (ie.ExceptionMode == ExceptionMode.DisplayError)
-                MessageBox.Show(this, ie.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ErrorText = ie.ErrorText;
             e.Cancel = ie.ExceptionMode != ExceptionMode.Ignore;
             if (ie.ExceptionMode == ExceptionMode.Ignore) RevertValue();
         }
@@ -523,8 +530,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get => _provider.ContainerControl; set => _provider.ContainerControl = value; }
-        public void SetError(Control control, string errorText) => _provider.SetError(control, errorText ?? "");
-        public string GetError(Control control) => _provider.GetError(control);
+        /// <summary>An editor shows the error at its own icon, as its refusals do.</summary>
+        public void SetError(Control control, string errorText) { if (control is BaseEdit be) be.ErrorText = errorText; else _provider.SetError(control, errorText ?? ""); }
+        public string GetError(Control control) => control is BaseEdit be ? be.ErrorText : _provider.GetError(control);
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) _provider.Dispose(); base.Dispose(disposing); }

@@ -42,7 +42,7 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
-        public async Task ANewProjectsEmptyNameIsRefusedWithAMessage()
+        public async Task ANewProjectsEmptyNameIsRefusedAtItsBox()
         {
             using (var form = await TheWindow.Open())
             {
@@ -55,6 +55,7 @@ namespace SuperAce22.Tests
                     var name = TheWindow.Find<TextEdit>(a, "ProjectName");
                     name.Controls[0].Focus();
                     TheWindow.Find<TextEdit>(a, "ProjectNumber").Controls[0].Focus();
+                    said.Add(name.ErrorText);
                     name.Text = "P2";
                     a.Close();
                 }))
