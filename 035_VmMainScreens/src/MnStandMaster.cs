@@ -315,11 +315,8 @@ namespace VmMainScreens
             {
                 _dtInputDate.Text = cdate.ToShortDateString();
             }
-            if(sv.GrownDate is DateTime gdate)
-            {
-                _tbGrowToMonth.Text = gdate.Month.ToString();
-                _tbGrowToYear.Text = gdate.Year.ToString();
-            }
+            _tbGrowToMonth.Text = sv.GrownDate?.Month.ToString();
+            _tbGrowToYear.Text = sv.GrownDate?.Year.ToString();
         }
         private void populateSmTableViews(ReadStandView sv)
         {

@@ -113,6 +113,24 @@ namespace SuperAce22.Tests
             }
         }
 
+        [Fact]
+        public async Task AStandWithNoGrowToDateShowsEmptyGrowToBoxes()
+        {
+            using (var form = await TheWindow.Open((db, p) => { db.Stands.GetOne(2).GrownDate = new DateTime(2050, 5, 1); db.Save(); }))
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                var stand = TheWindow.Find<TextEdit>(form, "tbStand");
+                string growTo() => TheWindow.Find<TextEdit>(form, "tbGrowToMonth").Text + "/" + TheWindow.Find<TextEdit>(form, "tbGrowToYear").Text;
+                TheWindow.Click(form, "barBtnMoveNext");
+                await TheWindow.Until(() => stand.Text == "S2");
+                Assert.Equal("5/2050", growTo());
+                TheWindow.Click(form, "barBtnMoveFirst");
+                await TheWindow.Until(() => stand.Text == "S1");
+                Assert.Equal("/", growTo());
+            }
+        }
+
         // The growth simulator's stand-in runs from landadex/ beside the program, and reads its
         // exchange files there under the names the program's own app.config gives them.
         internal static Task<MainForm> openWithSimulator(Action<ObneBex.One8Handler, DataProjectMain> seed)
