@@ -502,7 +502,7 @@ namespace BllCompute
 
         public async Task<bool> WaitTillComputed(DbHandler dbh, OptionsCompute options)
         {
-            if (AllComputed) return true;
+            if (AllCruiseComputed && (AllGrowthComputed || !GrowthEnabled)) return true;
             // Grown stands are computed before cruised ones. If either engine reports that it
             // cannot wait, the method stops and returns false without computing.
             if (GrowthEnabled && !AllGrowthComputed)

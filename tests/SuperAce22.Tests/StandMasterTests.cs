@@ -172,25 +172,69 @@ namespace SuperAce22.Tests
             }
         }
 
+        // Stands S1 and S2 each get the tree of TreeTests.tree.
+        static void twoTrees(ObneBex.One8Handler db, DataProjectMain p)
+        {
+            TreeTests.tree(db, p);
+            var s2 = db.Stands.GetOne(2);
+            var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = 2 };
+            var tree = new DataTreeMain { ClassesTreeSpeciesId = db.Trees.GetAll().Single().ClassesTreeSpeciesId, DataStandTreeAge = s2.DataStandTreeAges.FirstOrDefault(), TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
+                Dbh = 20, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D" };
+            for (byte n = 1; n <= 3; n++)
+                tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
+            var plot = new DataPlotMain { PlotNumber = "1", DataStandMainId = 2 };
+            plot.DataTreeMains.Add(tree);
+            db.Plots.Add(plot);
+            db.Save();
+        }
+
+        [Fact]
+        public async Task AStandGrownEarlierKeepsItsGrownFiguresOnHome()
+        {
+            using (var form = await openWithSimulator(twoTrees))
+            {
+                form.SwitchScreen(WhichScreen.StandMaster);
+                form.Activate();
+                var stand = TheWindow.Find<TextEdit>(form, "tbStand");
+                async Task go(string item, string name) { TheWindow.Click(form, item); await TheWindow.Until(() => stand.Text == name); }
+                async Task grow(string month, string year)
+                {
+                    foreach (var (box, text) in new[] { ("tbGrowToMonth", month), ("tbGrowToYear", year) })
+                    {
+                        var tb = TheWindow.Find<TextEdit>(form, box);
+                        tb.Controls[0].Focus();
+                        tb.Text = text;
+                    }
+                    stand.Controls[0].Focus();
+                    form._saMgrs.stand.NeedsRowRefresh = false;
+                    using (TheWindow.Answer(f => f.Close()))
+                    using (new TheWindow.Posts())
+                    {
+                        TheWindow.Find<SimpleButton>(form, "btnSmGrow").PerformClick();
+                        await TheWindow.Until(() => form._saMgrs.stand.NeedsRowRefresh);
+                    }
+                }
+                await go("barBtnMoveNext", "S2");
+                await grow("5", "2050");
+                // S1's page, S2's, S1's again, then S1 is grown.
+                await go("barBtnMoveFirst", "S1");
+                await go("barBtnMoveNext", "S2");
+                await go("barBtnMoveFirst", "S1");
+                await grow("3", "2045");
+                // Both Home rows show their stand's grown figures.
+                var home = (System.Collections.Generic.List<DTOs.ReadStandView>)form._saView.binding.DataSource;
+                var grown = home.Select(r => form._saMgrs.project._compute.GetWhenGrown(r.StandId)?.StandMetrics.StandTpa).ToList();
+                Assert.Equal(2, grown.Count(x => x != null));
+                Assert.Equal(grown, home.Select(r => r.Metrics.StandTpa));
+            }
+        }
+
         [Fact]
         public async Task GrowingTheStandKeepsItTheCurrentStand()
         {
             // S1 and S2 each hold the same tree, so Home lists S1 first; grown to 7/2050, S1 loses
             // trees to mortality and Home lists it second.
-            using (var form = await openWithSimulator((db, p) =>
-            {
-                TreeTests.tree(db, p);
-                var s2 = db.Stands.GetOne(2);
-                var pf = new DataStandPlotFactor { InputCode = "F", PfType = (int)ParseCore.PfType.FixedArea, PfValue = 0.1, DataStandMainId = 2 };
-                var tree = new DataTreeMain { ClassesTreeSpeciesId = db.Trees.GetAll().Single().ClassesTreeSpeciesId, DataStandTreeAge = s2.DataStandTreeAges.FirstOrDefault(), TreeNumber = 1, SpcsAbrv = "DF", PlotFactorInput = "F", DataStandPlotFactor = pf, TreeCount = 1,
-                    Dbh = 20, FormFactor = 80, FormPoint = 16, BoleHeight = 48, TopDiameterFractionCode = "F", TreeType = "D" };
-                for (byte n = 1; n <= 3; n++)
-                    tree.DataTreeSegments.Add(new DataTreeSegment { SegmentNumber = n, Length = 16, SortCode = "1", GradeCode = "2", BdFtDD = 0, CuFtDD = 0 });
-                var plot = new DataPlotMain { PlotNumber = "1", DataStandMainId = 2 };
-                plot.DataTreeMains.Add(tree);
-                db.Plots.Add(plot);
-                db.Save();
-            }))
+            using (var form = await openWithSimulator(twoTrees))
             {
                 form.SwitchScreen(WhichScreen.StandMaster);
                 form.Activate();
