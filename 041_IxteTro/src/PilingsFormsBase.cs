@@ -259,6 +259,7 @@ namespace IxteTro
         if (noo_speciesComboId != _speciesComboInUse)
           swapSpeciesSet(noo_speciesComboId.Value);
       }
+      _species[cnum] = cb.Text;
 
       // After a set changes, the species list is reread so later reloads reflect the new
       // membership.

@@ -340,8 +340,8 @@ namespace IxteTro
             bool prevLoading = _amLoading;
             _amLoading = true;
             // _species[tag] holds the abbreviation this box showed before the edit, as saved by
-            // resetSpeciesChoices, so the old species is taken off the set before the new one is
-            // added.
+            // resetSpeciesChoices or the last change, so the old species is taken off the set
+            // before the new one is added.
             int? prevSpeciesId = _allspecies.FirstOrDefault(x => x.Name == _species[tag])?.Id;
             if (prevSpeciesId != null && prevSpeciesId != _null_species?.Id)
             {
@@ -361,6 +361,7 @@ namespace IxteTro
                 if (newSsId == null) { _amLoading = prevLoading; return; }
                 if (newSsId != _speciesComboInUse) { swapSpeciesSet(newSsId.Value); }
             }
+            _species[tag] = cb.Text;
             // Reloads the species map from the table chosen in _cb, so resetSpeciesSets and
             // resetSpeciesChoices see the saved membership.
             int? ShadowId = getIdFromName(_shadowtables, _cb.Text); ;

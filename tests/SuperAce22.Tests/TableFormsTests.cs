@@ -163,26 +163,45 @@ namespace SuperAce22.Tests
             }
         }
 
+        /// <summary>A pole pricing table of the project whose species set holds WH.</summary>
+        static void whPolePricing(ObneBex.One8Handler db, DataProjectMain p)
+        {
+            TheWindow.PriceDf(db, p);
+            var combo = new SpecSpeciesCombo { SpcsAbrvGroup = "WH" };
+            db.SpeciesComboMaps.Add(new MapSpeciesCombo { SpecSpeciesCombo = combo, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "WH").Id });
+            Shadow pg = table(db, p, "PG"), pl = table(db, p, "PL"), pp = table(db, p, "PP");
+            var pr = new ClassesPolePricing { Shadow = pp, SpecSpeciesCombo = combo, UnlinkedPoleGradeShadowId = pg.Id, UnlinkedPoleLengthShadowId = pl.Id };
+            db.PoleDiams.Add(new SpecPoleDia { ClassesPolePricing = pr, ClassesPoleGrade = new ClassesPoleGrade { Shadow = pg, ClassName = "H1", SortOrder = 1 }, ClassesPoleLength = new ClassesPoleLength { Shadow = pl, Length = 30, Lower = 30, Upper = 40 } });
+            db.PoleUnitPrices.Add(new SpecPoleUnitPrice { ClassesPolePricing = pr, StaticsUnitTypeId = db.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Piece).Id });
+            ShadowSetForData d = p.ShadowSetForData; d.ClassesPoleGradeShadowId = pg.Id; d.ClassesPoleLengthShadowId = pl.Id; d.ClassesPolePricingShadowId = pp.Id;
+            db.Save();
+        }
+
         [Fact]
         public async Task ASpeciesPickedInAPolePricingBoxJoinsTheSet()
         {
-            using (var form = await TheWindow.Open((db, p) =>
-            {
-                TheWindow.PriceDf(db, p);
-                var combo = new SpecSpeciesCombo { SpcsAbrvGroup = "WH" };
-                db.SpeciesComboMaps.Add(new MapSpeciesCombo { SpecSpeciesCombo = combo, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == "WH").Id });
-                Shadow pg = table(db, p, "PG"), pl = table(db, p, "PL"), pp = table(db, p, "PP");
-                var pr = new ClassesPolePricing { Shadow = pp, SpecSpeciesCombo = combo, UnlinkedPoleGradeShadowId = pg.Id, UnlinkedPoleLengthShadowId = pl.Id };
-                db.PoleDiams.Add(new SpecPoleDia { ClassesPolePricing = pr, ClassesPoleGrade = new ClassesPoleGrade { Shadow = pg, ClassName = "H1", SortOrder = 1 }, ClassesPoleLength = new ClassesPoleLength { Shadow = pl, Length = 30, Lower = 30, Upper = 40 } });
-                db.PoleUnitPrices.Add(new SpecPoleUnitPrice { ClassesPolePricing = pr, StaticsUnitTypeId = db.UnitTypes.ReadAll().First(x => x.EnumValue == (int)UnitType.Piece).Id });
-                ShadowSetForData d = p.ShadowSetForData; d.ClassesPoleGradeShadowId = pg.Id; d.ClassesPoleLengthShadowId = pl.Id; d.ClassesPolePricingShadowId = pp.Id;
-                db.Save();
-            }))
+            using (var form = await TheWindow.Open(whPolePricing))
             {
                 var said = new List<string>();
                 open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_2").EditValue = "DF", said);
                 Assert.Empty(said);
                 Assert.Equal("WH DF", TheWindow.Sql(DbConfigure.SqliteFilename, "select SpcsAbrvGroup from SpecSpeciesCombo c join ClassesPolePricing p on p.SpecSpeciesComboId = c.Id"));
+            }
+        }
+
+        [Fact]
+        public async Task APolePricingSpeciesBoxChangedTwiceLeavesTheSetHoldingWhatTheBoxesShow()
+        {
+            using (var form = await TheWindow.Open(whPolePricing))
+            {
+                var said = new List<string>();
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f =>
+                {
+                    TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_2").EditValue = "DF";
+                    TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_2").EditValue = "";
+                }, said);
+                Assert.Empty(said);
+                Assert.Equal("WH", TheWindow.Sql(DbConfigure.SqliteFilename, "select SpcsAbrvGroup from SpecSpeciesCombo c join ClassesPolePricing p on p.SpecSpeciesComboId = c.Id"));
             }
         }
 
