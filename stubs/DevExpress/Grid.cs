@@ -497,6 +497,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void ShowColumns() { }
         internal virtual void ShowFocus() { }
         internal virtual void ShowRow(int visibleIndex) { }
+        internal virtual void ShowCellError(string text) { }
         internal void OnColumnsChanged() { if (UpdateLocks == 0) { ShowColumns(); RefreshData(); } }
         public override void LayoutChanged() { ShowColumns(); RefreshData(); }
 
@@ -630,7 +631,10 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshRow(_focused);
         }
 
-        /// <summary>Runs an edited cell value through ValidatingEditor; a refusal raises InvalidValueException.</summary>
+        /// <summary>
+        /// Runs an edited cell value through ValidatingEditor; a refusal raises InvalidValueException
+        /// and shows at the cell's error icon, the text as its tooltip.
+        /// </summary>
         internal bool ValidateEditorValue(GridColumn column, ref object value, out bool keepEditor)
         {
             keepEditor = false;
@@ -647,7 +651,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var ie = new InvalidValueExceptionEventArgs(error ?? "Invalid value", e.Value);
             RaiseInvalidValueException(ie);
             if (ie.ExceptionMode == ExceptionMode.DisplayError)
-                MessageBox.Show(ie.ErrorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowCellError(ie.ErrorText);
             keepEditor = ie.ExceptionMode != ExceptionMode.Ignore;
             return false;
         }
@@ -818,6 +822,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         DataGridView _dgv;
         TextBox _editBox;
+        ErrorProvider _cellError;
         bool _syncing;
 
         public event RowHeightEventHandler CalcRowHeight;
@@ -966,6 +971,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _dgv.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty); };
                 _dgv.GotFocus += (s, e) => GridControl?.RaiseGotFocus();
                 _dgv.EditingControlShowing += (s, e) => _editBox = e.Control as TextBox;
+                _dgv.CellErrorTextChanged += (s, e) => (_cellError ?? (_cellError = new ErrorProvider())).SetError(_dgv.EditingControl, _dgv[e.ColumnIndex, e.RowIndex].ErrorText);
                 ShowColumns();
                 ShowRows();
                 return _dgv;
@@ -986,7 +992,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (var c in VisibleColumns)
                 _dgv.Columns.Add(new DataGridViewTextBoxColumn
                 {
-                    HeaderText = c.Caption, Name = c.Name ?? c.FieldName, Tag = c, Width = Math.Max(c.Width, 20),
+                    HeaderText = c.Caption, Name = c.Name ?? c.FieldName, Tag = c, Width = Math.Max(c.Width, 20), CellTemplate = new ViewCell(),
                     ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly, SortMode = DataGridViewColumnSortMode.NotSortable,
                     AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet,
                 });
@@ -1025,6 +1031,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal override void ShowRow(int visibleIndex) { if (_dgv != null && visibleIndex < _dgv.RowCount) _dgv.InvalidateRow(visibleIndex); }
+
+        // The cell keeps the text; its icon, with the text as tooltip, sits at the cell's right
+        // end beside the open editor, which gives it room.
+        internal override void ShowCellError(string text)
+        {
+            var cell = _dgv.CurrentCell;
+            cell.ErrorText = text;
+            _dgv.EditingControl.Width = _dgv.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Right - _dgv.EditingControl.Left - 18;
+        }
 
         internal override void ShowFocus()
         {
@@ -1133,6 +1148,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 KeyFirst(this, e);
                 return e.Handled || base.ProcessDialogKey(keyData);
             }
+        }
+
+        /// <summary>A cell whose error icon goes with its editor, by a good value or by Escape.</summary>
+        sealed class ViewCell : DataGridViewTextBoxCell
+        {
+            public override void DetachEditingControl() { ErrorText = ""; base.DetachEditingControl(); }
         }
 
         void DgvMouseUp(object sender, MouseEventArgs e)

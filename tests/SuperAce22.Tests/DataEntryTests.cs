@@ -144,6 +144,7 @@ namespace SuperAce22.Tests
                 menu(gv, "Add Plot");
                 Assert.Equal(2, plots());
                 type(gv, "dbplot.PlotNumber", "1");
+                _said.Add(gv.GridControl.Controls.OfType<DataGridView>().Single().CurrentCell.ErrorText);
                 gv.HideEditor();
                 type(gv, "dbplot.Cruisers", "JS");
                 Assert.True(await form.ValidateSaveRecalc());
@@ -173,9 +174,10 @@ namespace SuperAce22.Tests
                 menu(gv, "Add Plot");
                 type(gv, "dbplot.PlotNumber", "7");
                 Assert.Equal("0007", gv.GetFocusedRowCellValue("dbplot.PlotNumber"));
-                // 7 on plot 0002 is refused.
+                // 7 on plot 0002 is refused at its cell.
                 gv.FocusedRowHandle = Enumerable.Range(0, gv.DataRowCount).Select(gv.GetVisibleRowHandle).First(h => (gv.GetRow(h) as DTOs.ComboPlot)?.dbplot?.PlotNumber == "0002");
                 type(gv, "dbplot.PlotNumber", "7");
+                _said.Add(gv.GridControl.Controls.OfType<DataGridView>().Single().CurrentCell.ErrorText);
                 gv.HideEditor();
                 Assert.True(await form.ValidateSaveRecalc());
             }

@@ -215,6 +215,28 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task ARefusedCellShowsItsTextAtTheCellAndNoBox()
+        {
+            using (var form = await TheWindow.Open((db, p) => new BllCrud.Crudder().AddSsgGroup(db, p.ShadowSetForData.CompanyFolderId, "CONIF", new[] { 1 })))
+            {
+                var said = new List<string>();
+                (string, bool) cell = default;
+                open<IxteTro.GroupSpeciesSortGradeForm>(form, "barBtnGroupSsg", f =>
+                {
+                    var gv = grid(f);
+                    var dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
+                    gv.FocusedColumn = gv.Columns["CsvSpecies"];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = "DF;WH";
+                    dgv.EndEdit();
+                    cell = (dgv.CurrentCell.ErrorText, dgv.IsCurrentCellInEditMode);
+                }, said);
+                Assert.Empty(said);
+                Assert.Equal(("Malformed species group. Separate spcs abreviations with commas.", true), cell);
+            }
+        }
+
+        [Fact]
         public async Task AnotherTitlesDefaultTableCannotBeDeleted()
         {
             using (var form = await TheWindow.Open((db, p) =>
