@@ -254,8 +254,10 @@ namespace Db_Two2Csv
                 
                 // An empty cell becomes null, which clears a nullable property. Convert.ChangeType
                 // throws on text that does not convert to the target type, and that exception is
-                // not caught here.
-                var val = string.IsNullOrEmpty(stringvalue) ? null : Convert.ChangeType(stringvalue, typeKind);
+                // not caught here. Numbers are read with the invariant culture; dates keep the
+                // current culture, in which the export writes them.
+                var val = string.IsNullOrEmpty(stringvalue) ? null : Convert.ChangeType(stringvalue, typeKind,
+                    typeKind == typeof(DateTime) ? System.Globalization.CultureInfo.CurrentCulture : System.Globalization.CultureInfo.InvariantCulture);
                 
                 property.SetValue(entity, val);
             }
