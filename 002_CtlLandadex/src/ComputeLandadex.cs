@@ -39,6 +39,8 @@ namespace CtlLandadex
             if (_alreadyComputing)
                 return "Already Computing, wait for previous run to finish";
             _alreadyComputing = true;
+            try
+            {
             One8Handler one8 = dbh._One8Handler;
             var errors = new List<string>();
 
@@ -69,6 +71,11 @@ namespace CtlLandadex
             }
             _alreadyComputing = false;
             return (errors.Count <= 0 ? null :  "Some errors during processing\n" + string.Join("\n", errors) + "\n");
+            }
+            finally
+            {
+                _alreadyComputing = false;
+            }
         }
     }
 
