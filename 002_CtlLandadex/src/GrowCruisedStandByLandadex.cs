@@ -85,7 +85,7 @@ namespace CtlLandadex
             // mergeKilledTrees reads result by index, so the interpolation has to return trees
             // ordered by tree id.
             int grewBy = stand.DateOfStandData.ComputeGrownBy(GrewTo);
-            mergeKilledTrees(result, cp, standId, GrowTo, grewBy);
+            mergeKilledTrees(result, cp, standId, GrewTo, grewBy);
 
             if (result?.Count > 0)
                 t_list.AddRange(result);
@@ -229,9 +229,9 @@ namespace CtlLandadex
                 Year = growTo,
                 Age = age,
                 CR = d.T2CrownRatio?.parse_i(),
-                Dbh = ms.Dbh,
-                TotalHeight = ms.Height,
-                Tpa = ms.StandTpa
+                Dbh = ms?.Dbh,
+                TotalHeight = ms?.Height,
+                Tpa = ms?.StandTpa
             };
         }
 
