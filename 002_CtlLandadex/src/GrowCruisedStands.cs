@@ -242,14 +242,14 @@ namespace CtlLandadex
 
                     //for unselected stands we return null
                     //for unexpected types we expect a safe return
-                    if (computed?.IsEmpty() == true)
+                    if (computed == null || computed.IsEmpty())
                         continue;
 
                     if (computed?.WasCruised == false)
                         continue;
 
 
-                    // A null computed result passes both checks above and would fail here.
+                    // A null computed result is skipped by the first check above.
                     var stdx = computed.DbData();
 
                     int revisedStartYear;
@@ -284,10 +284,12 @@ namespace CtlLandadex
                 }
 
                 // Both collectors are written only after every stand is grown, so per-stand errors
-                // do not stop the batch; the save results are not checked here.
-                _cruisedLandadexGrow.save(handlerLandadex);
+                // do not stop the batch; save errors are added to the error list.
+                var saveError = _cruisedLandadexGrow.save(handlerLandadex);
+                if (saveError != null) errors.Add(saveError);
 
-                _cruisedYieldGrow.save(handlerOne, _parent.DbData().Id);
+                saveError = _cruisedYieldGrow.save(handlerOne, _parent.DbData().Id);
+                if (saveError != null) errors.Add(saveError);
             } //end using handlerGrown
 
             // Runs after the growth handler is disposed, against the project handler only.
