@@ -92,9 +92,9 @@ namespace CtlLandadex
     protected List<LANDADEX_TreeInit> strip_errors(List<LANDADEX_TreeInit> src, List<IComputeTree> trees,
         List<string> errors)
     {
-      // When any row lacks a species but has a diameter of at least 0.1, the whole list is
+      // When no row lacks a species or has a diameter below 0.1, the whole list is
       // returned unfiltered.
-      if (src.Any(x => string.IsNullOrEmpty(x.SPECIES) && x.DIAMETER >= .1))
+      if (!src.Any(x => string.IsNullOrEmpty(x.SPECIES) || x.DIAMETER < .1))
         return src;
 
       var ret = new List<LANDADEX_TreeInit>();
@@ -124,7 +124,7 @@ namespace CtlLandadex
       }
       var err1 = foundnodbh ? "Some trees missing Dbhs\n" : "";
       var err2 = missing_species.Count > 0 ? "Species codes missing: " + string.Join("; ", missing_species) : "";
-      // An entry is added even when nothing was stripped, so errors may gain an empty string.
+      // An entry is added only when at least one row was stripped.
       errors.Add(err1 + err2);
       return ret;
     }
