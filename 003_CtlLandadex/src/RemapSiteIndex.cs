@@ -53,7 +53,7 @@ namespace CtlLandadex
         /// <summary>
         /// Values at or above the group's top entry take that entry's value; values between entries
         /// are interpolated. The group must have at least one row, and a value below the first
-        /// entry reads the row before it.
+        /// entry takes that entry's value.
         /// </summary>
         private int remapSiteIndex(int grpId, int sasi)
         {
@@ -73,7 +73,7 @@ namespace CtlLandadex
             {
                 return (int)SpcsSIs[index - 1].LandadexSiteIndex;
             }
-            else if (SpcsSIs[index].SaSiteIndex <= sasi)
+            else if (SpcsSIs[index].SaSiteIndex <= sasi || index == 0 || SpcsSIs[index - 1].GroupSpeciesSiteIndexId != grpId)
             {
                 return (int)SpcsSIs[index].LandadexSiteIndex;
             }
@@ -88,7 +88,7 @@ namespace CtlLandadex
                 var x = (double?)fy1;
                 var y = (double?)fy2;
 
-                return ComputeCore.Round(ComputeCore.Interpolate(x, y, dsasi, sasi));
+                return ComputeCore.Round(ComputeCore.Interpolate(x, y, dsasi, (sasi - sx1).Value));
             }
         }
     }
