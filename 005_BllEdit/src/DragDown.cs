@@ -129,9 +129,9 @@ namespace BllEdit
 
                 tree.SpcsAbrv = spec?.SpcsAbrv;
                 tree.ClassesTreeSpecy = spec;
-                tree.ClassesTreeSpeciesId = spec.Id;
-                tree.StaticsSpeciesId = spec.StaticsSpeciesId;
-                tree.StaticsSpecy = spec.StaticsSpecy;
+                tree.ClassesTreeSpeciesId = spec?.Id;
+                tree.StaticsSpeciesId = spec?.StaticsSpeciesId;
+                tree.StaticsSpecy = spec?.StaticsSpecy;
             }
 
             (dd, def) = parseSpec("Status", specs);
