@@ -17,14 +17,14 @@ namespace BllEdit
         List<string>? _uniqueness;
         /// <summary>
         /// The primary InputCode check runs first. Base validation runs only when the field is not
-        /// InputCode, and it is called without ShadowId, so it uses the project defaults.
+        /// InputCode, and it is called with ShadowId, so it uses the shadow set when one is given.
         /// </summary>
         public override Tuple<bool, object> ValidateAndAssign(One8Handler db, CompanyFolder folder, DataProjectMain project, object data, string field, object val, Errors messages, int? ShadowId = null) {
             var resultprimary = validateAndAssignPrimary(data, field, val, messages);
             if(resultprimary?.Item1 != false) {
                 return resultprimary;
             }
-            return base.ValidateAndAssign(db, folder, project, data, field, val, messages);
+            return base.ValidateAndAssign(db, folder, project, data, field, val, messages, ShadowId);
         }
         public override void LoadValidator(One8Handler db, DataProjectMain project, int? ShadowId)
         {
