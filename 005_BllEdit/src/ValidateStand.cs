@@ -175,9 +175,13 @@ namespace BllEdit
                 case ("Yarding"):
                 case ("GrowToYear"):
                 case ("GrowToMonth"):
-                    // Parse failures do not add errors here, so a bad number passes as null. In
-                    // edit, null becomes the current month or year.
+                    // Text that does not parse as a number adds an error. An empty value passes as
+                    // null, and in edit null becomes the current month or year.
                     int? temp0 = val?.parse_i();
+                    if (temp0 == null && !string.IsNullOrWhiteSpace(val?.ToString()))
+                        errors?.Add($"Field {fieldname} must be a whole number.", ErrorCategory.IncorrectInput);
+                    if (fieldname == "GrowToMonth" && temp0 != null && (temp0 < 1 || temp0 > 12))
+                        errors?.Add($"Field {fieldname} must be from 1 to 12.", ErrorCategory.IncorrectInput);
                     return (errors?.Count > errct == false, temp0);
                 case ("Acres"):
                     var temp1 = Valids.parseValidDouble(val, null, null, fieldname, errors, Common.ErrorCategory.IncorrectInput, null, true);
@@ -224,13 +228,12 @@ namespace BllEdit
             {
                 case ("DateOfStandData"):
                     var t1 = data.DateOfStandData;
-                    // The cast throws when the validated date is null, which the parser allows for
-                    // an empty value.
-                    var t2 = (DateTime)valid;
+                    // The validated date may be null, which the parser allows for an empty value.
+                    var t2 = (DateTime?)valid;
                     data.DateOfStandData = t2;
                     // Dates count as changed only when the short date string differs, so a change
                     // in the time of day reports no change.
-                    return !(t1?.ToShortDateString().Equals( t2.ToShortDateString() ) == true);
+                    return !(t1?.ToShortDateString().Equals( t2?.ToShortDateString() ) == true);
                 case ("Yarding"):
                     old = data.ClassesYardingSystemId;
                     data.ClassesYardingSystemId = (int?)valid; 
