@@ -65,7 +65,7 @@ namespace BllEdit
 
             var assignResult = assign ( data, stand, fieldname, field, val, validateResult.validated, messages );
 
-            return ( assignResult, validateResult.validated );
+            return ( assignResult, validateResult.validated is ClassesTreeSpecy species ? species.SpcsAbrv : validateResult.validated );
         }
 
         /// <summary>
@@ -177,6 +177,7 @@ namespace BllEdit
             switch ( field )
             {
                 case "Species":
+                case "SpeciesCode":
                     var species = validated as ClassesTreeSpecy;
                     var oldspcs = data.dsm.SpcsAbrv;
                     data.dsm.SpcsAbrv = species?.SpcsAbrv;
