@@ -273,8 +273,8 @@ namespace ObneBex
 
 
         /// <summary>
-        /// Opens the context's connection by hand. On success it closes it again, but on an
-        /// exception the connection stays open. An already-open connection makes Open throw.
+        /// Opens the context's connection by hand and closes it again, on success and on an
+        /// exception alike. An already-open connection makes Open throw.
         /// </summary>
         public object ExecuteScalarRethrow(string sql, params object[] parameters)
         {
@@ -293,6 +293,7 @@ namespace ObneBex
                 }
                 catch(Exception ex)
                 {
+                    _context.Database.Connection.Close();
                     throw new ApplicationException(ErrorHandler.BuildErrorMessage(ex, "Error executing SqlQuery"));
                 }
             }
@@ -317,6 +318,7 @@ namespace ObneBex
                 }
                 catch(Exception ex)
                 {
+                    _context.Database.Connection.Close();
                     throw new ApplicationException(ErrorHandler.BuildErrorMessage(ex, "Error executing SqlQuery"));
                 }
             }
@@ -373,8 +375,8 @@ namespace ObneBex
         }
 
         /// <summary>
-        /// Undoes pending changes in memory only. Modified entries are reset without reloading, so
-        /// their property values stay edited. Deleted entries are reloaded from the database. Added
+        /// Undoes pending changes in memory only. Modified entries get their original values back
+        /// without reloading. Deleted entries are reloaded from the database. Added
         /// entries are detached.
         /// </summary>
         public void RollBack()
@@ -386,6 +388,7 @@ namespace ObneBex
                 switch (entry.State)
                 {
                     case EntityState.Modified:
+                        entry.CurrentValues.SetValues(entry.OriginalValues);
                         entry.State = EntityState.Unchanged;
                         break;
                     case EntityState.Deleted:
@@ -492,7 +495,7 @@ namespace ObneBex
             // COALESCE to start from an empty string.
             sql.Append( "SELECT @CmdNoCheck = COALESCE(@CmdNoCheck, '') + @CmdAlterPre + TABLE_NAME + @CmdNoCheckPost FROM #TEMP;" );
             sql.Append( "SELECT @CmdDelete = COALESCE(@CmdDelete, '') + 'DELETE FROM ' + TABLE_NAME + ';' FROM #TEMP;" );
-            sql.Append( "SELECT @CmdSeed = COALESCE(@CmdSeed, '') + @CmdSeedPre + TABLE_NAME + @CmdSeedPost FROM #TEMP;" );
+            sql.Append( "SELECT @CmdSeed = COALESCE(@CmdSeed, '') + @CmdSeedPre + TABLE_NAME + @CmdSeedPost FROM #TEMP WHERE OBJECTPROPERTY(OBJECT_ID('[dbo].[' + TABLE_NAME + ']'), 'TableHasIdentity') = 1;" );
             sql.Append( "SELECT @CmdCheck = COALESCE(@CmdCheck, '') + @CmdAlterPre + TABLE_NAME + @CmdCheckPost FROM #TEMP;" );
 
             sql.Append( "EXECUTE(@CmdNoCheck);" );
