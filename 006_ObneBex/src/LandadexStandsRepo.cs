@@ -64,10 +64,10 @@ namespace ObneBex
                     // When several rows match one county, the lowest SortOrder wins.
                     var var = sc.Where(x => x.StateAbbr.ToUpper() == st && x.CountyName.ToUpper() == ct)
                         .AsNoTracking().OrderBy(x => x.SortOrder).Select(x => x.Variant).FirstOrDefault();
-                    // Unlike the variant lookup, this calls ToUpper on stand.State and
-                    // stand.County directly, without the null-conditional.
-                    var loc = getSet<StateCountyLocation>().Where(x => x.StateAbbr.ToUpper() == stand.State.ToUpper()
-                        && x.CountyName.ToUpper() == stand.County.ToUpper()).AsNoTracking().OrderBy(x => x.SortOrder).Select(x => x.Location).FirstOrDefault();
+                    // Like the variant lookup, this uses the upper-cased state and county
+                    // from the null-conditional above.
+                    var loc = getSet<StateCountyLocation>().Where(x => x.StateAbbr.ToUpper() == st
+                        && x.CountyName.ToUpper() == ct).AsNoTracking().OrderBy(x => x.SortOrder).Select(x => x.Location).FirstOrDefault();
                         
                     // With no matching county row, the location is 708 and the variant is "pn".
                     fv.Location = loc ?? 708;
