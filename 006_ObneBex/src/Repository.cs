@@ -274,8 +274,8 @@ namespace ObneBex
             var idxname = $"new(Id AS Id, {columnname} AS Name)";
             var dbn = _context.Set<TShadowed>();
 
-            return (dbn.Where(x => (int?)x.CompanyFolderId == FolderId).Select(
-                columnname) as IEnumerable<IdName>)?.ToList();
+            return dbn.Where(x => (int?)x.CompanyFolderId == FolderId).Select<IdName>(
+                idxname).ToList();
             // this smells.
             
         }
