@@ -145,7 +145,7 @@ where spc.ShadowId = @ShadowId;
             var inShadowId = new SqlParameter("@ShadowId", System.Data.SqlDbType.Int);
             // A null ShadowId makes "ShadowId = @ShadowId" unknown for every row, so nothing is
             // returned.
-            inShadowId.Value = ShadowId;
+            inShadowId.Value = (object)ShadowId ?? System.DBNull.Value;
 
             var sp = new SqlParameter[] { inShadowId };
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(sp);
