@@ -49,6 +49,8 @@ select distinct s.DataProjectMainId
 	, max(spc.Name), max(sorts.Name), max(grades.Name)
 	, max(prices.Name), max(Costs.Name), max(poles.Name), max(pilings.Name)
     , max(hauling.Name), max(lthsdias.Name)
+    , count(distinct prices.Name), count(distinct Costs.Name), count(distinct poles.Name), count(distinct pilings.Name)
+    , count(distinct hauling.Name), count(distinct lthsdias.Name)
 from DataStandMain s
 inner join DataProjectMain proj on proj.Id = s.DataProjectMainId
 LEFT OUTER JOIN (
@@ -56,7 +58,7 @@ LEFT OUTER JOIN (
     FROM DataStandMain stand
     INNER JOIN DataPlotMain plot ON stand.Id = plot.DataStandMainId
     INNER JOIN DataTreeMain tree ON (tree.DataPlotMainId = plot.Id) AND (tree.PlotFactorInput <> '00') 
-    INNER JOIN _Ids ids ON stand.Id = ids.csv
+    INNER JOIN (SELECT * FROM STRING_SPLIT(@id_list, ',')) ids ON stand.Id = ids.value
     GROUP BY stand.id, plot.Id
 ) p ON p.sid = s.Id
 left outer join DataTreeMain t on t.DataPlotMainId = p.Id
@@ -177,6 +179,7 @@ select distinct s.DataProjectMainId, proj.ProjectName
 	, s.GrossGeographicAcres, 0, 0, 0
 	, tbls.species, tbls.sorts, tbls.grades, tbls.prices, tbls.costs
     , tbls.poles, tbls.pilings, tbls.hauling, tbls.lthsdias
+    , 0, 0, 0, 0, 0, 0
 from DataStandMain s
 inner join DataProjectMain proj on proj.Id = s.DataProjectMainId
 left outer join DataPlotMain p on p.DataStandMainId = s.Id
@@ -351,14 +354,14 @@ left outer join (
             int lthsdias = row.safeGetInt_zi(ii++);
 
             // A table name becomes "**" only when the stand names range over more than one value
-            // and the query reported a nonzero distinct count. The epilog queries return 0 for
+            // and the query reported more than one distinct table. The epilog queries return 0 for
             // these counts, so their rows always keep the plain name.
-            ot.PricesTable = sn1?.Equals(sn2) == false && nprices > 0 ? "**" : t_pr;
-            ot.CostsTable = sn1?.Equals(sn2) == false && ncosts > 0 ? "**" : t_co;
-            ot.PolePricesTable = sn1?.Equals(sn2) == false && npoles > 0 ? "**" : t_po;
-            ot.PilingPricesTable = sn1?.Equals(sn2) == false && npilings > 0 ? "**" : t_pi;
-            ot.HaulingTable = sn1?.Equals(sn2) == false && hauling > 0 ? "**" : t_ht;
-            ot.LthsAndDiasTable = sn1?.Equals(sn2) == false && lthsdias > 0 ? "**" : t_ld;
+            ot.PricesTable = sn1?.Equals(sn2) == false && nprices > 1 ? "**" : t_pr;
+            ot.CostsTable = sn1?.Equals(sn2) == false && ncosts > 1 ? "**" : t_co;
+            ot.PolePricesTable = sn1?.Equals(sn2) == false && npoles > 1 ? "**" : t_po;
+            ot.PilingPricesTable = sn1?.Equals(sn2) == false && npilings > 1 ? "**" : t_pi;
+            ot.HaulingTable = sn1?.Equals(sn2) == false && hauling > 1 ? "**" : t_ht;
+            ot.LthsAndDiasTable = sn1?.Equals(sn2) == false && lthsdias > 1 ? "**" : t_ld;
 
             return ot;
         }
