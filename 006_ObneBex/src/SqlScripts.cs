@@ -514,7 +514,7 @@ FROM (
   group by dsm.SpcsAbrv, dbh.GrownAge
 ) s 
 left outer join (
-  select dsm.SpcsAbrv, siteindex
+  select dsm.SpcsAbrv, min(dbh.SiteIndex) as SiteIndex
   from DataStandMetric dsm
   inner join DataTreeDbhMetric dbh on dbh.DataStandMetricId = dsm.Id
   where (dsm.DataStandMainId = @StandId) -- and (dbh.GrownAge is null)
