@@ -28,6 +28,7 @@ inner join (
     group by isd.ShadowId, isd.Code
 ) grp on (grp.ShadowId = sd.ShadowId) and (grp.Code = sd.Code) and (grp.cat = sd.Category)
 where sd.ShadowId = @ShadowId
+and sd.TitleId in (select ost.Id from SupplementaryTitle ost where ost.Name = @TitleName)
 ";
             var inTitle = new SqlParameter("@TitleName", System.Data.SqlDbType.VarChar);
             inTitle.Value = TitleName;
@@ -53,6 +54,7 @@ inner join (
     where tit.Name = @TitleName
     group by isd.ShadowId, isd.Code
 ) grp on (grp.ShadowId = sd.ShadowId) and (grp.Code = sd.Code) and (grp.cat = sd.Category)
+where sd.TitleId in (select ost.Id from SupplementaryTitle ost where ost.Name = @TitleName)
 ";
             var inTitle = new SqlParameter("@TitleName", System.Data.SqlDbType.VarChar);
             inTitle.Value = TitleName;
@@ -88,7 +90,7 @@ FROM (
     INNER JOIN ClassesTreeSpecies spcs ON sd.ClassesTreeSpeciesShadowId = spcs.ShadowId
     INNER JOIN SupplementaryData d ON ss.SuppleWoodtypeShadowid = d.ShadowId
     WHERE (d.Code = spcs.WoodtypeCode) AND (d.ShadowId = @ShadowId)
-)
+) x
 GROUP BY Id
 ;
 ";
