@@ -172,6 +172,7 @@ namespace Reports_DevEx
         /// </summary>
         private void SpeciesSummaryBAQMDReport_DataSourceDemanded(object sender, EventArgs e)
         {
+            MainHeader.Visible = true;
             if (!(sender is XtraReport report)) return;
 
             report.DataSource = Header;
