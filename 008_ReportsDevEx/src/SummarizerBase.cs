@@ -185,7 +185,7 @@ namespace Reports_DevEx
         {
             if( _weightingcolum == null ) return;
             if( level >= _nlevels ) return;
-            double weight = 1.0 / _weightage[ level ];
+            double weight = _weightage[ level ] != 0 ? 1.0 / _weightage[ level ] : 0;
             for( int watch = 0; watch < _nwatches; watch++ )
             {
                 _values[ level ][ watch ] *= weight;
