@@ -65,13 +65,17 @@ namespace Reports_DevEx
         private void StandListReport_DataSourceDemanded(object sender, EventArgs e)
         {
             // At print time, the Header list replaces the design-time bindingHdr source.
-            // MainHeader's bound fields read from this source.
+            // MainHeader's bound fields read from this source. A new document starts with
+            // MainHeader shown again, though an earlier epilog hid it.
+            MainHeader.Visible = true;
             if (sender is XtraReport Report)
                 Report.DataSource = Header;
         }
 
         private void xrSubreport1_BeforePrint(object sender, CancelEventArgs e)
         {
+            // Each detail row prints under the page header again, including rows after an epilog.
+            MainHeader.Visible = true;
             if (!(sender is XRSubreport subRpt))
                 return;
 
