@@ -48,6 +48,12 @@ namespace Reports_DevEx
         public TractSummarySubReport()
         {
             InitializeComponent();
+            BeforePrint += TractSummarySubReport_BeforePrint;
+        }
+
+        private void TractSummarySubReport_BeforePrint(object sender, CancelEventArgs e)
+        {
+            binding.DataSource = Details;
         }
 
         /// <summary>
@@ -158,7 +164,7 @@ namespace Reports_DevEx
             GroupHeader1.Name = "GroupHeader1";
             GroupHeader1.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
             GroupHeader1.Visible = false;
-            binding.DataSource = typeof(DTOs.ComputesSpeciesSummary);
+            binding.DataSource = typeof(DTOs.ReadTract);
             GroupFooter1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[]
             {
                 xrlProjNonTimberAcres,
