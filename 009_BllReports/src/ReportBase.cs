@@ -120,7 +120,7 @@ namespace BllReports
             // Clears data left over from a special build on this instance.
             _data = null; 
             _willShowEpilog = shouldBuildEpilog(rptOptions, ids);
-            if (_willShowEpilog) _epilog = db.Stands.SpeedReadEpilog(db, _ids);
+            _epilog = _willShowEpilog ? db.Stands.SpeedReadEpilog(db, _ids) : null;
             _priorityId = ids[0];
             // A null stands list leaves _cpstand null and makes prep fail, even though _ids and
             // the epilog were already set.
