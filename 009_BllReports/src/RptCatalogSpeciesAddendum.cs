@@ -41,8 +41,8 @@ namespace BllReports
         private List<ComputesSpeciesSummary> compute(One8Handler db)
         {
             // Select never returns null, so the null check never fires; entries whose footer is
-            // not a ComboFooters come through as null rows.
-            var dataset = _data.Select(x => (x.Footer as ComboFooters<ComputesSpeciesSummary>)?.outer_sumry).ToList();
+            // not a ComboFooters are skipped.
+            var dataset = _data.Select(x => (x.Footer as ComboFooters<ComputesSpeciesSummary>)?.outer_sumry).Where(x => x != null).ToList();
             if (dataset == null) return null;
 
             var detail = db.Stands.ReadStandExtended(_ids);
