@@ -33,6 +33,7 @@ namespace BllReports
             if (x == null) return false;
 
             // The cast needs the ComputesRevenueRecord built by buildDetails.
+            if (data.Details is bool) return false;
             x.Details = (ComputesRevenueRecord)data.Details;
 
             return base.Assign(report, data);
