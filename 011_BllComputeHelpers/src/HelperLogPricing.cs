@@ -141,8 +141,8 @@ namespace BllComputeHelpers
 			string sortcode = seg.Sort?.InputCode;
 			string gradecode = seg.Grade?.InputCode;
 			return rules._specs
-				.Where(x => (x.SortCodeGroup?.Contains(sortcode) == true || string.IsNullOrEmpty(x.SortCodeGroup))
-						&& (x.GradeCodeGroup?.Contains(gradecode) == true || string.IsNullOrEmpty(x.GradeCodeGroup)))
+				.Where(x => ((sortcode != null && x.SortCodeGroup?.Contains(sortcode) == true) || string.IsNullOrEmpty(x.SortCodeGroup) || x.SortCodeGroup == "*")
+						&& ((gradecode != null && x.GradeCodeGroup?.Contains(gradecode) == true) || string.IsNullOrEmpty(x.GradeCodeGroup) || x.GradeCodeGroup == "*"))
 				.OrderByDescending(x => string.IsNullOrEmpty(x.SpcsAbrvGroup) ? 0 : 1)
 				.ThenByDescending(x => x.SortCodeGroup == "*" || string.IsNullOrEmpty(x.SortCodeGroup) ? 0 : 1)
 				.ThenByDescending(x => x.GradeCodeGroup == "*" || string.IsNullOrEmpty(x.GradeCodeGroup) ? 0 : 1)
