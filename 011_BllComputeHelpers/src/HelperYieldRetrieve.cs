@@ -57,7 +57,7 @@ namespace BllComputeHelpers
                     var rule_3_upr = yldrows[0].SiteIndex != yldrows[1].SiteIndex ? yldrows[1] : rule_3_lwr;
                     var vals_lwr = interpolateSI(SI, rule_3_lwr, rule_3_upr);
                     var rule_3_far = yldrows[2];
-                    var ruleNear3 = yldrows[0].SiteIndex != yldrows[2].SiteIndex ? yldrows[1] : rule_3_far;
+                    var ruleNear3 = yldrows[1].TotalAge == yldrows[2].TotalAge ? yldrows[1] : rule_3_far;
                     var valuesFar3 = interpolateSI(SI, ruleNear3, rule_3_far);
                     var result3 = interpolateAge(age, vals_lwr, valuesFar3, yldrows[0], yldrows[2]);
                     return result3;
