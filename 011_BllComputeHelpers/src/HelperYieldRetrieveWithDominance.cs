@@ -70,9 +70,9 @@ namespace BllComputeHelpers
 
                 var tpl = pullAges(yldrows);
 
-                // The tuple from pullAges holds (min, max), but it is placed here as (max, min)
-                // against the named MinAge and MaxAge slots.
-                return (e, tpl?.Item2, tpl?.Item1);
+                // The tuple from pullAges holds (min, max), placed here in the named MinAge and
+                // MaxAge slots.
+                return (e, tpl?.Item1, tpl?.Item2);
             }
             else return null;
         }
