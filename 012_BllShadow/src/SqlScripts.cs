@@ -346,15 +346,13 @@ WHERE EXISTS (
 
         internal static string upd_projectyardingid_sql_ms = @"
 update DataStandMain
-set ClassesYardingSystemId = (
-    select yrd2.Id
-    from ClassesYardingSystem yrd
-    inner join DataStandMain ds on ds.ClassesYardingSystemId = yrd.Id
+set ClassesYardingSystemId = yrd2.Id
+    from DataStandMain ds
+    inner join ClassesYardingSystem yrd on ds.ClassesYardingSystemId = yrd.Id
     inner join DataProjectMain dp on dp.Id = ds.DataProjectMainId
     inner join ShadowSetForData ssd on ssd.Id = dp.ShadowSetForDataId
-    left outer join ClassesYardingSystem yrd2 on yrd2.Description = yrd.Description
-    where  (ds.DataProjectMainId = @ProjectId) and (yrd2.ShadowId = @nooId)
-)
+    inner join ClassesYardingSystem yrd2 on (yrd2.Description = yrd.Description) and (yrd2.ShadowId = @nooId)
+    where  (ds.DataProjectMainId = @ProjectId)
 ";
 
         internal static string upd_projectyardingid_sql_sqlite = @"
@@ -392,10 +390,11 @@ WHERE
     AND NOT EXISTS (
         SELECT *
         FROM PricesLog p
-        INNER JOIN ClassesLogLength l ON l.Id = p.ClassesLogLengthId
-        INNER JOIN ClassesLogPricing r ON r.Id = p.ClassesLogPricingId
-        INNER JOIN ShadowSetForData d ON d.ClassesLogPricingShadowId = r.ShadowId
-        WHERE l.ShadowId = @ShadowId AND d.DataProjectMainId = @Projectid
+        INNER JOIN ClassesLogLength l2 ON l2.Id = p.ClassesLogLengthId
+        INNER JOIN ClassesLogPricing r2 ON r2.Id = p.ClassesLogPricingId
+        INNER JOIN ShadowSetForData d2 ON d2.ClassesLogPricingShadowId = r2.ShadowId
+        WHERE l2.ShadowId = @ShadowId AND d2.DataProjectMainId = @Projectid
+            AND l2.Id = l.Id AND r2.Id = r.Id
     )
 ";
 
