@@ -11,10 +11,11 @@ namespace Db_Growth
         #region ctors
         static Sa22GrowthSqliteStub()
         {
-            // Clearing the initializer for the base context type keeps Entity Framework from
+            // Clearing the initializer for the base and this context type keeps Entity Framework from
             // creating or checking the schema of the SQLite file; the file must already hold the
             // tables.
             Database.SetInitializer<Sa22Growth>(null);
+            Database.SetInitializer<Sa22GrowthSqliteStub>(null);
         }
 
         public Sa22GrowthSqliteStub(string cstr) : 
