@@ -114,7 +114,7 @@ where s.Name IN ('ACI SORTS', 'NW SORTS', 'ACI SORTS-SPECIES')
       {
         // More than three rows without a stand are taken to mean the system rows already exist;
         // three or fewer triggers the rebuild.
-        if (hand.ExecuteSqlQueryScalarNonTransactional<int>("SELECT COUNT(*) FROM DataStandPlotFactor WHERE DataStandMainId is null") > 3)
+        if (hand.ExecuteSqlQueryScalarNonTransactional<int>("SELECT COUNT(*) FROM DataStandPlotFactor WHERE DataStandMainId is null") <= 3)
         {
           var successful = SqlScripts.Execute(hand, SqlScripts.Dbfixes__07_29_2023_a_BuildSystemRowsForStaticPFs);
 
