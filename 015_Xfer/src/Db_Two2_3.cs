@@ -220,6 +220,11 @@ namespace Xfer
         /// </summary>
         Dictionary<int, IEnumerable<string>> cache = new Dictionary<int, IEnumerable<string>>();
 
+        /// <summary>
+        /// Status ids whose last stream preparation did not succeed.
+        /// </summary>
+        private HashSet<int> prepfailed = new HashSet<int>();
+
         protected abstract bool streamprep(DbHandler ohOne, int session_id, int id_ImporterStatus);
 
         protected abstract IEnumerable<string> get(DbHandler ohOne, int session_id, int id_ImporterStatus);
@@ -284,9 +289,11 @@ namespace Xfer
             // call tries again.
             if (!this.streamprep(ohOne, session_id, id_ImporterStatus))
             {
+                this.prepfailed.Add(id_ImporterStatus);
                 return new List<string>();
             }
 
+            this.prepfailed.Remove(id_ImporterStatus);
             var res = get(ohOne, session_id, id_ImporterStatus);
             this.cache.Add(id_ImporterStatus, res);
 
@@ -318,6 +325,11 @@ namespace Xfer
             var count = getcount(ohOne, session_id, id_ImporterStatus);
 
             ohOne.ToggleAutoDetect(true);
+
+            if (count == 0 && this.prepfailed.Contains(id_ImporterStatus))
+            {
+                return (0, "Error. Stream preparation failed.", null);
+            }
 
             // Empty tables are still stamped with a count of 0 so they are not tried again.
             if (count == 0)
