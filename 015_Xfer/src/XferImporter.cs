@@ -62,8 +62,7 @@ namespace Xfer {
             if (cache.TryGetValue(id_ImporterStatus, out dataRef)) return dataRef;
 
             // Types that opt out of merges yield an empty list, which leads to zero rows written.
-            // The status row still holds the source count until afterSaveUpdates replaces it with
-            // 0.
+            // The status row holds no count until afterSaveUpdates sets it to 0.
             if ((NoImportForMerges) && Options.AmMerging) {
                 dataRef = new List<TEntity>();
             }
@@ -95,10 +94,10 @@ namespace Xfer {
             if (header.ImportedCount.HasValue) return (0, "Data previously imported.", null);
 
             var rowCount = copycount(ohOne, id_ImporterStatus);
-            // The count is saved before any rows are written, which also marks the row as handled.
-            // If the insert then fails, a rerun returns "Data previously imported." and skips this
-            // step.
-            header.ImportedCount = rowCount;
+            // Only an empty count is saved before any rows are written, which marks the row as
+            // handled. Otherwise the row is marked once the rows are written, so a failed insert
+            // can be rerun.
+            if (rowCount == 0) header.ImportedCount = rowCount;
             header.IsEmpty = rowCount == 0;
             ohOne._ImportHandler.Save();
             if (header.IsEmpty) return (0, "No copy to do.", null);
@@ -122,8 +121,8 @@ namespace Xfer {
             // A null result from the insert counts as zero rows written.
             int wrote_count = written ?? 0;
 
-            // afterSaveUpdates overwrites the saved source count with the written count, so
-            // ImportedCount ends up as the number of inserted rows.
+            // afterSaveUpdates sets ImportedCount to the written count, so ImportedCount ends up
+            // as the number of inserted rows.
             afterSaveUpdates(ohOne, header, wrote_count, id_ImporterStatus);
             return (wrote_count, wrote_count.ToString() + " rows written.", null);
         }
@@ -142,7 +141,7 @@ namespace Xfer {
 
             ohOne.ToggleAutoDetect(true);
 
-            header.ImportedCount = rowCount;
+            if (rowCount == 0) header.ImportedCount = rowCount;
             header.IsEmpty = rowCount == 0;
             ohOne._ImportHandler.Save();
 
@@ -181,7 +180,7 @@ namespace Xfer {
             // and 3400 ms print as Count 0.1 and Import 3.4 whichever took longer.
             var countCount = sw.ElapsedMilliseconds;
 
-            header.ImportedCount = rowCount;
+            if (rowCount == 0) header.ImportedCount = rowCount;
             header.IsEmpty = rowCount == 0;
             ohOne._ImportHandler.Save();
 
