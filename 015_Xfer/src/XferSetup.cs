@@ -266,6 +266,7 @@ namespace Xfer
         {
             // Stages are numbered from 1 to the maximum for the group, and each stage adds one
             // status row per stage table; with a maximum of 0 no rows are added.
+            db.Save();
             var max_stage = db.ImportStages.GetMaxStages(importtype);
             for (int stageid = 1; stageid <= max_stage; stageid++)
             {
