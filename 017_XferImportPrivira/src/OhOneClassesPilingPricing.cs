@@ -40,9 +40,10 @@ namespace XferImportPrivira
             var species = ohOne._One8Handler.SpeciesCombos.ReadAll().ToList();
            
             var list = new List<Db_Two2.ClassesPilingPricing>();
-            // Needs a species combo whose SpcsAbrvGroup is exactly "DF WL SS"; if none exists sp
-            // is null and reading sp.Id throws.
+            // Needs a species combo whose SpcsAbrvGroup is exactly "DF WL SS"; if none exists
+            // nothing is seeded.
             var sp = species.FirstOrDefault(x => x.SpcsAbrvGroup == "DF WL SS");
+            if (sp == null) { return list; }
             // Grade and length references point at the same shadow as the row, tying the price to
             // the seeded grades and lengths.
             var upd = new Db_Two2.ClassesPilingPricing
