@@ -35,7 +35,7 @@ namespace XferImportPrivira
                 from src in db_five_1.TSPECY_Repository.GetAllRows(false)
                 let st_spc = ohOneStatics.GetSpeciesStaticMoved(src.Abrv)
                 join shd in db_repos.Shadow_Repository.GetAllRows(false)
-                    on st_spc.Shadow?.Name equals shd?.Name
+                    on st_spc?.Shadow?.Name equals shd?.Name
                 join grpAsubo in db_repos.GroupSpeciesASubO_Repository.GetAllRows(false)
                     on shd.Name equals grpAsubo.Shadow?.Name into grpAsubos
                 from grp_Ao in grpAsubos.DefaultIfEmpty()
