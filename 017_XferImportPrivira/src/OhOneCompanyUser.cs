@@ -41,7 +41,7 @@ namespace XferImportPrivira {
           // Cruiser names are treated as single codes, each checked against existing user codes.
           var extraUsers = parseNewUsers (users, cruisers.ToArray());
           if (extraUsers != null) {
-              usernames = usernames == null ? extraUsers : usernames.Union (extraUsers);
+              usernames = usernames == null ? extraUsers.Distinct () : usernames.Union (extraUsers);
           }
           // With no candidate names the result is an empty list, not null.
           return (usernames == null ? new List<CompanyUser>() : usernames.Select (x => {
