@@ -19,9 +19,9 @@ namespace XferImportPrivira
 
         protected override Func<DataStandMetric, string> getTrackingPredicate()
         {
-            // Key is stand id, a colon, then species id and age id with no separator between them;
-            // a null id adds nothing, so stand 12, species 3, age 45 gives "12:345".
-            return x => x.DataStandMainId.ToString() + ":" + x.StaticsSpeciesId + x.DataStandTreeAgeId;
+            // Key is stand id, species id and age id, each separated by a colon;
+            // a null id adds nothing, so stand 12, species 3, age 45 gives "12:3:45".
+            return x => x.DataStandMainId.ToString() + ":" + x.StaticsSpeciesId + ":" + x.DataStandTreeAgeId;
         }
 
         protected override List<DataStandMetric> get(DbHandler ohOne, int id_ImporterStatus)
