@@ -19,12 +19,12 @@ namespace XferImportPrivira
         }
 
         /// <summary>
-        /// Rows are tracked by stand id and factor number, so two types sharing one slot number for
-        /// a stand give the same tracking key.
+        /// Rows are tracked by stand id, factor number and factor type, so each type in a slot
+        /// number for a stand gets its own tracking key.
         /// </summary>
         protected override Func<DataStandPlotFactor, string> getTrackingPredicate()
         {
-            return x => $"{((DataStandPlotFactor)x).DataStandMainId}:{((DataStandPlotFactor)x).PfNumber}";
+            return x => $"{((DataStandPlotFactor)x).DataStandMainId}:{((DataStandPlotFactor)x).PfNumber}:{((DataStandPlotFactor)x).PfType}";
         }
 
         protected override List<DataStandPlotFactor> get(DbHandler ohOne, int id_ImporterStatus)
