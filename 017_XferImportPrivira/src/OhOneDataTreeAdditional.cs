@@ -34,9 +34,9 @@ namespace XferImportPrivira
         }
         protected override Func<DataTreeAdditional, string> getTrackingPredicate()
         {
-            // Plot and tree number identify a record for tracking. The stand is not part of this
-            // key, so equal plot and tree numbers in two stands give the same key.
-            return x => x.PlotNumber.ToString() + ":" + x.TreeNumber.ToString() ;
+            // Stand, plot and tree number identify a record for tracking. The stand is part of this
+            // key, so equal plot and tree numbers in two stands give different keys.
+            return x => x.DataStandMainId.ToString() + ":" + x.PlotNumber.ToString() + ":" + x.TreeNumber.ToString() ;
         }
         protected override List<DataTreeAdditional> get(
             DbHandler ohOne
