@@ -29,13 +29,13 @@ namespace XferImportPrivira {
 
 			/// <summary>
 			/// A length starting with '-' sets IsDashDash and leaves Length null; the method
-			/// returns true on every path, so its result carries no meaning. Throws on an empty
-			/// length string because of _len[0].
+			/// returns true on every path, so its result carries no meaning. An empty
+			/// length string is not treated as a dash.
 			/// </summary>
 			public bool updateBasics( string _sort, string _grade, string _len ) {
 				Sort = _sort?.Trim();
 				Grade = _grade?.Trim();
-				if( _len != null && _len[0] == '-' ) {
+				if( !string.IsNullOrEmpty( _len ) && _len[0] == '-' ) {
 					return IsDashDash = true;
 				}
 
@@ -107,8 +107,8 @@ namespace XferImportPrivira {
 				stripped.AddIfNotNull( parseSegmentTwo( stand, x, x.TreeNo.parse_zi(), j++ ) );
 				stripped.AddIfNotNull( parseSegmentThree( stand, x, x.TreeNo.parse_zi(), j++ ) );
 
-				// Throws if Continuation is null.
-				if( x.Continuation.Equals("9") ) {
+				// A null Continuation does not reset j.
+				if( "9".Equals( x.Continuation ) ) {
 					j = 1;
 				}
 			}
