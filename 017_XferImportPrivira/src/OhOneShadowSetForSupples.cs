@@ -123,8 +123,9 @@ namespace XferImportPrivira
         /// </summary>
         void importOverrideShadowSet(DbHandler ohOne, int folderid, ShadowSetForSupple sfs)
         {
-            // An empty override table gives null here, and the reads below then throw.
+            // An empty override table gives null here, and the set is then left as it is.
             TTable refSpecs = ohOne._DefaultHandler.T_Table.ReadAll().FirstOrDefault();
+            if (refSpecs == null) return;
 
             var sshb = ohOne._One8Handler.Shadows;
 
