@@ -22,7 +22,7 @@ namespace XferImportPrivira
             if (count > 0)
                 return 0; /* never overwrite */
 
-            return base.putcount(ohOne, id_ImporterStatus);
+            return base.getcount(ohOne, id_ImporterStatus);
         }
 
 
