@@ -55,8 +55,9 @@ namespace XferImportPrivira
 
                 var ld = lengths.Where(y => y.Lower == lth).FirstOrDefault();
                 // Cell 0 holds the species group and cell 1 the length; an unmatched value leaves
-                // ld or pricing null and throws once a diameter is used.
+                // ld or pricing null and the row is skipped.
                 var pricing = pricings.Where(x => x.SpecSpeciesCombo.SpcsAbrvGroup == row[0] as string).FirstOrDefault();
+                if (ld == null || pricing == null) continue;
 
                 // Columns from 2 on map by position to the grades as read, so column 2 is
                 // grades[0].
