@@ -88,6 +88,7 @@ namespace XferImportPrivira
                 short? lth = t[0].ToString().parse_s();
                 // When no length class has this Lower, length is null here.
                 ClassesPoleLength length = lengths.Where(y => y.Lower == lth).FirstOrDefault();
+                if (length == null) continue;
 
                 int ctl = t.Length;
                 // Every table row has 16 cells, one length and 15 price columns. That means grades
