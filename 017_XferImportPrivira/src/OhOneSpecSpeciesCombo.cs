@@ -56,13 +56,13 @@ namespace XferImportPrivira {
         public static string buildSpcsCombo(string Species, string Copy_Species)
         {
             if (!(string.IsNullOrEmpty(Copy_Species))
-                    && Copy_Species.Trim() != Species.Trim())
+                    && Copy_Species.Trim() != Species?.Trim())
             {
-                return Species.Trim() + " " + Copy_Species.Trim();
+                return Species?.Trim() + " " + Copy_Species.Trim();
             }
             else
             {
-                return Species.Trim();
+                return Species?.Trim();
             };
         }
 
