@@ -16,10 +16,14 @@ namespace XferImportPrivira
     {
         protected override int getcount(DbHandler ohOne, int id_ImporterStatus)
         {
-            var x = ohOne._One8Handler.LogLengths.QueryRead().Count();
-            // Returns 1 only when the log-length table is empty, so any existing row in any folder
-            // reports nothing to do.
-            return (x > 0) ? 0 : 1;
+            var folderId = ohOne._ImportHandler.ImportStatus.FolderId(id_ImporterStatus);
+            if (folderId == null)
+                return 0;
+            var fid = folderId.Value;
+            var shadowIds = new[] { "ACI-2018", "ACI-2023", "GENERAL" }.Select(n => ohOne._One8Handler.Shadows.GetId(fid, n) ?? 0).ToList();
+            var x = shadowIds.Count(s => !(ohOne._One8Handler.LogLengths.ReadMany(l => l.ShadowId == s)?.Count() > 0));
+            // Returns 1 when at least one shadow of this folder has no log-length rows yet.
+            return (x > 0) ? 1 : 0;
         }
 
         protected override Func<ClassesLogLength, string> getTrackingPredicate()
