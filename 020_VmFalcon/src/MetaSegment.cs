@@ -209,7 +209,7 @@ namespace VmFalcon {
             if (!IsGrown) { return null; }
             _mtree._segments.Add(seg);
             // Keeps the compute list free of duplicates when the segment was already added there.
-            if (_mtree._compute?.DbSegments.Contains(seg) != true) {
+            if (_mtree._compute != null && !_mtree._compute.DbSegments.Contains(seg)) {
                 _mtree._compute.DbSegments.Add(seg);
             }
             if (gdb != null) {
@@ -317,7 +317,7 @@ namespace VmFalcon {
             return ((int?)sn == snum) ? false : true;
         }
         public static byte? parseSegNum(string columname) {
-            if (columname?.Length < 4) { return null; }
+            if (columname == null || columname.Length < 4) { return null; }
             if (!columname.StartsWith("seg")) { return null; }
             var match_num = columname.IndexOf('.');
             if (match_num < 4) { return null; }
