@@ -287,7 +287,7 @@ namespace VmFalcon
 
             // better with a recompute flag, since we want to delay the message
             // and avoid forms re-rendering this
-            _gStand = _gStand != null ? _parent._compute.GetGrown(db, _options, _Id.Value) : null;
+            _gStand = (_gStand != null && _Id.HasValue) ? _parent._compute.GetGrown(db, _options, _Id.Value) : null;
 
             // Must run after _data is loaded, because it writes GrownDate on _data.
             this.massageGrownDate(_Id);
@@ -601,8 +601,9 @@ namespace VmFalcon
             // A row refresh is reported when either flag was set, read before the recompute below
             // (GetCompute clears NeedsRecompute); only NeedsRecompute is cleared here;
             // NeedsRowRefresh stays set for the caller to clear after refreshing the row.
-            bool rslt = this.NeedsRecompute || this.NeedsRowRefresh;
-            if (this.NeedsRecompute) 
+            bool recomputeWanted = this.NeedsRecompute;
+            bool rslt = recomputeWanted || this.NeedsRowRefresh;
+            if (recomputeWanted) 
             {
                 // Raw data must be reloaded before regrowing so the growth run and the later
                 // resyncs see the saved values, not stale cached ones. _Id must have a value here,
