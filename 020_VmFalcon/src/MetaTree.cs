@@ -328,9 +328,8 @@ namespace VmFalcon
                     : false;
             }
 
-            // _data is dereferenced without a null check, so calling settree with a null tree
-            // throws here even though the lines above allow null.
-            _mplot.SetPlot(_data.DataPlotMain);
+            // A null tree passes a null plot to the plot manager.
+            _mplot.SetPlot(_data?.DataPlotMain);
             _mseg.Clear();
         }
 
