@@ -180,7 +180,11 @@ namespace VmFalcon {
     protected override bool prepAdd(string caption) {
       // With no current row, such as an empty grid, nothing needs capturing and the add goes
       // ahead.
-      if(_binding.Current == null) return true;
+      if(_binding.Current == null) {
+        _old_Tree = null;
+        _old_TreeDetails = null;
+        return true;
+      }
       if(_segmentmanager.AddedNewSegment) {
         MessageBox.Show("Already editing a new segment.");
         return false;
