@@ -196,6 +196,7 @@ namespace VmFalcon
       DataStandTreeAge item = new DataStandTreeAge();
 
       _db.Ages.Add(item);
+      this._dbAges.Add(item);
 
       item.DataStandMainId = this._standid.Value;
 
@@ -226,6 +227,7 @@ namespace VmFalcon
         return false;
         }
 
+      this._dbAges.Remove(item);
       if ( ret == false ) return true; // nothing to delete
 
       this._parent.AnyChanges = true;
