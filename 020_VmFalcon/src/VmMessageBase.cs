@@ -38,6 +38,7 @@ namespace VmFalcon
     List<int> _nodeCategories = new List<int>();
     bool _splitVisible = true;
     bool _splitLaidOut;
+    int _shownPosition;
     bool _amFocusing;
     public string FilterStateCsv => BuildCsv(_checks.ToArray());
 
@@ -73,7 +74,7 @@ namespace VmFalcon
     void container_SizeChanged(object sender, EventArgs e)
     {
       if (_splitLaidOut) return;
-      restoreSplitterPos();
+      if (_splitPercent > 0) restoreSplitterPos(); else hidePanel();
       _splitVisible = _splitPercent > 0;
       _splitLaidOut = true;
     }
@@ -81,15 +82,16 @@ namespace VmFalcon
     void restoreSplitterPos()
     {
       // For example, a parent height of 600 and a split of 30 gives a position of 180. A percent
-      // of 0 or less keeps the current position.
+      // of 0 or less keeps the current position, or returns to the position held before hiding.
       var position = _splitPercent > 0
         ? _container.Parent.Height * _splitPercent / 100
-        : _container.SplitterPosition;
+        : _splitVisible ? _container.SplitterPosition : _shownPosition;
       _container.SplitterPosition = position;
     }
 
     void hidePanel()
     {
+      if (_splitVisible) _shownPosition = _container.SplitterPosition;
       _container.SplitterPosition = _container.Parent.Height;
       _splitVisible = false;
     }
