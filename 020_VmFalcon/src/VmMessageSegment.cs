@@ -59,11 +59,11 @@ namespace VmFalcon
 
             ComputeStandGrown gstand = metastand.GetGrown(dbh);
             start();
-            // messageTree runs once per row, so a tree with several rows is processed several
-            // times; all of its rows are refreshed on each pass.
-            foreach(ComboTreeForEdits row in rows)
+            // messageTree runs once per distinct tree, and all of that tree's rows are refreshed
+            // in that pass.
+            foreach(int? tid in rows.Select(x => x.tree?.TreeId).Distinct())
             {
-                messageTree(rows, row.tree?.TreeId, cpstand, gstand);
+                messageTree(rows, tid, cpstand, gstand);
             }
             stop();
         }
