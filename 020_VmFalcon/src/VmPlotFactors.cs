@@ -136,8 +136,8 @@ namespace VmFalcon
             foreach (AreaRow row in _areas)
             {
                 row.cbe.SelectedValueChanged += cbDropdown_SelectedValueChanged; // on change of valid metric, then columns TB[1] is to Focus.
-                row.tbPlotAcres.EditValueChanging += tbArea_EditValueChanging; // the only one that needs to be on text change compared to Validate.
-                row.tbPlotRadius.EditValueChanging += tbArea_EditValueChanging;
+                row.tbPlotAcres.TextChanged += tbArea_EditValueChanging; // the only one that needs to be on text change compared to Validate.
+                row.tbPlotRadius.TextChanged += tbArea_EditValueChanging;
                 row.tbPlotAcres.Validating += tbArea_Validating;
                 row.tbPlotRadius.Validating += tbArea_Validating;
                 row.tbPlotAcres.InvalidValue += gnrc_InvalidValue;
@@ -145,8 +145,8 @@ namespace VmFalcon
             }
             foreach (RectRow row in _rects)
             {
-                row.tbPlotSideA.EditValueChanging += tbRectSide_TextChanged;
-                row.tbPlotSideB.EditValueChanging += tbRectSide_TextChanged;
+                row.tbPlotSideA.TextChanged += tbRectSide_TextChanged;
+                row.tbPlotSideB.TextChanged += tbRectSide_TextChanged;
                 row.tbBlowup.EditValueChanging += tbRectBlowup_TextChanged;
                 row.tbPlotSideA.Validating += tbRect_Validating;
                 row.tbPlotSideB.Validating += tbRect_Validating;
@@ -299,6 +299,7 @@ namespace VmFalcon
 
                 row.tbPlotSideA.Text = $"{pf.Contributor1:0.000}";
                 row.tbPlotSideB.Text = $"{pf.Contributor2:0.000}";
+                row.tbBlowup.Text = $"{pf.PfValue:0.000}";
             }
         }
 
@@ -1004,6 +1005,7 @@ namespace VmFalcon
             public void Clear()
             {
                 cbe.Text = "";
+                cbLastValue = "";
                 ClearTextBoxes();
             }
 
