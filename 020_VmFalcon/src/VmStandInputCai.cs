@@ -77,8 +77,12 @@ namespace VmFalcon
             var orig_List = GetGrownStand()?.GetComputedStandInput(db, false);
             var grown_List = GetComputedStand()?.GetComputedStandInput(db, _options.ExtrapolateMissingVolumesForPAI);
             // With either list missing or empty there is no data, and the footers from the last
-            // stand are left unchanged.
-            if (!(orig_List?.Count > 0) || !(grown_List?.Count > 0)) return null;
+            // stand are cleared.
+            if (!(orig_List?.Count > 0) || !(grown_List?.Count > 0))
+            {
+                _summarizer.PaiSummaries = null;
+                return null;
+            }
 
             var tmp = computePai(grown_List, orig_List);
             if (tmp == null || tmp.Count == 0)
