@@ -36,9 +36,9 @@ namespace BllComputeReports
             // logs and not piece-ranks.
             //
             storage.Store.Values().Sum(x => x.Counts.Length * x.Counts.nLogs);
-            // The count row is added only when it carries board-foot volume, so a report with no
+            // The count row is added only when it carries volume in the report's unit, so a report with no
             // counted volume starts straight with the length rows.
-            if (storage.CountRow.TotalVolumes.TotalMbf > 0)
+            if (getNetTotal(storage.CountRow) > 0)
             {
                 T newResultRecord = buildResultRecord(storage, storage.CountRow);
                 updateResultRecord(newResultRecord, Acres, storage.CountRow);
