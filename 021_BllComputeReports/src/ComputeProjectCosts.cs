@@ -43,7 +43,8 @@ namespace BllComputeReports
 			var topAcres = _combinedMetrics.ProofedAcres;
 			var acreage  = (topAcres != null ? (float)topAcres : 0f);
 
-			var rules    = getRules(one8, project._DbData.Id);
+			var rules    = getRules(one8, project._DbData.Id) ?? new Dictionary<int, List<Db_Two2.ClassesCost>>();
+			if (!rules.ContainsKey(0) || rules[0] == null) rules[0] = new List<Db_Two2.ClassesCost>();
 
 			var today    = DateTime.Now;
 			int nTodayYear = today.Year;
@@ -171,7 +172,7 @@ namespace BllComputeReports
 			{
 				if (x == oldHauling) continue; //<< we don't want to count the double-hauled that is already in the cost table, we just wanted to net the old values
 				var uc = x.costs.PerPiece / x.costs.Total;
-				if (uc == 0) continue;
+				if (uc == 0 || double.IsNaN(uc)) continue;
 				else
 				{
 					totalUnitCost += uc;
@@ -299,7 +300,9 @@ namespace BllComputeReports
 				{
 					var sid = stand?._DbData?.Id ?? 0;
 					// Project rules only apply to stands that have no rule set of their own.
-					if ((stand?._DbData?.Id != null) && (!rules.ContainsKey(sid)))
+					// Yarding-system rules are skipped for stands with a yarding system, which
+					// processYarding charges from the system's own rate.
+					if ((stand?._DbData?.Id != null) && (!rules.ContainsKey(sid)) && ((stand._DbData.ClassesYardingSystemId == null) || (!rule.StaticsCostType?.compare(Common.CostType.Yarding) ?? true)))
 					{
 						if (!(rule.StaticsUnitType?.compare(Common.UnitType.Year) ?? false))
 						{
