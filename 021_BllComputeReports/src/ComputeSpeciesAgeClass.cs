@@ -40,9 +40,11 @@ namespace BllComputeReports
 			List<DTOs.ComputesSpeciesAgeClassRecord> _results = new List<DTOs.ComputesSpeciesAgeClassRecord>();
 			this._footer = new DTOs.ComputesSpeciesAgeClassFooter();
 			this.ErrorLog = new Errors();
+			this._perAgeClass = new Common.OneSort<DTOs.ComputesSpeciesAgeClassRecord>();
+			this._perSpcsAgeClass = new Common.OneSort<DTOs.ComputesSpeciesAgeClassRecord>();
 
-			// Both sort containers are fields, so repeated Compute calls on one instance keep
-			// adding into the same records.
+			// Both sort containers are fields, recreated on each Compute call so records start
+			// empty.
 			Common.IManySort<int,DTOs.ComputesSpeciesAgeClassRecord> results = OptionAlsoTrackSpecies ? _perSpcsAgeClass as Common.IManySort<int,DTOs.ComputesSpeciesAgeClassRecord> : _perAgeClass as Common.IManySort<int,DTOs.ComputesSpeciesAgeClassRecord>;
 
 			int i = 0;
@@ -355,6 +357,7 @@ namespace BllComputeReports
 					.SelectMany	(	d => d.gjw.DefaultIfEmpty()
 									, (d, w) => new { spcs = d.s.Item1, ocoh = d.s.Item3, ndx = w?.Order }
 								)
+					.GroupBy	(	x => x.spcs, (k, g) => g.First() )
 					.ToDictionary	(	x => x.spcs
 									,   x => x.ndx ?? (
 											  x.ocoh == "C" ? ocOrder
