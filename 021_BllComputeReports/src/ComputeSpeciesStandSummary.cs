@@ -68,7 +68,7 @@ namespace BllComputeReports
         )  {
             // detect and pre-calc some metrics
             float? defectPct = (mets.BdFtPa > 0 && mets.GrossBdFtPa > mets.BdFtPa)
-                ? (float?) ( (mets.GrossBdFtPa - mets.BdFtPa) / mets.BdFtPa * 100.0f)
+                ? (float?) ( (mets.GrossBdFtPa - mets.BdFtPa) / mets.GrossBdFtPa * 100.0f)
                 : 0;
             // Height in feet is made inches by the 12, giving a height-to-diameter ratio; null
             // without a diameter.
