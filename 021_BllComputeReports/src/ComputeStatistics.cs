@@ -276,7 +276,7 @@ namespace BllComputeReports
             {
                 var met = _perKey.Get(key);
                 // Keys with no sampled trees produce no species row.
-                if (ComputeCore.isZero(met.nTreesSampled)) continue;
+                if (met == null || ComputeCore.isZero(met.nTreesSampled)) continue;
                 var row = new ComputesStatsBySpecies();
                 row.Metrics = met;
                 var spid = met.spid;
