@@ -152,7 +152,7 @@ namespace BllCompute
             int length = (_SG.Length?.Round() ?? 0) - adjlen;
             // Scribner-family rules take the integer rounded length. Doyle and International take
             // the unrounded length minus trim, but always the rounded top diameter.
-            float lengthFp = (float)_SG.Length.Value - adjlen;
+            float lengthFp = (float)(_SG.Length ?? 0) - adjlen;
             // Both forms of each value have to be positive, or the result is 0 board feet.
             if (lengthFp <= 0 || length <= 0 || topDibFp <= 0 || topDib <= 0)
             {
