@@ -236,7 +236,9 @@ namespace BllCompute
         private void reloadLogPricing(One8Handler db)
         {
             // Log pricing needs both the pricing shadow and the log length shadow. If either is
-            // missing, the previous _logCaches is left as it was.
+            // missing, _logCaches is left null.
+            _logCaches = null;
+            _logCacheProject = null;
             var pricingShadowId = ProjectShadowSet?.ClassesLogPricingShadowId;
             if (pricingShadowId == null) return;
             var logShadowId = ProjectShadowSet?.ClassesLogLengthShadowId;
