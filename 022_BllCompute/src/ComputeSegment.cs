@@ -327,7 +327,7 @@ namespace BllCompute
 
 			_SG.Volumes = new CCoreVolumes(tpa, this._tree._acres, _SG.BoardFeet, _SG.CubicFeet, _SG.GrosBdFt, _SG.GrosCuFt, tons);
 			// Gross tons are the logs' tons of the unadjusted cubic pass, as gross cubic feet are.
-			_SG.Volumes.GrosTonsPa = logs.Sum(x => x._SG.Volumes.GrosTonsPa);
+			_SG.Volumes.GrosTonsPa = logs?.Sum(x => x._SG.Volumes.GrosTonsPa) ?? 0;
 			_SG.Volumes.FinalizeMetrics(this._tree._acres);
 			computeRevenues();
 			validateSpecies();
@@ -356,7 +356,7 @@ namespace BllCompute
             if (cfp > 0)
                 _SG.CubicFeet = (float)ConvertExtensions.Round(_SG.CubicFeet - (_SG.CubicFeet * cfp / 100.0f));
             // The logs' net tons, which computeTonsPa sums, fall by the same percentage.
-            foreach (var log in logs)
+            foreach (var log in logs ?? new ComputeLog[0])
                 log._SG.Volumes.NettTonsPa -= log._SG.Volumes.NettTonsPa * cfp / 100.0f;
         }
 
@@ -460,7 +460,7 @@ namespace BllCompute
 
 		private AdjustmentType parseAdjustments()
 		{
-			var bdLimDef = _dbData.BdFtPD?[0];
+			var bdLimDef = _dbData.BdFtPD?.FirstOrDefault();
 			// A leading '1' in BdFtPD switches every deduction field to percent mode and overrides
 			// the length/diameter reading below.
 			if (bdLimDef == '1')
@@ -617,7 +617,7 @@ namespace BllCompute
 		}
 		private float computeTonsPa(ComputeLog[] logs)
 		{
-			return logs.Sum(x => x._SG.Volumes.NettTonsPa);
+			return logs?.Sum(x => x._SG.Volumes.NettTonsPa) ?? 0;
 		}
 
 		private int[] computeTaperedDibs(int seglen, int topdib, int buttdib, int nlogs, ComputeLog[] logs, string taper)
