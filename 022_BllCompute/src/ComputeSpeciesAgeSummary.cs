@@ -28,6 +28,7 @@ namespace BllCompute
             // A stand without metrics is summarized with 0 acres.
             float Acres = cpstand.StandMetrics?.ProofedAcres ?? 0F;
 
+            _perKey3Sort.Clear();
             var skeys = cpstand.StandSpeciesStorageKeys;
             if (dbstand == null)
             {
