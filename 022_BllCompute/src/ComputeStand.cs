@@ -151,7 +151,10 @@ namespace BllCompute
         {
             //compute and append a new tree
             processVplotsAddTree(dbtree);
-            return buildTree(fenratro, options, dbtree);
+            var cptree = buildTree(fenratro, options, dbtree);
+            _standTrees.AddIfNotNull(cptree);
+            reCalc(fenratro);
+            return cptree;
         }
 
         public void RedoTree(One8Handler fenratro, OptionsCompute options, Db_Two2.DataTreeMain dbtree)
@@ -197,8 +200,8 @@ namespace BllCompute
         /// </summary>
         public virtual List<ComputesSpeciesSummary> GetComputedStandInput(One8Handler db=null, bool fillInMissingVolumes=false)
         {
-            // Results are cached separately for fill-in on and off; flushOutput and SetStand clear
-            // both caches, but reCalc does not, so summaries can outlive a tree change.
+            // Results are cached separately for fill-in on and off; flushOutput, SetStand and
+            // reCalc clear both caches.
             var lst = getSpcsSummaries(fillInMissingVolumes);
             if (lst != null)
                 return lst;
@@ -456,6 +459,8 @@ namespace BllCompute
                 return true; //why bother done deal!
             _S.ClearNonParentalValues();
             _K = null;
+            _spcsSummariesTrue = null;
+            _spcsSummariesFalse = null;
             if (_standTrees?.Count > 0)
             {
                 //revise the speciesStorage hash - this is really incremental versus a complete recompute which does the trees
@@ -526,9 +531,9 @@ namespace BllCompute
                     Metrics = row,
                     SpeciesCode = row.SpeciesCode, //will initially store the original strings here that will be overwritten in webpage
                     StatusCode = row.StatusCode,
-                    Age = (int) row.Misc2,
+                    Age = (int?) row.Misc2 ?? 0,
                     DominantPriority = row.Stocking.ToString(),
-                    SortKey = string.Format("{0:000}", ((int) row.Misc2)),
+                    SortKey = string.Format("{0:000}", ((int?) row.Misc2 ?? 0)),
                     StandId = stand._dbData.Id,
                     StandName = stand._dbData.StandName,
                     TractName = stand._dbData.TractName,
@@ -696,7 +701,7 @@ namespace BllCompute
             // without fill-in, so it relies on the keyboard rows alone; GetComputedStandInput
             // returns null when the stand has neither trees nor keyboard rows.
             var dat = GetComputedStandInput(); 
-            foreach (var item in dat)
+            foreach (var item in dat ?? new List<ComputesSpeciesSummary>())
             {
                 var mets = item.Metrics;
                 dom_base.ContributeToSummary(mets, mets.spid??0, mets.Age);
@@ -726,7 +731,7 @@ namespace BllCompute
         private int? determineKeyboardSiteIndex(int? spid, int age)
         {
             var keyKeys = GetComputedStandInput();
-            return keyKeys.FirstOrDefault(x => x.Metrics.spid == spid && x.Age == age)?.Metrics.SiteIndex;
+            return keyKeys?.FirstOrDefault(x => x.Metrics.spid == spid && x.Age == age)?.Metrics.SiteIndex;
         }
         #endregion
         #endregion
