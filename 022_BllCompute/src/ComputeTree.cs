@@ -171,18 +171,17 @@ namespace BllCompute
 
             // Montana Factors
             cm.nTrees += tr.Metrics.nTrees;
-            // This uses lifted nullable arithmetic: if any term is null, the total becomes null
-            // instead of treating the term as 0.
-            cm.StandTpa = cm.StandTpa + tr.Metrics.StandTpa;
-            cm.PlotTpa = cm.PlotTpa + tr.Metrics.PlotTpa;
-            cm.Bapa = cm.Bapa + tr.Metrics.Bapa;
-            cm.Lpa = cm.Lpa + tr.Metrics.Lpa;
+            // A null term, or a null running total, is treated as 0.
+            cm.StandTpa = (cm.StandTpa ?? 0) + (tr.Metrics.StandTpa ?? 0);
+            cm.PlotTpa = (cm.PlotTpa ?? 0) + (tr.Metrics.PlotTpa ?? 0);
+            cm.Bapa = (cm.Bapa ?? 0) + (tr.Metrics.Bapa ?? 0);
+            cm.Lpa = (cm.Lpa ?? 0) + (tr.Metrics.Lpa ?? 0);
 
-            var trees = tr.Metrics.StandTpa;
-            cm.FF = cm.FF + ( tr.FormFactor * trees );
-            cm.CR = cm.CR + ( tr.Metrics.CR * trees );
-            cm.Height = cm.Height + ( tr.Metrics.Height * trees );
-            cm.ComputedHeight = cm.ComputedHeight + ( tr.Metrics.ComputedHeight * trees );
+            var trees = tr.Metrics.StandTpa ?? 0;
+            cm.FF = (cm.FF ?? 0) + ( (tr.FormFactor ?? 0) * trees );
+            cm.CR = (cm.CR ?? 0) + ( (tr.Metrics.CR ?? 0) * trees );
+            cm.Height = (cm.Height ?? 0) + ( (tr.Metrics.Height ?? 0) * trees );
+            cm.ComputedHeight = (cm.ComputedHeight ?? 0) + ( (tr.Metrics.ComputedHeight ?? 0) * trees );
         }       
 
         public void ContributeMeasuredMetrics(CoreMetrics cm)
@@ -261,9 +260,9 @@ namespace BllCompute
             {
                 if (!_bdftLongBottom.HasValue)
                 {
-                    // Unlike diameter rounding, this throws when the species has no board foot
-                    // rule or the split rule is null.
-                    _bdftLongBottom = BdFtRule.SplitLogRule.ToUpper().Equals("LONGBOTTOM");
+                    // Like diameter rounding, a missing board foot rule or split rule means
+                    // false.
+                    _bdftLongBottom = BdFtRule?.SplitLogRule?.ToUpper().Equals("LONGBOTTOM") ?? false;
                 }
                 return (bool)_bdftLongBottom;
             }
@@ -635,10 +634,9 @@ namespace BllCompute
         public bool ReCalc(One8Handler one8)
         {
             flushOutput();
-            readProperties(one8);
-            parseProperties(one8);
-            computeResults(one8);
-            return true;
+            if (!readProperties(one8)) { return false; }
+            if (!parseProperties(one8)) { return false; }
+            return computeResults(one8);
         }
 
         #endregion Compute Steps
