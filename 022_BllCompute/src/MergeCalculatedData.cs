@@ -535,10 +535,10 @@ namespace BllCompute
             ComboTreeComputed r = new ComboTreeComputed();
             r.seg = new DataTreeSegment();
 
-            // tr, tr.Metrics and tr.Revenues are dereferenced here with no null checks.
-            populateMain(pnum, tnum, tree, height, tr.Metrics, r);
-            r.TreeRevenue = tr.Revenues.PerPiece;
-            r.AccumulatedLen = tr.AccumulatedLen;
+            // A missing tr, tr.Metrics or tr.Revenues leaves the matching values null.
+            populateMain(pnum, tnum, tree, height, tr?.Metrics, r);
+            r.TreeRevenue = tr?.Revenues?.PerPiece;
+            r.AccumulatedLen = tr?.AccumulatedLen;
 
             populateSeg(dbseg, r.seg);
 
