@@ -52,9 +52,9 @@ namespace BllCompute {
         }
 
         public static float? sorenson_cubic(float? len, float? tdib, float? bdib) {
-            // The third argument is used as the single diameter, so the top diameter is scaled by
-            // 0.05 per unit of length; e.g. tdib 10 and length 20 gives 10.
-            return compute_cubic_short(0.00545415f, len, tdib * len * 0.05f);
+            // The third argument is used as the single diameter, so the top diameter gets a taper
+            // of 0.05 per unit of length added; e.g. tdib 10 and length 20 gives 11.
+            return compute_cubic_short(0.00545415f, len, tdib + len * 0.05f);
         }
 
         private static float? compute_cubic_short(float? eq_const, float? len, float? tdib, float? bdib, float? mdib)
