@@ -160,7 +160,7 @@ namespace BllCompute
             var plots = one8.Stands.RawSqlLoadPlotsForStand(one8, standid);
             // Plots are attached directly here, while the multi-stand loaders go through
             // MergeRawPlots.
-            stand.DataPlotMains = plots;
+            if (stand != null) stand.DataPlotMains = plots;
             return stand;
         }
 
@@ -231,7 +231,8 @@ namespace BllCompute
         /// </summary>
         public ComputeStand ComputeStand(DbHandler dbh, OptionsCompute options, int id)
         {
-            if (_workerBee == null)
+            var worker = _workerBee;
+            if (worker == null)
             {
                 return computeAndStashStandMetrics(dbh, options, id);
             }
@@ -241,8 +242,14 @@ namespace BllCompute
                 throw new ApplicationException($"App Error. Asking for repeated priority computes.");
             _waitingOnStand = new();
             _priority.TryAdd(id, queenBee);
-            // Blocks until queenBee runs on the worker; if the worker exits first, for example on
-            // cancellation, this never returns.
+            // Blocks until queenBee runs on the worker or the worker exits; in the latter case the
+            // request is withdrawn and the stand is computed on the calling thread.
+            Task.WaitAny(_waitingOnStand.Task, worker);
+            if (!_waitingOnStand.Task.IsCompleted && _priority.TryRemove(id, out _))
+            {
+                _waitingOnStand = null;
+                return computeAndStashStandMetrics(dbh, options, id);
+            }
             var rv = _waitingOnStand.Task.Result;
             _waitingOnStand = null;
             return rv;
