@@ -35,10 +35,10 @@ namespace BllCompute
             base.Dispose(disposing);
         }
         /// <summary>
-        /// Static, so keyboard stand data is shared by every instance and a RawLoadAll on one
-        /// instance replaces it for all.
+        /// Per instance, so keyboard stand data belongs to this project and a RawLoadAll on one
+        /// instance replaces it only for that instance.
         /// </summary>
-        protected static List<StandKeyboardInput> _rawGrownKbdStands;
+        protected List<StandKeyboardInput> _rawGrownKbdStands;
         protected GrowthHandler _gdb = new DbHandler(WhichDb.SuperAceGrowth)?._GrowthHandler;
 
         #endregion
