@@ -89,9 +89,9 @@ namespace XferImportSa22
 
 			int classesLogLengthShadowId = getRemap ( remaps, shadowRecCached.FirstOrDefault()?.ClassesLogLengthShadowId ) ?? 0 ;
 
-			// When both remapped ids match, rows already point where the diameter records belong,
-			// so nothing is moved.
-			if ( csv == classesLogLengthShadowId ) return ( result ) ;
+			// With no mapped length shadow, or when both remapped ids match, rows already point where
+			// the diameter records belong, so nothing is moved.
+			if ( classesLogLengthShadowId == 0 || csv == classesLogLengthShadowId ) return ( result ) ;
 
 
 
