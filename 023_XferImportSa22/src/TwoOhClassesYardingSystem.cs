@@ -39,9 +39,11 @@ namespace XferImportSa22
                     a => a.d.Name,
                     s => s.Name,
                     (a, s) => new { a, s })
-                .Join(getMappedStaticsUnitType(ohOne),
+                .GroupJoin(getMappedStaticsUnitType(ohOne),
                     a => a.a.c.StaticsUnitTypeId,
                     sut => sut.Parent,
+                    (a, suts) => new { a.a, a.s, suts })
+                .SelectMany(g => g.suts.DefaultIfEmpty(),
                     (a, sut) => new Db_Two2.ClassesYardingSystem
                     {
                         ShadowId = a.s.Id,
