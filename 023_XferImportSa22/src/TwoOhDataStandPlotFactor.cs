@@ -21,7 +21,7 @@ namespace XferImportSa22 {
                     InputCode = c.InputCode,
                     PfNumber = c.PfNumber,
                     PfType = c.PfType,
-                    PfValue = (c.InputCode?[0] ?? null) == 'R' ? ComputeCore.ComputePlotAcres(c.Contributor1) : c.PfValue,
+                    PfValue = (c.InputCode?.FirstOrDefault() ?? null) == 'R' ? ComputeCore.ComputePlotAcres(c.Contributor1) : c.PfValue,
                     InternalCopyId = c.Id,
                 }).ToList();
         }
