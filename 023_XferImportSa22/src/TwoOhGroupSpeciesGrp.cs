@@ -20,8 +20,9 @@ namespace XferImportSa22 {
 
       var csv=ohOne._One8CsvHandler.Get<Grp>();
       var cgi=csv?.Select(x=>x.Abbrev)?.Where(x=>x!=null)?.ToList();
+      if(cgi==null){return new List<Grp>();}
       // Comparison is by Abbrev only, case-sensitive. Existing abbreviations are skipped, and a
-      // null CSV list throws here despite the null-conditional calls above.
+      // null CSV list yields an empty result above.
       var list=cgi.Except(agi).ToList();
       if(list?.Count<=0){return new List<Grp>();}
 
