@@ -54,10 +54,10 @@ namespace XferImportSa22 {
       // lands in both sets.
       var result2
         = from c in ohOne._One8CsvHandler.Get<PricesLog>()
-          join lj in new_pricessl on c.ClassesLogPricingId equals lj.Parent into gj
+          join p in class_pricing_mappings on c.ClassesLogPricingId equals p.Parent
+          join lj in new_pricessl on p.Number equals lj.Parent into gj
           from ex in gj.DefaultIfEmpty()
           where ex == null
-          join p in class_pricing_mappings on c.ClassesLogPricingId equals p.Parent
           join l in class_length_mappings on c.ClassesLogLengthId equals l.Parent
           join pj        in new_lengthssll            on l.Number equals pj.Parent
           select new PricesLog {
