@@ -22,12 +22,12 @@ namespace XferImportSa22
             base.afterSaveUpdates(ohOne, header, wrote_count, id_ImporterStatus);
 
             var iss = ohOne._ImportHandler.ImportStatus.Session(id_ImporterStatus);
-            if (iss == null) { return; }
+            if (iss == null || _nooShadowSet == null) { return; }
 
             // This throws when the session has no project.
             var pid = iss.DataProjectMainId.Value;
             var npm = ohOne._One8Handler.DataProjects.GetOne(pid);
-            // _nooShadowSet is null, and this line throws, when the export had no rows.
+            // _nooShadowSet is null when the export had no rows; that case returns above.
             npm.ShadowSetForRulesId = _nooShadowSet.Id;
 
             base.save(ohOne, id_ImporterStatus);
