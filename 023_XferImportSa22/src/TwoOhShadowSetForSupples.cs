@@ -31,7 +31,8 @@ namespace XferImportSa22
             var pid = iss.DataProjectMainId.Value;
             var npm = ohOne._One8Handler.DataProjects.GetOne(pid);
             // The id is only valid after the save; if get returned an empty list, _nooShadowSet is
-            // null and this line throws.
+            // null and the project is left as it is.
+            if (_nooShadowSet == null) { return; }
             npm.ShadowSetForSupplesId = _nooShadowSet.Id;
 
             base.save(ohOne, id_ImporterStatus);
