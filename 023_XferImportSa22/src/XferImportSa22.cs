@@ -49,14 +49,14 @@ namespace XferImportSa22
                  InternalCopyId = c.Id
                };
 
-      // Top specs whose pricing id has no entry among the new pricing shadows (left join kept only
+      // Top specs whose pricing shadow has no entry among the new pricing shadows (left join kept only
       // where null), but whose grade maps to a newly pulled grade shadow.
-      var fD = from c in ohOne._One8CsvHandler.Get<SpecPoleTop>() join pn in nP
-               on c.ClassesPolePricingId equals pn.Parent
+      var fD = from c in ohOne._One8CsvHandler.Get<SpecPoleTop>() join p in match
+               on c.ClassesPolePricingId equals p.Parent
+               join pn in nP on p.Number equals pn.Parent
                into x
                from ppl2 in x.DefaultIfEmpty()
                where ppl2 == null
-               join p in match on c.ClassesPolePricingId equals p.Parent
                join gL in mg on c.ClassesPoleGradeId equals gL.Parent
                join gr in nD on gL.Number equals gr.Parent
                select new SpecPoleTop
