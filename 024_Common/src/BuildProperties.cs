@@ -31,7 +31,7 @@ namespace Common {
             Type type = pi.PropertyType;
             // Keeps primitives, strings and value types such as enums, DateTime and nullables;
             // classes and collections are skipped.
-            if (!(type.IsPrimitive || type.Name.Equals("String") || type.BaseType?.Name.Equals("ValueType") == true)) {
+            if (!(type.IsPrimitive || type.IsEnum || type.Name.Equals("String") || type.BaseType?.Name.Equals("ValueType") == true)) {
                continue;
             }
             result.Add(pi);
