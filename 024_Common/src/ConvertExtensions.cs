@@ -174,15 +174,15 @@ namespace Common
 
         public static int Round(this float item)
         {
-            // Adding 0.5 and then truncating rounds halves up only for positive values. For
-            // example, 2.5 → 3 but -2.5 → -2. A value outside the int range overflows silently in
+            // Adding 0.5 and then flooring rounds halves up. For
+            // example, 2.5 → 3 and -2.5 → -2. A value outside the int range overflows silently in
             // this unchecked cast.
-            return (int)(item + 0.5);
+            return (int)Math.Floor(item + 0.5);
         }
 
         public static int Round(this double item)
         {
-            return (int)(item + 0.5f);
+            return (int)Math.Floor(item + 0.5);
         }
 
         public static float Floor(this float item)
