@@ -135,7 +135,7 @@ namespace Common
 		{
 			// At least 9 characters are needed: 8 for the species, status and age digits, plus at
 			// least one for the stand.
-			var s = d.ToString();
+			var s = ((long)d).ToString();
 			var len = s.Length;
 			if (len < 9)
 				return null;
@@ -316,8 +316,8 @@ namespace Common
 					break;
 			}
 			// When nothing matches, i ends up equal to the item count, so this test stops an
-			// out-of-range selection as long as the list and the items have the same length.
-			if (i < list.Count) // i++ may have iterated over i < cb.Items.Count
+			// out-of-range selection even when the list and the items differ in length.
+			if (i < list.Count && i < cb.Items.Count) // i++ may have iterated over i < cb.Items.Count
 				cb.SelectedIndex = i;
 			if (bracketUpdate == true)
 				cb.EndUpdate();
