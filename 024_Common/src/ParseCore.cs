@@ -63,8 +63,12 @@ namespace Common {
                     return 100;
                 case PfType.VariableRadius:
                     // The second character gives a 1-based value, so "VC" yields 3; a
-                    // one-character string throws here.
-                    return pfs![1] - 'A' + 1;
+                    // one-character string is reported as an error.
+                    if (pfs == null || pfs.Length < 2) {
+                        errors?.Add($"Missing plotFactor value for: {pfs}", ErrorCategory.IncorrectInput, fieldname);
+                        return null;
+                    }
+                    return pfs[1] - 'A' + 1;
                 case PfType.BasalNumeric:
                     float? f = pfs?.parse_f();
                     if (f == null) {
