@@ -116,6 +116,12 @@ namespace Common {
                 return (true, null);
             }
             float? readFlt = obj!.parse_f();
+            if (readFlt == null) {
+                if (bStrictMode) {
+                    err?.Add($"Expecting {fieldname ?? "input"} as float pt value", category, columnname);
+                }
+                return (false, null);
+            }
             // The negated form treats a null parse as out of range, where readFlt < min would be
             // false.
             if (min != null && !(readFlt >= min)) {
