@@ -39,13 +39,14 @@ namespace Db_Two2
     public class SuperAceDbSqliteStub : SuperAceDb
     {
         /// <summary>
-        /// Turning off the initializer for the SuperAceDb base type stops Entity Framework from
+        /// Turning off the initializer for this type and the SuperAceDb base type stops Entity Framework from
         /// creating or checking the schema on the opened file; it runs once, before the first
         /// instance.
         /// </summary>
         static SuperAceDbSqliteStub()
         {
             Database.SetInitializer<SuperAceDb>(null);
+            Database.SetInitializer<SuperAceDbSqliteStub>(null);
         }
         public SuperAceDbSqliteStub(string cstr) :
             base(cstr)
@@ -64,6 +65,7 @@ namespace Db_Two2
         static SuperAceDbSqlCeStub()
         {
             Database.SetInitializer<SuperAceDb>(null);
+            Database.SetInitializer<SuperAceDbSqlCeStub>(null);
         }
         public SuperAceDbSqlCeStub(string cstr) :
             base(cstr)
