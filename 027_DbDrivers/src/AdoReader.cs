@@ -192,11 +192,16 @@ namespace DbDrivers
         }
 
         /// <summary>
-        /// Only the connection string is used. A reader built on a shared connection always reports
-        /// 0 until rows are cached.
+        /// The shared connection is used when there is one, otherwise the connection string.
         /// </summary>
         private int count()
         {
+            if (_cnxn != null)
+            {
+                if (_cnxn.State != System.Data.ConnectionState.Open)
+                    _cnxn.Open();
+                return Convert.ToInt32(connector.GetCommand(_sql_count, _cnxn).ExecuteScalar() ?? 0);
+            }
             if (_connectionString == null)
                 return 0;
             using (DbConnection conn = connector.BuildConnection(_connectionString))
