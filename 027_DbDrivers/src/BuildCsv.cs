@@ -91,7 +91,7 @@ namespace DbDrivers
                 List<string> values = new List<string>();
                 foreach (var prop in props)
                 {
-                    values.Add(prop.GetValue(item).ToString());
+                    values.Add(prop.GetValue(item)?.ToString() ?? "");
                 }
 
                 yield return string.Join(",", values);
@@ -136,7 +136,14 @@ namespace DbDrivers
 
         public static TEntity ParseCsv<TEntity>(PropertyInfo[] properties, string csv) where TEntity : class, new()
         {
-            string[] strs = ParseCsv(csv);
+            string[] strs;
+            using (var parser = new TextFieldParser(new StringReader(csv)))
+            {
+                parser.HasFieldsEnclosedInQuotes = true;
+                parser.TrimWhiteSpace = false;
+                parser.SetDelimiters(",");
+                strs = parser.ReadFields() ?? new string[] { "" };
+            }
             // A row with fewer fields than properties is accepted, and the properties left over
             // keep their defaults. Only extra fields are rejected.
             if (strs.Length-1 > properties.Length)
