@@ -30,7 +30,8 @@ namespace DbDrivers
 
             HeaderData = null;
             RawRows.Clear();
-            loadRows(server, dbOrFilename);
+            if (ret)
+                loadRows(server, dbOrFilename);
             return ret;
         }
 
