@@ -49,16 +49,20 @@ namespace XferImportPocketEasy
 				var ucs=parseNewUsers(users, words);
 				// Union drops duplicate codes, so a cruiser named in several groups or plots is
 				// added once.
-				cruisers=cruisers == null ? ucs : cruisers.Union(ucs);
+				if(ucs != null)
+					cruisers=cruisers == null ? ucs : cruisers.Union(ucs);
 
 			}
 			
 			var clists=ohOne._PocketEasyHandler.P_PlotLoc.Cache.Select(pm => pm.Cruiser);
-			// Every plot location cruiser is passed as one word array, so the two-word name check
-			// only applies when exactly two plots exist.
-			var dthis=clists == null ? null : parseNewUsers(users, clists.ToArray());
-			if(dthis != null)
-				cruisers=cruisers == null ? dthis : cruisers.Union(dthis);
+			// Each plot location cruiser name is split into words and checked on its own.
+			if(clists != null)
+				foreach(var c in clists)
+				{
+					var dthis=c == null ? null : parseNewUsers(users, c.Split(' '));
+					if(dthis != null)
+						cruisers=cruisers == null ? dthis : cruisers.Union(dthis);
+				}
 			
 			// When no cruiser group or plot location yields a name, an empty list is returned
 			// rather than null.
