@@ -48,7 +48,7 @@ namespace XferImportPocketEasy
 			// saving; otherwise a new one is built.
 			DataProjectMain nooProject = (Options?.AmMerging
 			?? false) ? ohOne._One8Handler.DataProjects.GetOne(
-				x => x.ProjectName == ProjectName) : new Db_Two2.DataProjectMain {
+				x => x.ProjectName == ProjectName && x.CompanyMainId == CompanyId) : new Db_Two2.DataProjectMain {
 					CompanyMainId=CompanyId,
 					ProjectName=ProjectName
 				};
