@@ -21,9 +21,9 @@ namespace XferImportPocketEasy
 
         protected override Func<MapStandSpeciesSiteIndex, string> getTrackingPredicate()
         {
-            // Tracking key is stand id, species id and site index id joined by colons; a species
-            // that found no catalogue match yields an empty middle part, e.g. "12::40".
-            return x => x.DataStandMainId + ":" + x.StaticsSpeciesId + ":" + x.DataStandSiteIndexId;
+            // Tracking key is stand id, sequence, species id and site index id joined by colons; a species
+            // that found no catalogue match yields an empty species part, e.g. "12:2::40".
+            return x => x.DataStandMainId + ":" + x.Sequence + ":" + x.StaticsSpeciesId + ":" + x.DataStandSiteIndexId;
         }
 
         protected override List<MapStandSpeciesSiteIndex> get(DbAccess.DbHandler ohOne, int id_ImporterStatus)
