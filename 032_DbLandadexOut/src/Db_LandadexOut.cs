@@ -705,8 +705,9 @@ namespace Db_LandadexOut
         /// </summary>
         static SaToLandadexSqliteStub() {
             // This runs once, before the first stub is constructed. It sets a null initializer for
-            // SaToLandadex so EF neither checks nor creates the database.
+            // SaToLandadex and for this stub type so EF neither checks nor creates the database.
             Database.SetInitializer<SaToLandadex>(null);
+            Database.SetInitializer<SaToLandadexSqliteStub>(null);
         }
 
         /// <summary>
