@@ -54,7 +54,7 @@ namespace SuperAce22
         /// <summary>
         /// Lets the user pick an auto backup by its write time, then restores the main and growth
         /// files that share its slot id. If the restore fails, the method recurses to offer the
-        /// list again. It returns true even when that retry is cancelled.
+        /// list again. It returns the result of that retry.
         /// </summary>
         public bool AutoRestore(IMainform form, MetaProject projectmanager, SaDatabases sadb)
         {
@@ -76,14 +76,14 @@ namespace SuperAce22
             var file = curbks.FirstOrDefault(x => x.Id == restore.Id);
             var gro_name = getRestoreGrowthFilenameFromAuto(file.Name);
             if (!doRestore(form, projectmanager, sadb, path, file.Name, gro_name))
-                AutoRestore(form, projectmanager, sadb); // user chose wrong file - try again
+                return AutoRestore(form, projectmanager, sadb); // user chose wrong file - try again
             return true;
         }
 
         /// <summary>
         /// The growth file is expected beside the chosen main file, named "&lt;main
-        /// base&gt;-Growth.bak". On failure the retry goes to the auto backup list, not to the file
-        /// picker.
+        /// base&gt;-Growth.bak". On failure the retry goes back to the file picker, and its result
+        /// is returned.
         /// </summary>
         public bool ManualRestore(IMainform form, MetaProject projectmanager, SaDatabases sadb)
         {
@@ -95,7 +95,7 @@ namespace SuperAce22
             var vpath = Settings.Default.LastManualBackupFolder;
             var gro_name = getRestoreGrowthFilenameFromManual(vmain_name);
             if (!doRestore(form, projectmanager, sadb, vpath, vmain_name, gro_name))
-                AutoRestore(form, projectmanager, sadb); // user chose wrong file - try again
+                return ManualRestore(form, projectmanager, sadb); // user chose wrong file - try again
             return true;
         }
 
@@ -154,9 +154,9 @@ namespace SuperAce22
             sadb.Dispose();
             // The result is ignored. For an unsupported database kind nothing is copied, and Init
             // decides the outcome.
-            restore(path, main_name, gro_name);
             try
             {
+                restore(path, main_name, gro_name);
                 if (!sadb.Init(form))
                 {
                     ErrorHandler.ShowErrorMessage("Invalid or corrupted backup database.\n" + "Please try different file");
