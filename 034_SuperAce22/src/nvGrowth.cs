@@ -282,11 +282,11 @@ namespace SuperAce22
         /// <param name="bForce"></param>
         private void clearLandadexForRegrowth(List<int> ids, bool bForce)
         {
-            // A pending recompute wipes growth for the current stand only and returns, ignoring
-            // bForce and the id list.
+            // A pending recompute wipes growth for all requested stands and returns, whatever
+            // bForce says.
             if (_standmanager.NeedsRecompute && _standmanager._Id.HasValue)
             {
-                _crudder.DeleteStandGrowthAll(_dbGrowth, new int[] { _standmanager._Id.Value });
+                _crudder.DeleteStandGrowthAll(_dbGrowth, ids.ToArray());
                 return;
             }
             if (!bForce)
