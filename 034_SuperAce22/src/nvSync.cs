@@ -208,10 +208,10 @@ namespace SuperAce22
             var index      = trees.FindIndex(x => (x.tree != null) ? x.tree.PlotId == currPlotId : currPlotId == null);
             switch (howmuch)
             {
-                case int.MinValue: return trees[0]                       ?.tree?.PlotId;
+                case int.MinValue: return trees.FirstOrDefault()         ?.tree?.PlotId;
                 case -1:           for (int i = index; i >= 0;         i--) if (trees[i]?.tree?.PlotId != currPlotId) return trees[i]?.tree?.PlotId; return currPlotId; 
-                case 1:            for (int i = index; i < trees.Count; i++) if (trees[i]?.tree?.PlotId != currPlotId) return trees[i]?.tree?.PlotId; return currPlotId;
-                case int.MaxValue: return trees[trees.Count-1]           ?.tree?.PlotId;
+                case 1:            for (int i = index < 0 ? 0 : index; i < trees.Count; i++) if (trees[i]?.tree?.PlotId != currPlotId) return trees[i]?.tree?.PlotId; return currPlotId;
+                case int.MaxValue: return trees.LastOrDefault()          ?.tree?.PlotId;
                 default: return null;
             }
         }
