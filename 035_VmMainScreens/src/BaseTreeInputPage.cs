@@ -1016,6 +1016,9 @@ namespace VmMainScreens
                 PlotChanged = true;
                 _idbh.getDb()._One8Handler.Save();
                 Load();
+                // Load clears the flag, so it is set again for validateAndSave when one plot is
+                // shown at a time.
+                PlotChanged = _optionsUi?.OnePlotAtTime == true;
             }
 
             _validateAndSaveOff = false;
