@@ -302,7 +302,7 @@ namespace VmMainScreens
             // Counties load only when the state resolves to an id; otherwise the county combo
             // stays cleared.
             if (Common.Helper.getSelectedItem(_cbState)?.Id is int stateId)
-                Common.Helper.loadList(_cbCounty, _appGlobals.counties[stateId], sv.County, true);
+                Common.Helper.loadList(_cbCounty, _appGlobals.counties.ContainsKey(stateId) ? _appGlobals.counties[stateId] : null, sv.County, true);
             _tbTract.Text = sv.TractName;
             _tbStand.Text = sv.StandName;
             _tbTownship.Text = sv.Township;
