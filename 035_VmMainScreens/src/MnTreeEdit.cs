@@ -210,10 +210,11 @@ namespace VmMainScreens
 
             var grownTrees = _vmRead.GetStandTrees(_idbh.getDb()._One8Handler, StandId);
             var grownTreeRows = _vmRead.GetStandGrownTrees(StandId);
-            // A grown stand with no grown tree rows keeps whatever was last stored in
-            // GrownSummaries and AnyGrowth.
+            // A grown stand with no grown tree rows clears GrownSummaries and AnyGrowth.
             if (!(grownTreeRows?.Count > 0))
             {
+                _vmSummarize.GrownSummaries = null;
+                _standmanager.AnyGrowth = false;
                 return null;
             }
 
