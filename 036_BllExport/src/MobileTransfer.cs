@@ -22,8 +22,8 @@ namespace BllExport
             string ProjectName,
             List<int> StandIds = null)
         {
-            // Only the success path clears this flag, so after a failed connection test or a
-            // failed CSV build every later call on this instance is refused.
+            // This flag is cleared on success and on a failed connection test or CSV build,
+            // so a later call on this instance may run again.
             if (_isConnecting)
             {
                 return (false, "Already attempting a connection");
@@ -33,6 +33,7 @@ namespace BllExport
             var (status, message) = _device.TestConnection();
             if (status == false)
             {
+                _isConnecting = false;
                 return (status, message);
             }
 
@@ -44,6 +45,7 @@ namespace BllExport
             var tuple_rtn = await buildExportData(tgtfilename, CompanyId, options, FolderName, ProjectName, StandIds);
             if (tuple_rtn == null)
             {
+                _isConnecting = false;
                 return (false, "Failure generating csv file");
             }
 
