@@ -15,8 +15,8 @@ namespace BllExport
     public class vmExport
     {
         /// <summary>
-        /// Busy guard shared by both exports on this instance. It is cleared only after a normal
-        /// finish, so an exception leaves it set.
+        /// Busy guard shared by both exports on this instance. It is cleared when an export
+        /// finishes, whether or not it throws.
         /// </summary>
         bool _amWorking = false;
 
@@ -32,13 +32,18 @@ namespace BllExport
             var xporter = new PocketTransfer();
             // The pocket transfer blocks, so it runs on a worker thread to keep the UI and the
             // splash responsive.
-            var result = await Task.Run(() => {
-                return xporter.ExportHandheldTables(ProjectId);
-            });
-
-            SplashScreenHandler.Hide();
-            _amWorking = false;
-            return result;
+            try
+            {
+                var result = await Task.Run(() => {
+                    return xporter.ExportHandheldTables(ProjectId);
+                });
+                return result;
+            }
+            finally
+            {
+                SplashScreenHandler.Hide();
+                _amWorking = false;
+            }
         }
 
         public async Task<(bool, string)> AsyncExportToAndroid(
@@ -54,11 +59,16 @@ namespace BllExport
             SplashScreenHandler.Show("Copying...");
 
             var mt = new MobileTransfer();
-            var result = await mt.ExportProject(CompanyId,options, FolderName, ProjectName,StandIds);
-
-            SplashScreenHandler.Hide();
-            _amWorking = false;
-            return result;
+            try
+            {
+                var result = await mt.ExportProject(CompanyId,options, FolderName, ProjectName,StandIds);
+                return result;
+            }
+            finally
+            {
+                SplashScreenHandler.Hide();
+                _amWorking = false;
+            }
         }
 
         /// <summary>
