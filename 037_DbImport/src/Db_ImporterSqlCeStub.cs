@@ -11,6 +11,7 @@ namespace Db_Import
             // The initializer is switched off so this context never tries to create or alter the
             // compact database.
             Database.SetInitializer<Db_Importer>(null);
+            Database.SetInitializer<Db_ImporterSqlCeStub>(null);
         }
         public Db_ImporterSqlCeStub(string cstr) : base(cstr) { }
     }
