@@ -11,6 +11,7 @@ namespace Db_Import
             // The initializer is switched off so this context never tries to create or alter the
             // file database.
             Database.SetInitializer<Db_Importer>(null);
+            Database.SetInitializer<Db_ImporterSqliteStub>(null);
         }
         public Db_ImporterSqliteStub(string cstr) : base(cstr) { }
     }
