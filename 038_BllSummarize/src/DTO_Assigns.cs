@@ -25,10 +25,10 @@ namespace BllSummarize
             if (totals == null)
                 return;
             result.SummaryKey = row?.SummaryKey;
-            result.AveButtDiameter = (float)(totals[0] ?? 0);
-            result.counts.ButtDiam = (float)(totals[1] ?? 0);
-            result.counts.TopDiam = (float)(totals[2] ?? 0);
-            result.counts.Length = (float)(totals[3] ?? 0);
+            result.AveButtDiameter = (float)(totals[0] ?? 0f);
+            result.counts.ButtDiam = (float)(totals[1] ?? 0f);
+            result.counts.TopDiam = (float)(totals[2] ?? 0f);
+            result.counts.Length = (float)(totals[3] ?? 0f);
         }
     }
 
@@ -51,9 +51,9 @@ namespace BllSummarize
             if (totals == null)
                 return;
             result.SummaryKey = row?.SummaryKey;
-            result.volumes.NettBdFtPa = (float)(totals[0] ?? 0);
-            result.volumes.NettCuFtPa = (float)(totals[1] ?? 0);
-            result.volumes.NettTonsPa = (float)(totals[2] ?? 0);
+            result.volumes.NettBdFtPa = (float)(totals[0] ?? 0f);
+            result.volumes.NettCuFtPa = (float)(totals[1] ?? 0f);
+            result.volumes.NettTonsPa = (float)(totals[2] ?? 0f);
         }
     }
     public class FinComputeAcreWtd : BaseSummer<float, FinanceRevenueRecord>
@@ -127,11 +127,11 @@ namespace BllSummarize
             result.SummaryKey = row?.SummaryKey;
             // Each slot maps positionally to GetValues; a null slot becomes 0 rather than leaving
             // the previous value.
-            result.revenues.PerPiece = (float)(totals[0] ?? 0);
-            result.revenues.PerLinealFoot = (float)(totals[1] ?? 0);
-            result.revenues.PerMbf = (float)(totals[2] ?? 0);
-            result.revenues.PerCcf = (float)(totals[3] ?? 0);
-            result.revenues.PerTon = (float)(totals[4] ?? 0);
+            result.revenues.PerPiece = (float)(totals[0] ?? 0f);
+            result.revenues.PerLinealFoot = (float)(totals[1] ?? 0f);
+            result.revenues.PerMbf = (float)(totals[2] ?? 0f);
+            result.revenues.PerCcf = (float)(totals[3] ?? 0f);
+            result.revenues.PerTon = (float)(totals[4] ?? 0f);
         }
     }
     public class FinAssign : BaseSummer<float, FinanceRevenueRecord>
