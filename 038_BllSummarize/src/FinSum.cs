@@ -30,12 +30,12 @@ namespace BllSummarize
             // The key comes from row, not key, so a null row leaves it null.
             result.SummaryKey = row?.SummaryKey;
             // A null total becomes 0; counts, volumes and revenues must already exist on result.
-            result.counts.nLogs = (float)(totals[0] ?? 0);
-            result.LinealFeet = (float)(totals[1] ?? 0);
+            result.counts.nLogs = (float)(totals[0] ?? 0f);
+            result.LinealFeet = (float)(totals[1] ?? 0f);
             result.volumes.SetTotalMbf((float?)totals[2]);
             result.volumes.SetTotalCcf((float?)totals[3]);
             result.volumes.SetTotalTons((float?)totals[4]);
-            result.revenues.Total = (float)(totals[5] ?? 0);
+            result.revenues.Total = (float)(totals[5] ?? 0f);
         }
     }
 }
