@@ -15,8 +15,8 @@ namespace BllSummarize
         public override string[] GetItems(TRow row) { return new string[] { row.Metrics?.SpeciesCode ?? "", row.Metrics?.StatusCode ?? "", (row.Metrics?.Age ?? 0) + "" }; }
         public override void AssignResults(TRow result, object key, object weightage, object[] totals, TRow row = null)
         {
-            // A null totals array gets past this check and throws on the next line.
-            if (null != totals && totals.Length < 2) return; //we need at least two columns
+            // A null totals array means no rows contributed, so nothing is assigned.
+            if (null == totals || totals.Length < 2) return; //we need at least two columns
             result.Metrics.SpeciesCode = (string)totals[0];
             result.Metrics.StatusCode = (string)totals[1];
             // Age read back from the winning text, 0 when none won.
