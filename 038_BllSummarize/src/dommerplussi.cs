@@ -25,8 +25,8 @@ namespace BllSummarize
 
         public override void AssignResults(T result, object key, object weightage, object[] totals, T row = null)
         {
-            // A null totals array gets past this check and throws on the next line.
-            if (null != totals && totals.Length < 2) return; //we need at least two columns
+            // A null totals array leaves the result untouched.
+            if (null == totals || totals.Length < 2) return; //we need at least two columns
             result.Metrics.SpeciesCode = (string)totals[0];
             result.Metrics.StatusCode = (string)totals[1];
             result.Metrics.Age = totals?[2]?.cvt_zi() ?? 0;
