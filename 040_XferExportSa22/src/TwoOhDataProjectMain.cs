@@ -155,10 +155,10 @@ namespace XferExportSa22
             }
             else
             {
-                // Filters on the hauling cost row's own Id rather than on a stand id.
+                // Filters on the stand id of each hauling cost row.
                 return ohOne._One8Handler
                     .StandHaulings
-                    .ReadMany(x => _standIds.Contains(x.Id));
+                    .ReadMany(x => _standIds.Contains(x.DataStandMainId));
             }
         }
     }
