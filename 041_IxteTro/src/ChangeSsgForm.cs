@@ -384,9 +384,8 @@ namespace IxteTro
         }
         private List<FormsChangeSsgRecord> filter(List<FormsChangeSsgRecord> data)
         {
-            // A null data list throws here, because Where is called on it before the
-            // null-conditional applies.
-            return data.Where(x => !string.IsNullOrEmpty(x.noo))?.ToList();
+            // A null data list gives null here, so the caller treats it as having no rows.
+            return data?.Where(x => !string.IsNullOrEmpty(x.noo)).ToList();
         }
         private string process(List<FormsChangeSsgRecord> data, List<IdName> source)
         {
