@@ -46,7 +46,11 @@ namespace IxteTro
         // These versions of save and formClosing work are for forms that have a simple grid with no other world data other than in the grid. 
         protected virtual void formClosing(object sender, FormClosingEventArgs e)
         {
-            save();
+            if (!save())
+            {
+                e.Cancel = true;
+                return;
+            }
             // OK tells the caller that at least one edit was accepted during the form's life, even
             // if it was saved earlier.
             DialogResult = WasModified ? DialogResult.OK : DialogResult.Cancel;
@@ -58,9 +62,13 @@ namespace IxteTro
             Validate();
             if (!AnyChanges)
                 return true;
-            // Save errors are discarded rather than reported, and AnyChanges is cleared either
-            // way, so this always returns true.
-            _dbforms.TrySaveDiscardErrors();
+            // A failed save is reported: Edit keeps the changes and returns false, Discard drops
+            // the failed changes.
+            var errors = _dbforms.TrySave();
+            if (errors != null && !UiForms.UiFormsMain.InvokeBasicOkCancel("Error during Save", $"Error during save: {errors[0]}. Discard or Edit?", "Discard", "Edit"))
+                return false;
+            if (errors != null)
+                _dbforms.TrySaveDiscardErrors();
             AnyChanges = false;
             return true;
         }      
