@@ -205,7 +205,7 @@ namespace IxteTro
         {
             // A table switch first saves the table being left, then loads the new one.
             if (_amLoading) return;
-            _ = Save();
+            if (!Save()) return;
             _grid.LoadData();
         }
         protected void btnSave_ItemClick(object sender, ItemClickEventArgs e)
@@ -226,7 +226,7 @@ namespace IxteTro
         }
         protected void Form_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            _ = Save();
+            if (!Save()) e.Cancel = true;
         }
         protected virtual void SetAsDefault()
         {
