@@ -336,8 +336,8 @@ namespace IxteTro
             List<GisData> lstBufs = bndBuffers.DataSource as List<GisData>;
             bool isOk = true;
             if (lstBufs?.Any(x => string.IsNullOrEmpty(x.inv)) == true) isOk = false;
-            // Buffer entries with no inventory name only ask for confirmation. Going on anyway can
-            // later throw in isBufferRow.
+            // Buffer entries with no inventory name only ask for confirmation. Going on anyway
+            // makes isBufferRow skip those entries.
             return (isOk) ? true : UiFormsMain.InvokeBasicOkCancel("Confirm option", "Buffer data not fully defined\nOK to continue?");
         }
 
@@ -420,8 +420,9 @@ namespace IxteTro
             foreach (GisData item in prioritized)
             {
                 int column = getColumnNumber(item.gis);
-                // If the buffer entry has no inventory name assigned, item.inv is null and ToUpper
-                // throws. isBufferDataOk only warns about this case and lets the user continue.
+                // A buffer entry with no inventory name assigned is skipped. isBufferDataOk only
+                // warns about this case and lets the user continue.
+                if (string.IsNullOrEmpty(item.inv)) continue;
                 if (!string.IsNullOrEmpty(row[column])) return item.inv.ToUpper();  //value is stand name
             }
             return null;
@@ -640,14 +641,20 @@ namespace IxteTro
             {
                 await _sync.changeProject(_workingPid, false, true);
             }
-            SplashScreenHandler.Show($"Generating GIS output ...");
-            int written = await Task.Run(() => packageAndWrite(gh));
-            // If packageAndWrite throws, the splash screen stays open and the project is not
-            // switched back.
-            SplashScreenHandler.Hide();
-            if (_workingPid != _projectid)
+            int written;
+            try
             {
-                await _sync.changeProject(_projectid, false, true);
+                SplashScreenHandler.Show($"Generating GIS output ...");
+                written = await Task.Run(() => packageAndWrite(gh));
+            }
+            finally
+            {
+                // The splash screen is closed and the project switched back even if writing fails.
+                SplashScreenHandler.Hide();
+                if (_workingPid != _projectid)
+                {
+                    await _sync.changeProject(_projectid, false, true);
+                }
             }
             return written;
         }
