@@ -265,9 +265,14 @@ namespace IxteTro
                     processForSaving(row);
                 }
             }
-            // Cleared only after every edited row is processed; the Edited flags themselves are
-            // left set.
+            // Cleared only after every edited row is processed; the rows are then reloaded so the
+            // Edited flags and Ids match what was stored.
             AnyChanges = false;
+            if (loadData())
+            {
+                _binding.Clear();
+                _binding.DataSource = _data;
+            }
             return true;
         }
 
