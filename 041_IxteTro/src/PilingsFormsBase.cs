@@ -133,7 +133,7 @@ namespace IxteTro
       this._pilingLengthTableInUse = _dbstand?.ShadowSetForData?.ShadowPilingLength ?? _dbproject.ShadowSetForData.ShadowPilingLength;
       this._pilingGradeTableInUse = _dbstand?.ShadowSetForData?.ShadowPilingGrade ?? _dbproject.ShadowSetForData.ShadowPilingGrade;
       _pilinggrades = _pilingGradeTableInUse?.ClassesPilingGrades?.OrderBy(x => x.SortOrder).ToArray();
-      _pilingGradeIds = _pilinggrades.Select(x => x.Id).ToArray();
+      _pilingGradeIds = _pilinggrades?.Select(x => x.Id).ToArray() ?? new int[0];
 
       this._units = _dbforms.UnitTypes.SelectiveRead(x => new IdName()
       {
@@ -306,7 +306,7 @@ namespace IxteTro
     private void resetUnits()
     {
       var old = _cbUnits.Text;
-      if (_pilingunits == null)
+      if (_pilingunits == null || _pilingunits.Count == 0)
       {
         _cbUnits.SelectedIndex = -1;
         _unitId = null;
@@ -415,6 +415,8 @@ namespace IxteTro
         // diameter set to 0, and in diameter view the typed value becomes that diameter.
         if (pdim == null)
           pdim = addDim(speciesComboId, rec.LengthId.Value, gid.Value, cnum, _rbPrice.Checked ? 0 : value);
+        if (pdim == null)
+          return;
         // In diameter view the new dimension row is the whole edit, so nothing further is stored.
         if (!_rbPrice.Checked)
           return;
