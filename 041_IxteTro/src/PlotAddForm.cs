@@ -88,9 +88,8 @@ namespace IxteTro
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // save changes to plot
+            if (_dbplot == null) return;
 
-            _ChangeTracker.Cancelled = false;
-            _ChangeTracker.Changed = true;
             // Push any pending edit from the bound controls into _dbplot before validation reads
             // it and before the save.
             plotBindingSource.EndEdit();
@@ -102,6 +101,8 @@ namespace IxteTro
             try
             {
                 _dbforms.Save();
+                _ChangeTracker.Cancelled = false;
+                _ChangeTracker.Changed = true;
                 this.DialogResult = DialogResult.OK;
                 Close();
             }
@@ -185,6 +186,7 @@ namespace IxteTro
         private bool isInvalid(object sender, string fieldname)
         {
             // setup
+            if (_dbplot == null) return false;
             Control control = sender as Control;
             // A fresh Errors per call, so messages from an earlier check never carry over.
             Errors errors = new Errors();
