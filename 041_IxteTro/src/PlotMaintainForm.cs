@@ -105,7 +105,7 @@ namespace IxteTro
           Id = x.Id,
           Name = x.ProjectName
         }).ToList();
-      // May be null if the stand has no plot list, and loadBindings then fails on ToArray.
+      // May be null if the stand has no plot list; loadBindings then shows an empty list.
       _plotids = _dbforms.Plots.ReadFromParent(_standid)?.Select(x =>
         new IdName
         {
@@ -141,7 +141,7 @@ namespace IxteTro
 
     private void loadBindings()
     {
-      Helper.loadList(lbPlots, _plotids.ToArray());
+      Helper.loadList(lbPlots, (_plotids ?? new List<IdName>()).ToArray());
     }
 
     private void tbValidating(object sender, CancelEventArgs e)
