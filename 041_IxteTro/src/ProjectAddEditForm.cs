@@ -299,8 +299,8 @@ namespace IxteTro
 
 		/// <summary>
 		/// Checks the project name before saving. The name is trimmed and upper-cased first, so "
-		/// north ridge " is checked as "NORTH RIDGE". Duplicates are found with an exact,
-		/// case-sensitive Contains, so they are only caught if _projects holds upper-case names.
+		/// north ridge " is checked as "NORTH RIDGE". Duplicates are found with a case-insensitive
+		/// comparison against _projects.
 		/// </summary>
 		private bool CheckProperties()
 		{
@@ -313,15 +313,15 @@ namespace IxteTro
 
 			// Keeping the name the project was loaded with is always allowed, so an edit does not
 			// report a clash with itself.
-			if (name == _originalName)
+			if (string.Equals(name, _originalName?.Trim(), StringComparison.OrdinalIgnoreCase))
 				return true;
 
-			if (!_projects.Contains(name))
+			if (!_projects.Any(p => string.Equals(p?.Trim(), name, StringComparison.OrdinalIgnoreCase)))
 				return true;
 
 			// On a clash the user is offered a generated unique name. Declining leaves an error on
-			// the field and blocks the save. Accepting writes the new name into the text box, and
-			// the binding source has already been ended at this point.
+			// the field and blocks the save. Accepting writes the new name into the text box and
+			// the bound project, since the binding source has already been ended at this point.
 			string uname = Helper.genUniqueName(_projects, name);
 			if (!UiFormsMain.InvokeBasicOkCancel("Project Name Exists", "Project: " + name + " exists\nChange to: " + uname +"?"))
 			{
@@ -330,6 +330,7 @@ namespace IxteTro
 			}
 
 			ProjectNameTextBoxEdit.Text = uname;
+			_dbproject.ProjectName = uname;
 			return true;
 		}
 
