@@ -304,7 +304,7 @@ namespace IxteTro
             if (erasing == null)
                 return;
             // Selected indexes are taken from highest to lowest.
-            foreach (int erases in rows.OrderByDescending(x => x).ToArray())
+            foreach (int erases in rows.Where(h => _gv.IsDataRow(h)).Select(h => _gv.GetDataSourceRowIndex(h)).OrderByDescending(x => x).ToArray())
             {
                 T doomed = erasing[erases];
                 _shadowData.removeitem(doomed);

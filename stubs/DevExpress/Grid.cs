@@ -505,6 +505,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DataRowCount => _visible.Count;
         public int GetRowHandle(int listSourceIndex) => _list != null && listSourceIndex >= 0 && listSourceIndex < _list.Count ? ToHandle(listSourceIndex) : GridControl.InvalidRowHandle;
         public int GetDataSourceRowIndex(int rowHandle) { int i = ToListIndex(rowHandle); return i >= 0 ? i : GridControl.InvalidRowHandle; }
+        public bool IsDataRow(int rowHandle) => rowHandle >= 0 && ToListIndex(rowHandle) >= 0;
         public int GetVisibleIndex(int rowHandle) { int i = ToListIndex(rowHandle); return i < 0 ? -1 : _visible.IndexOf(i); }
         public int GetVisibleRowHandle(int visibleIndex) => visibleIndex >= 0 && visibleIndex < _visible.Count ? ToHandle(_visible[visibleIndex]) : GridControl.InvalidRowHandle;
         public object GetRow(int rowHandle) { int i = ToListIndex(rowHandle); return i >= 0 ? _list[i] : null; }
