@@ -180,9 +180,11 @@ namespace IxteTro
         }
         public bool DuplicateRows<T>(IManageShadowedDataEx<T> source, int nooId) where T : class, new()
         {
-            // Copies the current default table's rows into table nooId. Returns false when there
+            // Copies the rows of the table being edited into table nooId. Returns false when there
             // is nothing to copy.
-            IList<T> things = source.shadowgetFiltered(CurrentDefaultShadowTableId.Value);
+            if (!BeingEditedShadowTableId.HasValue)
+                return false;
+            IList<T> things = source.shadowgetFiltered(BeingEditedShadowTableId.Value);
             if(things == null || things.Count <= 0)
                 return false;
             foreach (T thing in things)
