@@ -106,8 +106,8 @@ namespace IxteTro
             // if any species we ADD to species in batch mode do not exist in statics then add them.
 
             var records       = _binding.DataSource as System.Collections.Generic.List<FormsSpeciesRecord>;
-            // The master list is read once before the loop, so two rows with the same new
-            // abbreviation each add their own master entry in one save.
+            // The master list is read once before the loop and grows with each entry added, so
+            // rows sharing a new abbreviation add a single master entry in one save.
             var staticsSpecie = _dbforms .StaticSpecies.ReadAll().ToList();
             foreach( var TTT in records)
             {
@@ -119,10 +119,14 @@ namespace IxteTro
                   var s    = new StaticsSpecy();
                   s.SpcsAbrv = cc.SpcsAbrv;
                   _dbforms.StaticSpecies.Add(s);
+                  staticsSpecie.Add(s);
                   // Linking the row to the new master entry lets both be written in the single
                   // base save that follows.
                   cc.StaticsSpecy = s;
                }
+               // A later row sharing an abbreviation added in this save links to that same entry.
+               else if (staticsSpecie.FirstOrDefault(x => x.Id == 0 && x.SpcsAbrv == cc.SpcsAbrv) is StaticsSpecy added)
+                  cc.StaticsSpecy = added;
             }
          }  // anychanges 
 
