@@ -411,6 +411,11 @@ namespace IxteTro
                 {
                     return ("Could not create stand for " + row.dst.StandName, null);
                 }
+                // A row whose destination is its own stand has nothing to merge, so it is skipped.
+                if (dsts.Id == row.src.Id)
+                {
+                    continue;
+                }
                 if (dsts.ZZv2d2_StandSourceCode != "TC")
                 {
                     return ("Cannot merge into non-cruised stand. Dest " + row.dst.StandName + " must be Cruised stand.", null);
