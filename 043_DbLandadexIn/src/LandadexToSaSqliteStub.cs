@@ -14,6 +14,7 @@ namespace Db_LandadexIn
             // A null initializer stops Entity Framework from creating or checking the schema of an
             // existing database.
             Database.SetInitializer<LandadexToSa>(null);
+            Database.SetInitializer<LandadexToSaSqliteStub>(null);
         }
 
         public LandadexToSaSqliteStub(string cstr) : base(cstr)
