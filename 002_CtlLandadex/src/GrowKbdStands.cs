@@ -34,6 +34,8 @@ namespace CtlLandadex
                 return "Already Computing, wait for previous run to finish";
             }
             _alreadyComputing = true;
+            try
+            {
             List<string> _simpleListOfErrors = new List<string>();
             // Earlier grown keyboard data for these stands is removed first, so a rerun replaces
             // it rather than adding to it.
@@ -149,6 +151,11 @@ namespace CtlLandadex
                 toReturn = "Error during tree growth.\n" + string.Join("\n", _simpleListOfErrors) + "\n";
 
             return toReturn;
+            }
+            finally
+            {
+                _alreadyComputing = false;
+            }
         }
 
 
