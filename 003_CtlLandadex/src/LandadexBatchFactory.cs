@@ -25,8 +25,8 @@ namespace CtlLandadex
             foreach (var StandId in StandIds)
             {
                 ComputeStand cpstand = _parent.GetComputed(dbh, options, StandId);
-                // Stands that are empty or not cruised are skipped here.
-                if (cpstand.IsEmpty() || cpstand?.WasCruised == false)
+                // Stands that are missing, empty or not cruised are skipped here.
+                if (cpstand == null || cpstand.IsEmpty() || cpstand?.WasCruised == false)
                 {
                     continue;
                 }
