@@ -165,6 +165,21 @@ namespace SuperAce22.Tests
         }
     
         [Fact]
+        public void ARemappedSiteIndexIsInterpolatedBetweenItsGroupsEntries()
+        {
+            var grp = new GroupSpeciesSiteIndex { SpcsGroupName = "DF", NoAction = false };
+            grp.MapSpeciesSiteIndexGroups.Add(new MapSpeciesSiteIndexGroup { SpcsAbrv = "DF" });
+            foreach (var (sa, lx) in new[] { (100, 90), (140, 110) })
+                grp.StaticsSpeciesSiteIndexes.Add(new StaticsSpeciesSiteIndex { SaSiteIndex = sa, LandadexSiteIndex = lx });
+            _g.SiSpeciesGroups.Add(grp);
+            _g.Save();
+            var remap = new RemapSiteIndex();
+            remap.PreLoad(_g);
+            // Halfway between the entries, halfway between their values; past either end, that end's value.
+            Assert.Equal((100, 90, 110), (remap.Remap("DF", 120), remap.Remap("DF", 80), remap.Remap("DF", 150)));
+        }
+
+        [Fact]
         public async Task AllYieldGrowsTheStandsSpeciesByTheYieldTables()
         {
             var (cp, id) = makeStand();
