@@ -180,6 +180,24 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task ATreeTheSimulatorDroppedIsGrownToTheYearTheOthersReached()
+        {
+            var (cp, id) = makeStand();
+            Assert.Null(await new ComputeLandadex(cp, _g).LandadexStands(new Executer(), _dbh, _g, _landadex, new[] { id }));
+            var dropped = cp.GetComputed(_dbh, _landadex, id).ComputedTrees.Max(t => t.DbData().Id);
+            TheWindow.Sql(DbConfigure.GrowthFilename, $"delete from DataTreeLandadex where DataTreeMainId = {dropped}");
+            // The simulator's last cycle is 2120, so a growth to 2150 reaches 2120.
+            Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(2150, 6, 30), _landadex));
+
+            using (var g = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
+            {
+                var trees = g.Context.Set<DataTreeGrown>().Where(t => t.DataStandMainId == id).ToList();
+                Assert.Equal(2, trees.Count);
+                Assert.All(trees, t => Assert.Equal(2120, t.Year));
+            }
+        }
+
+        [Fact]
         public async Task AllYieldGrowsTheStandsSpeciesByTheYieldTables()
         {
             var (cp, id) = makeStand();
