@@ -265,6 +265,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void A2020CsvReadsItsDecimalPointsOnAMachineThatWritesDecimalCommas()
+        {
+            var file = Path.Combine(_dir, "t.csv");
+            File.WriteAllText(file, "DataTreeMain," + string.Join(",", BuildCsv.prepProperties<DataTreeMain>().Select(p => p.Name == "Dbh" ? "16.5" : "")));
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+                using (var h = new DbHandler(WhichDb.SuperAce2020))
+                    Assert.Equal(16.5, h._One8CsvHandler.Get<DataTreeMain>().Single().Dbh);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ProjectExportedTo2020CsvImportsBackAsANewProject()
         {
             var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMainId = _db.Plots.ReadAll().First().Id };
