@@ -34,7 +34,7 @@ namespace BllEdit
             var prim = validateAndAssignPrimary( data, field, val, messages );
             if (prim?.Item1 != false)
                 return prim;
-            return base.ValidateAndAssign( db, folder, project, data, field, val, messages );
+            return base.ValidateAndAssign( db, folder, project, data, field, val, messages, ShadowId );
         }
 
         public override void LoadValidator( One8Handler db,
