@@ -31,7 +31,7 @@ namespace BllEdit
             var prim = validateAndAssignPrimary( db, data, field, val, messages );
             if (prim?.Item1 != false)
                 return prim;
-            return base.ValidateAndAssign( db, folder, project, data, field, val, messages );
+            return base.ValidateAndAssign( db, folder, project, data, field, val, messages, ShadowId );
         }
         /// <summary>
         /// Species has two modes of behavior (1) when new 
