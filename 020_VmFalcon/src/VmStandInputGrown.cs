@@ -50,7 +50,10 @@ namespace VmFalcon
             // A null or empty result returns null for the grid and leaves AnyGrowth false;
             // ss?.Count > 0 is false for null, so one test covers both.
             if (!(ss?.Count > 0))
-                 return null;
+            {
+                _summarizer.GrowthSummaries = null;
+                return null;
+            }
 
             // Stocking figures are refreshed before the footers are built, so the footers read the
             // updated values.
