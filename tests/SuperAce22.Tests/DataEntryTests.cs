@@ -356,6 +356,26 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task ASpeciesChangedOnAKeyboardRowIsSaved()
+        {
+            using (answer())
+            using (var form = await TheWindow.Open(TreeTests.tree))
+            {
+                var gv = field<GridView>(form, "gvStandInputOrig");
+                form._saView.binding.Position = form._saView.binding.List.Cast<DTOs.ReadStandView>().ToList().FindIndex(x => x.StandName == "S2");
+                form.SwitchScreen(WhichScreen.StandInput);
+                type(gv, "SpeciesCode", "WH");
+                type(gv, "Age", "45");
+                type(gv, "SpeciesCode", "DF");
+                Assert.Equal("DF", ((DTOs.ComputesSpeciesSummary)gv.GetFocusedRow()).SpeciesCode);
+                form.SwitchScreen(WhichScreen.StandMaster);
+            }
+            Assert.Empty(_said);
+            using (var dbh = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal("DF", dbh._One8Handler.StandMetrics.ReadAll().Single().SpcsAbrv);
+        }
+
+        [Fact]
         public async Task EnterAfterTheAgeOfANewKeyboardRowGoesToAnEmptySiteIndex()
         {
             using (answer())
