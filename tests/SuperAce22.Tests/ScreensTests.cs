@@ -159,6 +159,18 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task StandMasterRejectsAGrowToMonthOutsideTheYear()
+        {
+            await wireAndLoadHome();
+            _mStand.GetEditableStand(_db, _stand.Id);
+            var errors = new Errors();
+            Assert.Null(_mStand.Validate("GrowToMonth", "13", true, errors));
+            Assert.True(errors.Count > 0);
+            Assert.True(_mStand.Validate("GrowToMonth", "7", true)?.IsValidField);
+            Assert.Equal(7, _mStand._data.GrownDate?.Month);
+        }
+
+        [Fact]
         public async Task PlotDataShowsThePlotsWithTheirComputedFigures()
         {
             await wireAndLoadHome();
