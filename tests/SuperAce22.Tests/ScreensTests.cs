@@ -232,7 +232,7 @@ namespace SuperAce22.Tests
 
         // The sampling page wired as the main window wires it (one BAF box, one area row, the
         // perm plot grid), then loaded for the current stand.
-        VmPlotFactors loadSampling(GridView perm, TextEdit baf, ComboBoxEdit area, TextEdit acres)
+        VmPlotFactors loadSampling(GridView perm, TextEdit baf, ComboBoxEdit area, TextEdit acres, TextEdit[] rect = null)
         {
             TextEdit tb() => new TextEdit();
             var page = new MnStandSampling();
@@ -241,7 +241,7 @@ namespace SuperAce22.Tests
             var pfs = page.GetPlotFactorInitializer();
             pfs.Init_Bafs(baf); pfs.Init_BafLimits(tb());
             pfs.Init_AreaControls_AddRow(area, acres, tb(), tb());
-            pfs.Init_RectControls_AddRow(tb(), tb(), tb());
+            pfs.Init_RectControls_AddRow(rect?[0] ?? tb(), rect?[1] ?? tb(), rect?[2] ?? tb());
             pfs.Init_StripControls_AddRow(tb(), tb(), tb(), tb());
             pfs.Init_Finalize();
             var perms = page.GetPermPlotInitializer();
@@ -265,6 +265,22 @@ namespace SuperAce22.Tests
                 .Invoke(pfs, new object[] { baf, new System.ComponentModel.CancelEventArgs() });
             using (var h = new DbHandler(WhichDb.SuperAce22))
                 Assert.Equal(20, h._One8Handler.Stands.GetStandPlotFactors(_stand.Id).Single(x => x.InputCode == "B1").PfValue);
+        }
+
+        [Fact]
+        public async Task SamplingKeepsAStoredRectangularPlotWhenASideIsLeft()
+        {
+            _db.PlotFactors.Add(new DataStandPlotFactor { DataStandMainId = _stand.Id, InputCode = "A1", PfNumber = 1, PfType = (int)ParseCore.PfType.FixedAreaRectang,
+                PfValue = 0.25, Contributor1 = 100, Contributor2 = 108.9 });
+            _db.Save();
+            await wireAndLoadHome();
+            var rect = new[] { new TextEdit { Tag = "1" }, new TextEdit { Tag = "1" }, new TextEdit { Tag = "1" } };
+            var pfs = loadSampling(grid(new BindingSource(), new GridColumn { FieldName = "GrowthYears" }), new TextEdit { Tag = "1" }, new ComboBoxEdit(), new TextEdit(), rect);
+            typeof(VmPlotFactors).GetMethod("tbRect_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(pfs, new object[] { rect[0], new System.ComponentModel.CancelEventArgs() });
+            _mStand.Save(_db);
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(0.25, h._One8Handler.Stands.GetStandPlotFactors(_stand.Id).Single(x => x.InputCode == "A1").PfValue);
         }
 
         [Fact]
