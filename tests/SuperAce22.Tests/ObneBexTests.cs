@@ -110,5 +110,24 @@ namespace SuperAce22.Tests
             HouseKeeping.ClearDataCopyIds(_h);
             Assert.All(_h.DataShadows.ReadAll(), x => Assert.Null(x.InternalCopyId));
         }
+
+        [Fact]
+        public void AHeaderOverStandsThatShareOnePriceTableShowsThatTablesName()
+        {
+            var prices = new Shadow { Name = "ACI-2018", CompanyFolder = _folder };
+            var project = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain };
+            var s1 = new DataStandMain { StandName = "S1", GrossGeographicAcres = 10 };
+            var s2 = new DataStandMain { StandName = "S2", GrossGeographicAcres = 20 };
+            project.DataStandMains.Add(s1);
+            project.DataStandMains.Add(s2);
+            _h.DataProjects.Add(project);
+            _h.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder, DataStandMain = s1, ShadowLogPricing = prices });
+            _h.DataShadows.Add(new ShadowSetForData { CompanyFolder = _folder, DataStandMain = s2, ShadowLogPricing = prices });
+            _h.Save();
+
+            var header = _h.Stands.SpeedReadMultiStandHeader(_h, new[] { s1.Id, s2.Id }).Single();
+            Assert.Equal("S1 : S2", header.StandName);
+            Assert.Equal("ACI-2018", header.PricesTable);
+        }
     }
 }
