@@ -129,5 +129,12 @@ namespace SuperAce22.Tests
             Assert.Equal("S1 : S2", header.StandName);
             Assert.Equal("ACI-2018", header.PricesTable);
         }
+
+        [Fact]
+        public void AScalarCommandThatFailsLeavesTheConnectionFreeForTheNextOne()
+        {
+            Assert.Throws<ApplicationException>(() => _h.ExecuteScalarRethrow("SELECT COUNT(1) FROM NoSuchTable"));
+            Assert.Equal(1L, _h.ExecuteScalarRethrow("SELECT 1"));
+        }
     }
 }
