@@ -136,5 +136,20 @@ namespace SuperAce22.Tests
             Assert.Throws<ApplicationException>(() => _h.ExecuteScalarRethrow("SELECT COUNT(1) FROM NoSuchTable"));
             Assert.Equal(1L, _h.ExecuteScalarRethrow("SELECT 1"));
         }
+
+        [Fact]
+        public void ExtendedSuppleRowsOfATitleLeaveOutOtherTitlesRowsWithTheSameCode()
+        {
+            var sh = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
+            _h.Shadows.Add(sh);
+            _h.Save();
+            int title(SuppleTitles t) => _h.SuppleTitles.ReadOne(x => x.Name == t.ToString()).Id;
+            _h.SuppleData.Add(new SupplementaryData { ShadowId = sh.Id, TitleId = title(SuppleTitles.NONSTOCKED), Category = "N", Code = "ZM", Description = "NONSTOCKED" });
+            _h.SuppleData.Add(new SupplementaryData { ShadowId = sh.Id, TitleId = title(SuppleTitles.NONTIMBERED), Category = "N", Code = "ZM", Description = "NONTIMBERED" });
+            _h.Save();
+
+            Assert.Equal(new[] { "NONTIMBERED" }, _h.SuppleData.ReadExtended(sh.Id, "NONTIMBERED").Select(x => x.Description));
+            Assert.Equal(new[] { "NONSTOCKED" }, _h.SuppleData.ReadExtended("NONSTOCKED").Where(x => x.ShadowId == sh.Id).Select(x => x.Description));
+        }
     }
 }
