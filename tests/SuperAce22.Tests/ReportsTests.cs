@@ -72,6 +72,15 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void TractSummaryWithAStandListPrintedAgainKeepsItsPageHeader()
+        {
+            var report = TractSummary(new List<ReadStandHeader> { new ReadStandHeader { TractName = "South", StandName = "S-7" } });
+
+            Assert.Contains(PrintedLines(report), l => l.Contains("Project:"));
+            Assert.Contains(PrintedLines(report), l => l.Contains("Project:"));
+        }
+
+        [Fact]
         public void LogStockPrintsANetVolumeColumnPerDiameterClass()
         {
             var report = new LogStockSortGradeMbfReport
