@@ -42,7 +42,7 @@ namespace BllComputeReports
             initPrimaryTotal(storage);
             // The count row is emitted only when it carries volume, so an empty count row adds no
             // line; the groups that follow are always emitted.
-            if (storage.CountRow.TotalVolumes.TotalMbf.GetValueOrDefault(0.0f) > 0.0f)
+            if (getNetTotal(storage.CountRow) > 0.0f)
             {
                 var row = buildResultRecord(storage, storage.CountRow);
                 updateResultRecord(row, Acres, storage.CountRow);
