@@ -47,9 +47,9 @@ namespace BllComputeReports
             float all_logs_lineal = storage.Store.Values().Sum(
               x => x.Counts.Length * x.Counts.nLogs
             );
-            // The count row is only emitted when it carries board-foot volume; it is shared with
-            // the tallies through all_logs_lineal.
-            if(storage.CountRow.TotalVolumes.TotalMbf > 0) {
+            // The count row is only emitted when it carries volume in the report's unit; it is
+            // shared with the tallies through all_logs_lineal.
+            if(getNetTotal(storage.CountRow) > 0) {
               var row = buildResultRecord(storage, storage.CountRow);
               updateResultRecord(row, Acres, storage.CountRow, null, all_logs_lineal);
               res.Add(row);
