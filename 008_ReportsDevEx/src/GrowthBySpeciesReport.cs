@@ -51,6 +51,7 @@ namespace Reports_DevEx
         
         private void GrowthBySpeciesReport_DataSourceDemanded(object sender, EventArgs e)
         {
+            MainHeader.Visible = true;
             if (sender is XtraReport report)
             {
                 // Each Header row prints one Detail band, which breaks the page after it.
