@@ -160,6 +160,7 @@ namespace Reports_DevEx
 
         private void Report_DataSourceDemanded(object sender, EventArgs e)
         {
+            this.MainHeader.Visible = true;
             // This replaces the designer's bindingSource1 type binding with the Header list at
             // print time.
             if (sender is XtraReport rpt) rpt.DataSource = this.Header;
