@@ -73,6 +73,7 @@ namespace Reports_DevEx {
             acsr.Footers = Footers;
         }
         private void AgeClassWithSpecies_DataSourceDemanded(object sender, EventArgs e) {
+            MainHeader.Visible = true;
             if (sender is XtraReport report) {
                 report.DataSource = Header;
             }
