@@ -68,6 +68,7 @@ namespace Reports_DevEx
 
     private void AgeClassReport_DataSourceDemanded(object sender, EventArgs e)
       {
+      MainHeader.Visible = true;
       if (sender is XtraReport)
         (sender as XtraReport).DataSource = Header;
       }
