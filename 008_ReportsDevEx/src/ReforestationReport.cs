@@ -64,6 +64,7 @@ namespace Reports_DevEx {
         }
 
         private void ReforestReport_DataSourceDemanded(object sender, EventArgs e) {
+            MainHeader.Visible = true;
             if (sender is DevExpress.XtraReports.UI.XtraReport rpt) {
                 // Binds at print time, so Header must be set before the report is generated.
                 rpt.DataSource = Header;
