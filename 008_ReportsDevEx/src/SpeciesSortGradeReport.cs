@@ -218,6 +218,7 @@ namespace Reports_DevEx
 
         private void LogStockSortGradeReport_DataSourceDemanded(object sender, EventArgs e)
 		{
+			MainGroupHeader.Visible = true;
 			if(sender is XtraReport report)
 				report.DataSource = Header;
 		}
