@@ -182,6 +182,17 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void TheStandSummarysDefectIsAShareOfTheGrossBoardFeet()
+        {
+            // The tree of the first test: 1370 gross and 1170 net board feet an acre, so a defect
+            // of 200 / 1370 = 14.6%.
+            var stand = compute(new[] { new T { segs = new[] { saw(16), saw(16, 2), saw(16) } } });
+            var summary = new BllComputeReports.ComputeSpeciesStandSummary();
+            Assert.True(summary.Compute(_h, _h.DataProjects.ReadAll().Single(x => x.ProjectName == "P"), new System.Collections.Generic.List<ComputeStand> { stand }));
+            Assert.Equal(14.6f, summary.Results.Single().DefectPercent.Value, 1);
+        }
+
+        [Fact]
         public void APercentDeductionTakesItsShareOffTheNetTons()
         {
             // Under the percent code the deduction 5 takes 5% off the cubic feet, and so off the tons.
