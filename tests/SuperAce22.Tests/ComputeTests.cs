@@ -284,6 +284,22 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ProjectCostsOfAProjectWithoutACostTable()
+        {
+            // The project of the pole and piling test has no cost table: no costs, and the message
+            // that the YARDING entry is missing.
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, makeProject(true, new[] { new[] { new T { segs = new[] { saw(16) } } } }), new OptionsReport { Pole_Units = UnitType.Piece, Piling_Units = UnitType.Piece });
+            var stand = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id);
+            var costs = new BllComputeReports.ComputeProjectCosts();
+            var said = new System.Collections.Generic.List<string>();
+            using (TheWindow.Answer(f => { said.Add(TheWindow.Said(f)); f.Close(); }))
+                Assert.True(costs.ComputeCosts(_h, cp, new System.Collections.Generic.List<ComputeStand> { stand }, new DTOs.FinanceRevenueRecord(), false, null, null, UnitType.Piece, UnitType.Piece, false));
+            Assert.Equal(0.0, costs.Footer.costs.Total);
+            Assert.Contains(said, x => x.Contains("YARDING"));
+        }
+
+        [Fact]
         public void IdahoScribnerTakesItsOffsetFromTheFiveInchLine()
         {
             // Scribner 0.79 x 25 - 2 x 5 - 4 = 5.75 per 16 feet rounds to 10; Idaho takes 10 off.
