@@ -277,9 +277,9 @@ namespace BllComputeHelpers
                         var dom_val_interp2_SI = HelperYieldRetrieveWithDominance.interpolateSI(dom, SI, rr2_interp_1, rr2_interp_2);
 
                         RulesYield rr3_interp_1, rr3_interp_2;
-                        // When rows 0 and 2 share a site index, the older side uses row 2 alone.
+                        // When rows 1 and 2 differ in age, the older side uses row 2 alone.
                         // Otherwise rows 1 and 2 are blended across site index.
-                        if (yldrows[0].SiteIndex == yldrows[2].SiteIndex)
+                        if (yldrows[1].TotalAge != yldrows[2].TotalAge)
                         {
                             rr3_interp_1 = yldrows[2];
                             rr3_interp_2 = yldrows[2];
