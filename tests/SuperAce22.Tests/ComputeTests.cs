@@ -306,5 +306,20 @@ namespace SuperAce22.Tests
             Assert.Equal(10, ProcessLogVolumes.scribner_bdft(16, 5));
             Assert.Equal(0, ProcessLogVolumes.idaho_scribner_bdft(16, 5));
         }
+
+        [Fact]
+        public void ABoardRuleWithoutASplitLengthLeavesTheVolumesAtZero()
+        {
+            // With no split length the rule makes no logs: the segment reports the rule and the
+            // tree computes without volume.
+            var id = makeProject(false, new[] { new[] { new T { segs = new[] { saw(16) } } } });
+            _h.Context.Set<RulesBoardFoot>().Single(x => x.Shadow.Name == "BF").SplitLogLength = 0;
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, id, new OptionsReport());
+            var tree = (ComputeTree)cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees.Single();
+            Assert.Contains(tree.GetComputeSegments()[0].GetErrors().combined, e => e._error_id == (int)BllComputeHelpers.SegmentErrorId.INVALID_BOARD_RULE);
+            Assert.Equal(0f, tree.Results.Metrics.BdFtPa);
+        }
     }
 }
