@@ -321,5 +321,18 @@ namespace SuperAce22.Tests
             Assert.Contains(tree.GetComputeSegments()[0].GetErrors().combined, e => e._error_id == (int)BllComputeHelpers.SegmentErrorId.INVALID_BOARD_RULE);
             Assert.Equal(0f, tree.Results.Metrics.BdFtPa);
         }
+
+        [Fact]
+        public void AWildcardSortGroupPricesTheLogsOfAnySort()
+        {
+            // The price rule's sort group "*" takes the saw logs of the first test: $58.50 a tree.
+            var id = makeProject(false, new[] { new[] { new T { segs = new[] { saw(16), saw(16, 2), saw(16) } } } });
+            _h.Context.Set<ClassesLogPricing>().Single().SortCodeGroup = "*";
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, id, new OptionsReport());
+            var tree = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees.Single();
+            Assert.Equal(58.5f, tree.Results.Revenues.PerPiece, 2);
+        }
     }
 }
