@@ -308,6 +308,13 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void SorensonTapersTheTopDiameterAlongTheLog()
+        {
+            // 0.00545415 x 16 x (10 + 16 x 0.05)^2 = 0.0872664 x 116.64 = 10.18 cubic feet.
+            Assert.Equal(10.18f, ProcessLogVolumes.sorenson_cubic(16, 10, null).Value, 2);
+        }
+
+        [Fact]
         public void ABoardRuleWithoutASplitLengthLeavesTheVolumesAtZero()
         {
             // With no split length the rule makes no logs: the segment reports the rule and the
