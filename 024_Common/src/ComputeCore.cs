@@ -426,12 +426,12 @@ namespace Common {
       }
 
       public static int Round(float? f) {
-         // Adding 0.5 then truncating rounds halves up only for positive values; -2.5 gives -2.
-         return (int)((f ?? 0) + 0.5f);
+         // Adding 0.5 then flooring rounds halves up; -2.5 gives -2 and -2.7 gives -3.
+         return (int)Math.Floor((f ?? 0) + 0.5f);
       }
 
       public static int Round(double? d) {
-         return (int)((d?? 0) + 0.5);
+         return (int)Math.Floor((d?? 0) + 0.5);
       }
 
       public static float Round(this float? f, float scaler) {
