@@ -58,9 +58,10 @@ namespace XferImportPrivira
                 short lth = ConvertExtensions.cvt_zs(row[1]);
                 
                 // Each row must match a grade by class name and a length by its lower bound; a row
-                // with no match makes gr or ld null and throws below.
+                // with no match, or with no pricing spec, is skipped.
                 var gr = grades.Where(x => x.ClassName == grd).FirstOrDefault();
                 var ld = lengths.Where(y => y.Lower == lth).FirstOrDefault();
+                if (gr == null || ld == null || pricings == null) continue;
 
                 var dim = new SpecPilingDim()
                 {
