@@ -70,12 +70,13 @@ namespace XferImportPrivira
         /// <summary>
         /// Only six references are overridden; the others keep their copied or default values.
         /// Grade and sort both take the SortGrade name. Only the first defaults row counts, and an
-        /// empty table throws on flp.
+        /// empty table leaves the set as it is.
         /// </summary>
         void importOverrideShadowSet(DbHandler ohOne, int folderid, ShadowSetForData sfd)
         {
             var db = ohOne._DefaultHandler;
             var flp = db.T_Table.ReadAll().FirstOrDefault();
+            if (flp == null) return;
             var repo = ohOne._One8Handler.Shadows;
             sfd.ClassesYardingSystemShadowId = repo.GetId(folderid, flp.Harvest);
             sfd.ClassesLogGradeShadowId = repo.GetId(folderid, flp.SortGrade);
