@@ -139,6 +139,30 @@ namespace SuperAce22.Tests
             }
             Assert.Equal("Data previously imported.", drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "DataTreeMain").Id, "DataTreeMain", false, opts).Item2);
         }
+
+        [Fact]
+        public void SegmentsOfAn08CruiseRowWithASortButNoLengthAreImported()
+        {
+            // one tree whose first sort has no length and whose second is 16 feet
+            var client = Path.Combine(_dir, "client.db");
+            var cols = string.Join(",", Enumerable.Range(0, 49).Select(i => $"c{i} text")) + ",del boolean,tm smallint,ty smallint,dbh real,tbl text";
+            exec(client, $"create table TCRUISE ({cols}); insert into TCRUISE values ('1N','2W','3','T1','S1','1','1','1','9','','B1','L','DF','14.0','1','16','80','','90','100','','','','',''," +
+                "'2','S','','0','0','0','0','0','3','S','16','0','0','0','0','0'," + string.Join(",", Enumerable.Repeat("''", 8)) + ",0,null,null,null,'')");
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Client, null, client));
+            var sid = new Session().SetupProjectImport(_folder.CompanyMainId, "P1", "F", _dir, client).Value;
+            using (var imp = new DbHandler(WhichDb.Import)._ImportHandler)
+            {
+                imp.ImportSessions.GetOne(sid).DataProjectMainId = _proj.Id;
+                imp.Save();
+            }
+            var drv = new PriviraData();
+            int run(string t) => drv.ImportTable(sid, ImportReader.GetTableInfo(sid, t).Id, t, false, new TransferOptions()).Item1;
+
+            Assert.Equal(1, run("DataTreeMain"));
+            Assert.Equal(2, run("DataTreeSegment"));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(new short?[] { null, 16 }, db.Segments.ReadAll().OrderBy(x => x.SegmentNumber).Select(x => x.Length));
+        }
     
         // An '08 table as its SQLite copy holds it: the columns of its Db_Oh8 class in order, typed
         // as the readers read them ([Table Name] for Table_Name), with rows given by column name.
