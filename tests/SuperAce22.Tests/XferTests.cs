@@ -308,6 +308,20 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void PilingPricesAreNotSeededWithoutTheirSpeciesGroup()
+        {
+            // the species groups are the user's own, without "DF WL SS"
+            _db.SpeciesCombos.Add(new SpecSpeciesCombo { SpcsAbrvGroup = "DF" });
+            _db.Save();
+            var sid = new Session().SetupLexiconImport(_folder.CompanyMainId, "F", _dir, null, null).Value;
+            var drv = new PriviraData();
+            int run(string t) => drv.ImportTable(sid, ImportReader.GetTableInfo(sid, t).Id, t, false, new TransferOptions()).Item1;
+
+            Assert.Equal(0, run("ClassesPilingPricing"));
+            Assert.Equal(0, run("SpecPilingDim"));
+        }
+
+        [Fact]
         public void ProjectExportedTo2020CsvImportsBackAsANewProject()
         {
             var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMainId = _db.Plots.ReadAll().First().Id };
