@@ -322,6 +322,30 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void LogLengthsAreSeededInASecondFolder()
+        {
+            var defaults = Path.Combine(_dir, "defaults.db");
+            oh8(defaults, "TSpSrGr", typeof(Db_Oh8.TSpSrGr), new { LenFrom1 = 8f, LenTo1 = 19f, LenFrom2 = 20f, LenTo2 = 29f, LenFrom3 = 30f, LenTo3 = 39f, LenFrom4 = 40f, LenTo4 = 99f });
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Default, null, defaults));
+            var g = new CompanyFolder { Name = "G", CompanyMain = _folder.CompanyMain };
+            foreach (var (f, n) in new[] { (_folder, "ACI-2018"), (g, "ACI-2018"), (g, "ACI-2023"), (g, "GENERAL") })
+                _db.Shadows.Add(new Shadow { Name = n, CompanyFolder = f });
+            _db.Save();
+            var drv = new PriviraData();
+            int run(string folder)
+            {
+                var sid = new Session().SetupLexiconImport(_folder.CompanyMainId, folder, _dir, defaults, null).Value;
+                return drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "ClassesLogLength").Id, "ClassesLogLength", false, new TransferOptions()).Item1;
+            }
+
+            // eight fixed classes in each ACI table and four from the species groups in GENERAL
+            Assert.Equal(20, run("F"));
+            Assert.Equal(20, run("G"));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(20, db.LogLengths.ReadAll().Count(x => x.Shadow.CompanyFolder.Name == "G"));
+        }
+
+        [Fact]
         public void ProjectExportedTo2020CsvImportsBackAsANewProject()
         {
             var tree = new DataTreeMain { TreeNumber = 1, SpcsAbrv = "DF", Dbh = 16, DataPlotMainId = _db.Plots.ReadAll().First().Id };
