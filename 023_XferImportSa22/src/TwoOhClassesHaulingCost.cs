@@ -32,20 +32,21 @@ namespace XferImportSa22
 
             IQueryable<Shadow> sh = ohOne._One8Handler.ReadFoldered<Shadow>(this._folderId);
 
-            // Three inner joins: a row is dropped if its parent name has no stored shadow or its
-            // unit type has no mapping.
+            // Inner joins drop a row whose parent name has no stored shadow; a unit type with no
+            // mapping leaves StaticsUnitTypeId null.
             return
                 (from c in ohOne._One8CsvHandler.Get<ClassesHaulingCost>()
                  join d in diffids on c.ShadowId equals d.Id
                  join s in sh on d.Name equals s.Name
-                 join bef in getMappedStaticsUnitType(ohOne) on c.StaticsUnitTypeId equals bef.Parent
+                 join lj in getMappedStaticsUnitType(ohOne) on c.StaticsUnitTypeId equals lj.Parent into gj
+                 from bef in gj.DefaultIfEmpty()
                  select new ClassesHaulingCost()
                  {
                      // StaticsUnitTypeId takes the mapped database id, not the CSV value.
                      ShadowId = s.Id,
                      Destination = c.Destination,
                      AvgLoad = c.AvgLoad,
-                     StaticsUnitTypeId = bef.Id,
+                     StaticsUnitTypeId = bef?.Id,
                      RoundTripMiles = c.RoundTripMiles,
                      CostPerHour = c.CostPerHour,
                      Hours = c.Hours,
