@@ -78,8 +78,8 @@ namespace XferImportSa22
       // pricing shadow. Only new grade shadows then drive this copy.
       var combo2 = ohOne._One8CsvHandler.Get<SpecPilingDim>().GroupJoin(
         urPricing,
-        c => c.ClassesPilingPricingId,
-        lj => lj.Parent,
+        c => pricingMatches.FirstOrDefault(p => p.Parent == c.ClassesPilingPricingId)?.Number,
+        lj => (int?)lj.Parent,
         (c, gj) => new {c, gj}
       ).SelectMany(
         a => a.gj.DefaultIfEmpty(),
