@@ -34,8 +34,8 @@ namespace XferImportSa22 {
       // Inner joins drop any source row lacking a pricing or unit-type mapping instead of failing.
       var result
         = from c in ohOne._One8CsvHandler.Get<SpecPoleUnitPrice>()
-            join p in new_pricessl on c.ClassesPolePricingId    equals p.Parent
           join pl in cp_pricing_maps on c.ClassesPolePricingId equals pl.Parent
+            join p in new_pricessl on pl.Number    equals p.Parent
           join sut in getMappedStaticsUnitType(ohOne)
             on c.StaticsUnitTypeId equals sut.Parent
           select new SpecPoleUnitPrice {
