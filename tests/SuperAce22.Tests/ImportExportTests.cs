@@ -137,6 +137,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void YardingSystemsAndHaulingCostsWithNoUnitTypeGoThroughA2020CsvIntoANewFolder()
+        {
+            // as the '08 import leaves them: no unit type
+            var cls = _db.Shadows.Get(_folder.Id, "ACI-2023");
+            _db.YardingSystems.Add(new ClassesYardingSystem { Shadow = cls, Code = "T", Description = "Tractor" });
+            _db.HaulingCosts.Add(new ClassesHaulingCost { Shadow = cls, Destination = "MILL" });
+            _proj.ShadowSetForData.ClassesYardingSystemShadowId = _proj.ShadowSetForData.ClassesHaulingCostShadowId = cls.Id;
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                Assert.Equal(new[] { "T Tractor" }, db.YardingSystems.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == "F2").Select(x => x.Code + " " + x.Description));
+                Assert.Equal(new[] { "MILL" }, db.HaulingCosts.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == "F2").Select(x => x.Destination));
+            }
+        }
+
+        [Fact]
         public void AProjectOfANewDatabaseGoesThroughA2020CsvIntoANewFolderWithItsFigures()
         {
             // as on a new database: no set is named ACI-2023, and the non-timbered codes have no category, as the seeded ZM and ZP
