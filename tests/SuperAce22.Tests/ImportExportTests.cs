@@ -156,6 +156,20 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ChosenStandsGoTo2020CsvWithTheirHaulingCosts()
+        {
+            // a second stand, left out of the export, whose hauling cost is stored first
+            var s2 = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S2", 10, "OR", "LANE", true);
+            var haul = new ClassesHaulingCost { Shadow = _db.Shadows.Get(_folder.Id, "ACI-2023"), Destination = "MILL" };
+            foreach (var (stand, miles) in new[] { (s2.Id, 456), (_stand.Id, 123) })
+                _db.StandHaulings.Add(new DataStandHaulingCost { ClassesHaulingCost = haul, DataStandMainId = stand, RoundTripMiles = miles });
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"), new List<int> { _stand.Id });
+            var hauls = File.ReadLines(file).Where(l => l.StartsWith("DataStandHaulingCost,")).ToList();
+            Assert.EndsWith(",123", Assert.Single(hauls));
+        }
+
+        [Fact]
         public void AProjectOfANewDatabaseGoesThroughA2020CsvIntoANewFolderWithItsFigures()
         {
             // as on a new database: no set is named ACI-2023, and the non-timbered codes have no category, as the seeded ZM and ZP
