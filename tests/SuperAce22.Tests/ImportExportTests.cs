@@ -170,6 +170,20 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ALogPriceGoesThroughA2020CsvIntoANewFolderOnce()
+        {
+            var cls = _db.Shadows.Get(_folder.Id, "ACI-2023");
+            _db.LogPrices.Add(new PricesLog { Price = 500, IsActive = true, ClassesLogLength = new ClassesLogLength { Shadow = cls, Lower = 16, Upper = 40 },
+                ClassesLogPricing = new ClassesLogPricing { Shadow = cls, ProductName = "SAW", StaticsUnitTypeId = _db.UnitTypes.ReadAll().First().Id, SpecSpeciesCombo = new SpecSpeciesCombo { SpcsAbrvGroup = "DF" } } });
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(new double?[] { 500 }, db.LogPrices.ReadAll().Where(x => x.ClassesLogPricing.Shadow.CompanyFolder.Name == "F2").Select(x => x.Price));
+        }
+
+        [Fact]
         public void AProjectOfANewDatabaseGoesThroughA2020CsvIntoANewFolderWithItsFigures()
         {
             // as on a new database: no set is named ACI-2023, and the non-timbered codes have no category, as the seeded ZM and ZP
