@@ -135,8 +135,9 @@ namespace IxteTro
 
         private void LogDiameter_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing the form always triggers a save, with no prompt.
-            Save();
+            // Closing the form always triggers a save, with no prompt; a save the user chose to
+            // keep editing cancels the close.
+            if (!Save()) e.Cancel = true;
         }
 
         private void barLargeButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
