@@ -90,7 +90,7 @@ namespace IxteTro
             _c.btnPrint.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.btnPrint_ItemClick(s, e); else _yieldGrid.btnPrint_ItemClick(s, e); };
             _c.btnAddRow.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.AddRow("NormLow"); else _yieldGrid.AddRow("SiteIndex"); };
             _c.btnDeleteRow.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.DeleteRow(); else _yieldGrid.DeleteRow(); };
-            FormClosing += (s, e) => Save();
+            FormClosing += (s, e) => { if (!Save()) e.Cancel = true; };
             Load += (s, e) =>
             {
                 _amLoading = true;
