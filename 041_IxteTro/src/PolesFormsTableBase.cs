@@ -114,7 +114,7 @@ namespace IxteTro
             // tagged i, in SortOrder. Tags at or past its length mark non-grade columns such as
             // pole length.
             _polegrades = _poleGradeTableInUse?.ClassesPoleGrades?.OrderBy(x => x.SortOrder).ToArray();
-            _poleGradeIds = _polegrades.Select(x => x.Id).ToArray();
+            _poleGradeIds = _polegrades?.Select(x => x.Id).ToArray() ?? new int[0];
 
             setCaptions();
         }
@@ -207,7 +207,7 @@ namespace IxteTro
         private void resetUnits()
         {
             string old = _cbUnits.Text;
-            if (_poleunits == null)
+            if (_poleunits == null || _poleunits.Count == 0)
             {
                 _cbUnits.SelectedIndex = -1;
                 _unitId = null;
