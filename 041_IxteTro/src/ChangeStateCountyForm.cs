@@ -214,8 +214,8 @@ namespace IxteTro
 		private string process()
 		{
 			SplashScreenHandler.Show("Changing states and counties ...");
-			// The cast yields null if the bound source is not a List of records, and filter would
-			// then throw.
+			// The cast yields null if the bound source is not a List of records, and filter then
+			// gives null, which process treats as nothing to change.
 			var changes = filter(_binding.DataSource as List<FormsChangeStateCountyRecord>);
 			var err = process(changes);
 			// WasModified is set even when no row changed, because an empty change list also
@@ -230,7 +230,7 @@ namespace IxteTro
 		{
 			// Only rows with a new state or a new county are sent. Rows left untouched are
 			// dropped.
-			return data.Where(x => !string.IsNullOrEmpty(x.state.noo) || !string.IsNullOrEmpty(x.county.noo))
+			return data?.Where(x => !string.IsNullOrEmpty(x.state.noo) || !string.IsNullOrEmpty(x.county.noo))
 					.ToList();
 		}
 
