@@ -45,6 +45,21 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task OnePlotAtATimeFirstAndLastOnAStandWithNoTreesDoNotMove()
+        {
+            using (var form = await TheWindow.Open(settings: () => Properties.Settings.Default.OnePlotAtTime = true))
+            {
+                form.SwitchScreen(WhichScreen.TreeInput);
+                System.Windows.Forms.BindingSource binding(string name) => (System.Windows.Forms.BindingSource)typeof(MainForm)
+                    .GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                // No tree gives no plot to move to, so neither move happens.
+                Assert.False(await form._saCtrl.sync.move(int.MinValue, binding("bindingStands"), binding("bindingTrees")));
+                Assert.False(await form._saCtrl.sync.move(int.MaxValue, binding("bindingStands"), binding("bindingTrees")));
+                Assert.Equal(1, form._saMgrs.stand._Id);
+            }
+        }
+
+        [Fact]
         public async Task SaveAndRecomputeWritesTheEditedStandAndItsHomeRow()
         {
             using (var form = await TheWindow.Open())
