@@ -354,6 +354,25 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void AMergeOfAStandLeftUnchangedInItsProjectKeepsTheStand()
+        {
+            var stand = new BllCrud.Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40);
+            _proj.ShadowSetForData.DataProjectMainId = _proj.Id;
+            _db.Save();
+            BllCrud.SqlScripts.Init();
+            var id = stand.Id;
+            using (var frm = new StandMaintainForm(_proj, new List<int> { id }, new Flags()))
+            {
+                frm.Show();
+                field<RadioButton>(frm, "rbMerge").Checked = true;
+                field<CheckBox>(frm, "ckbDeleteAfter").Checked = true;
+                field<Button>(frm, "btnOK").PerformClick();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal("S1", h._One8Handler.Stands.GetOne(id)?.StandName);
+        }
+
+        [Fact]
         public void ALegalAcresChangeMakesTheSectionsFirstZpStand()
         {
             var nt = new Shadow { Name = "GENERAL", CompanyFolder = _folder };
