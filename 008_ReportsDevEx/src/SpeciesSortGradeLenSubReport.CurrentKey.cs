@@ -8,6 +8,6 @@ namespace Reports_DevEx
         /// Keeps a row only when its summary key text equals _currentkey; rows not of
         /// ComputesSpeciesLogRecord throw on cast.
         /// </summary>
-        private bool q(DTOs.SpeciesLogRecord row) { return ((DTOs.ComputesSpeciesLogRecord)row).SummaryKey.ToString() == _currentkey; }
+        private bool IsCurrentKey(DTOs.SpeciesLogRecord row) { return ((DTOs.ComputesSpeciesLogRecord)row).SummaryKey.ToString() == _currentkey; }
     }
 }
