@@ -12,7 +12,7 @@ using Common;
 ///<summary>Rules_ASub_O_MK</summary>
 namespace XferImportPrivira
 {
-    using Tup2 = ef<Db_Two2.RulesASubO, System.Collections.Generic.IEnumerable<Common.IdName>>;
+    using Tup2 = RuleGroups<Db_Two2.RulesASubO, System.Collections.Generic.IEnumerable<Common.IdName>>;
 
 	///<summary>One wood volume rule equation parameter, by rule and species group</summary>
     public class OhOneRulesASubO : OhOneInit<Db8>
@@ -54,7 +54,7 @@ namespace XferImportPrivira
             // kept with a null group id, and a rule matching several groups is repeated once per
             // group.
             return temp.GroupJoin(specieslist, c => c.SpcsAbrv, oj => oj.Name, (c, gj) => new Tup2(c, gj))
-                .SelectMany(b => b.gj.DefaultIfEmpty(), (b, n) => new em<Db_Two2.RulesASubO, int?>(b.c, n?.Id))
+                .SelectMany(b => b.Groups.DefaultIfEmpty(), (b, n) => new RowNewId<Db_Two2.RulesASubO, int?>(b.Rule, n?.Id))
                 .ToList()
                 .Select(r => r.Update(x =>
                 {

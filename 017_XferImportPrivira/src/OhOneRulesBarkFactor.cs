@@ -12,7 +12,7 @@ using Common;
 ///<summary>Rules_Bark_Fac_MK</summary>
 namespace XferImportPrivira
 {
-    using Tup2 = ef<Db_Two2.RulesBarkFactor, System.Collections.Generic.IEnumerable<Common.IdName>>;
+    using Tup2 = RuleGroups<Db_Two2.RulesBarkFactor, System.Collections.Generic.IEnumerable<Common.IdName>>;
 
     ///<summary>One bark factor rule, by species group</summary>
     public class OhOneRulesBarkFactor : OhOneInit<Db8>
@@ -51,7 +51,7 @@ namespace XferImportPrivira
             // This is a left join, so rules with no matching group are kept. A rule whose
             // abbreviation matches several groups is copied once for each.
             return temp.GroupJoin(specieslist, c => c.SpcsAbrv, oj => oj.Name, (c, gj) => new Tup2(c, gj))
-                .SelectMany(b => b.gj.DefaultIfEmpty(), (b, n) => new em<Db_Two2.RulesBarkFactor, int?>(b.c, n?.Id))
+                .SelectMany(b => b.Groups.DefaultIfEmpty(), (b, n) => new RowNewId<Db_Two2.RulesBarkFactor, int?>(b.Rule, n?.Id))
                 .ToList()
                 .Select(r => r.Update(x =>
                 {

@@ -1,16 +1,16 @@
 namespace XferImportPrivira
 {
     // a rule and the species groups joined to it
-    internal class ef<A, B>
+    internal class RuleGroups<A, B>
     {
-        public A c; public B gj;
-        public ef(A c, B gj) { this.c = c; this.gj = gj; }
+        public A Rule; public B Groups;
+        public RuleGroups(A Rule, B Groups) { this.Rule = Rule; this.Groups = Groups; }
     }
 
     // a copied row and the new id it takes
-    internal class em<A, B>
+    internal class RowNewId<A, B>
     {
         public A Data; public B Noo;
-        public em(A Data, B Noo) { this.Data = Data; this.Noo = Noo; }
+        public RowNewId(A Data, B Noo) { this.Data = Data; this.Noo = Noo; }
     }
 }

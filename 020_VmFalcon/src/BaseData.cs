@@ -7,9 +7,9 @@ namespace VmFalcon
     /// <summary>
     /// A row paired with its position in the source list.
     /// </summary>
-    public class g<T1, T2>
+    public class RowIndex<T1, T2>
     {
-        public g(T1 row, T2 index) { this.row = row; this.index = index; }
+        public RowIndex(T1 row, T2 index) { this.row = row; this.index = index; }
         public T1 row { get; }
         public T2 index { get; }
     }

@@ -183,7 +183,7 @@ namespace VmFalcon
             if (src?.Count > 0)
             {
                 // Construct a species list with indexes on the original species.
-                var _ssrc = src.Select((x, index) => new g<T, int>(x, index)).ToList();
+                var _ssrc = src.Select((x, index) => new RowIndex<T, int>(x, index)).ToList();
 
                 foreach (var row in _data)
                 {

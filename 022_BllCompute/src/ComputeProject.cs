@@ -201,8 +201,8 @@ namespace BllCompute
             // abbreviation maps to exactly one species id.
             StaticSpeciesDictionary = db.StaticSpecies.ReadAll()
                 .GroupBy(x => x.SpcsAbrv)
-                .Select(y => new c<string, int>(y.Key, y.Min(i => i.Id)))
-                .ToDictionary(tkey => tkey.k, tval => tval.Id);
+                .Select(y => new KeyLowestId<string, int>(y.Key, y.Min(i => i.Id)))
+                .ToDictionary(tkey => tkey.Key, tval => tval.Id);
 
             _SpeciesCache.ReloadLandadexSpeciesMap();
 
@@ -642,9 +642,9 @@ namespace BllCompute
     }
 
     // key and lowest id of a group
-    internal class c<K, V>
+    internal class KeyLowestId<K, V>
     {
-        public K k; public V Id;
-        public c(K k, V Id) { this.k = k; this.Id = Id; }
+        public K Key; public V Id;
+        public KeyLowestId(K Key, V Id) { this.Key = Key; this.Id = Id; }
     }
 }

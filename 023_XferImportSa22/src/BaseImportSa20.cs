@@ -280,8 +280,8 @@ namespace XferImportSa22
         protected List<IdLink> getGenericRemaps<T>(IEnumerable<T> current, IEnumerable<T> imported, Func<T, string> predicate)
             where T : class, Ided
         {
-            var fields = current.Select(x => new dd<int, string>(x.Id, predicate.Invoke(x))).ToList();
-            var fieldscsv = imported.Select(x => new dd<int, string>(x.Id, predicate.Invoke(x))).ToList();
+            var fields = current.Select(x => new IdKey<int, string>(x.Id, predicate.Invoke(x))).ToList();
+            var fieldscsv = imported.Select(x => new IdKey<int, string>(x.Id, predicate.Invoke(x))).ToList();
             return fields
                 .Join(fieldscsv,
                     s => s.Key,
@@ -317,11 +317,11 @@ namespace XferImportSa22
             // predicate "Oak", keys as "3:Oak". An imported record with ShadowId 3 keys the same
             // way.
             var current = currentShadowed.Join(shadowmaps, s => s.ShadowId, m => m.Id,
-                (s, m) => new dd<int, string>(s.Id, $"{m.Parent}:{predicate.Invoke(s)}"));
+                (s, m) => new IdKey<int, string>(s.Id, $"{m.Parent}:{predicate.Invoke(s)}"));
             // This join only drops imported records whose shadow has no link. The key uses the
             // record's own ShadowId.
             var import = importShadowed.Join(shadowmaps, d => d.ShadowId, m => m.Parent,
-                (d, m) => new dd<int, string>(d.Id, $"{d.ShadowId}:{predicate(d)}"));
+                (d, m) => new IdKey<int, string>(d.Id, $"{d.ShadowId}:{predicate(d)}"));
 
 
             // Name holds the matched key, for example "3:Oak".
