@@ -182,6 +182,17 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void TheStandSummarysDefectIsAShareOfTheGrossBoardFeet()
+        {
+            // The tree of the first test: 1370 gross and 1170 net board feet an acre, so a defect
+            // of 200 / 1370 = 14.6%.
+            var stand = compute(new[] { new T { segs = new[] { saw(16), saw(16, 2), saw(16) } } });
+            var summary = new BllComputeReports.ComputeSpeciesStandSummary();
+            Assert.True(summary.Compute(_h, _h.DataProjects.ReadAll().Single(x => x.ProjectName == "P"), new System.Collections.Generic.List<ComputeStand> { stand }));
+            Assert.Equal(14.6f, summary.Results.Single().DefectPercent.Value, 1);
+        }
+
+        [Fact]
         public void APercentDeductionTakesItsShareOffTheNetTons()
         {
             // Under the percent code the deduction 5 takes 5% off the cubic feet, and so off the tons.
@@ -273,11 +284,62 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ProjectCostsOfAProjectWithoutACostTable()
+        {
+            // The project of the pole and piling test has no cost table: no costs, and the message
+            // that the YARDING entry is missing.
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, makeProject(true, new[] { new[] { new T { segs = new[] { saw(16) } } } }), new OptionsReport { Pole_Units = UnitType.Piece, Piling_Units = UnitType.Piece });
+            var stand = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id);
+            var costs = new BllComputeReports.ComputeProjectCosts();
+            var said = new System.Collections.Generic.List<string>();
+            using (TheWindow.Answer(f => { said.Add(TheWindow.Said(f)); f.Close(); }))
+                Assert.True(costs.ComputeCosts(_h, cp, new System.Collections.Generic.List<ComputeStand> { stand }, new DTOs.FinanceRevenueRecord(), false, null, null, UnitType.Piece, UnitType.Piece, false));
+            Assert.Equal(0.0, costs.Footer.costs.Total);
+            Assert.Contains(said, x => x.Contains("YARDING"));
+        }
+
+        [Fact]
         public void IdahoScribnerTakesItsOffsetFromTheFiveInchLine()
         {
             // Scribner 0.79 x 25 - 2 x 5 - 4 = 5.75 per 16 feet rounds to 10; Idaho takes 10 off.
             Assert.Equal(10, ProcessLogVolumes.scribner_bdft(16, 5));
             Assert.Equal(0, ProcessLogVolumes.idaho_scribner_bdft(16, 5));
+        }
+
+        [Fact]
+        public void SorensonTapersTheTopDiameterAlongTheLog()
+        {
+            // 0.00545415 x 16 x (10 + 16 x 0.05)^2 = 0.0872664 x 116.64 = 10.18 cubic feet.
+            Assert.Equal(10.18f, ProcessLogVolumes.sorenson_cubic(16, 10, null).Value, 2);
+        }
+
+        [Fact]
+        public void ABoardRuleWithoutASplitLengthLeavesTheVolumesAtZero()
+        {
+            // With no split length the rule makes no logs: the segment reports the rule and the
+            // tree computes without volume.
+            var id = makeProject(false, new[] { new[] { new T { segs = new[] { saw(16) } } } });
+            _h.Context.Set<RulesBoardFoot>().Single(x => x.Shadow.Name == "BF").SplitLogLength = 0;
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, id, new OptionsReport());
+            var tree = (ComputeTree)cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees.Single();
+            Assert.Contains(tree.GetComputeSegments()[0].GetErrors().combined, e => e._error_id == (int)BllComputeHelpers.SegmentErrorId.INVALID_BOARD_RULE);
+            Assert.Equal(0f, tree.Results.Metrics.BdFtPa);
+        }
+
+        [Fact]
+        public void AWildcardSortGroupPricesTheLogsOfAnySort()
+        {
+            // The price rule's sort group "*" takes the saw logs of the first test: $58.50 a tree.
+            var id = makeProject(false, new[] { new[] { new T { segs = new[] { saw(16), saw(16, 2), saw(16) } } } });
+            _h.Context.Set<ClassesLogPricing>().Single().SortCodeGroup = "*";
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, id, new OptionsReport());
+            var tree = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees.Single();
+            Assert.Equal(58.5f, tree.Results.Revenues.PerPiece, 2);
         }
     }
 }

@@ -165,6 +165,39 @@ namespace SuperAce22.Tests
         }
     
         [Fact]
+        public void ARemappedSiteIndexIsInterpolatedBetweenItsGroupsEntries()
+        {
+            var grp = new GroupSpeciesSiteIndex { SpcsGroupName = "DF", NoAction = false };
+            grp.MapSpeciesSiteIndexGroups.Add(new MapSpeciesSiteIndexGroup { SpcsAbrv = "DF" });
+            foreach (var (sa, lx) in new[] { (100, 90), (140, 110) })
+                grp.StaticsSpeciesSiteIndexes.Add(new StaticsSpeciesSiteIndex { SaSiteIndex = sa, LandadexSiteIndex = lx });
+            _g.SiSpeciesGroups.Add(grp);
+            _g.Save();
+            var remap = new RemapSiteIndex();
+            remap.PreLoad(_g);
+            // Halfway between the entries, halfway between their values; past either end, that end's value.
+            Assert.Equal((100, 90, 110), (remap.Remap("DF", 120), remap.Remap("DF", 80), remap.Remap("DF", 150)));
+        }
+
+        [Fact]
+        public async Task ATreeTheSimulatorDroppedIsGrownToTheYearTheOthersReached()
+        {
+            var (cp, id) = makeStand();
+            Assert.Null(await new ComputeLandadex(cp, _g).LandadexStands(new Executer(), _dbh, _g, _landadex, new[] { id }));
+            var dropped = cp.GetComputed(_dbh, _landadex, id).ComputedTrees.Max(t => t.DbData().Id);
+            TheWindow.Sql(DbConfigure.GrowthFilename, $"delete from DataTreeLandadex where DataTreeMainId = {dropped}");
+            // The simulator's last cycle is 2120, so a growth to 2150 reaches 2120.
+            Assert.Null(await new ComputeGrowth(cp).GrowStands(_dbh, new List<int> { id }, new DateTime(2150, 6, 30), _landadex));
+
+            using (var g = new DbHandler(WhichDb.SuperAceGrowth)._GrowthHandler)
+            {
+                var trees = g.Context.Set<DataTreeGrown>().Where(t => t.DataStandMainId == id).ToList();
+                Assert.Equal(2, trees.Count);
+                Assert.All(trees, t => Assert.Equal(2120, t.Year));
+            }
+        }
+
+        [Fact]
         public async Task AllYieldGrowsTheStandsSpeciesByTheYieldTables()
         {
             var (cp, id) = makeStand();

@@ -137,6 +137,53 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void YardingSystemsAndHaulingCostsWithNoUnitTypeGoThroughA2020CsvIntoANewFolder()
+        {
+            // as the '08 import leaves them: no unit type
+            var cls = _db.Shadows.Get(_folder.Id, "ACI-2023");
+            _db.YardingSystems.Add(new ClassesYardingSystem { Shadow = cls, Code = "T", Description = "Tractor" });
+            _db.HaulingCosts.Add(new ClassesHaulingCost { Shadow = cls, Destination = "MILL" });
+            _proj.ShadowSetForData.ClassesYardingSystemShadowId = _proj.ShadowSetForData.ClassesHaulingCostShadowId = cls.Id;
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                Assert.Equal(new[] { "T Tractor" }, db.YardingSystems.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == "F2").Select(x => x.Code + " " + x.Description));
+                Assert.Equal(new[] { "MILL" }, db.HaulingCosts.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == "F2").Select(x => x.Destination));
+            }
+        }
+
+        [Fact]
+        public void ChosenStandsGoTo2020CsvWithTheirHaulingCosts()
+        {
+            // a second stand, left out of the export, whose hauling cost is stored first
+            var s2 = new Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S2", 10, "OR", "LANE", true);
+            var haul = new ClassesHaulingCost { Shadow = _db.Shadows.Get(_folder.Id, "ACI-2023"), Destination = "MILL" };
+            foreach (var (stand, miles) in new[] { (s2.Id, 456), (_stand.Id, 123) })
+                _db.StandHaulings.Add(new DataStandHaulingCost { ClassesHaulingCost = haul, DataStandMainId = stand, RoundTripMiles = miles });
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"), new List<int> { _stand.Id });
+            var hauls = File.ReadLines(file).Where(l => l.StartsWith("DataStandHaulingCost,")).ToList();
+            Assert.EndsWith(",123", Assert.Single(hauls));
+        }
+
+        [Fact]
+        public void ALogPriceGoesThroughA2020CsvIntoANewFolderOnce()
+        {
+            var cls = _db.Shadows.Get(_folder.Id, "ACI-2023");
+            _db.LogPrices.Add(new PricesLog { Price = 500, IsActive = true, ClassesLogLength = new ClassesLogLength { Shadow = cls, Lower = 16, Upper = 40 },
+                ClassesLogPricing = new ClassesLogPricing { Shadow = cls, ProductName = "SAW", StaticsUnitTypeId = _db.UnitTypes.ReadAll().First().Id, SpecSpeciesCombo = new SpecSpeciesCombo { SpcsAbrvGroup = "DF" } } });
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(new double?[] { 500 }, db.LogPrices.ReadAll().Where(x => x.ClassesLogPricing.Shadow.CompanyFolder.Name == "F2").Select(x => x.Price));
+        }
+
+        [Fact]
         public void AProjectOfANewDatabaseGoesThroughA2020CsvIntoANewFolderWithItsFigures()
         {
             // as on a new database: no set is named ACI-2023, and the non-timbered codes have no category, as the seeded ZM and ZP

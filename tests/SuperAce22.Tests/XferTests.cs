@@ -139,6 +139,30 @@ namespace SuperAce22.Tests
             }
             Assert.Equal("Data previously imported.", drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "DataTreeMain").Id, "DataTreeMain", false, opts).Item2);
         }
+
+        [Fact]
+        public void SegmentsOfAn08CruiseRowWithASortButNoLengthAreImported()
+        {
+            // one tree whose first sort has no length and whose second is 16 feet
+            var client = Path.Combine(_dir, "client.db");
+            var cols = string.Join(",", Enumerable.Range(0, 49).Select(i => $"c{i} text")) + ",del boolean,tm smallint,ty smallint,dbh real,tbl text";
+            exec(client, $"create table TCRUISE ({cols}); insert into TCRUISE values ('1N','2W','3','T1','S1','1','1','1','9','','B1','L','DF','14.0','1','16','80','','90','100','','','','',''," +
+                "'2','S','','0','0','0','0','0','3','S','16','0','0','0','0','0'," + string.Join(",", Enumerable.Repeat("''", 8)) + ",0,null,null,null,'')");
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Client, null, client));
+            var sid = new Session().SetupProjectImport(_folder.CompanyMainId, "P1", "F", _dir, client).Value;
+            using (var imp = new DbHandler(WhichDb.Import)._ImportHandler)
+            {
+                imp.ImportSessions.GetOne(sid).DataProjectMainId = _proj.Id;
+                imp.Save();
+            }
+            var drv = new PriviraData();
+            int run(string t) => drv.ImportTable(sid, ImportReader.GetTableInfo(sid, t).Id, t, false, new TransferOptions()).Item1;
+
+            Assert.Equal(1, run("DataTreeMain"));
+            Assert.Equal(2, run("DataTreeSegment"));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(new short?[] { null, 16 }, db.Segments.ReadAll().OrderBy(x => x.SegmentNumber).Select(x => x.Length));
+        }
     
         // An '08 table as its SQLite copy holds it: the columns of its Db_Oh8 class in order, typed
         // as the readers read them ([Table Name] for Table_Name), with rows given by column name.
@@ -262,6 +286,63 @@ namespace SuperAce22.Tests
             }
             // a set that already holds rules is left as it is
             Assert.Equal(0, run(new Session().SetupLexiconImport(_folder.CompanyMainId, "F", _dir, null, flips).Value));
+        }
+
+        [Fact]
+        public void A2020CsvReadsItsDecimalPointsOnAMachineThatWritesDecimalCommas()
+        {
+            var file = Path.Combine(_dir, "t.csv");
+            File.WriteAllText(file, "DataTreeMain," + string.Join(",", BuildCsv.prepProperties<DataTreeMain>().Select(p => p.Name == "Dbh" ? "16.5" : "")));
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+                using (var h = new DbHandler(WhichDb.SuperAce2020))
+                    Assert.Equal(16.5, h._One8CsvHandler.Get<DataTreeMain>().Single().Dbh);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void PilingPricesAreNotSeededWithoutTheirSpeciesGroup()
+        {
+            // the species groups are the user's own, without "DF WL SS"
+            _db.SpeciesCombos.Add(new SpecSpeciesCombo { SpcsAbrvGroup = "DF" });
+            _db.Save();
+            var sid = new Session().SetupLexiconImport(_folder.CompanyMainId, "F", _dir, null, null).Value;
+            var drv = new PriviraData();
+            int run(string t) => drv.ImportTable(sid, ImportReader.GetTableInfo(sid, t).Id, t, false, new TransferOptions()).Item1;
+
+            Assert.Equal(0, run("ClassesPilingPricing"));
+            Assert.Equal(0, run("SpecPilingDim"));
+        }
+
+        [Fact]
+        public void LogLengthsAreSeededInASecondFolder()
+        {
+            var defaults = Path.Combine(_dir, "defaults.db");
+            oh8(defaults, "TSpSrGr", typeof(Db_Oh8.TSpSrGr), new { LenFrom1 = 8f, LenTo1 = 19f, LenFrom2 = 20f, LenTo2 = 29f, LenFrom3 = 30f, LenTo3 = 39f, LenFrom4 = 40f, LenTo4 = 99f });
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Default, null, defaults));
+            var g = new CompanyFolder { Name = "G", CompanyMain = _folder.CompanyMain };
+            foreach (var (f, n) in new[] { (_folder, "ACI-2018"), (g, "ACI-2018"), (g, "ACI-2023"), (g, "GENERAL") })
+                _db.Shadows.Add(new Shadow { Name = n, CompanyFolder = f });
+            _db.Save();
+            var drv = new PriviraData();
+            int run(string folder)
+            {
+                var sid = new Session().SetupLexiconImport(_folder.CompanyMainId, folder, _dir, defaults, null).Value;
+                return drv.ImportTable(sid, ImportReader.GetTableInfo(sid, "ClassesLogLength").Id, "ClassesLogLength", false, new TransferOptions()).Item1;
+            }
+
+            // eight fixed classes in each ACI table and four from the species groups in GENERAL
+            Assert.Equal(20, run("F"));
+            Assert.Equal(20, run("G"));
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                Assert.Equal(20, db.LogLengths.ReadAll().Count(x => x.Shadow.CompanyFolder.Name == "G"));
         }
 
         [Fact]
