@@ -15,7 +15,7 @@ namespace ObneBex
 
         public override IEnumerable<DataTreeAdditional> ReadFromParent(int StandId)
         {
-            var sa = _fenratro.Speedy.Atms;
+            var sa = _one8.Speedy.Atms;
             var complete_sql = sa.sql_atm_without_where_clause;
             // The base SQL carries no WHERE, so this clause is appended to it; the base text has
             // to end in whitespace or a newline for the join to parse.
@@ -28,14 +28,14 @@ namespace ObneBex
             // Ids go in as one comma-separated string in a single parameter, so the SQL behind
             // sql_atm_for_stand_ids has to split @id_list itself.
             var id_list = Helper.BuildCsv(StandIds);
-            var sa = _fenratro.Speedy.Atms;
+            var sa = _one8.Speedy.Atms;
             var p_list = new SqlParameter("@id_list", id_list);
             return sa.ReadSql(sa.sql_atm_for_stand_ids, new SqlParameter[] { p_list });
         }
 
         public IEnumerable<DataTreeAdditional> ReadForProject(int ProjectId)
         {
-            var sa = _fenratro.Speedy.Atms;
+            var sa = _one8.Speedy.Atms;
             var complete_sql = sa.sql_atm_without_where_clause;
             // The join to DataStandMain is appended after the base SQL, so the base text must end
             // right after its FROM and joins, with no WHERE or ORDER BY.

@@ -132,7 +132,7 @@ ORDER BY sh.name
             // Parameters are converted by the dbTwo2 connector so the query runs against that
             // database's provider.
             var pram = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(p1);
-            return _fenratro.ExecuteSqlQueryNonTransactional<string>(sql, pram);
+            return _one8.ExecuteSqlQueryNonTransactional<string>(sql, pram);
 
 
         }
@@ -153,7 +153,7 @@ ORDER BY sh.name
 ";
             var p1 = new SqlParameter("@PricingShadowId", PricingShadowId);
             var pram = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(p1);
-            return _fenratro.ExecuteSqlQueryNonTransactional<IdName>(sql, pram);
+            return _one8.ExecuteSqlQueryNonTransactional<IdName>(sql, pram);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ WHERE
 ";
             var p1 = new SqlParameter("@ProjectId", ProjectId);
             var pram = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(p1);
-            return _fenratro.ExecuteSqlQueryNonTransactional<IdNumber>(sql, pram);
+            return _one8.ExecuteSqlQueryNonTransactional<IdNumber>(sql, pram);
         }
     }
 }

@@ -236,7 +236,7 @@ GROUP BY lth.[Lower], lth.[Upper];
 
 
             // A combo with no matching diameter rows yields an empty list.
-            List<PnpMinBaseSpec> result = _fenratro.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>
+            List<PnpMinBaseSpec> result = _one8.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>
             (
                 sqlMinMaxBaseDob,
                         sqlParams
@@ -303,7 +303,7 @@ FROM (
 
             // The aggregate query always returns exactly one row, so a single-object result fits
             // here.
-            PnPMinTopSpecs result = _fenratro.ExecuteSqlQueryScalarNonTransactional<PnPMinTopSpecs>
+            PnPMinTopSpecs result = _one8.ExecuteSqlQueryScalarNonTransactional<PnPMinTopSpecs>
             (
                 sqlMinTopDob,
                         sqlParams

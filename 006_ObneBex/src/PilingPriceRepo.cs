@@ -83,7 +83,7 @@ namespace ObneBex
 			  new[] { par_ProjectId }
 			);
 
-			return _fenratro.ExecuteSqlQueryNonTransactional<IdName>(qry, parms);
+			return _one8.ExecuteSqlQueryNonTransactional<IdName>(qry, parms);
 		}
 	}
 }

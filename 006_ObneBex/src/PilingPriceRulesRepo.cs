@@ -124,7 +124,7 @@ namespace ObneBex
 			  new[] { par_LengthShadowId, par_GradeShadowId, par_SpecSpeciesComboId }
 			);
 
-			var list = _fenratro.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>(qry, parms);
+			var list = _one8.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>(qry, parms);
 			return list;
 		}
 	}

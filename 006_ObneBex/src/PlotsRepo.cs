@@ -11,7 +11,7 @@ namespace ObneBex
 {
     public class PlotsRepo : Repository<DataPlotMain>
     {
-        public PlotsRepo(One8Handler fenratro) : base(fenratro) { }
+        public PlotsRepo(One8Handler one8) : base(one8) { }
 
         public override IEnumerable<DataPlotMain> GetFromParent(int StandId)
         {

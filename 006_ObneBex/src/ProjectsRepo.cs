@@ -59,7 +59,7 @@ WHERE (s.DataProjectMainId = @ProjectId) AND (t.Id IS NULL);
             var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
-            return _fenratro.ExecuteSqlQueryNonTransactional<string>(sql, cleansed_parameters);
+            return _one8.ExecuteSqlQueryNonTransactional<string>(sql, cleansed_parameters);
         }
 
 
@@ -210,7 +210,7 @@ or  ((@ShowZmzp = 0) and
             var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
-            return _fenratro.ExecuteSqlQueryScalarNonTransactional<int>(sql, cleansed_parameters);
+            return _one8.ExecuteSqlQueryScalarNonTransactional<int>(sql, cleansed_parameters);
         }
 
 
@@ -236,7 +236,7 @@ and ((nt.Id IS NOT NULL) or (ns.Id IS NOT NULL))
             var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
-            return _fenratro.ExecuteSqlQueryNonTransactional<int>(sql, cleansed_parameters);
+            return _one8.ExecuteSqlQueryNonTransactional<int>(sql, cleansed_parameters);
         }
 
 
@@ -266,7 +266,7 @@ WHERE (s.DataProjectMainId = @ProjectId) AND (s2.Id IS NULL)
             var DB = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22);
             var cleansed_parameters = DB.ConvertParameters(parameters);
 
-            return _fenratro.ExecuteSqlQueryNonTransactional<int>(sql, cleansed_parameters);
+            return _one8.ExecuteSqlQueryNonTransactional<int>(sql, cleansed_parameters);
         }
 
 

@@ -27,7 +27,7 @@ namespace ObneBex
     public class Repository<TEntity> : IRepository<TEntity>, IRepoAdmin
         where TEntity : class, Ided
     {
-        protected readonly One8Handler _fenratro;
+        protected readonly One8Handler _one8;
         protected readonly GrowthHandler _growth;
         protected readonly SaToLandadexHandler _fvsout;
         protected readonly LandadexToSaHandler _fvsin;
@@ -47,12 +47,12 @@ namespace ObneBex
         /// on ctor, do meaningless calls into the property cache and entitytype definitions
         /// this encaches metadata, keeps late first caller from slow (docs claim not needed)
         /// </summary>
-        public Repository(One8Handler fenratro)
+        public Repository(One8Handler one8)
         {
-            _fenratro = fenratro;
+            _one8 = one8;
             // Every repository built from the same handler shares its context, so Add and Remove
             // from different repositories are committed together by one SaveChanges.
-            _context = _fenratro.Context;
+            _context = _one8.Context;
             // Warming the property cache here moves the first-use metadata cost from the first
             // caller into construction.
             PropertyCache.Encache<TEntity>();

@@ -36,11 +36,11 @@ namespace ObneBex
         /// distinct shadows of the folder that own rows of table T
         /// </summary>
         public List<IdName> ReadTableIdNamesForShadow<T>(int folderId) where T : class, IShadow
-            => _fenratro.ReadAll<T>().Where(x => x.Shadow.CompanyFolderId == folderId)
+            => _one8.ReadAll<T>().Where(x => x.Shadow.CompanyFolderId == folderId)
                 .Select(x => new IdName { Id = x.ShadowId, Name = x.Shadow.Name }).Distinct().ToList();
 
         public List<string> ReadTableNamesForShadow<T>(int folderId) where T : class, IShadow
-            => _fenratro.ReadShadowTableNamesForClass<T>(folderId).ToList();
+            => _one8.ReadShadowTableNamesForClass<T>(folderId).ToList();
 
         /// <summary>
         /// the shadow a set names for table T; null for no shadow

@@ -23,7 +23,7 @@ SELECT MIN(Id) AS Id, SpcsAbrvGroup, null AS InternalCopyId
   FROM SpecSpeciesCombo
   GROUP BY SpcsAbrvGroup;
 ";
-            return _fenratro.ExecuteSqlQueryNonTransactional<SpecSpeciesCombo>(sql);
+            return _one8.ExecuteSqlQueryNonTransactional<SpecSpeciesCombo>(sql);
         }
     }
 }

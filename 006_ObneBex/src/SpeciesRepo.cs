@@ -31,7 +31,7 @@ SELECT grp.Id, grp.Abbrev, stp.SpcsAbrv AS CsvSpecies
 
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inFolderId);
 
-            var query = _fenratro.ExecuteSqlQueryNonTransactional<DTOs.FormsGroupSpeciesSortGradeRecord>(sql, connected_parameters);
+            var query = _one8.ExecuteSqlQueryNonTransactional<DTOs.FormsGroupSpeciesSortGradeRecord>(sql, connected_parameters);
             // This is true for both a null result and an empty one.
             if (!(query?.Count > 0))
             {
@@ -115,7 +115,7 @@ ORDER BY grp.Abbrev;
 ";
             var inFolderId = new SqlParameter("@FolderId", FolderId);
             var connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inFolderId);
-            return _fenratro.ExecuteSqlQueryNonTransactional<DTOs.FormsOtherSpeciesSortGradeRecord>(
+            return _one8.ExecuteSqlQueryNonTransactional<DTOs.FormsOtherSpeciesSortGradeRecord>(
                 sql,
                 connected_parameters).ToList();
         }

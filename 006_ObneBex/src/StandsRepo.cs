@@ -783,7 +783,7 @@ order by tree.id, seg.Id
             var s = ReadOne(StandId);
             var id = s?.NonTimberedId ?? s?.NonStockedId;
             if (id == null) return null;
-            var d = _fenratro.Context.SupplementaryDatas.AsNoTracking().FirstOrDefault(x => x.Id == id);
+            var d = _one8.Context.SupplementaryDatas.AsNoTracking().FirstOrDefault(x => x.Id == id);
             var kind = s.NonTimberedId != null ? "NT" : "NS";
             return showExtended ? $"{kind}: {d?.Description}" : $"{kind}/{d?.Code}";
         }
@@ -890,7 +890,7 @@ order by tree.id, seg.Id
         /// </summary>
         public List<ComboTree3Seg> ReadTreeDetailsForStand(int StandId)
         {
-            return SpeedReadTreeSegmentsForStand(_fenratro, StandId)
+            return SpeedReadTreeSegmentsForStand(_one8, StandId)
                 .Select(x => new ComboTree3Seg { tree = x.tree, seg1 = x.seg1, seg2 = x.seg2, seg3 = x.seg3 }).ToList();
         }
 
@@ -1056,7 +1056,7 @@ SELECT distinct DataStandMainId FROM DataStandMetric dsm
             var ps = ConnectorFactory._connectors
                         .GetConnector(WhichDb.SuperAce22)
                         .ConvertParameters(project_param, path_param);
-            return _fenratro.ExecuteSqlQueryNonTransactional<int>(qry, ps);
+            return _one8.ExecuteSqlQueryNonTransactional<int>(qry, ps);
         }
     }
 }

@@ -66,7 +66,7 @@ where sd.TitleId in (select ost.Id from SupplementaryTitle ost where ost.Name = 
         public List<DTOs.FormsSuppleDataRecord> ShadowGetWoodTypeRecords(int ShadowId)
         {
             var tSupplementaryData = getSet<SupplementaryData>();
-            var tSupplementaryTitle = _fenratro.Context.SupplementaryTitles;
+            var tSupplementaryTitle = _one8.Context.SupplementaryTitles;
 
             // These are wood-type rows, sorted by TitleId, then Order, then Code. Each one is
             // filled in below with the species that use its code.
@@ -115,7 +115,7 @@ GROUP BY Id
             DbParameter[] connected_parameters = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAce22).ConvertParameters(inShadowId);
 
             // Have to use non-transactional because trying to cast DTO as table entity in transaction
-            var namesQuery = _fenratro.ExecuteSqlQueryNonTransactional<IdName>(sql, connected_parameters);
+            var namesQuery = _one8.ExecuteSqlQueryNonTransactional<IdName>(sql, connected_parameters);
 
             // A wood type that no species uses is left with WoodTypeSpeciesIncluded set to null.
             foreach (var item in dataRows)
