@@ -81,8 +81,8 @@ namespace BllEdit {
                     // The plot number is formatted before the duplicate check, so two inputs that
                     // format to the same number collide.
                     pnbr = _edtr.formatPlotNumber(pnbr);
-                    string vpnm = isValidPlotNumber(data, pnbr, fieldname, errors);
-                    return (vpnm != null, vpnm);
+                    string plotNumber = isValidPlotNumber(data, pnbr, fieldname, errors);
+                    return (plotNumber != null, plotNumber);
 
                 case nameof(DataPlotMain.PlotDate):
                     DateTime? dt = Valids.parseValidDate(val, fieldname, errors, ErrorCategory.IncorrectInput, fieldname, false);
@@ -91,14 +91,14 @@ namespace BllEdit {
                     return (dt.HasValue || empty, dt);
 
                 case nameof(DataPlotMain.Cruisers):
-                    string crws = Valids.parseValidAlphaNumeric(val, field, 50, errors, ErrorCategory.IncorrectInput, fieldname, false);
-                    return (crws != null || empty, crws);
+                    string cruisers = Valids.parseValidAlphaNumeric(val, field, 50, errors, ErrorCategory.IncorrectInput, fieldname, false);
+                    return (cruisers != null || empty, cruisers);
 
                 case nameof(DataPlotMain.BafInAt):
                     // This field is not parsed or limited in length. Any non-empty text is kept as
                     // it is, and empty text is stored as null.
-                    string brbf = empty ? null : val.ToString();
-                    return (true, brbf);
+                    string bafInAt = empty ? null : val.ToString();
+                    return (true, bafInAt);
 
                 case nameof(DataPlotMain.Notes):
                     string note = Valids.parseValidAlphaNumeric(val, field, 100, errors, ErrorCategory.IncorrectInput, fieldname, false);
@@ -109,8 +109,8 @@ namespace BllEdit {
                 case nameof(DataPlotMain.Z):
                     // X, Y and Z share one parse with no lower or upper bound. Empty input clears
                     // the coordinate.
-                    double? dubl = Valids.parseValidDouble(val, null, null, field, errors, ErrorCategory.IncorrectInput, fieldname, false);
-                    return (dubl.HasValue || empty, dubl);
+                    double? coordinate = Valids.parseValidDouble(val, null, null, field, errors, ErrorCategory.IncorrectInput, fieldname, false);
+                    return (coordinate.HasValue || empty, coordinate);
 
                 default:
                     return (false,null);

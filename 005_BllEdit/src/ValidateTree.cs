@@ -369,9 +369,9 @@ namespace BllEdit
 				case "FormPoint":    // allowed empty
 					if (!bStrictMode & isEmpty)
 						return (true, null);
-					var dtfp = parseValidInt(val, min: 4, max: 50, field,
+					var formPoint = parseValidInt(val, min: 4, max: 50, field,
 						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
-					return (dtfp != null, dtfp);
+					return (formPoint != null, formPoint);
 				case nameof(DataTreeMain.FormFactor):
 					if (isEmpty) return (true, null);
 					var ff = (short?)parseValidInt(val, min: 25, max: 99, field,
@@ -438,8 +438,8 @@ namespace BllEdit
 					// boleh is part of total height validation, i think zero would be valid for point samples
 					if (!bStrictMode)
 						fpinct = fpinct ?? 0;
-					var ehdt = isValidTopHeight(val, spclt, pft, fpinct, boleh, errors, fieldname);
-					return (ehdt != null, ehdt);
+					var totalHeight = isValidTopHeight(val, spclt, pft, fpinct, boleh, errors, fieldname);
+					return (totalHeight != null, totalHeight);
 
 			}
 			return (false, null);
