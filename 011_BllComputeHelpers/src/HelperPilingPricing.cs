@@ -112,7 +112,7 @@ namespace BllComputeHelpers
             float rnd_topdob = ComputeCore.Round(topdob, 100);
             // The first spec row whose four minimums are all met is taken, so row order decides
             // which rule wins when several fit.
-            var car = (from p in _pilingspecs
+            var match = (from p in _pilingspecs
                        join d in _pilingdims
                        on p.Id equals d.ClassesPilingPricingId
                        join s in _allSpeciesMaps
@@ -124,12 +124,12 @@ namespace BllComputeHelpers
 
             // A missing species map, length class or diameter minimum all end up here as one
             // diameter reject.
-            if (car == null)
+            if (match == null)
             {
                 string s = $"Piling reject. Seg {segnum}. " +
                     $"Nonconformant diams [{dxdib:#.00}, {dxdob:#.00} @3' & {topdib:#.00}, {topdob:#.00} @ Top] ";
                     tree.logWarning(s, ErrorCategory.PolesAndPilingsValidation, TreeErrorId.PNP_DIAMETERS); return null; }
-            return car.d;
+            return match.d;
         }
 
         public (bool, float, float, float, int, int)  //valid, dibf3, dobf3, topdob, length class, rule

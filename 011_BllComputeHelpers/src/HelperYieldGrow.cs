@@ -252,17 +252,17 @@ namespace BllComputeHelpers
         {
             var mets = new CoreMetrics(false);
             mets.DbId = orig.DbId;
-            mets.StandTpa = enfract(orig.StandTpa ?? 0, norm.StandTpa ?? 0);
-            mets.Bapa = enfract(orig.Bapa ?? 0, norm.Bapa ?? 0);
-            mets.BdFtPa = enfract(orig.BdFtPa ?? 0, norm.BdFtPa ?? 0);
-            mets.CuFtPa = enfract(orig.CuFtPa ?? 0, norm.CuFtPa ?? 0);
-            mets.GrossBdFtPa = enfract(orig.GrossBdFtPa ?? 0, norm.GrossBdFtPa ?? 0);
-            mets.GrossCuFtPa = enfract(orig.GrossCuFtPa ?? 0, norm.GrossCuFtPa ?? 0);
-            mets.Height = enfract(orig.Height ?? 0, norm.Height ?? 0);
-            mets.Stocking = enfract(orig.Stocking ?? 0, 100f);
+            mets.StandTpa = cappedFraction(orig.StandTpa ?? 0, norm.StandTpa ?? 0);
+            mets.Bapa = cappedFraction(orig.Bapa ?? 0, norm.Bapa ?? 0);
+            mets.BdFtPa = cappedFraction(orig.BdFtPa ?? 0, norm.BdFtPa ?? 0);
+            mets.CuFtPa = cappedFraction(orig.CuFtPa ?? 0, norm.CuFtPa ?? 0);
+            mets.GrossBdFtPa = cappedFraction(orig.GrossBdFtPa ?? 0, norm.GrossBdFtPa ?? 0);
+            mets.GrossCuFtPa = cappedFraction(orig.GrossCuFtPa ?? 0, norm.GrossCuFtPa ?? 0);
+            mets.Height = cappedFraction(orig.Height ?? 0, norm.Height ?? 0);
+            mets.Stocking = cappedFraction(orig.Stocking ?? 0, 100f);
             return mets;
         }
-        private float enfract(float orig, float norm)
+        private float cappedFraction(float orig, float norm)
         {
             // A zero normal gives 0 instead of dividing by zero; a value above normal is capped at
             // 1.
