@@ -260,8 +260,7 @@ namespace CtlLandadex
 
             // All we need to do is filter by the variant
             var dummy = _variants.Where(x => x.Value == variant).Select(x => x.Key).ToList();
-            var results = src.Where(x => dummy.Contains(x._DbData.Id)).ToList();
-            return results;
+            return src.Where(x => dummy.Contains(x._DbData.Id)).ToList();
         }
 
         private Dictionary<int, List<ComputeStand>> sortByYear(List<ComputeStand> cpstands, List<string> errors)

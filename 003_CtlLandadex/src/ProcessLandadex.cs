@@ -167,8 +167,7 @@ namespace CtlLandadex
                     // The input tables are emptied first so rows from an earlier batch are not
                     // simulated again.
                     new Crudder().DeleteLandadexOut(landadexInput);
-                    var retval = landadexInput.Insert(standInits) + landadexInput.Insert(plotInits) + landadexInput.Insert(treeInits);
-                    return retval;
+                    return landadexInput.Insert(standInits) + landadexInput.Insert(plotInits) + landadexInput.Insert(treeInits);
                 }
             }
             catch (Exception ex)

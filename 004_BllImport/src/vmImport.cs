@@ -180,8 +180,7 @@ namespace BllImport
         public async Task<int?> ImportTable(int SessionId, IDataTransfer idt, IdName idn, TransferOptions options, RichTextBox rtb_status = null, int? stage = null)
         {
             var xsfer = new Transfer();
-            int? l_count = await xsfer.XferTable(Transfer.transfer_type.import, idt, SessionId, idn, options, rtb_status, stage);
-            return l_count;
+            return await xsfer.XferTable(Transfer.transfer_type.import, idt, SessionId, idn, options, rtb_status, stage);
         }
 
         public async Task<int?> ImportTable(IDataTransfer idt, string tablename, TransferOptions options, RichTextBox rtb_status = null)
@@ -214,8 +213,7 @@ namespace BllImport
 
 
             var xsfer = new Transfer();
-            int? l_count = await xsfer.XferTable(Transfer.transfer_type.copy, xd, SessionId, idn, options, rtb_status);
-            return l_count;
+            return await xsfer.XferTable(Transfer.transfer_type.copy, xd, SessionId, idn, options, rtb_status);
         }
 
         private async Task<Tuple<int?, int?>> importProject(int CompanyId, string ProjectName, string FolderName, string serverOrPath, string oh8_data, RichTextBox rtb_status, ImportFrom fromwhere, TransferOptions options)

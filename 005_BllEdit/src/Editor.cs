@@ -22,22 +22,19 @@ namespace BllEdit {
         //
         //----------------------------------
         public DataProjectMain GetProject(One8Handler db, int id) {
-            var project = db.DataProjects.GetOne(id);
-            return project;
+            return db.DataProjects.GetOne(id);
         }
         //----------------------------------
         //----------------------------------
         public CompanyFolder GetFolderForProject(One8Handler db, int id) {
             var proj = GetProject(db, id);
-            var folder = proj?.ShadowSetForData.CompanyFolder;
-            return folder;
+            return proj?.ShadowSetForData.CompanyFolder;
         }
         //----------------------------------
         //----------------------------------
         //----------------------------------
         public DataStandMain GetStand(One8Handler db, int id) {
-            var stand = db.Stands.GetOne(id);
-            return stand;
+            return db.Stands.GetOne(id);
         }
         //----------------------------------
         //
@@ -655,8 +652,7 @@ namespace BllEdit {
             if (spids == null)      //error in species
                 return null;
 
-            var combo = findOrAddCombo(db, noo_spcs_group, spids);
-            return combo;
+            return findOrAddCombo(db, noo_spcs_group, spids);
         }
         //----------------------------------
         //

@@ -39,8 +39,7 @@ namespace BllEdit
             if(resultid?.Item1 != false) {
                 return resultid;
             }
-            var resultnotid = ValidateAndAssignFields(db, data, field, val, messages);
-            return resultnotid;
+            return ValidateAndAssignFields(db, data, field, val, messages);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace ObneBex
             var p1 = new SqlParameter("@StandId", StandId);
             var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             DbParameter[] parms = con.ConvertParameters(new SqlParameter[]{p1});
-            var trees = db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_read_for_stand, parms);
-            return trees;
+            return db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_read_for_stand, parms);
         }
 
         /// <summary>

@@ -107,8 +107,7 @@ namespace ObneBex
             var p2 = new SqlParameter("@StandId", StandId);
             var con = ConnectorFactory._connectors.GetConnector(WhichDb.SuperAceGrowth);
             DbParameter[] parms = con.ConvertParameters(new SqlParameter[]{p1, p2});
-            var trees = db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_trees_on, parms);
-            return trees;
+            return db.ExecuteSqlQueryNonTransactional<DataTreeGrown>(sql_trees_on, parms);
         }
 
         #endregion

@@ -23,8 +23,7 @@ namespace ObneBex
 		public IList<ClassesPilingPricing> LoadSpecsInclusive(int ShadowId)
 		{
 			// Loads every rule of one table with its species combination, untracked.
-			var qry = ((SuperAceDb)_context).ClassesPilingPricings.AsNoTracking().Include(t => t.SpecSpeciesCombo).Where(x => x.ShadowId == ShadowId).ToList();
-			return qry;
+			return ((SuperAceDb)_context).ClassesPilingPricings.AsNoTracking().Include(t => t.SpecSpeciesCombo).Where(x => x.ShadowId == ShadowId).ToList();
 		}
 
 		private IQueryable<ClassesPilingPricing> query(int ShadowId, int LengthShadowId, int GradeShadowId)
@@ -124,8 +123,7 @@ namespace ObneBex
 			  new[] { par_LengthShadowId, par_GradeShadowId, par_SpecSpeciesComboId }
 			);
 
-			var list = _one8.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>(qry, parms);
-			return list;
+			return _one8.ExecuteSqlQueryNonTransactional<PnpMinBaseSpec>(qry, parms);
 		}
 	}
 }

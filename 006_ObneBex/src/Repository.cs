@@ -413,8 +413,7 @@ namespace ObneBex
 
         public IQueryable<TEntity> QueryRead()
         {
-            var rv = _context.Set<TEntity>().AsNoTracking();
-            return rv;
+            return _context.Set<TEntity>().AsNoTracking();
         }
 
 

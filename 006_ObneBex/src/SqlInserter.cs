@@ -52,8 +52,7 @@ namespace ObneBex
 				return 0;
 			}
 
-			int rtn = insertList<T>(db, sql, list, propnames);
-			return rtn;
+			return insertList<T>(db, sql, list, propnames);
 		}
 
 		public async Task<int?> InsertAsync<T>(HandlerBase db, IEnumerable<T> list) where T : class, Ided, ITableName
@@ -69,8 +68,7 @@ namespace ObneBex
 				.ToArray<string>();
 			var sql = buildCommandString<T>(propnames);
 			// The whole batch, including its transaction, runs on a thread-pool thread.
-			int rtn = await Task.Run<int>(() => insertList<T>(db, sql, list, propnames));
-			return rtn;
+			return await Task.Run<int>(() => insertList<T>(db, sql, list, propnames));
 		}
 
 		private int insertList<T>(HandlerBase db, string sql, IEnumerable<T> list, string[] propnames) where T : class, Ided

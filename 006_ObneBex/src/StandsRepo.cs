@@ -275,8 +275,7 @@ INNER JOIN _Ids ids ON s.Id = ids.csv
             var csv = Helper.BuildCsv(sids);
             var csv_param = new SqlParameter("@id_list", csv);
 
-            var stands = db.Speedy.Stands.ReadSql(SpeedStandReader.sql_stands_for_id_list, new[] { csv_param });
-            return stands;
+            return db.Speedy.Stands.ReadSql(SpeedStandReader.sql_stands_for_id_list, new[] { csv_param });
         }
 
         public List<DataPlotMain> RawSqlLoadPlotsForStands(One8Handler db, int[] sids)
@@ -288,21 +287,18 @@ INNER JOIN _Ids ids ON s.Id = ids.csv
             var csv = Helper.BuildCsv(sids);
             var csv_param = new SqlParameter("@id_list", csv);
 
-            var plots = db.Speedy.Plots.ReadSql(SpeedPlotReader.sql_plots_for_id_list, new[] { csv_param });
-            return plots;
+            return db.Speedy.Plots.ReadSql(SpeedPlotReader.sql_plots_for_id_list, new[] { csv_param });
         }
 
 
         public List<DataPlotMain> RawSqlLoadPlotsForStand(One8Handler db, int StandId)
         {
-            var plots = db.Speedy.Plots.ReadSql(SpeedPlotReader.sql_plots_for_stand, new SqlParameter("@StandId", SqlDbType.Int) { Value = StandId });
-            return plots;
+            return db.Speedy.Plots.ReadSql(SpeedPlotReader.sql_plots_for_stand, new SqlParameter("@StandId", SqlDbType.Int) { Value = StandId });
         }
 
         public List<StandSiteIndex> RawSqlLoadSiteIndicesForStand(One8Handler db, int StandId)
         {
-            var indices = db.Speedy.SiteIndices.ReadSql(db.Speedy.SiteIndices.SqlForStand, new SqlParameter("@StandId", SqlDbType.Int) { Value = StandId });
-            return indices;
+            return db.Speedy.SiteIndices.ReadSql(db.Speedy.SiteIndices.SqlForStand, new SqlParameter("@StandId", SqlDbType.Int) { Value = StandId });
         }
 
         public List<StandKeyboardInput> RawSqlLoadKeyboardStand(One8Handler db, int StandId, bool grown = false)
@@ -857,8 +853,7 @@ order by tree.id, seg.Id
 
             // The merge needs TreeId order, so the plot and tree number order is applied only
             // after pairing.
-            var sorted = comb.OrderBy(s => s.tree.PlotNumber).ThenBy(s => s.tree.TreeNumber).ToList();
-            return sorted;
+            return comb.OrderBy(s => s.tree.PlotNumber).ThenBy(s => s.tree.TreeNumber).ToList();
         }
 
         /// <summary>

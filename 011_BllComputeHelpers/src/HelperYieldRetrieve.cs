@@ -50,8 +50,7 @@ namespace BllComputeHelpers
                         return valuesNear2;
                     }
                     var valuesFar2 = interpolateSI(SI, yldrows[1], yldrows[1]);
-                    var result2 = interpolateAge(age, valuesNear2, valuesFar2, yldrows[0], yldrows[1]);
-                    return result2;
+                    return interpolateAge(age, valuesNear2, valuesFar2, yldrows[0], yldrows[1]);
                 case 3:
                     var rule_3_lwr = yldrows[0];
                     var rule_3_upr = yldrows[0].SiteIndex != yldrows[1].SiteIndex ? yldrows[1] : rule_3_lwr;
@@ -59,13 +58,11 @@ namespace BllComputeHelpers
                     var rule_3_far = yldrows[2];
                     var ruleNear3 = yldrows[1].TotalAge == yldrows[2].TotalAge ? yldrows[1] : rule_3_far;
                     var valuesFar3 = interpolateSI(SI, ruleNear3, rule_3_far);
-                    var result3 = interpolateAge(age, vals_lwr, valuesFar3, yldrows[0], yldrows[2]);
-                    return result3;
+                    return interpolateAge(age, vals_lwr, valuesFar3, yldrows[0], yldrows[2]);
                 case 4:
                     var curve_far = interpolateSI(SI, yldrows[0], yldrows[1]);
                     var curve_near = interpolateSI(SI, yldrows[2], yldrows[3]);
-                    var final = interpolateAge(age, curve_far, curve_near, yldrows[0], yldrows[2]);
-                    return final;
+                    return interpolateAge(age, curve_far, curve_near, yldrows[0], yldrows[2]);
                 default:
                     return null;
             }
@@ -102,8 +99,7 @@ namespace BllComputeHelpers
 
         private static float interp(double upr, double lwr, double adjust)
         {
-            var result = (float)(lwr + (upr - lwr) * adjust);
-            return result;
+            return (float)(lwr + (upr - lwr) * adjust);
         }
 
         private static CoreMetrics interpolateAge(int age, CoreMetrics val_lwr, CoreMetrics val_upr, RulesYield rule_lwr, RulesYield rule_upr)

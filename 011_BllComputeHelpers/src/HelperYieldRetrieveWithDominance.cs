@@ -254,8 +254,7 @@ namespace BllComputeHelpers
                             // value at the older age. The blend below then runs between the first
                             // row's site-blended value and this one.
                             var dom_val_interp1_2 = HelperYieldRetrieveWithDominance.interpolateSI(dom, SI, yldrows[1], yldrows[1]);
-                            var ret = HelperYieldRetrieveWithDominance.interpolateAge(age, dom_val_interp1_1, dom_val_interp1_2, yldrows[0], yldrows[1]);
-                            return ret;
+                            return HelperYieldRetrieveWithDominance.interpolateAge(age, dom_val_interp1_1, dom_val_interp1_2, yldrows[0], yldrows[1]);
                         }
                     }
                 case 3:
