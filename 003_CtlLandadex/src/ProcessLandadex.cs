@@ -78,7 +78,7 @@ namespace CtlLandadex
 
             var landadexResults = await new BllImport.vmImport().ImportLandadexProject(null);
             // Null means success; zero imported rows is treated as an error.
-            return landadexResults > 0 ? (string)null : "No data returned from Landadex\nOn " + generateErrorName(cpstands) + "\n";
+            return landadexResults > 0 ? null : "No data returned from Landadex\nOn " + generateErrorName(cpstands) + "\n";
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace ObneBex
         {
             // Runs against the context directly, so it ignores any filtering the base repository
             // methods apply.
-            return ((SuperAceDb)(object)_context).DataPlotMains.Where(x => x.DataStandMain.DataProjectMainId == ProjectId)
+            return ((SuperAceDb)_context).DataPlotMains.Where(x => x.DataStandMain.DataProjectMainId == ProjectId)
                 .Select(x => new IdLink { Id = x.Id, Name = x.PlotNumber, Parent = x.DataStandMainId }).ToList();
         }
 

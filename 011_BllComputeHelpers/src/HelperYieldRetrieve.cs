@@ -112,7 +112,7 @@ namespace BllComputeHelpers
             double ageRange = (double)(rule_upr.TotalAge - rule_lwr.TotalAge);
             double ageAdjust = (double)(age - rule_lwr.TotalAge);
             // A zero or negative age range gives factor 0, which returns the lower-age values.
-            double ageFactor = ageRange > 0 ? (double)(ageAdjust / ageRange) : (double)0;
+            double ageFactor = ageRange > 0 ? ageAdjust / ageRange : 0;
             if (ComputeCore.isZero(ageFactor))
             {
                 return val_lwr;
