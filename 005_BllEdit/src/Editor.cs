@@ -74,7 +74,7 @@ namespace BllEdit {
             // Segment number 255 is left out of the maximum, so it never pushes the next number
             // up. A null list or a list with no other segments gives a null max, and the method
             // then returns 1. Example: segments 1, 2 and 255 give 3.
-            var maxSegNbr = segments?.Where(x => x.SegmentNumber != 255).Max(x => x.SegmentNumber);
+            var maxSegNbr = segments?.Where(x => x.SegmentNumber != Constants.GROWTH_SEGMENT_NUMBER).Max(x => x.SegmentNumber);
 
             var next = maxSegNbr + 1;
             return !next.HasValue ? 1 : next.Value;

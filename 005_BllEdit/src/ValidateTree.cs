@@ -374,7 +374,7 @@ namespace BllEdit
 					return (formPoint != null, formPoint);
 				case nameof(DataTreeMain.FormFactor):
 					if (isEmpty) return (true, null);
-					var ff = (short?)parseValidInt(val, min: 25, max: 99, field,
+					var ff = (short?)parseValidInt(val, min: Constants.MIN_FORM_FACTOR, max: Constants.MAX_FORM_FACTOR, field,
 						err: errors, category: ErrorCategory.IncorrectInput, columnname: fieldname);
 					return (ff != null, ff);
 				case "TdfPercent":

@@ -70,7 +70,7 @@ namespace ObneBex
                         && x.CountyName.ToUpper() == ct).AsNoTracking().OrderBy(x => x.SortOrder).Select(x => x.Location).FirstOrDefault();
                         
                     // With no matching county row, the location is 708 and the variant is "pn".
-                    fv.Location = loc ?? 708;
+                    fv.Location = loc ?? Constants.DEFAULT_LANDADEX_LOCATION;
                     fv.Variant = var??"pn";
 
                     // update 
