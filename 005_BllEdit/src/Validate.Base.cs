@@ -102,12 +102,12 @@ namespace BllEdit
                     return spcs?.Id;
 
                 case "SortCode":
-                    var x5 = ShadowId == null ? project.ShadowSetForData.ClassesLogSortShadowId : ShadowId;
-                    return _edtr.getSortCodeId(db, x5, value, errors);
+                    var sortShadowId = ShadowId == null ? project.ShadowSetForData.ClassesLogSortShadowId : ShadowId;
+                    return _edtr.getSortCodeId(db, sortShadowId, value, errors);
 
                 case "GradeCode":
-                    var x6 = ShadowId == null ? project.ShadowSetForData.ClassesLogGradeShadowId : ShadowId;
-                    return _edtr.getGradeCodeId(db, x6, value, errors);
+                    var gradeShadowId = ShadowId == null ? project.ShadowSetForData.ClassesLogGradeShadowId : ShadowId;
+                    return _edtr.getGradeCodeId(db, gradeShadowId, value, errors);
 
                 case "CostTypeDisplayCode":
                     return _edtr.getStaticCostTypeId(db, value, errors);
