@@ -59,14 +59,14 @@ namespace Reports_DevEx
             XRLabel[] epilog_vals = BuildEpilogDetails.buildDetailLabels(new_pcts);
 
             // add the new columns in
-            var xx = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid], "PricesTable");
-            var xx1 = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 1], "PolePricesTable");
-            var xx2 = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 2], "PilingPricesTable");
-            var xx3 = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 3], "CostsTable");
-            var xx4 = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 4], "HaulingTable");
+            var pricesLabel = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid], "PricesTable");
+            var polePricesLabel = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 1], "PolePricesTable");
+            var pilingPricesLabel = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 2], "PilingPricesTable");
+            var costsLabel = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 3], "CostsTable");
+            var haulingLabel = BuildEpilogDetails.buildDetailLabel(new_pcts[acum_wid + 4], "HaulingTable");
 
             // return the new details and column widths
-            return (columns: epilog_vals.Concat(new[] { xx, xx1, xx2, xx3, xx4 }).ToArray(), new_pcts);
+            return (columns: epilog_vals.Concat(new[] { pricesLabel, polePricesLabel, pilingPricesLabel, costsLabel, haulingLabel }).ToArray(), new_pcts);
         }
 
         private void EpilogReport_DataSourceDemanded(object sender, EventArgs e)
