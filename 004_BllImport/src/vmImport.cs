@@ -66,8 +66,7 @@ namespace BllImport
                 options.UseGrowthDatabase = true;
             }
 
-            var tdrv = new XferImportLandadex.ImportLandadex_data();
-            IDataTransfer idt = tdrv;
+            IDataTransfer idt = new XferImportLandadex.ImportLandadex_data();
             // start the session
             idt.Start(0, options);
 
