@@ -547,12 +547,12 @@ namespace BllEdit {
                 return null;
             }
 
-            var agea = stand.DataStandTreeAges.Where( x => x.Age == age).FirstOrDefault();
-            if(agea == null) {
+            var ageEntry = stand.DataStandTreeAges.Where( x => x.Age == age).FirstOrDefault();
+            if(ageEntry == null) {
                 errors?.Add( $"'{age}'. Age entry not set in stand", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
-            return agea;
+            return ageEntry;
         }
         //
         //----------------------------------
