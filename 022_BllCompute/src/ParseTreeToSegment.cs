@@ -398,7 +398,7 @@ namespace BllCompute
         }
 
 
-        // SLES#4355 pnp logic specific to 2008 DLL, not for growth models
+        // pnp logic specific to 2008 DLL, not for growth models
         // when growing Pnp and we convert to logs, we have to recompute even the original results of the tree
         // if its growing a pole OR wants to include pnp in the results of a tree (scale_basis == "Logs")
         // then re-divide the bottom trees which exceed max len into shorter trees/segments
@@ -536,7 +536,7 @@ namespace BllCompute
         }
 
 
-        /* SLES#4355
+        /*
         * processJoinSegments handles where two segements are joined together: XXX/YY0 */
         private void processJoinSegments(IList<ComputeSegment> segs)
         {
@@ -642,7 +642,7 @@ namespace BllCompute
         }
 
 
-        /* SLES#4355 - repeatedly chew off max log lengths from the available height until thats not possible any more */
+        /* repeatedly chew off max log lengths from the available height until thats not possible any more */
         private List<float> getTopHeights2020Algorithm(bool generatemany, float maxlen, float minlen, float? buttht, float? room, float ftrim, float? seglen)
         {
             var rslt = new List<float>();
@@ -672,7 +672,7 @@ namespace BllCompute
             return rslt;
         }
 
-        /* SLES#4355 new impl:
+        /*
             based on the count of maxLen logs that are needed, we divide up the work (room) by that count into equal segs,
             with the leftover going to the bottom or top log */
         private List<float> getTopHeights2008Algorithm(bool generatemany, float maxlen, float? buttht, float? room, float ftrim, float? origseglen, bool longBottom)
@@ -712,7 +712,6 @@ namespace BllCompute
             }
             return heights;
         }
-        /* end SLES#4355 new impl*/
 
         private void replaceSegment(IList<ComputeSegment> segs, ComputeTree tree, int insertPoint, float ftrim, float buttht, List<float> heights, bool TreatPnpAsLogs = true)
         {
