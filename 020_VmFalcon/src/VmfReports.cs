@@ -98,13 +98,13 @@ namespace VmFalcon {
 				List<string> reports;
 				using (ReportForm frm = new ReportForm((int)mProject?._Id, mProject._compute, f, rptOptions)) {
 					frm.StartPosition = FormStartPosition.CenterParent;
-					var dyslekzia = frm.ShowDialog();
+					var dialogResult = frm.ShowDialog();
 					// Overrides are loaded before the cancel check, so that a cancel still removes
 					// them.
 					if (frm.OverrideData != null) {
 						loadOverrides(db, frm);
 					}
-					if (dyslekzia == DialogResult.Cancel) {
+					if (dialogResult == DialogResult.Cancel) {
 						return false;
 					}
 					reports = new List<string>(frm.Results);
