@@ -62,14 +62,14 @@ namespace XferImportPrivira
             // FirstOrDefault returns the value type's default.
             var lbs = this.buildLbsPerCcf();
             var staticSpecies = ohOne._One8Handler.StaticSpecies.ReadAll();
-            var tstPecis = ((DbDrivers.AdoReader<Oh8.TSPECy>)ohOne._FlipHandler.T_SPECy).ReadAll().ToList();        //  Get legacy tree species
+            var legacySpecies = ((DbDrivers.AdoReader<Oh8.TSPECy>)ohOne._FlipHandler.T_SPECy).ReadAll().ToList();        //  Get legacy tree species
 
             // The query is deferred and runs once, in the ToList below. Only rows matching a
             // static species by trimmed abbreviation and a folder shadow by table name survive.
             // Every other join is a left join, so a missing group or rule leaves that range
             // variable null. A key with several matches multiplies the source row.
             IEnumerable<DbTbls.ClassesTreeSpecy> rClasses =
-                 from src in tstPecis
+                 from src in legacySpecies
                  join st_spc in staticSpecies on src.Abrv.Trim() equals st_spc.SpcsAbrv
                  join shd in shadows on src.Table_Name equals shd.Name
                  join oj1 in aSuboGrps on src.ASubo?.Trim() equals oj1.Abbrev into gj1
