@@ -59,7 +59,7 @@ namespace XferImportSa22 {
       , List<IdLink>  sut_maps ) {
 
       // A source row that matches several existing rows yields one link for each match.
-      var wat
+      var matches
         = from csv in ohOne._One8CsvHandler.Get<SpecPoleUnitPrice>()
           join  p in cp_pricing_maps on csv.ClassesPolePricingId    equals p.Parent
           join sut in sut_maps on csv.StaticsUnitTypeId equals sut.Parent
@@ -70,7 +70,7 @@ namespace XferImportSa22 {
 
           select new IdLink { Id = bef.Id, Parent = csv.Id };
 
-      return wat.ToList();
+      return matches.ToList();
     }
     #endregion Get Matches
 
