@@ -15,15 +15,15 @@ namespace XferImportSa22 {
     protected override List<Grp>get(DbAccess.DbHandler ohOne,int id_ImporterStatus) {
       if(!prep(ohOne,id_ImporterStatus)){return null;}
 
-      var exgs=ohOne._One8Handler.ReadFoldered<Grp>(_folderId);
-      var agi=exgs.Select(x=>x.Abbrev).ToList();
+      var existing=ohOne._One8Handler.ReadFoldered<Grp>(_folderId);
+      var existingAbbrevs=existing.Select(x=>x.Abbrev).ToList();
 
       var csv=ohOne._One8CsvHandler.Get<Grp>();
-      var cgi=csv?.Select(x=>x.Abbrev)?.Where(x=>x!=null)?.ToList();
-      if(cgi==null){return new List<Grp>();}
+      var csvAbbrevs=csv?.Select(x=>x.Abbrev)?.Where(x=>x!=null)?.ToList();
+      if(csvAbbrevs==null){return new List<Grp>();}
       // Comparison is by Abbrev only, case-sensitive. Existing abbreviations are skipped, and a
       // null CSV list yields an empty result above.
-      var list=cgi.Except(agi).ToList();
+      var list=csvAbbrevs.Except(existingAbbrevs).ToList();
       if(list?.Count<=0){return new List<Grp>();}
 
       // A CSV abbreviation that appears twice yields two new rows, because Except deduplicates
