@@ -157,12 +157,12 @@ namespace VmFalcon
 
       var ctl = sender as TextEdit;
 
-      if ( !( ctl?.Tag is Int32 agendx ) )
+      if ( !( ctl?.Tag is Int32 ageIndex ) )
         return;
 
       this.amProcessing = true;
 
-      var agecode = agendx+1;
+      var agecode = ageIndex+1;
      
       // Text that does not parse gives null, which is handled as a delete of the stored age.
       var newval = ctl.Text?.parse_i();
