@@ -186,8 +186,8 @@ namespace BllComputeReports
                     string sp_code = spemets[i]._SpeciesCode;
                     string st_code = spemets[i]._StatusCode;
 
-                    var ssves = cssVals.Where(x => x.SpeciesCode == sp_code && x.StatusCode == st_code);
-                    var cm = ssves.Select(x => x.Metrics).ToArray();
+                    var matching = cssVals.Where(x => x.SpeciesCode == sp_code && x.StatusCode == st_code);
+                    var cm = matching.Select(x => x.Metrics).ToArray();
 
                     stemp[i] = HelperDominance.PickDominantAge(domination, cm );
                 }
