@@ -59,12 +59,12 @@ namespace XferImportPrivira
         {
             // Unit type rows are matched by upper-cased enum name, so the unit types must be
             // seeded first; an unmatched name gives a unit type id of 0.
-            StaticsUnitType uty = db.UnitTypes.GetOne(x => x.Name == unit.ToString().ToUpper());
+            StaticsUnitType unitType = db.UnitTypes.GetOne(x => x.Name == unit.ToString().ToUpper());
 
             return new SpecPoleUnitPrice
             {
                 ClassesPolePricingId = cppid,
-                StaticsUnitTypeId = uty?.Id ?? 0
+                StaticsUnitTypeId = unitType?.Id ?? 0
             };
 
         }
