@@ -260,8 +260,7 @@ namespace Xfer {
 
             var list = source.GroupBy(x => x).Select(x => x.Key).ToList();
 
-            var res = (list.Except(processed).ToList());
-            return res;
+            return list.Except(processed).ToList();
         }
 
 
