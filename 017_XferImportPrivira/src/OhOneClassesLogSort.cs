@@ -16,8 +16,7 @@ namespace XferImportPrivira
             
             // Rows with an empty Sort code are never imported, so the count leaves them out to
             // match get.
-            var list = ohOne._FlipHandler.T_SORGRD.ReadAll().Where(x => x.Sort != "").Count();
-            return list;
+            return ohOne._FlipHandler.T_SORGRD.ReadAll().Where(x => x.Sort != "").Count();
         }
 
         protected override Func<Db_Two2.ClassesLogSort, string> getTrackingPredicate()

@@ -51,11 +51,10 @@ namespace XferImportPrivira
             // Union drops duplicates across the three sources, and Except leaves out names the
             // folder already has. Rerunning the import therefore adds only names that are still
             // missing.
-            var res = fp.Union(df).Union(nn).Except(cur).Select(x => new Shadow {
+            return fp.Union(df).Union(nn).Except(cur).Select(x => new Shadow {
                 CompanyFolderId = folderid.Value,
                 Name = x
             }).ToList();
-            return res;
         }
         string[] flip_tbls = {
 "TAge",

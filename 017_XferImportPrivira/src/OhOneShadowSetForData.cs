@@ -127,11 +127,10 @@ namespace XferImportPrivira
                 return Options.datashadows;
             }
             // Uses the newest company-level set (highest Id) and skips sets tied to a stand.
-            var refset = ohOne._One8Handler.DataShadows.ReadMany(x =>
+            return ohOne._One8Handler.DataShadows.ReadMany(x =>
                 x.CompanyFolder.CompanyMainId == CompanyId &&
                 x.DataStandMainId == null)
                 .OrderByDescending(x => x.Id).FirstOrDefault();
-            return refset;
         }
         /// <summary>
         /// Used when the company has no set to copy. Class lists point to "GENERAL" and cost and

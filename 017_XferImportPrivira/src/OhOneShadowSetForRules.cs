@@ -86,9 +86,8 @@ namespace XferImportPrivira
             }
             // Picks one company rules set through ReadOne, with no ordering applied, unlike the
             // newest-first choice for data sets.
-            var refset = ohOne._One8Handler.RuleShadows.ReadOne(x =>
+            return ohOne._One8Handler.RuleShadows.ReadOne(x =>
                 x.CompanyFolder.CompanyMainId == CompanyId );
-            return refset;
         }
         /// <summary>
         /// Without a source set, every rule reference points to the folder's "GENERAL" set, and 0
