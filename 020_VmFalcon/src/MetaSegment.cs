@@ -308,8 +308,7 @@ namespace VmFalcon {
             return comproj.GetLogSort(specs, seg.SortCode);
         }
         public bool IsEmptySegment() {
-            var empty = _edtr.validSeg.isEmptySegment(_data);
-            return empty;
+            return _edtr.validSeg.isEmptySegment(_data);
         }
         public bool NeedSwitch(int snum, Errors errors = null) {
             var sn = _data?.SegmentNumber;

@@ -97,8 +97,7 @@ namespace VmFalcon
     public static DataTreeDbhMetric MakeNewDataTreeDbhMetrics(One8Handler db, DataStandMetric dsm)
     {
       var edtr = new VmfEdit();
-      var td = edtr.edit.addTreeDbhMetrics(dsm);
-      return td;
+      return edtr.edit.addTreeDbhMetrics(dsm);
     }
 
     public static DataStandInput MakeNewDataStandInput(DataStandMetric _dsm, DataTreeDbhMetric _td)

@@ -293,8 +293,7 @@ namespace VmFalcon
             if (ds == null)
                 return null;
             var id = _treemanager?._data?.DataPlotMain?.Id;
-            var result = _treemanager?.getPlotStartInDataSource(ds, id);
-            return result;
+            return _treemanager?.getPlotStartInDataSource(ds, id);
         }
 
         protected override int getRefreshCount(string caption)

@@ -203,8 +203,7 @@ namespace VmFalcon
             if (str == null) return false;
             // Counts every species box, including the one being edited, so one occurrence is
             // allowed and a second is refused.
-            var dupe = isNotDuplicate(str);
-            return dupe;
+            return isNotDuplicate(str);
         }
         private string validateSpecies(string str)
         {
