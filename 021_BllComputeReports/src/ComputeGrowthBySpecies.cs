@@ -115,14 +115,13 @@ namespace BllComputeReports
 
         private ComputesSpeciesSummary buildResultRow(CoreMetrics mets)
         {
-            var ro = new ComputesSpeciesSummary()
+            return new ComputesSpeciesSummary()
             {
                 SpeciesCode = mets.SpeciesCode,
                 StatusCode = mets.StatusCode,
                 SortKey = (string)mets.SummaryKey,
                 Metrics = mets
             };
-            return ro;
         }
 
         /// <summary>

@@ -581,8 +581,7 @@ namespace BllComputeReports
 		private FinanceTimberCostRecord allocateFtc(FinanceTimberCostRecord old)
 		{
 			// CombineId is cleared, so the merged record is not itself merged again.
-			var ftc = new FinanceTimberCostRecord() { costs = new CoreFinances(), CostTypeId = old.CostTypeId, PrintOrder = old.PrintOrder, CostTypeName = old.CostTypeName, CombineId = null, LineItemDescription = old.LineItemDescription };
-			return ftc;
+			return new FinanceTimberCostRecord() { costs = new CoreFinances(), CostTypeId = old.CostTypeId, PrintOrder = old.PrintOrder, CostTypeName = old.CostTypeName, CombineId = null, LineItemDescription = old.LineItemDescription };
 		}
 
 		private bool? processCombinations()
