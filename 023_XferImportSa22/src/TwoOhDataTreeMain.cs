@@ -110,8 +110,7 @@ namespace XferImportSa22 {
 			} else {
 				// An empty or missing transfer file yields an empty list, whereas a failed prep
 				// yields null.
-				var z1 = new List<DataTreeMain>();
-				return z1;
+				return new List<DataTreeMain>();
 			}
 		}
 	}
