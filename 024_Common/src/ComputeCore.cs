@@ -182,8 +182,7 @@ namespace Common {
          if (bapa == null || (tr == 0))
             return null;
          // Inverts BA = k * DBH^2 * TPA: 54.5 sq ft over 100 trees gives about 10 inches.
-         var result = (float)Math.Sqrt((double)bapa / (Convert.ToDouble(_k) * tr));
-         return result;
+         return (float)Math.Sqrt((double)bapa / (Convert.ToDouble(_k) * tr));
       }
 
       /// <summary>
@@ -198,8 +197,7 @@ namespace Common {
          if (dbh == null || (tr == 0))
             return null;
          double d = dbh.Value;
-         var result = (float)(d * d * (Convert.ToDouble(_k) * tr));
-         return result;
+         return (float)(d * d * (Convert.ToDouble(_k) * tr));
       }
 
       /// <summary>
