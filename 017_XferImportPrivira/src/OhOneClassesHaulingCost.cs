@@ -59,18 +59,18 @@ namespace XferImportPrivira {
         /// </summary>
         private List<object[]> listFromExcel() {
             var ary = new List<object[]>();
-            ary.Add(new object[] { "ARLINGTON", 28, "Ton", (int)70, (int)85, (int)2, (int)40, (int)1 });
-            ary.Add(new object[] { "DARRINGTON", 28, "Ton", (int)40, (int)85, (int)1, (int)50, (int)1 });
-            ary.Add(new object[] { "DEMING", 28, "Ton", (int)160, (int)85, (int)4, (int)40, (int)1 });
-            ary.Add(new object[] { "EVERETT", 28, "Ton", (int)100, (int)85, (int)2, (int)50, (int)1 });
-            ary.Add(new object[] { "MT VERNON", 28, "Ton", (int)120, (int)85, (int)2, (int)50, (int)1 });
-            ary.Add(new object[] { "SNOHOMISH", 28, "Ton", (int)100, (int)85, (int)2, (int)5, (int)1 });
-            ary.Add(new object[] { "TACOMA", 28, "Ton", (int)180, (int)85, (int)4, (int)50, (int)1 });
-            ary.Add(new object[] { "DOCKEVER", 28, "Ton", (int)100, (int)85, (int)2, (int)50, (int)1 });
-            ary.Add(new object[] { "BUSEEVER", 28, "Ton", (int)100, (int)85, (int)2, (int)50, (int)1 });
-            ary.Add(new object[] { "SEASNO", 28, "Ton", (int)100, (int)85, (int)2, (int)5, (int)1 });
-            ary.Add(new object[] { "HAMPDARR", 28, "Ton", (int)40, (int)85, (int)1, (int)50, (int)1 });
-            ary.Add(new object[] { "POLESARL", 28, "Ton", (int)70, (int)85, (int)2, (int)40, (int)1 });
+            ary.Add(new object[] { "ARLINGTON", 28, "Ton", 70, 85, 2, 40, 1 });
+            ary.Add(new object[] { "DARRINGTON", 28, "Ton", 40, 85, 1, 50, 1 });
+            ary.Add(new object[] { "DEMING", 28, "Ton", 160, 85, 4, 40, 1 });
+            ary.Add(new object[] { "EVERETT", 28, "Ton", 100, 85, 2, 50, 1 });
+            ary.Add(new object[] { "MT VERNON", 28, "Ton", 120, 85, 2, 50, 1 });
+            ary.Add(new object[] { "SNOHOMISH", 28, "Ton", 100, 85, 2, 5, 1 });
+            ary.Add(new object[] { "TACOMA", 28, "Ton", 180, 85, 4, 50, 1 });
+            ary.Add(new object[] { "DOCKEVER", 28, "Ton", 100, 85, 2, 50, 1 });
+            ary.Add(new object[] { "BUSEEVER", 28, "Ton", 100, 85, 2, 50, 1 });
+            ary.Add(new object[] { "SEASNO", 28, "Ton", 100, 85, 2, 5, 1 });
+            ary.Add(new object[] { "HAMPDARR", 28, "Ton", 40, 85, 1, 50, 1 });
+            ary.Add(new object[] { "POLESARL", 28, "Ton", 70, 85, 2, 40, 1 });
             return ary;
         }
     }

@@ -55,19 +55,19 @@ namespace XferImportPrivira
             // International rules have no ReferenceBook value of the Northwest or Idaho kind.
             return new List<Db_Two2.RulesBoardFoot>
             {
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "B", Name = "BIA", VolumeTable = "IdahoScribner", ReferenceBook = "IdahoLogScalingManual", Diameter = "ROUND", SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD" },
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", Diameter = "ROUND", SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "B", Name = "BIA", VolumeTable = "IdahoScribner", ReferenceBook = "IdahoLogScalingManual", Diameter = "ROUND", SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD" },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "D", Name = "Doyle", VolumeTable = "DoyleFormula", Diameter = "ROUND", SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
 
 
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "E", Name = "Eastside", VolumeTable = "Scribner", ReferenceBook = "NorthwestLogRules", Diameter = "ROUND"     , SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "1IN8"      },
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "I", Name = "Idaho", VolumeTable = "IdahoScribner", ReferenceBook = "IdahoLogScalingManual", Diameter = "ROUND"  , SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "E", Name = "Eastside", VolumeTable = "Scribner", ReferenceBook = "NorthwestLogRules", Diameter = "ROUND"     , SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "1IN8"      },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "I", Name = "Idaho", VolumeTable = "IdahoScribner", ReferenceBook = "IdahoLogScalingManual", Diameter = "ROUND"  , SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
 
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "L", Name = "Doyle Len", VolumeTable = "DoyleLenFormula", Diameter = "ROUND", SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "L", Name = "Doyle Len", VolumeTable = "DoyleLenFormula", Diameter = "ROUND", SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
 
 
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "Q", Name = "International 1/4", VolumeTable = "International1/4LogRule", ReferenceBook = "New Hampshire Scaling Practices", Diameter = "ROUND", SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "R", Name = "International 1/8", VolumeTable = "International1/8LogRule", ReferenceBook = "International 1/8", Diameter = "ROUND", SplitLogLength = (short)20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
-                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "W", Name = "Westside", VolumeTable = "Scribner", ReferenceBook = "NorthwestLogRules", Diameter = "FLOOR", SplitLogLength = (short)40, SplitLogRule = "LONGTOP", Taper = "STANDARD" },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "Q", Name = "International 1/4", VolumeTable = "International1/4LogRule", ReferenceBook = "New Hampshire Scaling Practices", Diameter = "ROUND", SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "R", Name = "International 1/8", VolumeTable = "International1/8LogRule", ReferenceBook = "International 1/8", Diameter = "ROUND", SplitLogLength = 20, SplitLogRule = "LONGBOTTOM", Taper = "STANDARD"  },
+                new Db_Two2.RulesBoardFoot { ShadowId = ShadowIdGeneral, InputCode = "W", Name = "Westside", VolumeTable = "Scribner", ReferenceBook = "NorthwestLogRules", Diameter = "FLOOR", SplitLogLength = 40, SplitLogRule = "LONGTOP", Taper = "STANDARD" },
             };
         }
     }
