@@ -244,7 +244,7 @@ namespace VmFalcon
 
             // Copies the merged values back onto the grid row so the cells show what the manager
             // holds.
-            var rm = ((ComputesSpeciesLogRecord)row).Metrics;
+            var rm = row.Metrics;
             rm.Dbh = (float?)u.Dbh;
             rm.Bapa = (float?)u.Bapa;
             rm.GrossBdFtPa = (float?)u.GrossBdFtPa;
@@ -274,36 +274,36 @@ namespace VmFalcon
                     row.Metrics.SiteIndex = obj?.parse_i();
                     break;
                 case "Bapa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.Bapa = obj?.parse_f();
+                    row.Metrics.Bapa = obj?.parse_f();
                     break;
                 case "Dbh":
-                    ((ComputesSpeciesLogRecord)row).Metrics.Dbh = obj?.parse_f();
+                    row.Metrics.Dbh = obj?.parse_f();
                     break;
                 case "GrossBdFtPa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.GrossBdFtPa = obj?.parse_f();
+                    row.Metrics.GrossBdFtPa = obj?.parse_f();
                     break;
                 case "GrossCuFtPa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.GrossCuFtPa = obj?.parse_f();
+                    row.Metrics.GrossCuFtPa = obj?.parse_f();
                     break;
                 case "BdFtPa":
                 case "NetBdFtPa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.BdFtPa = obj?.parse_f();
+                    row.Metrics.BdFtPa = obj?.parse_f();
                     break;
                 case "CuFtPa":
                 case "NetCuFtPa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.CuFtPa = obj?.parse_f();
+                    row.Metrics.CuFtPa = obj?.parse_f();
                     break;
                 case "Stocking":
-                    ((ComputesSpeciesLogRecord)row).Metrics.Stocking = obj?.parse_f();
+                    row.Metrics.Stocking = obj?.parse_f();
                     break;
                 case "Height":
-                    ((ComputesSpeciesLogRecord)row).Metrics.Height = obj?.parse_f();
+                    row.Metrics.Height = obj?.parse_f();
                     break;
                 case "StandTpa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.StandTpa = obj?.parse_f();
+                    row.Metrics.StandTpa = obj?.parse_f();
                     break;
                 case "Lpa":
-                    ((ComputesSpeciesLogRecord)row).Metrics.Lpa = obj?.parse_f();
+                    row.Metrics.Lpa = obj?.parse_f();
                     break;
                 default:
                     return false;
