@@ -51,24 +51,24 @@ namespace BllComputeReports
                     diaClass?.MinDbh, diaClass?.MaxDbh);
                 row.DiaClassLower = (Int32?)diaClass?.MinDbh;
 
-                var nLogs = ((ComputesSpeciesLogRecord)row).Metrics.nLogs;
+                var nLogs = row.Metrics.nLogs;
                 // With zero acres the existing Lpa is kept.
                 row.Metrics.Lpa = (Acres == 0) ? row.Metrics.Lpa : nLogs / Acres;
-                var bdu = ((ComputesSpeciesLogRecord)row).Metrics.TotalMbf;
+                var bdu = row.Metrics.TotalMbf;
                 {
                   var value = ComputeCore.Cvt2Bdft(bdu);
                   // Per-log board feet only when there are logs and a conversion result; otherwise
                   // the prior value stays.
                   row.Metrics.BdFtPlog = (nLogs > 0 && value.HasValue) ?
                     value.GetValueOrDefault() / nLogs :
-                    ((ComputesSpeciesLogRecord)row).Metrics.BdFtPlog;
+                    row.Metrics.BdFtPlog;
                 }
-                var cu  = ((ComputesSpeciesLogRecord)row).Metrics.TotalCcf;
+                var cu  = row.Metrics.TotalCcf;
                 {
                   var value = ComputeCore.Cvt2Cuft(cu);
                   row.Metrics.CuFtPlog = (nLogs > 0 && value.HasValue) ?
                     value.GetValueOrDefault() / nLogs :
-                    ((ComputesSpeciesLogRecord)row).Metrics.CuFtPlog;
+                    row.Metrics.CuFtPlog;
                 }
 
                 updateResultRecord(row, Acres, diaVolumes);
