@@ -1142,7 +1142,7 @@ namespace BllCompute
                 // With no BAF height on the plot, the tree's form point is used, or else 4 or 16
                 // depending on the DefaultInAtBH option.
                 case null: _TR.InAt = (float)(_dbData.FormPoint == 4 ? 4f : (_dbData.FormPoint ?? (DefaultInAtBH ? 4f : 16f))); break;
-                default: _TR.InAt = (float)16; break;
+                default: _TR.InAt = 16; break;
             }
             // The BAF height never exceeds the bole height.
             if (_dbData.BoleHeight < _TR.InAt) { _TR.InAt = (float?)_dbData.BoleHeight; }
@@ -1249,7 +1249,7 @@ namespace BllCompute
             if (ff > 0)
             {
                 // A cruiser-entered form factor is a whole percent, so 82 becomes 0.82.
-                return (FactorType.valued, ff / (double)100);
+                return (FactorType.valued, ff / 100);
             }
             // Non-Volume and Killed Tree or Missing Bole Height
             if (isNonVolumeTree) { return null; }

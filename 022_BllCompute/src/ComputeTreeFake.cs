@@ -88,7 +88,7 @@ namespace BllCompute
             // Without a positive total height no volumes can be derived and the tree fails.
             if (_landadexData?.TotalHeight > 0d)
             {// we can compute everything??
-                _TR.Metrics.StandTpa = _landadexData.Tpa.HasValue ? (System.Single?)(float)_landadexData.Tpa.Value : default(float?);
+                _TR.Metrics.StandTpa = _landadexData.Tpa.HasValue ? (float)_landadexData.Tpa.Value : default(float?);
                 _TR.Metrics.Bapa = ComputeCore.ComputeBapaFromPerAcreMetrics(_TR.Metrics.Dbh, _TR.Metrics.StandTpa);
                 _TR.Metrics.PlotTpa = ComputeCore.ComputePlotTpa(_TR.PlotFactorType, _TR.Metrics.StandTpa, _nplots ?? 0);
                 // Trees per acre times acres gives the tree count, zero when either is missing.

@@ -126,7 +126,7 @@ namespace BllCompute
                 ddob = DxDob;
             }
 
-            int k1 = isPole ? (int)KONPOLE : (int)KONPILING;
+            int k1 = isPole ? KONPOLE : KONPILING;
             var rec = pullRecord(_currentSpcsStat3Sort, StandId, acres, k1, grade_class_id, lth_class_id, seg);
             // pullRecord always returns a record, so null here signals a broken state.
             if (rec == null) { throw new ApplicationException("Unexpected system state while processing PnP"); }
@@ -146,7 +146,7 @@ namespace BllCompute
             var isPole = seg.IsPole(seg.Sort);
             var (ddib, ddob, tdib, tdob) = HelperPnpCommon.GetDiameters(isPole, seg);
 
-            int k1 = isPole ? (int)KONPOLE : (int)KONPILING;
+            int k1 = isPole ? KONPOLE : KONPILING;
             // Grade key 0 marks the reject row; BuildResults turns it into grade code "RJ", with
             // no price and no length.
             pullRecord(_currentSpcsStat3Sort, StandId, acres, k1, 0, lth_class_id, seg).ContributeToMetrics(tdob, ddob, seg, scaling);
