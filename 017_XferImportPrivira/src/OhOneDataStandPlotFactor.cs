@@ -24,7 +24,7 @@ namespace XferImportPrivira
         /// </summary>
         protected override Func<DataStandPlotFactor, string> getTrackingPredicate()
         {
-            return x => $"{((DataStandPlotFactor)x).DataStandMainId}:{((DataStandPlotFactor)x).PfNumber}:{((DataStandPlotFactor)x).PfType}";
+            return x => $"{x.DataStandMainId}:{x.PfNumber}:{x.PfType}";
         }
 
         protected override List<DataStandPlotFactor> get(DbHandler ohOne, int id_ImporterStatus)

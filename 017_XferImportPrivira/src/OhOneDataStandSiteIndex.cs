@@ -18,7 +18,7 @@ namespace XferImportPrivira
         {
             // Tracking uses the site index value rather than the sequence, so equal values in two
             // slots of one stand share a key.
-            return x => $"{((DataStandSiteIndex) x).DataStandMainId}:{((DataStandSiteIndex) x).SiteIndex}";
+            return x => $"{x.DataStandMainId}:{x.SiteIndex}";
         }
 
         protected override List<DataStandSiteIndex> get(DbHandler ohOne, int id_ImporterStatus)
