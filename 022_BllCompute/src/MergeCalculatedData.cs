@@ -244,7 +244,7 @@ namespace BllCompute
 
                 // Set after the test so the next segment sees whether this one was a growth
                 // segment.
-                wasGrowthSeg = (dbsegment.SegmentNumber == 255);
+                wasGrowthSeg = (dbsegment.SegmentNumber == Constants.GROWTH_SEGMENT_NUMBER);
                 }
             return dbsegs.Count() + extra;
             }
@@ -365,7 +365,7 @@ namespace BllCompute
                     {
                     byte? v = dbsegs[i].SegmentNumber;
                     int? val = v != null ? v.Value : (int?)null;
-                    if (val == 255)
+                    if (val == Constants.GROWTH_SEGMENT_NUMBER)
                         {
                         markGrownSegment(result[nn + i], null);
                         }
@@ -394,11 +394,11 @@ namespace BllCompute
 
                 var sn  = dbsegment.SegmentNumber;
                 var val = sn != null ? sn.Value : (int?)null;
-                var val_255 = val == 255;
+                var val_255 = val == Constants.GROWTH_SEGMENT_NUMBER;
 
                 // Must be updated after isVirtualSegment is called, which needs the previous
                 // segment's state.
-                wasGrowthSeg = val == 255;
+                wasGrowthSeg = val == Constants.GROWTH_SEGMENT_NUMBER;
 
                 if (isvseg)
                     {
@@ -448,7 +448,7 @@ namespace BllCompute
         /// </summary>
         static void markGrownSegment<T>(T row, ComputeSegmentResults cseg)  where T : ComboTreeComputed
             {
-            byte? segnum = cseg?.SegmentNumber == null || (int)cseg.SegmentNumber == 255 ? (byte)1
+            byte? segnum = cseg?.SegmentNumber == null || (int)cseg.SegmentNumber == Constants.GROWTH_SEGMENT_NUMBER ? (byte)1
                                                                                          :  cseg.SegmentNumber;
             if (row as ComboTreeForEdits is ComboTreeForEdits noWorries)
                 {
@@ -475,7 +475,7 @@ namespace BllCompute
 
             int? dbSegnum_int = dbSegnum == null ? (int?)null : (int)dbSegnum;
 
-            if (dbSegnum_int != 255)
+            if (dbSegnum_int != Constants.GROWTH_SEGMENT_NUMBER)
                 {
                 int? sgSegnum_int = sgSegnum == null ? (int?)null : (int)sgSegnum;
 

@@ -502,7 +502,7 @@ namespace Common {
          // tree without volume.
          if (TreeCount == 0) return true;
          bool nonMerch = !(segCount > 0) && (!isCountTree);
-         bool miss = firstSegNum == 255;
+         bool miss = firstSegNum == Constants.GROWTH_SEGMENT_NUMBER;
          return nonMerch || miss;
       }
 
