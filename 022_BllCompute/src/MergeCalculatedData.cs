@@ -394,7 +394,7 @@ namespace BllCompute
 
                 var sn  = dbsegment.SegmentNumber;
                 var val = sn != null ? sn.Value : (int?)null;
-                var val_255 = val == Constants.GROWTH_SEGMENT_NUMBER;
+                var isGrowthSeg = val == Constants.GROWTH_SEGMENT_NUMBER;
 
                 // Must be updated after isVirtualSegment is called, which needs the previous
                 // segment's state.
@@ -425,7 +425,7 @@ namespace BllCompute
 
                 brow.s_computes = csegment;
 
-                if (val_255)
+                if (isGrowthSeg)
                     markGrownSegment(brow, csegment);
                 }
 
