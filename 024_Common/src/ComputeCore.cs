@@ -162,8 +162,6 @@ namespace Common {
       }
 
       public static float? ComputeLbsPerCcf(float? Tons, float? Ccf) {
-         // This local constant hides the class constant of the same value.
-         float LB_PER_TON = 2000f;
          if (Ccf > 0)
             return Tons * LB_PER_TON / Ccf;
          else
