@@ -283,7 +283,7 @@ namespace Common {
             return 0;
          }
          // Limiting distance in feet per foot of diameter; a BAF of 10 gives about 2.75.
-         return Math.Sqrt(75.62100219726562 / Convert.ToDouble(d));
+         return Math.Sqrt(Constants.MAGIC_NUMBER / d);
       }
 
       /// <summary>
