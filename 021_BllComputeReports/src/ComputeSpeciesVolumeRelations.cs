@@ -870,11 +870,11 @@ namespace BllComputeReports
             res.Add(cs2);
 
             // LbsPerLineal
-            ftemp = ComputeCore.isZero(cs.Total) ? 0 : (standmets.TonsPa * 2000.0f / cs.Total);
+            ftemp = ComputeCore.isZero(cs.Total) ? 0 : (standmets.TonsPa * Constants.LBS_PER_TON / cs.Total);
             stemp = new float?[n];
             for (int i = 0; i < n; i++)
             {
-                stemp[i] = ComputeCore.isZero(cs.Values?[i]) ? 0 : ((spemets[i]._mets.TonsPa * 2000.0f) / cs.Values[i]);
+                stemp[i] = ComputeCore.isZero(cs.Values?[i]) ? 0 : ((spemets[i]._mets.TonsPa * Constants.LBS_PER_TON) / cs.Values[i]);
             }
 
             cs2 = new ComputesSpeciesVolumes(Grouping, groupname, "{0:#,##0.00}", "Lbs per Lineal Ft Logs", ftemp, stemp);
