@@ -59,7 +59,7 @@ namespace XferImportSa22
                 .SelectMany(a => a.a.a.cru_gj.DefaultIfEmpty(), (a, cru) => new { a, cru })
                 .SelectMany(a => a.a.a.yrd_gj.DefaultIfEmpty(), (a, yrd) => new { a, yrd })
                 .GroupJoin(ntns, qq=> qq.a.a.a.a.a.c.Id, ntns_lj=> ntns_lj.standid,  (a, lj_ntns) => new {a, lj_ntns})
-                .SelectMany(a=> a.lj_ntns.DefaultIfEmpty(), (a,n)=> qg(a.a.a.a.a.a.a.c, a.a.a.a.sec, a.a.a.cru, a.a.yrd, n));
+                .SelectMany(a=> a.lj_ntns.DefaultIfEmpty(), (a,n)=> buildStand(a.a.a.a.a.a.a.c, a.a.a.a.sec, a.a.a.cru, a.a.yrd, n));
 
             return sq.ToList();
         }
@@ -197,7 +197,7 @@ namespace XferImportSa22
         /// Builds a fresh row under the current project. Remapped ids replace the old references,
         /// and InternalCopyId keeps the source stand's Id.
         /// </summary>
-        DataStandMain qg(DataStandMain source, IdLink sec, IdLink cru, IdLink yrd, ntns n )
+        DataStandMain buildStand(DataStandMain source, IdLink sec, IdLink cru, IdLink yrd, ntns n )
         {
             var dsm = new DataStandMain() {
                 DataProjectMainId = (int)_projectId
