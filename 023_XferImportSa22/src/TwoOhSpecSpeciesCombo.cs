@@ -44,17 +44,17 @@ namespace XferImportSa22
         /// </summary>
         internal static List<IdName> getDifferences(DbHandler ohOne, int id_ImporterStatus)
         {
-            IQueryable<string> e4 = from x in ohOne._One8Handler.ReadAll<SpecSpeciesCombo>() select x.SpcsAbrvGroup;
+            IQueryable<string> existingGroups = from x in ohOne._One8Handler.ReadAll<SpecSpeciesCombo>() select x.SpcsAbrvGroup;
 
             // Null groups are left out here, so a CSV row with a null group is never returned.
-            IEnumerable<string> e3 = from x in ohOne._One8CsvHandler.Get<SpecSpeciesCombo>() where x.SpcsAbrvGroup != null select x.SpcsAbrvGroup;
+            IEnumerable<string> csvGroups = from x in ohOne._One8CsvHandler.Get<SpecSpeciesCombo>() where x.SpcsAbrvGroup != null select x.SpcsAbrvGroup;
 
             // Except also removes duplicates, leaving each new group once.
-            List<string> e1 = e3.Except(e4).ToList();
+            List<string> newGroups = csvGroups.Except(existingGroups).ToList();
 
             return
                 (from x in ohOne._One8CsvHandler.Get<SpecSpeciesCombo>()
-                 where e1.Contains(x.SpcsAbrvGroup)
+                 where newGroups.Contains(x.SpcsAbrvGroup)
                  select new IdName
                           {
                               Id = x.Id,
