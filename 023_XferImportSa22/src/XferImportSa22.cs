@@ -16,11 +16,11 @@ namespace XferImportSa22
       }
 
       var sm = getMappedShadows(ohOne);
-      var nP = pullNewShadows<ClassesPolePricing>(sm, ohOne);
+      var newPricingShadows = pullNewShadows<ClassesPolePricing>(sm, ohOne);
       // A null list counts as nothing new, the same as an empty one.
-      bool hasNP = nP?.Count > 0;
-      var nD = pullNewShadows<ClassesPoleGrade>(sm, ohOne);
-      bool hasNG = nD?.Count > 0;
+      bool hasNP = newPricingShadows?.Count > 0;
+      var newGradeShadows = pullNewShadows<ClassesPoleGrade>(sm, ohOne);
+      bool hasNG = newGradeShadows?.Count > 0;
       // With no new pricing or grade shadows there is nothing to import, so return an empty list.
       // Null is returned only when prep fails.
       if(!hasNP && !hasNG)
@@ -31,15 +31,15 @@ namespace XferImportSa22
       var pcm = getMappedSpeciesCombos(ohOne);
 
       var match = TwoOhClassesPolePricing.getMatches(ohOne, sm, pcm);
-      var mg = TwoOhClassesPoleGrade.getMatches(ohOne, sm);
+      var gradeMatches = TwoOhClassesPoleGrade.getMatches(ohOne, sm);
 
       // Top specs whose pricing maps to an existing pricing and whose pricing shadow
       // (IdLink.Number) is among the newly pulled pricing shadows. Rows lacking any mapping are
       // dropped by the inner joins.
       var fN = from c in ohOne._One8CsvHandler.Get<SpecPoleTop>() join p in match
                on c.ClassesPolePricingId equals p.Parent
-               join p2 in nP on p.Number equals p2.Parent
-               join g in mg on c.ClassesPoleGradeId equals g.Parent
+               join p2 in newPricingShadows on p.Number equals p2.Parent
+               join g in gradeMatches on c.ClassesPoleGradeId equals g.Parent
                select new SpecPoleTop
                {
                  ClassesPolePricingId = p.Id,
@@ -53,12 +53,12 @@ namespace XferImportSa22
       // where null), but whose grade maps to a newly pulled grade shadow.
       var fD = from c in ohOne._One8CsvHandler.Get<SpecPoleTop>() join p in match
                on c.ClassesPolePricingId equals p.Parent
-               join pn in nP on p.Number equals pn.Parent
+               join pn in newPricingShadows on p.Number equals pn.Parent
                into x
                from ppl2 in x.DefaultIfEmpty()
                where ppl2 == null
-               join gL in mg on c.ClassesPoleGradeId equals gL.Parent
-               join gr in nD on gL.Number equals gr.Parent
+               join gL in gradeMatches on c.ClassesPoleGradeId equals gL.Parent
+               join gr in newGradeShadows on gL.Number equals gr.Parent
                select new SpecPoleTop
                {
                  ClassesPolePricingId = p.Id,
