@@ -183,11 +183,10 @@ namespace BllCompute
 
             //now the last-top segment needs to be computed
             var tseg = segs[count.Value - 1]; //last seg in list
-            var tcomp = tree;
             var tspan = tseg._SG.TopHeight + tseg._SG.Trim;
             // The last top is measured at top height plus trim, which matches where a following
             // butt would begin.
-            var tdib = tcomp.ComputeDibAtHeight(tspan);
+            var tdib = tree.ComputeDibAtHeight(tspan);
             applyDibAndComputeBarkFactor(tseg, tree, alsoComputeBarkFactors, tdib);
         }
 
