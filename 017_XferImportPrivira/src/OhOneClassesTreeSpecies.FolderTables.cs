@@ -52,12 +52,12 @@ namespace XferImportPrivira
             var shadowId = ohOne._One8Handler.Shadows.GetId(fdId.Value, "GENERAL");
             // A shadow id of 0 lets the rule and factor lookups still run, though they may match
             // nothing.
-            var ldOh8 = shadowId.HasValue ? shadowId.Value : 0;          // If we could not find the Shadow 'General' then default to using 0 as the shadow code for ldOh8
-            IEnumerable<dynamic> boardFt = ohOne._One8Handler.BoardFootRules.ShadowRead(ldOh8, "InputCode");
-            IEnumerable<dynamic> cubicFt = ohOne._One8Handler.CubicFootRules.ShadowRead(ldOh8, "InputCode");
-            IEnumerable<dynamic> aSubo = ohOne._One8Handler.ASubO.ShadowRead(ldOh8, "SpcsAbrv");
-            IEnumerable<dynamic> barkFt = ohOne._One8Handler.BarkFactor.ShadowRead(ldOh8, "SpcsAbrv");
-            IEnumerable<dynamic> formFt = ohOne._One8Handler.FormFactor.ShadowRead(ldOh8, "SpcsAbrv");
+            var generalShadowId = shadowId.HasValue ? shadowId.Value : 0;          // If we could not find the Shadow 'General' then default to using 0 as the shadow code for generalShadowId
+            IEnumerable<dynamic> boardFt = ohOne._One8Handler.BoardFootRules.ShadowRead(generalShadowId, "InputCode");
+            IEnumerable<dynamic> cubicFt = ohOne._One8Handler.CubicFootRules.ShadowRead(generalShadowId, "InputCode");
+            IEnumerable<dynamic> aSubo = ohOne._One8Handler.ASubO.ShadowRead(generalShadowId, "SpcsAbrv");
+            IEnumerable<dynamic> barkFt = ohOne._One8Handler.BarkFactor.ShadowRead(generalShadowId, "SpcsAbrv");
+            IEnumerable<dynamic> formFt = ohOne._One8Handler.FormFactor.ShadowRead(generalShadowId, "SpcsAbrv");
             // The lookup below compares against Abrv upper-cased and trimmed. When no key matches,
             // FirstOrDefault returns the value type's default.
             var lbs = this.buildLbsPerCcf();
