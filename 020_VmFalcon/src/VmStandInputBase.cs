@@ -183,11 +183,11 @@ namespace VmFalcon
             if (src?.Count > 0)
             {
                 // Construct a species list with indexes on the original species.
-                var _ssrc = src.Select((x, index) => new RowIndex<T, int>(x, index)).ToList();
+                var indexedRows = src.Select((x, index) => new RowIndex<T, int>(x, index)).ToList();
 
                 foreach (var row in _data)
                 {
-                    var index = _ssrc.FirstOrDefault(x => HelperCore.findMatch(row, x.row))?.index;
+                    var index = indexedRows.FirstOrDefault(x => HelperCore.findMatch(row, x.row))?.index;
                     // Unmatched rows get int.MaxValue, which formats wider than "000" and, as a
                     // string, sorts before "100"; the ordinal key stays correct only for fewer
                     // than 1000 items.
