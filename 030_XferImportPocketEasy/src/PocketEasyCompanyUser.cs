@@ -41,34 +41,34 @@ namespace XferImportPocketEasy
 			if(ProjectId == null)
 				return null;
 			var users = ohOne._One8Handler.Users.GetUsers(CompanyId);//all the users that exist
-			var allcgs = ohOne._One8Handler.CruiserGroups.GetNames(ProjectId.Value);
+			var cruiserGroups = ohOne._One8Handler.CruiserGroups.GetNames(ProjectId.Value);
 			IEnumerable<string> cruisers=null;
-			foreach(var cgi in allcgs)
+			foreach(var cruiserGroup in cruiserGroups)
 			{
-				var words=cgi.Name.Split(' ');
-				var ucs=parseNewUsers(users, words);
+				var words=cruiserGroup.Name.Split(' ');
+				var groupCodes=parseNewUsers(users, words);
 				// Union drops duplicate codes, so a cruiser named in several groups or plots is
 				// added once.
-				if(ucs != null)
-					cruisers=cruisers == null ? ucs : cruisers.Union(ucs);
+				if(groupCodes != null)
+					cruisers=cruisers == null ? groupCodes : cruisers.Union(groupCodes);
 
 			}
 			
-			var clists=ohOne._PocketEasyHandler.P_PlotLoc.Cache.Select(pm => pm.Cruiser);
+			var plotCruisers=ohOne._PocketEasyHandler.P_PlotLoc.Cache.Select(pm => pm.Cruiser);
 			// Each plot location cruiser name is split into words and checked on its own.
-			if(clists != null)
-				foreach(var c in clists)
+			if(plotCruisers != null)
+				foreach(var c in plotCruisers)
 				{
-					var dthis=c == null ? null : parseNewUsers(users, c.Split(' '));
-					if(dthis != null)
-						cruisers=cruisers == null ? dthis : cruisers.Union(dthis);
+					var plotCodes=c == null ? null : parseNewUsers(users, c.Split(' '));
+					if(plotCodes != null)
+						cruisers=cruisers == null ? plotCodes : cruisers.Union(plotCodes);
 				}
 			
 			// When no cruiser group or plot location yields a name, an empty list is returned
 			// rather than null.
-			var nul=cruisers == null ? new List<CompanyUser>() : cruisers.Select(
+			var newUsers=cruisers == null ? new List<CompanyUser>() : cruisers.Select(
 					x => new CompanyUser { Code=x, CompanyMainId=CompanyId });
-			return nul.ToList();
+			return newUsers.ToList();
 		}
 
 		/// <summary>
@@ -83,20 +83,20 @@ namespace XferImportPocketEasy
 			// nothing new is added.
 			if(words.Length == 2)
 			{
-				var wout = users.Where(x => x.FirstName == words[0]
+				var matches = users.Where(x => x.FirstName == words[0]
 					&& x.LastName == words[1]);
-				if(wout.Any())
+				if(matches.Any())
 					return null;
 			}
 
-			var dua = new List<string>();
+			var newCodes = new List<string>();
 			foreach(var word in words)
 			{
-				var wout = users.Where(x => x.Code == word);
-				if(!wout.Any())
-					dua.Add(word);
+				var matches = users.Where(x => x.Code == word);
+				if(!matches.Any())
+					newCodes.Add(word);
 			}
-			return dua;
+			return newCodes;
 		}
 	}
 
