@@ -51,22 +51,22 @@ namespace XferImportPocketEasy
 		{
 			// Existing plots are matched by stand and plot number, the same pair used by the
 			// tracking key.
-			var trued = ohOne._One8Handler.Plots.GetMany(x => x.DataStandMain.DataProjectMainId == ProjectId);
-			var datal = list.ToList();
+			var existing = ohOne._One8Handler.Plots.GetMany(x => x.DataStandMain.DataProjectMainId == ProjectId);
+			var kept = list.ToList();
 			// Walks backwards so RemoveAt on the copy keeps the remaining indexes aligned with the
 			// source list.
 			for(var inx=list.Count()-1 ;inx >= 0 ; inx--)
 			{
 				var item = list[inx];
-				var fout = trued.FirstOrDefault(
+				var found = existing.FirstOrDefault(
 					x => x.DataStandMainId == item.DataStandMainId
 					&& x.PlotNumber == item.PlotNumber);
-				if(fout != null)
-					datal.RemoveAt(inx);
+				if(found != null)
+					kept.RemoveAt(inx);
 				else
-					datal[inx].InternalCopyId=INTERNAL_CURRENT_ID;
+					kept[inx].InternalCopyId=INTERNAL_CURRENT_ID;
 			}
-			return datal;
+			return kept;
 		}
 
 		/// <summary>

@@ -59,19 +59,19 @@ namespace XferImportPocketEasy
 		protected override List<DataSectionMain> skipAlready(DbHandler ohOne,
 				int ProjectId, List<DataSectionMain> list)
 		{
-			var trued = ohOne._One8Handler.Sections.GetMany(
+			var existing = ohOne._One8Handler.Sections.GetMany(
 					x => x.DataProjectMainId == ProjectId);
-			var datal = list.ToList();
+			var kept = list.ToList();
 			for(var inx=list.Count()-1 ;inx >= 0 ; inx--)
 			{
 				var item = list[inx];
 				// Sections are treated as existing when the match key alone matches within the
 				// project.
-				var fout = trued.FirstOrDefault(x => x.MatchKey == item.MatchKey);
-				if(fout != null)
-					datal.RemoveAt(inx);
+				var found = existing.FirstOrDefault(x => x.MatchKey == item.MatchKey);
+				if(found != null)
+					kept.RemoveAt(inx);
 			}
-			return datal;
+			return kept;
 		}
 		protected override bool NeedsDeleteAlready => true;
 		
