@@ -37,14 +37,14 @@ namespace XferImportPocketEasy
             }
 
             var project = ohOne._One8Handler.DataProjects.GetOne(projectId.Value);
-            var stds = ohOne._One8Handler.Stands.GetMatchKeys(project.Id);
+            var stands = ohOne._One8Handler.Stands.GetMatchKeys(project.Id);
             var spcs = ohOne._One8Handler.StaticSpecies.ReadAll();
             var ndxs = ohOne._One8Handler.SiteIndexes.ReadAll();
 
             // Each master row carries four site-index groups of three species columns; this
             // flattens them into twelve entries, SiSeq naming the group (1 to 4) and Seq the
             // position within it (1 to 3).
-            var pexes = 
+            var masterSpecies = 
 				ohOne._PocketEasyHandler.P_Master.Cache.Select(s1 => new { Key = Common.Helper.BuildMatchKey(s1.Township, s1.Range, s1.Section, s1.Type, s1.Tract), SiSeq = 1, Seq = 1, Spc = s1.Species11 })
 				.Concat(ohOne._PocketEasyHandler.P_Master.Cache.Select(s2 => new { Key = Common.Helper.BuildMatchKey(s2.Township, s2.Range, s2.Section, s2.Type, s2.Tract), SiSeq = 1, Seq = 2, Spc = s2.Species12 }))
 				.Concat(ohOne._PocketEasyHandler.P_Master.Cache.Select(s3 => new { Key = Common.Helper.BuildMatchKey(s3.Township, s3.Range, s3.Section, s3.Type, s3.Tract), SiSeq = 1, Seq = 3, Spc = s3.Species13 }))
@@ -63,16 +63,16 @@ namespace XferImportPocketEasy
 
             // Inner joins: entries whose match key names no stand of the project, or whose stand
             // has no site index with Sequence equal to SiSeq, are dropped.
-            var LJ1 =
-                    from pex in pexes
-                    join stn in stds on pex.Key equals stn.Name
+            var joined =
+                    from pex in masterSpecies
+                    join stn in stands on pex.Key equals stn.Name
                     join ndx in ndxs on new { First = stn.Id, Second = pex.SiSeq } equals new { First = ndx.DataStandMainId, Second = ndx.Sequence }
                     select new { pex, stn, ndx }; 
 
             // Left join on the trimmed abbreviation keeps an entry even when no catalogue species
             // matches; StaticsSpeciesId is then null.
-            var LJ2 =
-				from c in LJ1
+            var links =
+				from c in joined
 				join spc in spcs on c.pex.Spc.Trim() equals spc.SpcsAbrv into gj1
 				from spc in gj1.DefaultIfEmpty()
 				select new MapStandSpeciesSiteIndex
@@ -82,7 +82,7 @@ namespace XferImportPocketEasy
 					,DataStandSiteIndexId = c.ndx.Id
 					,StaticsSpeciesId = spc?.Id
                 };
-            var ret = LJ2.ToList();
+            var ret = links.ToList();
             return processAlready(ohOne, projectId.Value, ret);
         }
 
