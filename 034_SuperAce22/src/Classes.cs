@@ -243,7 +243,7 @@ public class SaDatabases : ISaDatabase
 
 	public void ConfigureAndBackup()
 	{
-		var cfged = DbConfigure.InitDbConfiguration("");
+		DbConfigure.InitDbConfiguration("");
 		new SaBackups().AutoBackup();
 	}
 
@@ -263,12 +263,12 @@ public class SaDatabases : ISaDatabase
 	{
 		// Falls back to company 1 when the lookup fails and returns null.
 		globals.ActiveCompanyId = getCompanyId() ?? 1;
-		var rder = _dbhMainFront._One8Handler.Speedy;
-		globals.states   = rder.States.Read();
-		var all_counties = rder.Counties.Read();
-		globals.counties = rder.Counties.BuildCountyLists(globals.states, all_counties);
-		var raw          = rder.StatsSdCl.ReadSql(rder.StatsSdCl.DefaultSql);
-		globals.statistics = rder.StatsSdCl.BuildStats(raw);
+		var speedy = _dbhMainFront._One8Handler.Speedy;
+		globals.states   = speedy.States.Read();
+		var all_counties = speedy.Counties.Read();
+		globals.counties = speedy.Counties.BuildCountyLists(globals.states, all_counties);
+		var raw          = speedy.StatsSdCl.ReadSql(speedy.StatsSdCl.DefaultSql);
+		globals.statistics = speedy.StatsSdCl.BuildStats(raw);
 	}
 	public void RenewDatabases()
 	{
@@ -289,8 +289,8 @@ public class SaDatabases : ISaDatabase
 	private static bool upgrade(IMainform form, string local = "")
 	{
 		SplashScreenHandler.Show("Checking for database upgrades");
-		var supgrader = new SaUpgrades(form, local);
-		var ret = supgrader.UpgradeDatabasesAndFiles();
+		var upgrader = new SaUpgrades(form, local);
+		var ret = upgrader.UpgradeDatabasesAndFiles();
 		SplashScreenHandler.Hide();
 		return ret;
 	}
@@ -429,12 +429,12 @@ public class nvCrud : nvBase
 		SplashScreenHandler.Show("Deleting ...");
 		deletePlots(db, idns);
 		_plotmanager.AnyChanges = true;
-		var vu = await _ctrl.sync.ValidateSaveRecalc(false);
+		var saved = await _ctrl.sync.ValidateSaveRecalc(false);
 		// The save reloads no page, so changePlot reloads the plot page: the deleted plots leave
 		// the grid, and the neighbour is the focused row and the current plot.
 		changePlot(db, pid);
 		SplashScreenHandler.Hide();
-		return vu;
+		return saved;
 	}
 
 	public async Task<bool> DeleteTree(DbHandler dbh, AdvBandedGridView gvTrees, BindingSource binding)
