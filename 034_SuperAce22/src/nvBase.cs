@@ -79,8 +79,7 @@ namespace SuperAce22
 		{
 			// Returns null if the grid source is not a BindingSource holding a
 			// List<ReadStandView>, and throws if the grid has no BindingSource at all.
-			var bi = ( _view.MainGrid.DataSource as BindingSource ).DataSource as List<ReadStandView>;
-			return bi;
+			return ( _view.MainGrid.DataSource as BindingSource ).DataSource as List<ReadStandView>;
 		}
 
 		protected BindingSource getBinding()
@@ -444,11 +443,11 @@ namespace SuperAce22
 				}
 			}
 			// Captured before clearing, so the project recompute knows whether LANDADEX ran.
-			bool recsa = f.LandadexRecomputeProject;
+			bool regrow = f.LandadexRecomputeProject;
 			f.LandadexRecomputeProject = false;
 
 			if( f.RecomputeProject ) {
-				b = await _ctrl.sync.forceRecomputeAndRefresh( null, recsa );
+				b = await _ctrl.sync.forceRecomputeAndRefresh( null, regrow );
 			}
 			f.RecomputeProject = false;
 			return b;
