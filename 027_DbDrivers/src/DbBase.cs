@@ -80,10 +80,9 @@ namespace DbDrivers
 
         protected string buildEf6ConnectionString(string sqlcnxn)
         {
-            string mdctr = buildMetadataString();
             var builder = new EntityConnectionStringBuilder
             {
-                Metadata = mdctr,
+                Metadata = buildMetadataString(),
                 Provider = _ProviderBase,
                 ProviderConnectionString = sqlcnxn
             };
