@@ -51,16 +51,16 @@ namespace DbDrivers
             // An empty array gives null rather than an empty array. A null argument throws.
             if (prms.Length == 0)
                 return null;
-            var oprms = new List<DbParameter>();
+            var oleDbPrms = new List<DbParameter>();
             foreach (var p in prms)
             {
                 var parm = new OleDbParameter
                 {
                     Value = p.Value
                 };
-                oprms.Add(parm);
+                oleDbPrms.Add(parm);
             }
-            return oprms.ToArray();
+            return oleDbPrms.ToArray();
         }
     }
 }
