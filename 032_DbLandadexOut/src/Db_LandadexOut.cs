@@ -449,10 +449,10 @@ namespace Db_LandadexOut
             // The adjustment rows go directly before the first row whose field name is SPLabel,
             // which is the keyword row, so the NumTrip lines come before both SPLabel lines.
             // specsA is modified in place.
-            var htf     = insertEntries(specsA, fixup, "SPLabel");
+            var missing = insertEntries(specsA, fixup, "SPLabel");
             // When the anchor is missing, the message goes into the caller's error list and null
             // is returned instead of entries.
-            if (htf != null) { errors.Add(htf); return null;}
+            if (missing != null) { errors.Add(missing); return null;}
             return generateKeyfileEntries(specsA, StandId, RunNumber, startYr, cruisedYr);
         }
 
