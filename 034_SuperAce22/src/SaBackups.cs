@@ -27,18 +27,18 @@ namespace SuperAce22
         public bool AutoBackup()
         {
             var path = getPathForAutoBackups();
-            var curbks = getBackupFileIdns(path);
+            var backupIdns = getBackupFileIdns(path);
 
-            if (!(curbks?.Count > 0))
+            if (!(backupIdns?.Count > 0))
                 return doBackup(path, 0);
-            var lasttime = getLastBackupFileTime(path, curbks);
+            var lasttime = getLastBackupFileTime(path, backupIdns);
             // The newest backup's write time is compared with the live main file's write time.
             // Copying preserves the source's write time, so an unchanged database matches exactly
             // and no backup is made.
             if (!wasTouched(lasttime))
                 return true;
 
-            var lastid = getLastBackupId(path, curbks);
+            var lastid = getLastBackupId(path, backupIdns);
             var newid = rotateId(lastid);
             return doBackup(path, newid);
         }
@@ -59,21 +59,21 @@ namespace SuperAce22
         public bool AutoRestore(IMainform form, MetaProject projectmanager, SaDatabases sadb)
         {
             var path = getPathForAutoBackups();
-            var curbks = getBackupFileIdns(path);
+            var backupIdns = getBackupFileIdns(path);
 
-            if (!(curbks?.Count > 0))
+            if (!(backupIdns?.Count > 0))
             {
                 ErrorHandler.ShowErrorMessage("Error. No auto backups to restore from.\n" + "Please contact NORLETEC support");
                 return false;
             }
 
-            var opts = getBackupFileTimes(path, curbks);
+            var opts = getBackupFileTimes(path, backupIdns);
             var restore = UiFormsMain.InvokeListSelectCancel("Restore from AutoBackup", "Select backup file to restore from", opts);
             if (restore == null)
                 return false;
 
-            // restore.Id is a slot id taken from curbks, so this lookup finds the chosen file.
-            var file = curbks.FirstOrDefault(x => x.Id == restore.Id);
+            // restore.Id is a slot id taken from backupIdns, so this lookup finds the chosen file.
+            var file = backupIdns.FirstOrDefault(x => x.Id == restore.Id);
             var gro_name = getRestoreGrowthFilenameFromAuto(file.Name);
             if (!doRestore(form, projectmanager, sadb, path, file.Name, gro_name))
                 return AutoRestore(form, projectmanager, sadb); // user chose wrong file - try again
