@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace XferImportPocketEasy {
     internal class PocketEasyGroupCruisers : XferImporter<GroupCruiser> {
-        protected override int getcount(DbHandler ohOne, int id_ImporterStatus) => (int)base.Get(ohOne, id_ImporterStatus).Count();
+        protected override int getcount(DbHandler ohOne, int id_ImporterStatus) => base.Get(ohOne, id_ImporterStatus).Count();
 
         /// <summary>
         /// Names are unique per folder, so the tracking key is the folder id together with the
