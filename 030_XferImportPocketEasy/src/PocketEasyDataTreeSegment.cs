@@ -13,7 +13,7 @@ namespace XferImportPocketEasy {
     /// existing stands, plots and trees.
     /// </summary>
     internal class PocketEasyDataTreeSegment : XferImporter<DataTreeSegment> {
-        protected override int getcount(DbHandler ohOne, int id_ImporterStatus) => (int)base.Get(ohOne, id_ImporterStatus).Count();
+        protected override int getcount(DbHandler ohOne, int id_ImporterStatus) => base.Get(ohOne, id_ImporterStatus).Count();
 
         /// <summary>
         /// A tree's segments are told apart by number, so the tracking key pairs the tree id with
@@ -35,12 +35,12 @@ namespace XferImportPocketEasy {
             // Renumbering has to happen before segments are read, since TreeNo is parsed just
             // below.
             PocketEasyDataTreeMain.renumber(cruise);
-            var strip = new List<strips>();
+            var parsed = new List<ParsedSegment>();
             foreach (var c in cruise) {
-                var slope = Helper.BuildMatchKey(c.Township, c.Range, c.Section, c.Type, c.Tractname);
+                var standKey = Helper.BuildMatchKey(c.Township, c.Range, c.Section, c.Type, c.Tractname);
                 // Segment numbers are one-based array positions, so the third segment gets 3;
                 // blank segments are dropped without closing the gap.
-                for (int i = 0; i < c.Segments.Length; strip.AddIfNotNull(parseSegment(slope, c.PlotNo, c.TreeNo.parse_zi(), (byte)(i + 1), c.Segments[i])), i++) { }
+                for (int i = 0; i < c.Segments.Length; parsed.AddIfNotNull(parseSegment(standKey, c.PlotNo, c.TreeNo.parse_zi(), (byte)(i + 1), c.Segments[i])), i++) { }
             }
 
             // Inner joins drop any segment whose stand key, plot name or tree number has no
@@ -48,7 +48,7 @@ namespace XferImportPocketEasy {
             var data = (from stn in stands
                         join p in plots on stn.Id equals p.Parent
                         join t in trees on p.Id equals t.Parent
-                        join r in strip on new { sk = stn.Name, pn = p.Name, tn = t.Number } equals new { sk = r.StandKey, pn = r.PlotNumber, tn = r.TreeNumber }
+                        join r in parsed on new { sk = stn.Name, pn = p.Name, tn = t.Number } equals new { sk = r.StandKey, pn = r.PlotNumber, tn = r.TreeNumber }
                         select new DataTreeSegment() {
                             SegmentNumber = r.SegmentNumber, DataTreeMainId = t.Id, SortCode = r.Sort, GradeCode = r.Grade,
                             IsLengthDashDash = r.IsDashDash, Length = r.Length, BdFtDD = r.bdd, BdFtLD = r.bld, CuFtDD = r.cdd, CuFtLD = r.cld, BdFtPD = r.pd
@@ -56,10 +56,10 @@ namespace XferImportPocketEasy {
             return processAlready(ohOne, project.Value, data);
         }
 
-        private strips parseSegment(string standkey, string PlotNo, int TreeNumber, byte SegmentNumber, PSEGMENT seg) {
+        private ParsedSegment parseSegment(string standkey, string PlotNo, int TreeNumber, byte SegmentNumber, PSEGMENT seg) {
             // A segment with a blank sort is treated as empty and yields no record.
             if (string.IsNullOrEmpty(seg.Sort.Trim())) { return null; }
-            var ret = new strips(standkey, PlotNo, TreeNumber, SegmentNumber);
+            var ret = new ParsedSegment(standkey, PlotNo, TreeNumber, SegmentNumber);
             ret.updateBasics(seg.Sort, seg.Grade, seg.Length);
             ret.updateNumerics(seg.BdFtLD, seg.BdFtDD, seg.CuFtLD, seg.CuFtDD, seg.PctDed);
             return ret;
@@ -89,9 +89,9 @@ namespace XferImportPocketEasy {
             return ret;
         }
 
-        private class strips {
-            public strips() { }
-            public strips(string _stand, string _plot, int _treenumber, byte _segment) { StandKey = _stand; PlotNumber = _plot; TreeNumber = _treenumber; SegmentNumber = _segment; }
+        private class ParsedSegment {
+            public ParsedSegment() { }
+            public ParsedSegment(string _stand, string _plot, int _treenumber, byte _segment) { StandKey = _stand; PlotNumber = _plot; TreeNumber = _treenumber; SegmentNumber = _segment; }
 
             public bool updateBasics(string _sort, string _grade, string _len) {
                 Sort = _sort?.Trim();
