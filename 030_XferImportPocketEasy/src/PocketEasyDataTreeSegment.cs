@@ -80,8 +80,8 @@ namespace XferImportPocketEasy {
             // Walking backwards lets RemoveAt on the copy use the same indexes as the source list.
             for (int i = list.Count() - 1; i >= 0; i--) {
                 var item = list[i];
-                var treeId = tree?.FirstOrDefault(x => x.Id == item.DataTreeMainId);
-                if (plot?.FirstOrDefault(x => x.Id == treeId?.DataPlotMainId && x.InternalCopyId != INTERNAL_CURRENT_ID) != null) {
+                var foundTree = tree?.FirstOrDefault(x => x.Id == item.DataTreeMainId);
+                if (plot?.FirstOrDefault(x => x.Id == foundTree?.DataPlotMainId && x.InternalCopyId != INTERNAL_CURRENT_ID) != null) {
                     ret.RemoveAt(i);
                 }
             }
