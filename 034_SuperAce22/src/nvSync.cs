@@ -98,9 +98,9 @@ namespace SuperAce22
             _treemanager.SetMetaOptions(null, null, columnSpecs);
 
             if (_ctrl.loader.IsFieldDataEntry)
-                ((BaseTreeInputPage)((ILoader)(object)_parent)._mnFieldInput).resetOptions(null, columnSpecs);
+                ((BaseTreeInputPage)((ILoader)_parent)._mnFieldInput).resetOptions(null, columnSpecs);
             else
-                ((BaseTreeInputPage)((ILoader)(object)_parent)._mnDataEntry) .resetOptions(null, columnSpecs);
+                ((BaseTreeInputPage)((ILoader)_parent)._mnDataEntry) .resetOptions(null, columnSpecs);
 
             var screen = _view.getCurrentScreen();
             if (screen == WhichScreen.TreeInput)
