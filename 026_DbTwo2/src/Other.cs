@@ -13,7 +13,7 @@ namespace Db_Two2
         /// </summary>
         public static bool compare(this StaticsUnitType item, UnitType cs)
         {
-            return ((int?)item?.EnumValue ?? 0) == (int)cs;
+            return (item?.EnumValue ?? 0) == (int)cs;
 
         }
         /// <summary>
@@ -23,7 +23,7 @@ namespace Db_Two2
         public static bool compare(this StaticsCostType item, CostType cs)
         {
 
-            return ((int?)item?.EnumValue ?? 0) == (int)cs;
+            return (item?.EnumValue ?? 0) == (int)cs;
 
         }
     }
