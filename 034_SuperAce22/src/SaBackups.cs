@@ -194,15 +194,13 @@ namespace SuperAce22
             var id = extractId(main_name);
             if (!id.HasValue)
                 return null;
-            var growname = $"{BACKUP_GROWTH_TEMPLATE}{BACKUP_ID_SEPARATOR}{id}{BACKUP_EXT}";
-            return growname;
+            return $"{BACKUP_GROWTH_TEMPLATE}{BACKUP_ID_SEPARATOR}{id}{BACKUP_EXT}";
         }
 
         private string getRestoreGrowthFilenameFromManual(string main_name)
         {
             var basename = Path.GetFileNameWithoutExtension(main_name);
-            var growname = basename + "-Growth" + BACKUP_EXT;
-            return growname;
+            return basename + "-Growth" + BACKUP_EXT;
         }
 
         private string getManualBackupFilename()

@@ -103,8 +103,7 @@ namespace SuperAce22
 				return new List<IdName>() { new Common.IdName() { Id = root.Id, Name = root.StandName } };
 			}
 			else {
-				var list = getSelectedIdns( _view.MainGrid );
-				return list;
+				return getSelectedIdns( _view.MainGrid );
 			}
 		}
 

@@ -82,8 +82,7 @@ namespace SuperAce22
             // Regrowth is forced, so existing growth rows for these stands are deleted first and
             // LANDADEX reruns on all of them. Returns the count of intersected stands on success, null
             // on failure.
-            var r = (await grow(ids, null, true)) ? ids?.Count : null;
-            return r;
+            return (await grow(ids, null, true)) ? ids?.Count : null;
         }
         /// <summary>
         /// Grows selected lines on a page
