@@ -467,16 +467,16 @@ namespace SuperAce22
 
 			if( id == null ) return null;
 
-			var re = getDataSource();
-			if( !( re?.Count > 0 ) ) return null;
+			var rows = getDataSource();
+			if( !( rows?.Count > 0 ) ) return null;
 
-			for( last = 0 ; last < re.Count ; last++ ) {
-				int sid = re[last].StandId;
+			for( last = 0 ; last < rows.Count ; last++ ) {
+				int sid = rows[last].StandId;
 				if( sid == id )
 					break;
 			}
 			// Returns the first match's index, or null when the id is not found.
-			if( last < re.Count ) return last;
+			if( last < rows.Count ) return last;
 
 			return null;
 		}
