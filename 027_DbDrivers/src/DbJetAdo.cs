@@ -51,16 +51,16 @@ namespace DbDrivers
             // An empty array gives null rather than an empty array. A null argument throws.
             if (prms.Length == 0)
                 return null;
-            var oleDbPrms = new List<DbParameter>();
+            var converted = new List<DbParameter>();
             foreach (var p in prms)
             {
                 var parm = new OleDbParameter
                 {
                     Value = p.Value
                 };
-                oleDbPrms.Add(parm);
+                converted.Add(parm);
             }
-            return oleDbPrms.ToArray();
+            return converted.ToArray();
         }
     }
 }

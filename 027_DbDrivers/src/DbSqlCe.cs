@@ -47,14 +47,14 @@ namespace DbDrivers
 			{
 				return null;
 			}
-			List<DbParameter> _ = new List<DbParameter>();
+			List<DbParameter> converted = new List<DbParameter>();
 			foreach (SqlParameter p in prms)
 			{
-				var tmp = new SqlCeParameter(p.ParameterName, p.SqlDbType);
-				tmp.Value = p.Value;
-				_.Add(tmp);
+				var parm = new SqlCeParameter(p.ParameterName, p.SqlDbType);
+				parm.Value = p.Value;
+				converted.Add(parm);
 			}
-			return _.ToArray();
+			return converted.ToArray();
 		}
 	}
 }

@@ -50,14 +50,14 @@ namespace DbDrivers
 			{
 				return null;
 			}
-			List<DbParameter> _ = new List<DbParameter>();
+			List<DbParameter> converted = new List<DbParameter>();
 			foreach (SqlParameter p in prms)
 			{
-				var tmp = new SQLiteParameter(p.ParameterName, p.DbType);
-				tmp.Value = p.Value;
-				_.Add(tmp);
+				var parm = new SQLiteParameter(p.ParameterName, p.DbType);
+				parm.Value = p.Value;
+				converted.Add(parm);
 			}
-			return _.ToArray();
+			return converted.ToArray();
 		}
 
 		public override void CompactDatabase()
