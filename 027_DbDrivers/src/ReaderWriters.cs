@@ -175,15 +175,15 @@ INSERT OR REPLACE INTO _Ids (csv)
 
 			var reader = cmd.ExecuteReader();
 
-			var t = new List<TEntity>();
+			var rows = new List<TEntity>();
 			int rownumber = 0;
 			while (reader.Read())
 			{
 				// rownumber is zero-based and counts rows in read order.
-				t.Add(parseRow(reader, rownumber++));
+				rows.Add(parseRow(reader, rownumber++));
 			}
 			reader.Close();
-			return t;
+			return rows;
 		}
 
 		int count()
