@@ -202,11 +202,11 @@ namespace SuperAce22 {
 			// An empty or null stored collection falls back to the initial column specs rather
 			// than an empty list.
 			StringCollection csv = Properties.Settings.Default.UserColumnSpecs;
-			var cci = new SaColumnSpecs();
+			var columnSpecs = new SaColumnSpecs();
 			if( csv?.Count > 0 ) {
-				return cci.parseColumnSpecs( csv );
+				return columnSpecs.parseColumnSpecs( csv );
 			}
-			return cci.initColumnSpecs();
+			return columnSpecs.initColumnSpecs();
 		}
 
 		/// <summary>
@@ -218,8 +218,8 @@ namespace SuperAce22 {
 			// An empty list is never saved, so the previous specs stay in place. Nothing here
 			// calls Save, so the caller must persist the change.
 			if( list.Count > 0 ) {
-				var cci = new SaColumnSpecs();
-				StringCollection csv = cci.packageColumnSpecs( list );
+				var columnSpecs = new SaColumnSpecs();
+				StringCollection csv = columnSpecs.packageColumnSpecs( list );
 				Properties.Settings.Default.UserColumnSpecs = csv;
 			}
 		}
