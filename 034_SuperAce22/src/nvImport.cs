@@ -80,9 +80,9 @@ namespace SuperAce22
             var folderNames = getFolderNames();
             var existingNames = getProjectNames();
             var folder = getFolderIdn();
-            var dg = getTransferOptions();
+            var transferOptions = getTransferOptions();
             var sessionid = UiFormsMain.InvokeImportFromMdb(
-                _ActiveCompanyId, folder?.Id, folder?.Name, folderNames, existingNames, dg, ref sourcePath, 
+                _ActiveCompanyId, folder?.Id, folder?.Name, folderNames, existingNames, transferOptions, ref sourcePath, 
                 ref flipsFile, ref defaultsFile);
             // Paths and folder choices are persisted only when the import dialog returns a
             // session, so a cancelled dialog keeps the earlier settings.
@@ -115,9 +115,9 @@ namespace SuperAce22
             var folderNames = getFolderNames();
             var existingNames = getProjectNames();
             var folder = getFolderIdn();
-            var dg = getTransferOptions();
+            var transferOptions = getTransferOptions();
             var sessionid = UiFormsMain.InvokeImportFromCsv(
-                _ActiveCompanyId, folder?.Id, folder?.Name, folderNames, existingNames, dg, ref path);
+                _ActiveCompanyId, folder?.Id, folder?.Name, folderNames, existingNames, transferOptions, ref path);
 
             if (sessionid.HasValue)
             {
@@ -135,12 +135,12 @@ namespace SuperAce22
         {
             var folders = getFolderNames();
             var path = DbConfigure.DefaultMssqlServer;
-            var dg = getTransferOptions();
+            var transferOptions = getTransferOptions();
             // A missing server name throws rather than returning null, so the caller sees an
             // exception instead of a cancelled import.
             if (path == null)
                 throw new ApplicationException("Missing default server cname in configuration file.");
-            return UiFormsMain.InvokeImportFromSql08(_ActiveCompanyId, path, folders, dg);
+            return UiFormsMain.InvokeImportFromSql08(_ActiveCompanyId, path, folders, transferOptions);
         }
         
         /// <summary>
@@ -156,9 +156,9 @@ namespace SuperAce22
             var path = fromPC ? Settings.Default.PocketFromPcPath : Settings.Default.DefaultPocketEasyPath;
             var existingNames = getProjectNames();
             var folder = getFolderIdn();
-            var dg = getTransferOptions();
+            var transferOptions = getTransferOptions();
             var sessionid = Forms.InvokeImportFromPocketEasy(
-                _ActiveCompanyId, folder?.Id, folder?.Name, existingNames, fromPC, dg, ref path);
+                _ActiveCompanyId, folder?.Id, folder?.Name, existingNames, fromPC, transferOptions, ref path);
             if (sessionid.HasValue)
             {
                 if (fromPC)
@@ -181,9 +181,9 @@ namespace SuperAce22
             // sources.
             var path = AppDomain.CurrentDomain.BaseDirectory;
             var folder = getFolderIdn();
-            var dg = getTransferOptions();
+            var transferOptions = getTransferOptions();
             var sessionid = UiFormsMain.InvokeImportFromMobileAce(
-                _ActiveCompanyId, folder?.Id, folder?.Name, existingNames, dg, ref path);
+                _ActiveCompanyId, folder?.Id, folder?.Name, existingNames, transferOptions, ref path);
 
             return sessionid;
         }
