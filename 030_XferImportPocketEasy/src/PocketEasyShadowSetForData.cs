@@ -44,8 +44,8 @@ namespace XferImportPocketEasy
             // Assumes the session has a project id and that get ran first in this instance, since
             // _nooShadowSet is set only there.
             var projid = session.DataProjectMainId.Value;
-            var P = ohOne._One8Handler.DataProjects.GetOne(projid);
-            P.ShadowSetForDataId = _nooShadowSet.Id;
+            var project = ohOne._One8Handler.DataProjects.GetOne(projid);
+            project.ShadowSetForDataId = _nooShadowSet.Id;
             base.save(ohOne, id_ImporterStatus);
         }
 

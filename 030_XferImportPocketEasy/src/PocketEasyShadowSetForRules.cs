@@ -43,8 +43,8 @@ namespace XferImportPocketEasy
             // Relies on the session carrying a project id and on get having stored _nooShadowSet
             // in this same instance.
             var projid = session.DataProjectMainId.Value;
-            var P = ohOne._One8Handler.DataProjects.GetOne(projid);
-            P.ShadowSetForRulesId = _nooShadowSet.Id;
+            var project = ohOne._One8Handler.DataProjects.GetOne(projid);
+            project.ShadowSetForRulesId = _nooShadowSet.Id;
             base.save(ohOne, id_ImporterStatus);
         }
 

@@ -41,8 +41,8 @@ namespace XferImportPocketEasy
 
 			// Needs a project id on the session and _nooShadowSet stored by get.
 			var projid = session.DataProjectMainId.Value;
-			var P = ohOne._One8Handler.DataProjects.GetOne(projid);
-			P.ShadowSetForSupplesId = _nooShadowSet.Id;
+			var project = ohOne._One8Handler.DataProjects.GetOne(projid);
+			project.ShadowSetForSupplesId = _nooShadowSet.Id;
 			base.save(ohOne, id_ImporterStatus);
 		}
 
