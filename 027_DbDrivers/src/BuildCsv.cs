@@ -105,11 +105,11 @@ namespace DbDrivers
         private static IEnumerable<object> objectify<TEntity>(List<String> propnames, object obj)
         {
             List<object> vals = new List<object>();
-            Type tb = typeof(TEntity);
-            vals.Add(tb.Name);
+            Type entityType = typeof(TEntity);
+            vals.Add(entityType.Name);
             foreach (var name in propnames)
             {
-                PropertyInfo pi = tb.GetProperty(name);
+                PropertyInfo pi = entityType.GetProperty(name);
                 var val = pi.GetValue(obj);
                 bool isString = pi.PropertyType.Name.Equals("String");
                 // Only string values are escaped. Other values are written with ToString, so their
