@@ -445,11 +445,11 @@ namespace Db_LandadexOut
             // Both the keyword row and the parameter row of NoTriple carry "NoTriple" as their
             // field name, so both are removed.
             var specsA  = removeEntries(specsIn, "NoTriple");
-            var fixup   = ListFromExcel_AdjustKbdInput();
+            var adjustments = ListFromExcel_AdjustKbdInput();
             // The adjustment rows go directly before the first row whose field name is SPLabel,
             // which is the keyword row, so the NumTrip lines come before both SPLabel lines.
             // specsA is modified in place.
-            var missing = insertEntries(specsA, fixup, "SPLabel");
+            var missing = insertEntries(specsA, adjustments, "SPLabel");
             // When the anchor is missing, the message goes into the caller's error list and null
             // is returned instead of entries.
             if (missing != null) { errors.Add(missing); return null;}
@@ -466,9 +466,9 @@ namespace Db_LandadexOut
         {
             List<object[]> ret = new List<object[]>();
             foreach (var spec in specs) {
-                string keyword0 = spec[1] as string;
+                string fieldName = spec[1] as string;
                 // A field name that is not a string becomes null, and such a row is kept.
-                if (!entry.Contains(keyword0)) { ret.Add(spec); }
+                if (!entry.Contains(fieldName)) { ret.Add(spec); }
             }
             return ret;
         }
