@@ -111,16 +111,16 @@ namespace SuperAce22
 		{
 			if( _view.noneSelected( gv ) ) return null;
 
-			var arrInt = _view.getSelectedRows( gv );
+			var rowHandles = _view.getSelectedRows( gv );
 			var list = new List<IdName>();
-			for( int i = 0 ; i < arrInt.Length ; i++ ) {
+			for( int i = 0 ; i < rowHandles.Length ; i++ ) {
 				// Negative handles mark group or special rows and are skipped.
-				if( arrInt[i] >= 0 ) {
-					var x = gv.GetRow( arrInt[i] ) as Common.Idned;
-					var bs = new Common.IdName( x.Id, x.Name );
+				if( rowHandles[i] >= 0 ) {
+					var x = gv.GetRow( rowHandles[i] ) as Common.Idned;
+					var idName = new Common.IdName( x.Id, x.Name );
 					// Rows with Id 0 are dropped, so the result can be empty but not null once
 					// something is selected.
-					if( bs.Id != 0 ) list.Add( bs );
+					if( idName.Id != 0 ) list.Add( idName );
 				}
 			}
 
@@ -516,13 +516,13 @@ namespace SuperAce22
 
 			// But it could be a dangling id not associated to a folder (it wouldn't be showable in any folder),
 			//		in which case we would crash looking at its name
-			var ss = _db.DataShadows.ReadOne( ( int )_projectmanager._data.ShadowSetForDataId );
+			var shadowSet = _db.DataShadows.ReadOne( ( int )_projectmanager._data.ShadowSetForDataId );
 			// Throws if ReadOne returns null for a dangling data shadow id; only a missing folder
 			// gives null here.
-			var fr = _db.Folders.ReadOne( ss.CompanyFolderId );
-			if( fr == null ) return null;
+			var companyFolder = _db.Folders.ReadOne( shadowSet.CompanyFolderId );
+			if( companyFolder == null ) return null;
 
-			return new Common.IdName( fr.Id, fr.Name );
+			return new Common.IdName( companyFolder.Id, companyFolder.Name );
 		}
 
 		#endregion ==========[See batch]==========
