@@ -177,10 +177,10 @@ namespace SuperAce22
         {
             if (_projectmanager?._Id == null)
                 return null;
-            var v = _projectmanager._data;
+            var project = _projectmanager._data;
             var s = _standmanager._data;
             var t = _treemanager._data;
-            using var frm = Forms.BuildAtm(v, s, t);
+            using var frm = Forms.BuildAtm(project, s, t);
             return await invokeForm(frm, TableForms.Atm, new Flags());
         }
         public async Task<int?> triggerOwnershipForm()
