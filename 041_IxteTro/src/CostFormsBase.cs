@@ -22,9 +22,9 @@ namespace IxteTro
             {
             // The record is linked to the new cost row before any save; the caller decides when to
             // persist.
-            var iitem = new ClassesCost { ShadowId = ShadowId };
-            _dbforms.Costs.Add(iitem);
-            item.cost = iitem;
+            var cost = new ClassesCost { ShadowId = ShadowId };
+            _dbforms.Costs.Add(cost);
+            item.cost = cost;
             }
         public override void removeitem(FormsCostRecord item) => _dbforms.Costs.Remove(item.cost);
         public override bool? duplicateitem(FormsCostRecord old, FormsCostRecord noo, int ShadowId)

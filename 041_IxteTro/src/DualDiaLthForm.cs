@@ -66,14 +66,14 @@ namespace IxteTro
             // This is set when a previous load found the two tables out of sync. Returning here
             // keeps the form from being initialised on top of mismatched data.
             if (_wasConstructionError) return;
-            ValidateGeneric ue = new ValidateGeneric();
+            ValidateGeneric validator = new ValidateGeneric();
             List<IdName> shadows = readShadowNames();
             // The manager and the name list are keyed on ClassesLogLength only. The diameter table
             // is expected to share each lengths table id, so one combo entry selects both tables.
             _dualTableManager.Init(dbProject, ShadowedObject.LogLength, shadows);
-            _logDiametersGrid.Init(folder, logDiametersBindingSource, gvLogDiameters, ue,
+            _logDiametersGrid.Init(folder, logDiametersBindingSource, gvLogDiameters, validator,
                 ShadowedObject.LogDia);
-            _logLengthsGrid.Init(folder, logLengthsBindingSource, gvLogLengths, ue, ShadowedObject.LogLength);
+            _logLengthsGrid.Init(folder, logLengthsBindingSource, gvLogLengths, validator, ShadowedObject.LogLength);
             _logDiametersGrid.LoadData();
             _logLengthsGrid.LoadData();
             var length = _logLengthsGrid._currentDefaultShadowTableId;

@@ -140,10 +140,10 @@ namespace IxteTro
                     if (!StandId.HasValue)
                         throw new ApplicationException("Error. Creating plot without StandId");
 
-                    var cddd = new BllCrud.Crudder();
+                    var crudder = new BllCrud.Crudder();
 
                     // The option decides whether the new plot gets today's date.
-                    var resPlot = cddd.CreateNewPlot(db, StandId.Value, uiOptions.NewPlotDateIsToday);
+                    var resPlot = crudder.CreateNewPlot(db, StandId.Value, uiOptions.NewPlotDateIsToday);
                     // A null result means no plot was created, so there is nothing to edit or
                     // undo.
                     if (resPlot == null)

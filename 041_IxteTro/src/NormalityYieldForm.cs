@@ -98,9 +98,9 @@ namespace IxteTro
                 _yieldData.init(species);
                 DevExUtils.loadDropDownBox(_cbSpecies, species, null);
                 _tableManager.Init(dbProject, ShadowedObject.Yield, _shadower.ReadTableIdNamesForShadow(_dbforms, folder.Id, ShadowedObject.Yield));
-                var ue = new ValidateGeneric();
-                _normalityGrid.Init(folder, _normalityBinding, _gvNormality, ue, ShadowedObject.Yield);
-                _yieldGrid.Init(folder, _c.binding, _c.view, ue, ShadowedObject.Yield);
+                var validator = new ValidateGeneric();
+                _normalityGrid.Init(folder, _normalityBinding, _gvNormality, validator, ShadowedObject.Yield);
+                _yieldGrid.Init(folder, _c.binding, _c.view, validator, ShadowedObject.Yield);
                 _amLoading = false;
                 loadData();
             };

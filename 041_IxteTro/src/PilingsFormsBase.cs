@@ -123,9 +123,9 @@ namespace IxteTro
 
       // Uses the stand's or project's species subset when it has entries, and otherwise the full
       // species list.
-      var useme = _speciesSubset?.Count > 0 ? _speciesSubset : _allspecies;
+      var speciesList = _speciesSubset?.Count > 0 ? _speciesSubset : _allspecies;
       for (int i = 0; i < _cbSpecies.Length; ++i) {
-        loadDropDownBox(_cbSpecies[i], useme, null);
+        loadDropDownBox(_cbSpecies[i], speciesList, null);
       }
 
       // Stand-level table choices take precedence, and the project's are used when the stand has
@@ -163,13 +163,13 @@ namespace IxteTro
     {
       if (_pilingspecies?.Count is not > 0)
         return;
-      var sggs = _pilingspecies.Select(x => x.SpecSpeciesComboId).Distinct().ToList();
-      var m = sggs.Count;
+      var speciesComboIds = _pilingspecies.Select(x => x.SpecSpeciesComboId).Distinct().ToList();
+      var m = speciesComboIds.Count;
       var x = _cbSpeciesSet.SelectedIndex;
       // Keeps the current set selection when it is still in range after a reload, and otherwise
       // falls back to the first set.
       var y = x >= 0 && x < m ? x : 0;
-      _speciesComboInUse = sggs[y];
+      _speciesComboInUse = speciesComboIds[y];
 
       var names = new List<string>();
       _speciesCombos.Clear();
@@ -178,7 +178,7 @@ namespace IxteTro
         // each label back to its combo id.
         var name = $"# {i + 1}";
         names.Add(name);
-        _speciesCombos.Add(new IdName(sggs[i], name));
+        _speciesCombos.Add(new IdName(speciesComboIds[i], name));
       }
 
       var choice = names[y];

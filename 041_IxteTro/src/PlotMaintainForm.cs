@@ -94,7 +94,7 @@ namespace IxteTro
       // as an internal error.
       if (fd?.CompanyFolderId is null) { throw new ApplicationException($"Unexpected internal error. Missing FolderId."); }
 
-      var gfmf = _dbforms.Shadows.GetId(fd.CompanyFolderId, "GENERAL");
+      var generalShadowId = _dbforms.Shadows.GetId(fd.CompanyFolderId, "GENERAL");
       _dbStand = _dbforms.Stands.ReadOne(_standid);
 
       // The source stand must be a cruised ("TC") stand, otherwise the dialog does not load.

@@ -635,9 +635,9 @@ namespace IxteTro
         { return true; }
         protected override bool duplicateTable(int ShadowId)
         {
-            int? suin = getIdFromName(_shadowtables, _cb.Text);
+            int? sourceShadowId = getIdFromName(_shadowtables, _cb.Text);
             // Copies the pole pricing of the table selected in _cb into ShadowId.
-            if (suin != null) { _crudder.CopyPolePricing(_dbforms, ShadowId, suin.Value); }
+            if (sourceShadowId != null) { _crudder.CopyPolePricing(_dbforms, ShadowId, sourceShadowId.Value); }
 
             return true;
         }

@@ -36,7 +36,7 @@ namespace IxteTro
 
         ShadowSetForData _dss;
         ShadowSetForRule _rss;
-        ShadowSetForSupple _sss;
+        ShadowSetForSupple _suppleShadowSet;
 
         ProjectShadowHelpers _helpers = new ProjectShadowHelpers();
 
@@ -59,7 +59,7 @@ namespace IxteTro
 
             _dss = _dbforms.DataShadows.GetOne(DataShadowSetId);
             _rss = _dbforms.RuleShadows.GetOne(RuleShadowSetId);
-            _sss = _dbforms.SuppleShadows.GetOne(SuppleShadowSetId);
+            _suppleShadowSet = _dbforms.SuppleShadows.GetOne(SuppleShadowSetId);
 
             // Print is wired here rather than in the designer, so removing this line leaves the
             // button dead.

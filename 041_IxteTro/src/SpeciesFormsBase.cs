@@ -109,9 +109,9 @@ namespace IxteTro
             // The master list is read once before the loop and grows with each entry added, so
             // rows sharing a new abbreviation add a single master entry in one save.
             var staticsSpecie = _dbforms .StaticSpecies.ReadAll().ToList();
-            foreach( var TTT in records)
+            foreach( var record in records)
             {
-               var cc = TTT.species;
+               var cc = record.species;
                // Rows with a null or empty abbreviation are skipped; the match is exact and
                // case-sensitive.
                if (!string.IsNullOrEmpty(cc.SpcsAbrv) && !staticsSpecie.Any(x => x.SpcsAbrv == cc.SpcsAbrv))
