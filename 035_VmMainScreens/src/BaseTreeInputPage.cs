@@ -697,8 +697,7 @@ namespace VmMainScreens
             var col = _gv.VisibleColumns[ndx + 1];
 
             string colValue = _gv.GetFocusedRowCellValue(col)?.ToString();
-            var result = !string.IsNullOrEmpty(colValue);
-            return result;
+            return !string.IsNullOrEmpty(colValue);
 
         }
         protected virtual async Task<bool> jumpAhead(string fieldname, bool wasEdited, bool hasData)

@@ -61,8 +61,7 @@ namespace BllExport
             var mt = new MobileTransfer();
             try
             {
-                var result = await mt.ExportProject(CompanyId,options, FolderName, ProjectName,StandIds);
-                return result;
+                return await mt.ExportProject(CompanyId,options, FolderName, ProjectName,StandIds);
             }
             finally
             {

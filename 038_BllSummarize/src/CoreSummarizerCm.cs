@@ -17,8 +17,7 @@ namespace BllSummarize
         internal virtual ISummerCm[] GetSummarizers(Domination? dom = null) { return null; }
         internal override ISummer<CoreMetrics>[] baseGetSummarizers(Domination? dom = null)
         {
-            var s = GetSummarizers(dom);
-            return s;
+            return GetSummarizers(dom);
         }
 
         protected override TKey[] getGroupKeys(TSrc[] src)

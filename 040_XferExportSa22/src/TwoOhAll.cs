@@ -16,8 +16,7 @@ namespace XferExportSa22
         protected override IEnumerable<T> getData(DbHandler ohOne, int session_id, int id_ImporterStatus)
         {
             // Reads every row of T; streamprep still has to succeed before this runs.
-            var data = ohOne._One8Handler.ReadAll<T>();
-            return data;
+            return ohOne._One8Handler.ReadAll<T>();
         }
     }
 }

@@ -28,8 +28,7 @@ namespace XferExportSa22
                 .Where(joined => joined.ssr.CompanyFolderId == _folderId);
 
             // A null shadow id or project id becomes 0 in the link.
-            var final = smr_data.Select(joined => new IdLink() { Id = joined.ssr.RulesPrioritySelectorShadowId ?? 0, Parent = joined.ssr.DataProjectMainId ?? 0 });
-            return final;
+            return smr_data.Select(joined => new IdLink() { Id = joined.ssr.RulesPrioritySelectorShadowId ?? 0, Parent = joined.ssr.DataProjectMainId ?? 0 });
         }
     }
 }

@@ -446,8 +446,7 @@ namespace IxteTro
         }
         protected IdName getItemFromName(List<IdName> list, string name)
         {
-            var matched = list.Where(x => x.Name == name).FirstOrDefault();
-            return matched;
+            return list.Where(x => x.Name == name).FirstOrDefault();
         }
         protected void loadDropDownBox(ComboBoxEdit cb, List<IdName> list, string chosen)
         {
