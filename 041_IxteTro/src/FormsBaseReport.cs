@@ -95,8 +95,8 @@ namespace IxteTro {
             int colIndex = columnorder[uiorder];
             // unbound has to be a List<object[]> whose order matches the report's row index.
             List<object[]> datum = unbound as List<object[]>;
-            object _val = datum[rowIndex][colIndex];
-            cell.Text = _val?.ToString();
+            object value = datum[rowIndex][colIndex];
+            cell.Text = value?.ToString();
         }
 
         private void PageHeader_BeforePrint(object sender, 

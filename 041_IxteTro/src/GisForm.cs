@@ -572,12 +572,12 @@ namespace IxteTro
             // Acres are compared as strings formatted with two decimals. For example, 12.345 and a
             // stored 12.35 both print "12.35", so no update is made.
             string acres = m_key.acres?.ToString("F2");
-            string gac = stand.GrossGeographicAcres?.ToString("F2");
+            string grossAcres = stand.GrossGeographicAcres?.ToString("F2");
             // These read the GIS row of the first row matched to the key.
             string state = (_colState != null) ? items[_colState.Value] : null;
             string county = (_colCounty != null) ? items[_colCounty.Value] : null;
 
-            if (acres != null && acres != gac)
+            if (acres != null && acres != grossAcres)
             {
                 stand.GrossGeographicAcres = acres.cvt_zd();
                 touched = true;

@@ -383,8 +383,8 @@ namespace IxteTro {
             Tuple<int?, int?> rtn = null;
             turnOnProgressBar();
             try {
-                var vmi = new vmImport();
-                rtn = await vmi.ImportProject(_companyId, _currentFolderId, _options, _currentFolderName, _projectname, _filename, rtbStatus, ImportFrom.POCKETEASY);
+                var importer = new vmImport();
+                rtn = await importer.ImportProject(_companyId, _currentFolderId, _options, _currentFolderName, _projectname, _filename, rtbStatus, ImportFrom.POCKETEASY);
             } catch (Exception ex) {
                 // Any exception from the import is reported in the status box rather than
                 // rethrown, so the dialog still closes through the normal path.

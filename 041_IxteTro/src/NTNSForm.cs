@@ -120,10 +120,10 @@ namespace IxteTro
 			int? catTitleId = _dbforms.SuppleTitles.ReadOne(x => x.Name == SuppleTitles.CATEGORY.ToString())?.Id;
 			_catdata = _dbforms.SuppleData.ReadMany(x => x.TitleId == (int)catTitleId && x.ShadowId == _cat_shadowid).ToList();
 
-			var f = from nt in _ntimbers
+			var nonTimberedPairs = from nt in _ntimbers
 					join cat in _catdata on nt.Category equals cat.Category
 					select new { nt, cat };
-			var e = from c in f
+			var nonTimberedCategories = from c in nonTimberedPairs
 					group c.cat by new {
 						c.cat.Id,
 						c.cat.Description
@@ -132,10 +132,10 @@ namespace IxteTro
 						Id = g.Key.Id,
 						Name = $"NT - {g.Key.Description}"
 					};
-			var f1 = from ns in _nstocks
+			var nonStockedPairs = from ns in _nstocks
 					 join cat in _catdata on ns.Category equals cat.Category
 					 select new { ns, cat };
-			var e1 = from c in f1
+			var nonStockedCategories = from c in nonStockedPairs
 					 group c.cat by new {
 						 c.cat.Id,
 						 c.cat.Description
@@ -147,7 +147,7 @@ namespace IxteTro
 
 			// Categories are labelled "NT - " or "NS - ", so the same category can appear once per
 			// kind; Union only drops identical Id/Name pairs.
-			var idnames = e.Union(e1).OrderBy(x => x.Name);
+			var idnames = nonTimberedCategories.Union(nonStockedCategories).OrderBy(x => x.Name);
 			var idnames2 = idnames.ToList();
 			// Timberland is added with id 0, which buildResults reads as "return nothing" and
 			// loadNonForest treats as having no classes.

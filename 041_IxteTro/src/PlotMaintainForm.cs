@@ -226,9 +226,9 @@ namespace IxteTro
         // Suppresses field validation while the list and text boxes are updated.
         _amLoading = true;
         _stands.Add(stand);
-        var pln = new IdName(stand.Id, formatStandNameShort(stand));
-        _standids.Add(pln);
-        Helper.addItem(cbDestStand, pln, true);
+        var standItem = new IdName(stand.Id, formatStandNameShort(stand));
+        _standids.Add(standItem);
+        Helper.addItem(cbDestStand, standItem, true);
         _amLoading = false;
       }
     }

@@ -79,10 +79,10 @@ namespace IxteTro
             // GENERAL, so the list gets it when it lacks it.
             if (defaultName != null && !_shadowtables.Any(x => x.Id == thisTableId))
                 _shadowtables.Add(new IdName { Id = thisTableId.Value, Name = defaultName });
-            IdName _item = initShadowTableDropDown(defaultName);
+            IdName defaultItem = initShadowTableDropDown(defaultName);
             // The default id is taken from the list entry. It stays null only when the project's
             // sets name no table for this kind.
-            CurrentDefaultShadowTableId = _item?.Id;
+            CurrentDefaultShadowTableId = defaultItem?.Id;
             BeingEditedShadowTableId = CurrentDefaultShadowTableId;
             BeingEditedShadowTableName = CurrentDefaultShadowTableName;
             // The handler is attached after the first fill, so setting up the drop-down does not
