@@ -383,13 +383,13 @@ namespace VmMainScreens
         {
             var meta = _standmanager.Parent;
 
-            var ptn = meta._compute;
+            var computeProject = meta._compute;
 
             var data = _vmRead.GetTreeSegmentsForStand(_idbh.getDb()._One8Handler,
                 _standmanager?._data?.Id)
                 .Where(x => x.tree.TreeId == TreeId)?.ToList();
 
-            return _vmCompute.UpdateWithComputedSegments(_idbh.getDb(), ptn, _optionsCompute, _standmanager?._data?.Id, data);
+            return _vmCompute.UpdateWithComputedSegments(_idbh.getDb(), computeProject, _optionsCompute, _standmanager?._data?.Id, data);
         }
 
         protected void logMsg(string msg)

@@ -439,9 +439,9 @@ namespace VmMainScreens
                 return;
             // When the id is not in the list, or its cost is zero or negative, the cost box stays
             // blank.
-            var esys = _yardings.FirstOrDefault(x => x.Id == id);
-            if(esys?.CostAmount > 0)
-                _tbYardingCost.Text = string.Format("{0:0.00}", esys.CostAmount);
+            var yarding = _yardings.FirstOrDefault(x => x.Id == id);
+            if(yarding?.CostAmount > 0)
+                _tbYardingCost.Text = string.Format("{0:0.00}", yarding.CostAmount);
         }
         /// <summary>
         /// The stand is saved before setting the grow-to date, so the grow step reads current data.

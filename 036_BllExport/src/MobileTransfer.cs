@@ -74,8 +74,8 @@ namespace BllExport
 
             try
             {
-                var vme = new vmExport();
-                rtn = await vme.ExportProjectAndLexicon(destfilename, options, CompanyId, foldername, projectname, standIds);
+                var exporter = new vmExport();
+                rtn = await exporter.ExportProjectAndLexicon(destfilename, options, CompanyId, foldername, projectname, standIds);
             }
             catch (System.Exception ex)
             {

@@ -70,10 +70,10 @@ namespace BllSummarize
                 T retVal = default(T);
                 // Starts at 0, so an item wins only with a positive total; ties keep the first one
                 // reached.
-                float hv = 0;
+                float highestTotal = 0;
                 foreach (var kvp in _runningsums)
-                    if (kvp.Value > hv)
-                    { retVal = kvp.Key; hv = kvp.Value; }
+                    if (kvp.Value > highestTotal)
+                    { retVal = kvp.Key; highestTotal = kvp.Value; }
                 return retVal;
             }
             internal T[] sorted

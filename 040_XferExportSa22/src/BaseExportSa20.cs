@@ -105,12 +105,12 @@ namespace XferExportSa22
             {
                 // GetProperty returns null for a name TEntity lacks, so every name must come from
                 // prepPropertyNames for this same type.
-                var ppty = type.GetProperty(propname);
-                var old_val = ppty.GetValue(obj);
+                var property = type.GetProperty(propname);
+                var old_val = property.GetValue(obj);
 
                 // Only string properties are passed through CsvBeautify; every other value is
                 // added as it is.
-                bool is_string = ppty.PropertyType.Name.Equals("String");
+                bool is_string = property.PropertyType.Name.Equals("String");
                 var val = is_string ? BuildCsv.CsvBeautify(old_val as string) : old_val;
                 package.Add(val);
             }
