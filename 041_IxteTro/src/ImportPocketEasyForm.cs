@@ -143,9 +143,9 @@ namespace IxteTro {
             SplashScreenHandler.Show("Connecting ...");
             // The handheld transfer runs off the UI thread. pullDatafile only sets _filename on
             // success, so a failed connection leaves it null and the import button stays disabled.
-            var a = await Task.Run(() => pullDatafile());
+            var connection = await Task.Run(() => pullDatafile());
             SplashScreenHandler.Hide();
-            rtbStatus.Text = a.Item1 ? "Connected" : a.Item2;
+            rtbStatus.Text = connection.Item1 ? "Connected" : connection.Item2;
             turnOffFilenameMessaging();
 
             // process
@@ -153,7 +153,7 @@ namespace IxteTro {
             manageImportButton();
             // Only a connection that brought a file has one to process; after a failed connection
             // the status keeps the connection's message and there is no project to import.
-            if (a.Item1) {
+            if (connection.Item1) {
                 _projectname = processProjectName(_filename);
             }
             _amworking = false;
@@ -177,11 +177,11 @@ namespace IxteTro {
         private (bool,string) pullDatafile() {
             // Item1 is the success flag. On success Item2 is the local file path; on failure it is
             // the message shown in the status box.
-            var b = _pocket.RetrieveHandheldData();
-            if (!b.Item1) {
-                return b;
+            var retrieved = _pocket.RetrieveHandheldData();
+            if (!retrieved.Item1) {
+                return retrieved;
             }
-            _filename = b.Item2;
+            _filename = retrieved.Item2;
             return (true, _filename);
         }
 
@@ -247,23 +247,23 @@ namespace IxteTro {
 
             // load dropdown
             cbe.Properties.Items.Clear();
-            var a = _shadower.ReadTableNamesForShadow(_dbforms, _folder.Id, sot);
-            if (a?.Count > 0) {
-                cbe.Properties.Items.AddRange(a);
+            var tableNames = _shadower.ReadTableNamesForShadow(_dbforms, _folder.Id, sot);
+            if (tableNames?.Count > 0) {
+                cbe.Properties.Items.AddRange(tableNames);
             }
 
             // read the id/name pairs and select the current shadow (or the first one)
-            var b = _shadower.ReadTableIdNamesForShadow(_dbforms, _folder.Id, sot);
+            var idNames = _shadower.ReadTableIdNamesForShadow(_dbforms, _folder.Id, sot);
             // Cache the id/name pairs per shadow type even when the list is null or empty, because
             // the selection handler indexes _idns by the combo's Tag and would throw on a missing
             // key.
-            _idns[tag] = b;
-            if (!(b?.Count > 0)) {
+            _idns[tag] = idNames;
+            if (!(idNames?.Count > 0)) {
                 return;
             }
             // Prefer the shadow already in the copied shadow sets; fall back to the first id/name
             // pair so the combo never opens blank while pairs exist.
-            var shadowname = _shadower.GetShadowFromShadowSet(_dbforms, _rss, _dss, sot)??b[0];
+            var shadowname = _shadower.GetShadowFromShadowSet(_dbforms, _rss, _dss, sot)??idNames[0];
             cbe.Text = shadowname?.Name;
         }
 
@@ -315,12 +315,12 @@ namespace IxteTro {
             rtbStatus.Clear();
 
             // process
-            var a = dlgFileOpen.GetFileName(_ProjectPath, "Dat files (*.dat)|*.dat|All files (*.*)|*.*");
-            if (a != null) {
-                tbFilename.Text = a;
-                _filename = a;
+            var chosenFile = dlgFileOpen.GetFileName(_ProjectPath, "Dat files (*.dat)|*.dat|All files (*.*)|*.*");
+            if (chosenFile != null) {
+                tbFilename.Text = chosenFile;
+                _filename = chosenFile;
                 // Remember the folder so the next browse opens where the last file was found.
-                _ProjectPath = Path.GetDirectoryName(a);
+                _ProjectPath = Path.GetDirectoryName(chosenFile);
                 manageImportButton();
                 _projectname = processProjectName(_filename);
             }
@@ -352,16 +352,16 @@ namespace IxteTro {
             rtbStatus.Clear();
             // A null result means no project name was resolved or the import threw. Result then
             // stays null, and shutdown returns Cancel.
-            var a = await import();
-            Result = a?.Item1;
-            var c = a == null ? "Copied file to PC; but unspecified failure with data import." :
-                                $"Wrote imported data and inserted total of {a?.Item2} rows.";
+            var imported = await import();
+            Result = imported?.Item1;
+            var message = imported == null ? "Copied file to PC; but unspecified failure with data import." :
+                                $"Wrote imported data and inserted total of {imported?.Item2} rows.";
             _amworking = false;
 
             // show output message, and exit
-            var caption = a?.Item2 == null ? "ERROR" : "SUCCESS";
-            rtbStatus.Text = c;
-            MessageBox.Show(c, caption);
+            var caption = imported?.Item2 == null ? "ERROR" : "SUCCESS";
+            rtbStatus.Text = message;
+            MessageBox.Show(message, caption);
             shutdown();
         }
 
@@ -417,37 +417,37 @@ namespace IxteTro {
             }
 
             // get the project name
-            string pn = null;
+            string fileProjectName = null;
             using (var dbh = new DbHandler()) {
 
                 // get project name
-                var a = dbh._PocketEasyHandler.P_Master.ParsedRows();
+                var masterRows = dbh._PocketEasyHandler.P_Master.ParsedRows();
                 // Only the first project master row gives the project name; an empty table means
                 // the file is not in the expected format.
-                if (a.Count <= 0) {
+                if (masterRows.Count <= 0) {
                     rtbStatus.Text = "Error. File could not be read. Invalid data format.";
                     return null;
                 }
-                pn = a[0].Project;
-                if (pn == null) {
+                fileProjectName = masterRows[0].Project;
+                if (fileProjectName == null) {
                     rtbStatus.Text = "Error. Did not find project name in project master.";
                     return null;
                 }
             }
 
             // duplicate name test
-            var b = Common.Helper.genUniqueName(_projects, pn);
-            string projectname = b;
+            var uniqueName = Common.Helper.genUniqueName(_projects, fileProjectName);
+            string projectname = uniqueName;
             pnlDuplicates.Visible = false;
-            if (!b.Equals(pn)) {
-                var d = UiFormsMain.InvokeBasicOkCancel("Duplicate name", "Project exists. Rename or Combine?", "Rename", "Combine");
+            if (!uniqueName.Equals(fileProjectName)) {
+                var rename = UiFormsMain.InvokeBasicOkCancel("Duplicate name", "Project exists. Rename or Combine?", "Rename", "Combine");
                 // Rename imports under the generated unique name. Combine keeps the existing name,
                 // merges into that project, and shows the skip/replace choice.
-                projectname = d ? b : pn;
-                _options.AmMerging = d ? false : true;     // prompting user for preference on skip dups or not
+                projectname = rename ? uniqueName : fileProjectName;
+                _options.AmMerging = rename ? false : true;     // prompting user for preference on skip dups or not
 
                 // show the switch only when user picks Combine
-                pnlDuplicates.Visible = d ? false : true; 
+                pnlDuplicates.Visible = rename ? false : true; 
             }
 
             // update dlg, and return

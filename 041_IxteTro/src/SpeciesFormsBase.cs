@@ -32,7 +32,7 @@ namespace IxteTro
       { return _dbforms.DataProjects .ShadowGetSpeciesFormRecords(ShadowId).ToList(); }
 
       public override void additem(FormsSpeciesRecord item, int ShadowId)
-      { var X = new ClassesTreeSpecy() { ShadowId = ShadowId }; _dbforms.Species.Add(X); item.species = X; }
+      { var species = new ClassesTreeSpecy() { ShadowId = ShadowId }; _dbforms.Species.Add(species); item.species = species; }
 
       public override void removeitem(FormsSpeciesRecord item)
       {
