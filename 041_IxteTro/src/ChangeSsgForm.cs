@@ -33,7 +33,7 @@ namespace IxteTro
         /// </summary>
         public override int? _Id => (_isProjectLevelChange ? _projectid : _standids?[0]) ?? 0;
         private Editor _edtr = new Editor();
-        protected IValidator _validder;
+        protected IValidator _validator;
         private Crudder _crudder = new Crudder();
         private BindingSource _bindingSpecies;
         private BindingSource _bindingSorts;

@@ -26,7 +26,7 @@ namespace IxteTro
 		protected int _projectid;
 		protected ComputeProject _cpproject;
 		protected DataProjectMain _dbProject;
-		protected IValidator _validder;
+		protected IValidator _validator;
 
 		private BindingSource _binding;
 		private List<IdName> _states;

@@ -31,7 +31,7 @@ namespace IxteTro
         protected ComputeProject _cpproject = null;
         protected Db_Two2.DataProjectMain _dbProjectOverride;
         private BindingSource _binding;
-        protected IValidator _validder;
+        protected IValidator _validator;
         List<FormsGroupSpeciesSortGradeRecord> _data;
         List<IdName> _species;
         private Editor _edtr = new Editor();

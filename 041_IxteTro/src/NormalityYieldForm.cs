@@ -25,7 +25,7 @@ namespace IxteTro
     public class NormalityYieldForm : DualOverlapFormsBase, IDuplicateTable, ILoadShadowTable, IDeleteShadowTable,
         ISetDefaultShadowTable
     {
-        private readonly TableFormControls _c;
+        private readonly TableFormControls _controls;
         private readonly GridControl _gcNormality = new GridControl();
         private readonly GridView _gvNormality = new GridView();
         private readonly BindingSource _normalityBinding = new BindingSource();
@@ -41,7 +41,7 @@ namespace IxteTro
 
         public NormalityYieldForm(ComputeProject project, ComputeStand stand, Flags ProjectFlags) : base(project, stand, ProjectFlags)
         {
-            _c = new TableFormControls(this, "Normality & Yield", "SiteIndex", "TotalAge", "BHAge", "Height", "Dbh",
+            _controls = new TableFormControls(this, "Normality & Yield", "SiteIndex", "TotalAge", "BHAge", "Height", "Dbh",
                 "BasalArea", "TreesPerAcre", "CubicGross", "CubicNet", "ScribnerGross", "ScribnerNet");
             // The age classes are ten years wide, as ComputeCore.NormalityAgeClass counts them; the
             // Tag is the class index that NormalityDataManager reads.
@@ -56,11 +56,11 @@ namespace IxteTro
             _gcNormality.DataSource = _normalityBinding;
             Controls.Add(_gcNormality);
             _gcNormality.BringToFront();
-            _c.pnlTop.Controls.AddRange(new Control[] { new LabelControl { Text = "Species", Location = new Point(300, 11) },
+            _controls.pnlTop.Controls.AddRange(new Control[] { new LabelControl { Text = "Species", Location = new Point(300, 11) },
                 _cbSpecies, _rbNormality, new RadioButton { Text = "Yield", AutoSize = true, Size = new Size(55, 18), Location = new Point(540, 9) } });
-            Init(_gvNormality, _c.view, _gcNormality, _c.grid, _rbNormality);
+            Init(_gvNormality, _controls.view, _gcNormality, _controls.grid, _rbNormality);
 
-            _tableManager = new ShadowedTableManager(_dbh, _c.cbTableName, this, this);
+            _tableManager = new ShadowedTableManager(_dbh, _controls.cbTableName, this, this);
             _normalityData = new NormalityDataManager(_dbforms, this, _cbSpecies, "Normality", _tableManager);
             _yieldData = new YieldDataManager(_dbforms, _cbSpecies, "Yield", _tableManager);
             _normalityGrid = new ShadowedGrid<FormsNormalityRecord, RulesNormality>(_dbh, this, _tableManager, _normalityData, this) { PrintNeedsUnboundData = true };
@@ -75,7 +75,7 @@ namespace IxteTro
                 _normalityData.propagateNorm((FormsNormalityRecord)_gvNormality.GetRow(e.RowHandle), e.Column.FieldName, e.Value.cvt_zi());
                 AnyChanges = true;
             };
-            _c.view.ValidatingEditor += _yieldGrid.gv_ValidatingEditor;
+            _controls.view.ValidatingEditor += _yieldGrid.gv_ValidatingEditor;
             _cbSpecies.SelectedValueChanged += (s, e) =>
             {
                 if (_amLoading) return;
@@ -83,13 +83,13 @@ namespace IxteTro
                 _yieldData.changeSpecies(_cbSpecies.Text);
                 AnyChanges = true;
             };
-            _c.btnSave.ItemClick += (s, e) => Save();
-            _c.btnSaveAs.ItemClick += (s, e) => _tableManager.TriggerDuplicateTable(this);
-            _c.btnDeleteTable.ItemClick += (s, e) => _tableManager.TriggerDeleteTable(this);
-            _c.btnSetAsDefault.ItemClick += (s, e) => _tableManager.TriggerSetAsDefault(Flags, this);
-            _c.btnPrint.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.btnPrint_ItemClick(s, e); else _yieldGrid.btnPrint_ItemClick(s, e); };
-            _c.btnAddRow.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.AddRow("NormLow"); else _yieldGrid.AddRow("SiteIndex"); };
-            _c.btnDeleteRow.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.DeleteRow(); else _yieldGrid.DeleteRow(); };
+            _controls.btnSave.ItemClick += (s, e) => Save();
+            _controls.btnSaveAs.ItemClick += (s, e) => _tableManager.TriggerDuplicateTable(this);
+            _controls.btnDeleteTable.ItemClick += (s, e) => _tableManager.TriggerDeleteTable(this);
+            _controls.btnSetAsDefault.ItemClick += (s, e) => _tableManager.TriggerSetAsDefault(Flags, this);
+            _controls.btnPrint.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.btnPrint_ItemClick(s, e); else _yieldGrid.btnPrint_ItemClick(s, e); };
+            _controls.btnAddRow.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.AddRow("NormLow"); else _yieldGrid.AddRow("SiteIndex"); };
+            _controls.btnDeleteRow.ItemClick += (s, e) => { if (_rbNormality.Checked) _normalityGrid.DeleteRow(); else _yieldGrid.DeleteRow(); };
             FormClosing += (s, e) => { if (!Save()) e.Cancel = true; };
             Load += (s, e) =>
             {
@@ -100,7 +100,7 @@ namespace IxteTro
                 _tableManager.Init(dbProject, ShadowedObject.Yield, _shadower.ReadTableIdNamesForShadow(_dbforms, folder.Id, ShadowedObject.Yield));
                 var validator = new ValidateGeneric();
                 _normalityGrid.Init(folder, _normalityBinding, _gvNormality, validator, ShadowedObject.Yield);
-                _yieldGrid.Init(folder, _c.binding, _c.view, validator, ShadowedObject.Yield);
+                _yieldGrid.Init(folder, _controls.binding, _controls.view, validator, ShadowedObject.Yield);
                 _amLoading = false;
                 loadData();
             };
@@ -123,7 +123,7 @@ namespace IxteTro
             _amLoading = true;
             _normalityGrid.LoadData();
             _yieldGrid.LoadData();
-            _c.lblStatus.Caption = string.Format("{0} Records Loaded", _normalityBinding.Count + _c.binding.Count);
+            _controls.lblStatus.Caption = string.Format("{0} Records Loaded", _normalityBinding.Count + _controls.binding.Count);
             _amLoading = temp;
         }
 

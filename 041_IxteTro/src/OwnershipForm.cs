@@ -27,7 +27,7 @@ namespace IxteTro {
         protected ComputeProject _cpproject;
         protected DataProjectMain _dbProjectOverride;
         BindingSource _binding;
-        protected IValidator _validder;
+        protected IValidator _validator;
 
         List<DTOs.FormsOwnershipRecord> _data;
         List<DataStandMain> _zmzp;

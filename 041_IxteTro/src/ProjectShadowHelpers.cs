@@ -51,7 +51,7 @@ namespace IxteTro
         public void loadDefaultData()
         {
             // get supple titles (long id)
-            var r = _dbforms.SuppleTitles.ReadAll().ToList();
+            var titles = _dbforms.SuppleTitles.ReadAll().ToList();
 
             // initialize _suppleIds -  
             _suppleIds = new Dictionary<SuppleTitles, int>();
@@ -61,7 +61,7 @@ namespace IxteTro
             foreach (SuppleTitles name in names)
             {
                 var name2 = name.ToString();
-                var id = r.FirstOrDefault(x => x.Name == name2)?.Id;
+                var id = titles.FirstOrDefault(x => x.Name == name2)?.Id;
                 // Enum values with no matching title row in the database are left out of the map.
                 if (id != null)
                 {

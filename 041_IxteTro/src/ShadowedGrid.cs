@@ -87,7 +87,7 @@ namespace IxteTro
             _folder= folder;
             _binding = binding;
             _gv = gv;
-            _validder = validator;
+            _validator = validator;
             _shadowing = shadowing;
 
             // all these views seem to need to have this
@@ -165,7 +165,7 @@ namespace IxteTro
             if (shadowTableId == null)
                 return false;
 
-            _validder.LoadValidator(_dbforms, _dbproject, shadowTableId.Value);
+            _validator.LoadValidator(_dbforms, _dbproject, shadowTableId.Value);
 
             return true;
         }
@@ -225,13 +225,13 @@ namespace IxteTro
             int? tableid = _shadowNames.BeingEditedShadowTableId ?? _currentDefaultShadowTableId;
             bool isDefault = (_shadowNames.BeingEditedShadowTableName?.Equals(_currentDefaultShadowTableName) ?? true)
                              && !(_emptyDefaultAtOpen != null && tableid == _emptyDefaultAtOpen);
-            if(!(_validder?.CanEditItem(isDefault, fieldname, data, val) ?? true))
+            if(!(_validator?.CanEditItem(isDefault, fieldname, data, val) ?? true))
                         return (null, NOT_EDITABLE);
 
             return (tableid, null);
         }
 
-        IValidator _validder;
+        IValidator _validator;
         /// <summary>
         /// the default table's id when it owned no rows at shadowInit, else null
         /// </summary>
@@ -253,7 +253,7 @@ namespace IxteTro
         
             // validate; the messages of an earlier edit are dropped first
             _errors.Clear();
-            var answer = _validder.ValidateAndAssign(_dbforms, _folder, _cpproject.DbData(), row, member, e.Value, _errors, tabletoedit.Value);
+            var answer = _validator.ValidateAndAssign(_dbforms, _folder, _cpproject.DbData(), row, member, e.Value, _errors, tabletoedit.Value);
             // A null Item1 means a validation failure whose text is in _errors; false means the
             // field was not recognised.
             if (answer?.Item1 != true)
