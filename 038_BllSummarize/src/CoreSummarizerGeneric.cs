@@ -44,10 +44,10 @@ namespace BllSummarize
         /// The footer is built from the group rows, not the source rows, so the overall totals roll
         /// up the subtotals.
         /// </summary>
-        public virtual ComboFooters<TRow> Summarize(List<TSrc> svs, Domination? dom = null)
+        public virtual ComboFooters<TRow> Summarize(List<TSrc> src, Domination? dom = null)
         {
             ComboFooters<TRow> cf = new ComboFooters<TRow>();
-            cf.inner_sumry = SummarizeWithGrouping(svs, dom);
+            cf.inner_sumry = SummarizeWithGrouping(src, dom);
             cf.outer_sumry = SummarizeWithoutGrouping(cf.inner_sumry, dom);
             return cf;
         }

@@ -5,7 +5,7 @@ namespace BllSummarize
 {
     public interface ISummarize<TSrc, TRow> where TSrc : class where TRow : class, new()
     {
-        DTOs.ComboFooters<TRow> Summarize(List<TSrc> svs, Domination? dom = null);
+        DTOs.ComboFooters<TRow> Summarize(List<TSrc> src, Domination? dom = null);
         TRow SummarizeWithoutGrouping(List<TRow> cms, Domination? dom = null);
         List<TRow> SummarizeWithGrouping(List<TSrc> src, Domination? dom = null);
     }
