@@ -124,12 +124,12 @@ namespace XferExportSa22
         // Return the set of referenced project shadows.
         protected virtual IEnumerable<int> getProjectShadows(DbAccess.DbHandler ohOne)
         {
-            var shUtil = new BllShadow.ShadowManager();
+            var shadowManager = new BllShadow.ShadowManager();
             // A set matches on its project or, when stands are listed, on one of those stands.
             return getShadowSets<TShadowed>(ohOne)
                 .Where(x => x.DataProjectMainId == _projectId
                     || (_standIds?.Count() > 0 && _standIds.Contains(x.DataStandMainId)))
-                .Select(x => shUtil.GetShadowSetEntry<TShadowed>(x) ?? 0);
+                .Select(x => shadowManager.GetShadowSetEntry<TShadowed>(x) ?? 0);
         }
     }
 
