@@ -78,7 +78,7 @@ namespace CtlLandadex
 
             var landadexResults = await new BllImport.vmImport().ImportLandadexProject(null);
             // Null means success; zero imported rows is treated as an error.
-            return landadexResults > 0 ? (string)null : "No data returned from Landadex\nOn " + generateErrorName(cpstands) + "\n";
+            return landadexResults > 0 ? null : "No data returned from Landadex\nOn " + generateErrorName(cpstands) + "\n";
         }
 
         /// <summary>
@@ -167,8 +167,7 @@ namespace CtlLandadex
                     // The input tables are emptied first so rows from an earlier batch are not
                     // simulated again.
                     new Crudder().DeleteLandadexOut(landadexInput);
-                    var retval = landadexInput.Insert(standInits) + landadexInput.Insert(plotInits) + landadexInput.Insert(treeInits);
-                    return retval;
+                    return landadexInput.Insert(standInits) + landadexInput.Insert(plotInits) + landadexInput.Insert(treeInits);
                 }
             }
             catch (Exception ex)

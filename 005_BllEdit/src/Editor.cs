@@ -22,22 +22,19 @@ namespace BllEdit {
         //
         //----------------------------------
         public DataProjectMain GetProject(One8Handler db, int id) {
-            var project = db.DataProjects.GetOne(id);
-            return project;
+            return db.DataProjects.GetOne(id);
         }
         //----------------------------------
         //----------------------------------
         public CompanyFolder GetFolderForProject(One8Handler db, int id) {
             var proj = GetProject(db, id);
-            var folder = proj?.ShadowSetForData.CompanyFolder;
-            return folder;
+            return proj?.ShadowSetForData.CompanyFolder;
         }
         //----------------------------------
         //----------------------------------
         //----------------------------------
         public DataStandMain GetStand(One8Handler db, int id) {
-            var stand = db.Stands.GetOne(id);
-            return stand;
+            return db.Stands.GetOne(id);
         }
         //----------------------------------
         //
@@ -77,7 +74,7 @@ namespace BllEdit {
             // Segment number 255 is left out of the maximum, so it never pushes the next number
             // up. A null list or a list with no other segments gives a null max, and the method
             // then returns 1. Example: segments 1, 2 and 255 give 3.
-            var maxSegNbr = segments?.Where(x => x.SegmentNumber != 255).Max(x => x.SegmentNumber);
+            var maxSegNbr = segments?.Where(x => x.SegmentNumber != Constants.GROWTH_SEGMENT_NUMBER).Max(x => x.SegmentNumber);
 
             var next = maxSegNbr + 1;
             return !next.HasValue ? 1 : next.Value;
@@ -550,12 +547,12 @@ namespace BllEdit {
                 return null;
             }
 
-            var agea = stand.DataStandTreeAges.Where( x => x.Age == age).FirstOrDefault();
-            if(agea == null) {
+            var ageEntry = stand.DataStandTreeAges.Where( x => x.Age == age).FirstOrDefault();
+            if(ageEntry == null) {
                 errors?.Add( $"'{age}'. Age entry not set in stand", ErrorCategory.IncorrectInput, columnname);
                 return null;
             }
-            return agea;
+            return ageEntry;
         }
         //
         //----------------------------------
@@ -655,8 +652,7 @@ namespace BllEdit {
             if (spids == null)      //error in species
                 return null;
 
-            var combo = findOrAddCombo(db, noo_spcs_group, spids);
-            return combo;
+            return findOrAddCombo(db, noo_spcs_group, spids);
         }
         //----------------------------------
         //

@@ -11,7 +11,7 @@ namespace ObneBex
 {
     public class PlotsRepo : Repository<DataPlotMain>
     {
-        public PlotsRepo(One8Handler fenratro) : base(fenratro) { }
+        public PlotsRepo(One8Handler one8) : base(one8) { }
 
         public override IEnumerable<DataPlotMain> GetFromParent(int StandId)
         {
@@ -36,7 +36,7 @@ namespace ObneBex
         {
             // Runs against the context directly, so it ignores any filtering the base repository
             // methods apply.
-            return ((SuperAceDb)(object)_context).DataPlotMains.Where(x => x.DataStandMain.DataProjectMainId == ProjectId)
+            return ((SuperAceDb)_context).DataPlotMains.Where(x => x.DataStandMain.DataProjectMainId == ProjectId)
                 .Select(x => new IdLink { Id = x.Id, Name = x.PlotNumber, Parent = x.DataStandMainId }).ToList();
         }
 

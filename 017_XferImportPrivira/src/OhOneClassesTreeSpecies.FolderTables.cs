@@ -52,24 +52,24 @@ namespace XferImportPrivira
             var shadowId = ohOne._One8Handler.Shadows.GetId(fdId.Value, "GENERAL");
             // A shadow id of 0 lets the rule and factor lookups still run, though they may match
             // nothing.
-            var ldOh8 = shadowId.HasValue ? shadowId.Value : 0;          // If we could not find the Shadow 'General' then default to using 0 as the shadow code for ldOh8
-            IEnumerable<dynamic> boardFt = ohOne._One8Handler.BoardFootRules.ShadowRead(ldOh8, "InputCode");
-            IEnumerable<dynamic> cubicFt = ohOne._One8Handler.CubicFootRules.ShadowRead(ldOh8, "InputCode");
-            IEnumerable<dynamic> aSubo = ohOne._One8Handler.ASubO.ShadowRead(ldOh8, "SpcsAbrv");
-            IEnumerable<dynamic> barkFt = ohOne._One8Handler.BarkFactor.ShadowRead(ldOh8, "SpcsAbrv");
-            IEnumerable<dynamic> formFt = ohOne._One8Handler.FormFactor.ShadowRead(ldOh8, "SpcsAbrv");
+            var generalShadowId = shadowId.HasValue ? shadowId.Value : 0;          // If we could not find the Shadow 'General' then default to using 0 as the shadow code for generalShadowId
+            IEnumerable<dynamic> boardFt = ohOne._One8Handler.BoardFootRules.ShadowRead(generalShadowId, "InputCode");
+            IEnumerable<dynamic> cubicFt = ohOne._One8Handler.CubicFootRules.ShadowRead(generalShadowId, "InputCode");
+            IEnumerable<dynamic> aSubo = ohOne._One8Handler.ASubO.ShadowRead(generalShadowId, "SpcsAbrv");
+            IEnumerable<dynamic> barkFt = ohOne._One8Handler.BarkFactor.ShadowRead(generalShadowId, "SpcsAbrv");
+            IEnumerable<dynamic> formFt = ohOne._One8Handler.FormFactor.ShadowRead(generalShadowId, "SpcsAbrv");
             // The lookup below compares against Abrv upper-cased and trimmed. When no key matches,
             // FirstOrDefault returns the value type's default.
             var lbs = this.buildLbsPerCcf();
             var staticSpecies = ohOne._One8Handler.StaticSpecies.ReadAll();
-            var tstPecis = ((DbDrivers.AdoReader<Oh8.TSPECy>)ohOne._FlipHandler.T_SPECy).ReadAll().ToList();        //  Get legacy tree species
+            var legacySpecies = ((DbDrivers.AdoReader<Oh8.TSPECy>)ohOne._FlipHandler.T_SPECy).ReadAll().ToList();        //  Get legacy tree species
 
             // The query is deferred and runs once, in the ToList below. Only rows matching a
             // static species by trimmed abbreviation and a folder shadow by table name survive.
             // Every other join is a left join, so a missing group or rule leaves that range
             // variable null. A key with several matches multiplies the source row.
             IEnumerable<DbTbls.ClassesTreeSpecy> rClasses =
-                 from src in tstPecis
+                 from src in legacySpecies
                  join st_spc in staticSpecies on src.Abrv.Trim() equals st_spc.SpcsAbrv
                  join shd in shadows on src.Table_Name equals shd.Name
                  join oj1 in aSuboGrps on src.ASubo?.Trim() equals oj1.Abbrev into gj1

@@ -162,8 +162,6 @@ namespace Common {
       }
 
       public static float? ComputeLbsPerCcf(float? Tons, float? Ccf) {
-         // This local constant hides the class constant of the same value.
-         float LB_PER_TON = 2000f;
          if (Ccf > 0)
             return Tons * LB_PER_TON / Ccf;
          else
@@ -182,8 +180,7 @@ namespace Common {
          if (bapa == null || (tr == 0))
             return null;
          // Inverts BA = k * DBH^2 * TPA: 54.5 sq ft over 100 trees gives about 10 inches.
-         var result = (float)Math.Sqrt((double)bapa / (Convert.ToDouble(_k) * tr));
-         return result;
+         return (float)Math.Sqrt((double)bapa / (Convert.ToDouble(_k) * tr));
       }
 
       /// <summary>
@@ -198,8 +195,7 @@ namespace Common {
          if (dbh == null || (tr == 0))
             return null;
          double d = dbh.Value;
-         var result = (float)(d * d * (Convert.ToDouble(_k) * tr));
-         return result;
+         return (float)(d * d * (Convert.ToDouble(_k) * tr));
       }
 
       /// <summary>
@@ -287,7 +283,7 @@ namespace Common {
             return 0;
          }
          // Limiting distance in feet per foot of diameter; a BAF of 10 gives about 2.75.
-         return Math.Sqrt(75.62100219726562 / Convert.ToDouble(d));
+         return Math.Sqrt(Constants.MAGIC_NUMBER / d);
       }
 
       /// <summary>
@@ -504,7 +500,7 @@ namespace Common {
          // tree without volume.
          if (TreeCount == 0) return true;
          bool nonMerch = !(segCount > 0) && (!isCountTree);
-         bool miss = firstSegNum == 255;
+         bool miss = firstSegNum == Constants.GROWTH_SEGMENT_NUMBER;
          return nonMerch || miss;
       }
 

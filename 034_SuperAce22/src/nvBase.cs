@@ -79,8 +79,7 @@ namespace SuperAce22
 		{
 			// Returns null if the grid source is not a BindingSource holding a
 			// List<ReadStandView>, and throws if the grid has no BindingSource at all.
-			var bi = ( _view.MainGrid.DataSource as BindingSource ).DataSource as List<ReadStandView>;
-			return bi;
+			return ( _view.MainGrid.DataSource as BindingSource ).DataSource as List<ReadStandView>;
 		}
 
 		protected BindingSource getBinding()
@@ -104,8 +103,7 @@ namespace SuperAce22
 				return new List<IdName>() { new Common.IdName() { Id = root.Id, Name = root.StandName } };
 			}
 			else {
-				var list = getSelectedIdns( _view.MainGrid );
-				return list;
+				return getSelectedIdns( _view.MainGrid );
 			}
 		}
 
@@ -113,16 +111,16 @@ namespace SuperAce22
 		{
 			if( _view.noneSelected( gv ) ) return null;
 
-			var arrInt = _view.getSelectedRows( gv );
+			var rowHandles = _view.getSelectedRows( gv );
 			var list = new List<IdName>();
-			for( int i = 0 ; i < arrInt.Length ; i++ ) {
+			for( int i = 0 ; i < rowHandles.Length ; i++ ) {
 				// Negative handles mark group or special rows and are skipped.
-				if( arrInt[i] >= 0 ) {
-					var x = gv.GetRow( arrInt[i] ) as Common.Idned;
-					var bs = new Common.IdName( x.Id, x.Name );
+				if( rowHandles[i] >= 0 ) {
+					var x = gv.GetRow( rowHandles[i] ) as Common.Idned;
+					var idName = new Common.IdName( x.Id, x.Name );
 					// Rows with Id 0 are dropped, so the result can be empty but not null once
 					// something is selected.
-					if( bs.Id != 0 ) list.Add( bs );
+					if( idName.Id != 0 ) list.Add( idName );
 				}
 			}
 
@@ -444,11 +442,11 @@ namespace SuperAce22
 				}
 			}
 			// Captured before clearing, so the project recompute knows whether LANDADEX ran.
-			bool recsa = f.LandadexRecomputeProject;
+			bool regrow = f.LandadexRecomputeProject;
 			f.LandadexRecomputeProject = false;
 
 			if( f.RecomputeProject ) {
-				b = await _ctrl.sync.forceRecomputeAndRefresh( null, recsa );
+				b = await _ctrl.sync.forceRecomputeAndRefresh( null, regrow );
 			}
 			f.RecomputeProject = false;
 			return b;
@@ -469,16 +467,16 @@ namespace SuperAce22
 
 			if( id == null ) return null;
 
-			var re = getDataSource();
-			if( !( re?.Count > 0 ) ) return null;
+			var rows = getDataSource();
+			if( !( rows?.Count > 0 ) ) return null;
 
-			for( last = 0 ; last < re.Count ; last++ ) {
-				int sid = re[last].StandId;
+			for( last = 0 ; last < rows.Count ; last++ ) {
+				int sid = rows[last].StandId;
 				if( sid == id )
 					break;
 			}
 			// Returns the first match's index, or null when the id is not found.
-			if( last < re.Count ) return last;
+			if( last < rows.Count ) return last;
 
 			return null;
 		}
@@ -518,13 +516,13 @@ namespace SuperAce22
 
 			// But it could be a dangling id not associated to a folder (it wouldn't be showable in any folder),
 			//		in which case we would crash looking at its name
-			var ss = _db.DataShadows.ReadOne( ( int )_projectmanager._data.ShadowSetForDataId );
+			var shadowSet = _db.DataShadows.ReadOne( ( int )_projectmanager._data.ShadowSetForDataId );
 			// Throws if ReadOne returns null for a dangling data shadow id; only a missing folder
 			// gives null here.
-			var fr = _db.Folders.ReadOne( ss.CompanyFolderId );
-			if( fr == null ) return null;
+			var companyFolder = _db.Folders.ReadOne( shadowSet.CompanyFolderId );
+			if( companyFolder == null ) return null;
 
-			return new Common.IdName( fr.Id, fr.Name );
+			return new Common.IdName( companyFolder.Id, companyFolder.Name );
 		}
 
 		#endregion ==========[See batch]==========

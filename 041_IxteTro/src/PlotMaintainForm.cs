@@ -94,7 +94,7 @@ namespace IxteTro
       // as an internal error.
       if (fd?.CompanyFolderId is null) { throw new ApplicationException($"Unexpected internal error. Missing FolderId."); }
 
-      var gfmf = _dbforms.Shadows.GetId(fd.CompanyFolderId, "GENERAL");
+      var generalShadowId = _dbforms.Shadows.GetId(fd.CompanyFolderId, "GENERAL");
       _dbStand = _dbforms.Stands.ReadOne(_standid);
 
       // The source stand must be a cruised ("TC") stand, otherwise the dialog does not load.
@@ -226,9 +226,9 @@ namespace IxteTro
         // Suppresses field validation while the list and text boxes are updated.
         _amLoading = true;
         _stands.Add(stand);
-        var pln = new IdName(stand.Id, formatStandNameShort(stand));
-        _standids.Add(pln);
-        Helper.addItem(cbDestStand, pln, true);
+        var standItem = new IdName(stand.Id, formatStandNameShort(stand));
+        _standids.Add(standItem);
+        Helper.addItem(cbDestStand, standItem, true);
         _amLoading = false;
       }
     }
