@@ -64,11 +64,8 @@ namespace IxteTro
                 return true;
             // A failed save is reported: Edit keeps the changes and returns false, Discard drops
             // the failed changes.
-            var errors = _dbforms.TrySave();
-            if (errors != null && !UiForms.UiFormsMain.InvokeBasicOkCancel("Error during Save", $"Error during save: {errors[0]}. Discard or Edit?", "Discard", "Edit"))
+            if (!FormHelper.SaveOrDiscard(_dbforms))
                 return false;
-            if (errors != null)
-                _dbforms.TrySaveDiscardErrors();
             AnyChanges = false;
             return true;
         }      

@@ -33,12 +33,16 @@ namespace IxteTro
             _container.Validate();
             if (!_closer.AnyChanges) return true;
 
-            var errors = _dbforms.TrySave();
+            if (!SaveOrDiscard(_dbforms)) return false;
+            _closer.AnyChanges = false;
+            return true;
+        }
+
+        public static bool SaveOrDiscard(One8Handler dbforms)
+        {
+            var errors = dbforms.TrySave();
             if (errors == null)
-            {
-                _closer.AnyChanges = false;
                 return true;
-            }
 
             // Only the first error is shown, noting when there are more.
             string decision = errors.Count > 1 ? $"Errors during save. First error: {errors[0]}. Discard or Edit?" : $"Error during save: {errors[0]}. Discard or Edit?";
@@ -47,8 +51,7 @@ namespace IxteTro
             if (!choice) return false;
 
             // Discard drops the failed changes, then reports success.
-            _dbforms.TrySaveDiscardErrors();
-            _closer.AnyChanges = false;
+            dbforms.TrySaveDiscardErrors();
             return true;
         }
 
