@@ -110,8 +110,7 @@ order by seg.DataTreeMainId, seg.Id
         }//end method
 
         /// <summary>
-        /// Parameters are converted for the growth connector, while GetOne and GetFromParent
-        /// convert them for the SQL Server connector.
+        /// Parameters are converted for the growth connector, as in GetOne and GetFromParent.
         /// </summary>
         public IEnumerable<DAL> GetGrownSegmentsForStand(int StandId)
         {
