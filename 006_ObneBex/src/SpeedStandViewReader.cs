@@ -691,7 +691,7 @@ order by s.TractName, s.Township, s.Range, s.Section, s.StandName
 ";
         public string sql_project
         {
-            get { return _parent.Mechanism == Common.DbMechanism.EF6_SQLITE ? sql_project_lite : sql_project_ms; }
+            get { return _parent.Mechanism == Common.DbMechanism.EF6_SQLITE ? sql_project_lite_with_stand_shadows : sql_project_ms; }
         }
         /// <summary>
         /// Reads columns by position, so every query here must return the same 46 columns in the

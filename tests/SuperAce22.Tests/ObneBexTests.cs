@@ -131,6 +131,23 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ProjectStandViewsTakeAStandsOwnPriceTableAndMarkItOverridden()
+        {
+            var project = new DataProjectMain { ProjectName = "P1", CompanyMain = _folder.CompanyMain,
+                ShadowSetForData = new ShadowSetForData { CompanyFolder = _folder, ShadowLogPricing = new Shadow { Name = "ACI-2018", CompanyFolder = _folder } },
+                ShadowSetForSupple = new ShadowSetForSupple { CompanyFolder = _folder } };
+            project.DataStandMains.Add(new DataStandMain { StandName = "S1",
+                ShadowSetForData = new ShadowSetForData { CompanyFolder = _folder, ShadowLogPricing = new Shadow { Name = "ACI-2023", CompanyFolder = _folder } } });
+            project.DataStandMains.Add(new DataStandMain { StandName = "S2" });
+            _h.DataProjects.Add(project);
+            _h.Save();
+
+            var views = _h.DataProjects.RawSqlLoadStandViewsForProject(_h, project.Id, true);
+            Assert.Equal(new[] { "ACI-2023", "ACI-2018" }, views.Select(x => x.LogPriceTable));
+            Assert.Equal(new[] { true, false }, views.Select(x => x.LogPriceOverridden));
+        }
+
+        [Fact]
         public void AScalarCommandThatFailsLeavesTheConnectionFreeForTheNextOne()
         {
             Assert.Throws<ApplicationException>(() => _h.ExecuteScalarRethrow("SELECT COUNT(1) FROM NoSuchTable"));
