@@ -84,7 +84,7 @@ left join (
 	select pl.sid as Id, count (pid) as ct
 	from (select distinct DataStandMainId as sid, plot.Id as pid
 		from DataPlotMain plot
-		LEFT OUTER join DataTreeMain tr on (tr.DataPlotMainId = plot.Id) AND (tr.PlotFactorInput <> '00')
+		inner join DataTreeMain tr on (tr.DataPlotMainId = plot.Id) AND (tr.PlotFactorInput <> '00')
 		INNER JOIN (select * FROM STRING_SPLIT(@id_list, ',')) i_ids ON i_ids.value = plot.DataStandMainId
 	) pl
 	group by pl.sid
