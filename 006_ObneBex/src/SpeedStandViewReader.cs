@@ -84,7 +84,7 @@ left join (
 	select pl.sid as Id, count (pid) as ct
 	from (select distinct DataStandMainId as sid, plot.Id as pid
 		from DataPlotMain plot
-		LEFT OUTER join DataTreeMain tr on (tr.DataPlotMainId = plot.Id) AND (tr.PlotFactorInput <> '00')
+		inner join DataTreeMain tr on (tr.DataPlotMainId = plot.Id) AND (tr.PlotFactorInput <> '00')
 		INNER JOIN (select * FROM STRING_SPLIT(@id_list, ',')) i_ids ON i_ids.value = plot.DataStandMainId
 	) pl
 	group by pl.sid
@@ -691,7 +691,7 @@ order by s.TractName, s.Township, s.Range, s.Section, s.StandName
 ";
         public string sql_project
         {
-            get { return _parent.Mechanism == Common.DbMechanism.EF6_SQLITE ? sql_project_lite : sql_project_ms; }
+            get { return _parent.Mechanism == Common.DbMechanism.EF6_SQLITE ? sql_project_lite_with_stand_shadows : sql_project_ms; }
         }
         /// <summary>
         /// Reads columns by position, so every query here must return the same 46 columns in the
