@@ -63,9 +63,9 @@ namespace Reports_DevEx
             string fmt = "{0:#,##0.00}", 
             string replNull = " ", string replOver = "N/A")
         {
-            // Zero and every negative value fall under f <= float.Epsilon, so they print as
-            // replNull just like null, NaN or float.MaxValue.
-            return (f == null || f == float.MaxValue || float.IsNaN((float)f) || f <= float.Epsilon)
+            // float.MinValue counts as missing, so it prints as replNull just like null, NaN or
+            // float.MaxValue; zero and negative values print as numbers.
+            return (f == null || f == float.MaxValue || float.IsNaN((float)f) || f == float.MinValue)
                 ? replNull
                 : (Math.Abs((float)f) >= max)
                     ? replOver

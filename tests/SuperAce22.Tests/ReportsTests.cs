@@ -44,6 +44,15 @@ namespace SuperAce22.Tests
             Footers = Tract("Project", 1600.25, 200, 44.5, 3700, 6150),
         };
 
+        // A statistics row of an SD of 1, a CL of 2 and a CV% and SE% of zero, as of plots all alike, prints
+        // its percents as 0.00, not blank.
+        [Fact]
+        public void StatisticsPrintAZeroPercentAsANumber()
+        {
+            var lines = PrintedLines(new StatsStatisticsSubReport { DataSource = new List<ComputesStatsStatistics> { new ComputesStatsStatistics { nSD = 1, CL = 2, CV_percent = 0, SE_percent = 0 } } });
+            Assert.Contains(lines, l => Regex.IsMatch(l, @"1\.00\s+2\.00\s+0\.00\s+0\.00"));
+        }
+
         [Fact]
         public void TractSummaryPrintsEachTractsBoundValuesAndTheProjectTotals()
         {
