@@ -275,8 +275,8 @@ namespace SuperAce22
                             _loader._mnFieldInput.RefreshErrors();
                         else _loader._mnDataEntry.RefreshErrors();
                         break;
-                    // getCurrentScreen never returns TREE_MANAGE (the "Tree Edit" caption maps to
-                    // DATA_ENTRY_EDIT), so this branch depends on that mapping.
+                    // getCurrentScreen maps the "Tree Edit" caption to TreeEdit, never to TreeGrown.
+                    case WhichScreen.TreeEdit:
                     case WhichScreen.TreeGrown:
                         _loader._mnEdit.RefreshErrors();
                         break;

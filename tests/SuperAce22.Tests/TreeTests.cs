@@ -101,6 +101,32 @@ namespace SuperAce22.Tests
             }
         }
 
+        // Records each ShowErrors the page asks of its error list.
+        class Shown : VmFalcon.IErrorMessaging
+        {
+            public int Count;
+            public void ShowErrors(object list, DbHandler dbh, VmFalcon.MetaStand metastand) => Count++;
+            public void AddMessage(List<Error> errs, int? id, string pn, short? tn, int tid, int? sid = null) { }
+            public void Clear() { }
+            public void SetFocus(int TreeId, int? SegmentId) { }
+        }
+
+        // On the Tree Edit page, the refresh after a summarize shows the page's errors anew.
+        [Fact]
+        public async Task RefreshErrorsOnTheTreeEditPageShowsItsErrorsAnew()
+        {
+            using (var form = await TheWindow.Open(tree))
+            {
+                form.SwitchScreen(WhichScreen.TreeGrown);
+                var rows = (BindingSource)typeof(MainForm).GetField("bindingSegments", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                await TheWindow.Until(() => rows.Count > 0);
+                var shown = new Shown();
+                typeof(VmMainScreens.BaseMnTabPage).GetField("_errorMessenger", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form._mnEdit, shown);
+                form._saView.view.RefreshErrors();
+                Assert.Equal(1, shown.Count);
+            }
+        }
+
         [Fact]
         public async Task ADeletedTreeLeavesTheGridAndTheNextTreeIsTheOneShownAndWorkedOn()
         {
