@@ -1193,7 +1193,7 @@ namespace BllShadow
                 case ShadowedObject.PilingLength:
                     return db.Shadows.GetIdNameForShadow<ClassesPilingLength>(data.ClassesPilingLengthShadowId);
                 case ShadowedObject.ReforestGrade:
-                    return db.Shadows.GetIdNameForShadow<ClassesPilingGrade>(data.ClassesReforestGradeShadowId);
+                    return db.Shadows.GetIdNameForShadow<ClassesReforestGrade>(data.ClassesReforestGradeShadowId);
                 case ShadowedObject.CoreCost:
                     return db.Shadows.GetIdNameForShadow<ClassesCost>(data.ClassesCostCoreShadowId);
                 case ShadowedObject.HaulingCost:
