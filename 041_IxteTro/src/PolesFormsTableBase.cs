@@ -98,10 +98,10 @@ namespace IxteTro
             // The species whose name is "" is the blank choice and is put first, so a species box
             // can be cleared.
             _null_species = _allspecies.FirstOrDefault(x => x.Name == "");
-            if (_null_species != null) { _speciesSubset.Insert(0, _null_species); }
+            if (_null_species != null) { _speciesSubset?.Insert(0, _null_species); }
             
-            // An empty subset falls back to the full species list.
-            List<IdName> options = (_speciesSubset.Count > 0) ? _speciesSubset : _allspecies;
+            // A missing or empty subset falls back to the full species list.
+            List<IdName> options = (_speciesSubset?.Count > 0) ? _speciesSubset : _allspecies;
             for (int i = 0; i < PolesFormsTableBase.nSPECIES; i++) { loadDropDownBox(_cbSpecies[i], options, null);}
 
             _poleLengthTableInUse = _dbstand?.ShadowSetForData?.ShadowPoleLength ?? _dbproject.ShadowSetForData.ShadowPoleLength;

@@ -163,6 +163,19 @@ namespace SuperAce22.Tests
             }
         }
 
+        [Fact]
+        public async Task PolePricingListsEverySpeciesWhenNoSpeciesTableIsSet()
+        {
+            using (var form = await TheWindow.Open((db, p) => { TheWindow.PriceDf(db, p); p.ShadowSetForData.ClassesTreeSpeciesShadowId = null; db.Save(); }))
+            {
+                var said = new List<string>();
+                var listed = false;
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed = TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_1").Properties.Items.Contains("DF"), said);
+                Assert.Empty(said);
+                Assert.True(listed);
+            }
+        }
+
         /// <summary>A pole pricing table of the project whose species set holds WH.</summary>
         static void whPolePricing(ObneBex.One8Handler db, DataProjectMain p)
         {
