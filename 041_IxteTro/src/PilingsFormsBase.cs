@@ -115,11 +115,11 @@ namespace IxteTro
       int? treespeciessetid = _dbstand?.ShadowSetForData?.ClassesTreeSpeciesShadowId ?? _dbproject.ShadowSetForData.ClassesTreeSpeciesShadowId;
       if (treespeciessetid != null)
         _speciesSubset = _reader.GetCurrentStaticSpeciesIdns(_dbforms, treespeciessetid.Value);
-      // The species with an empty name stands for "no species". It is placed first in the subset
-      // so each box can be cleared.
+      // The species with an empty name stands for "no species". It is placed first in a
+      // non-empty subset so each box can be cleared.
       _null_species = _allspecies.FirstOrDefault(x => x.Name == "");
-      if (_null_species != null)
-        _speciesSubset?.Insert(0, _null_species);
+      if (_null_species != null && _speciesSubset?.Count > 0)
+        _speciesSubset.Insert(0, _null_species);
 
       // Uses the stand's or project's species subset when it has entries, and otherwise the full
       // species list.

@@ -95,10 +95,10 @@ namespace IxteTro
             _allspecies = _reader.GetStaticSpeciesIdns(_dbforms);
             int? ctsshadowid = _dbstand?.ShadowSetForData?.ClassesTreeSpeciesShadowId ?? _dbproject.ShadowSetForData.ClassesTreeSpeciesShadowId;
             if (ctsshadowid != null) { _speciesSubset = _reader.GetCurrentStaticSpeciesIdns(_dbforms, ctsshadowid.Value); }
-            // The species whose name is "" is the blank choice and is put first, so a species box
-            // can be cleared.
+            // The species whose name is "" is the blank choice and is put first in a non-empty
+            // subset, so a species box can be cleared.
             _null_species = _allspecies.FirstOrDefault(x => x.Name == "");
-            if (_null_species != null) { _speciesSubset?.Insert(0, _null_species); }
+            if (_null_species != null && _speciesSubset?.Count > 0) { _speciesSubset.Insert(0, _null_species); }
             
             // A missing or empty subset falls back to the full species list.
             List<IdName> options = (_speciesSubset?.Count > 0) ? _speciesSubset : _allspecies;

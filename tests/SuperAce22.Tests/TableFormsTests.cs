@@ -176,6 +176,21 @@ namespace SuperAce22.Tests
             }
         }
 
+        [Fact]
+        public async Task PoleAndPilingPricingListEverySpeciesWhenTheSpeciesTableIsEmpty()
+        {
+            using (var form = await TheWindow.Open((db, p) => { TheWindow.PriceDf(db, p); p.ShadowSetForData.ClassesTreeSpeciesShadowId = table(db, p, "EMPTY").Id; db.Save(); }))
+            {
+                var said = new List<string>();
+                var listed = new List<bool>();
+                bool df(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Any(c => c.Properties.Items.Contains("DF"));
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed.Add(df(f)), said);
+                open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => listed.Add(df(f)), said);
+                Assert.Empty(said);
+                Assert.Equal(new[] { true, true }, listed);
+            }
+        }
+
         /// <summary>A pole pricing table of the project whose species set holds WH.</summary>
         static void whPolePricing(ObneBex.One8Handler db, DataProjectMain p)
         {
