@@ -284,9 +284,9 @@ namespace IxteTro
                 x => _species.FirstOrDefault(y => y.Name == x)
                 .Id).ToArray();
             // A row is new when no stored group has its Id; existing rows are updated by Id, and
-            // the abbreviation is passed only when adding.
+            // their abbreviation is set on the tracked group, which the edit's save stores.
             var found = _dbforms.SortGradeSpeciesGroups
-                .ReadOne(row.Id);
+                .GetOne(row.Id);
             if (found == null)
             {
                 _crudder.AddSsgGroup(
@@ -297,6 +297,7 @@ namespace IxteTro
             }
             else
             {
+                found.Abbrev = row.Abbrev;
                 _crudder.EditSsgGroup(
                     _dbforms,
                     _folder.Id,

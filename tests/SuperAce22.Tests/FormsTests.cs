@@ -354,6 +354,22 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ARenamedSpeciesGroupIsSavedUnderItsNewName()
+        {
+            new BllCrud.Crudder().AddSsgGroup(_db, _folder.Id, "CONIF", new[] { 1 });
+            using (var frm = new GroupSpeciesSortGradeForm(compute()))
+            {
+                frm.Show();
+                var gv = field<GridView>(frm, "gridView1");
+                Assert.Null(edit(frm, gv, 0, "Abbrev", "FIRS"));
+                gv.UpdateCurrentRow();
+                frm.Close();
+            }
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal("FIRS", h._One8Handler.SortGradeSpeciesGroups.getEditable(_folder.Id).Single().Abbrev);
+        }
+
+        [Fact]
         public void AMergeOfAStandLeftUnchangedInItsProjectKeepsTheStand()
         {
             var stand = new BllCrud.Crudder().CreateNewStand(_db, _proj.Id, "1N", "2W", "3", "T1", "S1", 40);
