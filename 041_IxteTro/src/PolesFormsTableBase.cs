@@ -179,12 +179,12 @@ namespace IxteTro
             int ix = (i >= 0 && i < cnt) ? i : 0;
             _speciesComboInUse = ids[ix];
             List<string> names = new List<string>(); // "# 1", ... , "# cnt"
+            // The names are rebuilt on each reload, so each one maps to a set of this table.
+            _speciesCombos.Clear();
             for (i = 0; i < cnt; i++)
             {
                 string name = $"# {i + 1}";
                 names.Add(name);
-                // Entries are appended on each reload without clearing first, so getIdFromName
-                // finds the first entry with a matching name.
                 _speciesCombos.Add(new IdName(ids[i], name));
             }
             string cb_text = names[ix];

@@ -234,6 +234,34 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task APolePricingSpeciesSetPickedAfterAChangeOfTableShowsThatTablesSpecies()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                whPolePricing(db, p);
+                var pp2 = table(db, p, "PP2");
+                foreach (var s in new[] { "DF", "WH" })
+                {
+                    var combo = new SpecSpeciesCombo { SpcsAbrvGroup = s };
+                    db.SpeciesComboMaps.Add(new MapSpeciesCombo { SpecSpeciesCombo = combo, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == s).Id });
+                    db.PolePriceSpecs.Add(new ClassesPolePricing { Shadow = pp2, SpecSpeciesCombo = combo, UnlinkedPoleGradeShadowId = p.ShadowSetForData.ClassesPoleGradeShadowId.Value, UnlinkedPoleLengthShadowId = p.ShadowSetForData.ClassesPoleLengthShadowId.Value });
+                }
+                db.Save();
+            }))
+            {
+                var shown = new List<string>();
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f =>
+                {
+                    TheWindow.Find<ComboBoxEdit>(f, "cbPrimarytable").EditValue = "PP2";
+                    var set = TheWindow.Find<ComboBoxEdit>(f, "cbSpcsSet");
+                    foreach (var n in new[] { "# 1", "# 2", "# 1" }) { set.EditValue = n; shown.Add(TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_1").Text); }
+                }, new List<string>());
+                Assert.Equal(new[] { "DF", "WH" }, shown.Take(2).OrderBy(x => x));
+                Assert.Equal(shown[0], shown[2]);
+            }
+        }
+
+        [Fact]
         public async Task ANewDatabasesEmptyLengthTableTakesItsFirstRow()
         {
             using (var form = await TheWindow.Open())
