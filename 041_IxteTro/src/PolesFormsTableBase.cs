@@ -95,13 +95,13 @@ namespace IxteTro
             _allspecies = _reader.GetStaticSpeciesIdns(_dbforms);
             int? ctsshadowid = _dbstand?.ShadowSetForData?.ClassesTreeSpeciesShadowId ?? _dbproject.ShadowSetForData.ClassesTreeSpeciesShadowId;
             if (ctsshadowid != null) { _speciesSubset = _reader.GetCurrentStaticSpeciesIdns(_dbforms, ctsshadowid.Value); }
-            // The species whose name is "" is the blank choice and is put first, so a species box
-            // can be cleared.
+            // The species whose name is "" is the blank choice and is put first in a non-empty
+            // subset, so a species box can be cleared.
             _null_species = _allspecies.FirstOrDefault(x => x.Name == "");
-            if (_null_species != null) { _speciesSubset.Insert(0, _null_species); }
+            if (_null_species != null && _speciesSubset?.Count > 0) { _speciesSubset.Insert(0, _null_species); }
             
-            // An empty subset falls back to the full species list.
-            List<IdName> options = (_speciesSubset.Count > 0) ? _speciesSubset : _allspecies;
+            // A missing or empty subset falls back to the full species list.
+            List<IdName> options = (_speciesSubset?.Count > 0) ? _speciesSubset : _allspecies;
             for (int i = 0; i < PolesFormsTableBase.nSPECIES; i++) { loadDropDownBox(_cbSpecies[i], options, null);}
 
             _poleLengthTableInUse = _dbstand?.ShadowSetForData?.ShadowPoleLength ?? _dbproject.ShadowSetForData.ShadowPoleLength;
@@ -179,12 +179,12 @@ namespace IxteTro
             int ix = (i >= 0 && i < cnt) ? i : 0;
             _speciesComboInUse = ids[ix];
             List<string> names = new List<string>(); // "# 1", ... , "# cnt"
+            // The names are rebuilt on each reload, so each one maps to a set of this table.
+            _speciesCombos.Clear();
             for (i = 0; i < cnt; i++)
             {
                 string name = $"# {i + 1}";
                 names.Add(name);
-                // Entries are appended on each reload without clearing first, so getIdFromName
-                // finds the first entry with a matching name.
                 _speciesCombos.Add(new IdName(ids[i], name));
             }
             string cb_text = names[ix];

@@ -163,6 +163,34 @@ namespace SuperAce22.Tests
             }
         }
 
+        [Fact]
+        public async Task PolePricingListsEverySpeciesWhenNoSpeciesTableIsSet()
+        {
+            using (var form = await TheWindow.Open((db, p) => { TheWindow.PriceDf(db, p); p.ShadowSetForData.ClassesTreeSpeciesShadowId = null; db.Save(); }))
+            {
+                var said = new List<string>();
+                var listed = false;
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed = TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_1").Properties.Items.Contains("DF"), said);
+                Assert.Empty(said);
+                Assert.True(listed);
+            }
+        }
+
+        [Fact]
+        public async Task PoleAndPilingPricingListEverySpeciesWhenTheSpeciesTableIsEmpty()
+        {
+            using (var form = await TheWindow.Open((db, p) => { TheWindow.PriceDf(db, p); p.ShadowSetForData.ClassesTreeSpeciesShadowId = table(db, p, "EMPTY").Id; db.Save(); }))
+            {
+                var said = new List<string>();
+                var listed = new List<bool>();
+                bool df(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Any(c => c.Properties.Items.Contains("DF"));
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed.Add(df(f)), said);
+                open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => listed.Add(df(f)), said);
+                Assert.Empty(said);
+                Assert.Equal(new[] { true, true }, listed);
+            }
+        }
+
         /// <summary>A pole pricing table of the project whose species set holds WH.</summary>
         static void whPolePricing(ObneBex.One8Handler db, DataProjectMain p)
         {
@@ -202,6 +230,34 @@ namespace SuperAce22.Tests
                 }, said);
                 Assert.Empty(said);
                 Assert.Equal("WH", TheWindow.Sql(DbConfigure.SqliteFilename, "select SpcsAbrvGroup from SpecSpeciesCombo c join ClassesPolePricing p on p.SpecSpeciesComboId = c.Id"));
+            }
+        }
+
+        [Fact]
+        public async Task APolePricingSpeciesSetPickedAfterAChangeOfTableShowsThatTablesSpecies()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                whPolePricing(db, p);
+                var pp2 = table(db, p, "PP2");
+                foreach (var s in new[] { "DF", "WH" })
+                {
+                    var combo = new SpecSpeciesCombo { SpcsAbrvGroup = s };
+                    db.SpeciesComboMaps.Add(new MapSpeciesCombo { SpecSpeciesCombo = combo, StaticsSpeciesId = db.StaticSpecies.ReadAll().First(x => x.SpcsAbrv == s).Id });
+                    db.PolePriceSpecs.Add(new ClassesPolePricing { Shadow = pp2, SpecSpeciesCombo = combo, UnlinkedPoleGradeShadowId = p.ShadowSetForData.ClassesPoleGradeShadowId.Value, UnlinkedPoleLengthShadowId = p.ShadowSetForData.ClassesPoleLengthShadowId.Value });
+                }
+                db.Save();
+            }))
+            {
+                var shown = new List<string>();
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f =>
+                {
+                    TheWindow.Find<ComboBoxEdit>(f, "cbPrimarytable").EditValue = "PP2";
+                    var set = TheWindow.Find<ComboBoxEdit>(f, "cbSpcsSet");
+                    foreach (var n in new[] { "# 1", "# 2", "# 1" }) { set.EditValue = n; shown.Add(TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_1").Text); }
+                }, new List<string>());
+                Assert.Equal(new[] { "DF", "WH" }, shown.Take(2).OrderBy(x => x));
+                Assert.Equal(shown[0], shown[2]);
             }
         }
 
