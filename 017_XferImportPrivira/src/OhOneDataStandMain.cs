@@ -99,7 +99,7 @@ namespace XferImportPrivira
                          s.Tract),
 
                      DataProjectMainId = project.Id,
-                     DataSectionMainId = dsec.Id,
+                     DataSectionMainId = dsec?.Id,
                      GroupCruisersId = usr?.Id,
                      ZZv2d2_StandSourceCode = s.Source?.Trim()?.Substring(0, 2),
                      StandName = s.Type,

@@ -183,6 +183,31 @@ namespace SuperAce22.Tests
             }
         }
 
+        // the stands of an '08 master table imported into P1; the stands of P1 by name
+        Dictionary<string, DataStandMain> importStands(params object[] masters)
+        {
+            var client = Path.Combine(_dir, "client.db");
+            oh8(client, "TMASTER", typeof(Db_Oh8.TMASTER), masters);
+            oh8(client, "TSECDATA", typeof(Db_Oh8.TSECDATA));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Client, null, client));
+            var sid = new Session().SetupProjectImport(_folder.CompanyMainId, "P1", "F", _dir, client).Value;
+            using (var imp = new DbHandler(WhichDb.Import)._ImportHandler)
+            {
+                imp.ImportSessions.GetOne(sid).DataProjectMainId = _proj.Id;
+                imp.Save();
+            }
+            Assert.Equal(masters.Length, new PriviraData().ImportTable(sid, ImportReader.GetTableInfo(sid, "DataStandMain").Id, "DataStandMain", false, new TransferOptions()).Item1);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                return db.Stands.ReadAll().Where(x => x.DataProjectMainId == _proj.Id).ToDictionary(x => x.StandName);
+        }
+
+        [Fact]
+        public void An08StandOfASectionThatIsNotInTheProjectIsImportedWithNoSection()
+        {
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "9", Tract = "T1", Type = "S9" });
+            Assert.Null(s["S9"].DataSectionMainId);
+        }
+
         [Theory]
         [InlineData("GENERAL")]
         [InlineData("WEST")]
