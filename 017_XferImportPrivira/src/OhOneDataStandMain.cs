@@ -50,17 +50,17 @@ namespace XferImportPrivira
                 GetNames(id_CompanyFolder);
 
             var shadowId = project.ShadowSetForSupple;
-            // When the project has no non-stocked shadow set, the list stays null instead of being
-            // read.
+            // When the project has no non-stocked or non-timbered shadow set, that list is left
+            // empty instead of being read.
             var ntl = shadowId.SuppleNonStockedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(
                 shadowId.SuppleNonStockedShadowId.Value,
-                nameof(SuppleTitles.NONSTOCKED)) : null;
+                nameof(SuppleTitles.NONSTOCKED)) : new List<SupplementaryData>();
 
             var nsl = shadowId.SuppleNonTimberedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(
                 shadowId.SuppleNonTimberedShadowId.Value,
-                nameof(SuppleTitles.NONTIMBERED)) : null;
+                nameof(SuppleTitles.NONTIMBERED)) : new List<SupplementaryData>();
 
             var dsecs = ohOne._One8Handler.Sections.
                 ReadMany(x => x.DataProjectMainId == project.Id);

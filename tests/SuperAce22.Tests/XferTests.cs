@@ -208,6 +208,14 @@ namespace SuperAce22.Tests
             Assert.Null(s["S9"].DataSectionMainId);
         }
 
+        [Fact]
+        public void An08StandIsImportedIntoAProjectWithNoNonTimberedSet()
+        {
+            _proj.ShadowSetForSupple.SuppleNonTimberedShadowId = null;
+            _db.Save();
+            Assert.Contains("S7", importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7" }).Keys);
+        }
+
         [Theory]
         [InlineData("GENERAL")]
         [InlineData("WEST")]
