@@ -165,8 +165,8 @@ namespace XferImportPrivira
             }
 
             // default ntid when the code is in neither dictionary:
-            // the first entry in ntDictionary, read only when a row needs it
-            Func<int> ntidDefault = () => ntDictionary.First().Value;
+            // the first entry in ntDictionary, read only when a row needs it; none when it is empty
+            Func<int?> ntidDefault = () => ntDictionary.Count > 0 ? ntDictionary.First().Value : (int?)null;
 
             foreach (var s in source)
             {
@@ -195,10 +195,10 @@ namespace XferImportPrivira
                         break;
 
                     case "NS":
-                        // An unknown code falls back to the first stored entry. The second list
-                        // must not be empty, or First() throws here.
+                        // An unknown code falls back to the first stored entry, or to none when the
+                        // second list is empty.
                         var nsid = nsDictionary.
-                            ContainsKey(non_F) ? nsDictionary[non_F] : nsDictionary.First().Value;
+                            ContainsKey(non_F) ? nsDictionary[non_F] : nsDictionary.Count > 0 ? nsDictionary.First().Value : (int?)null;
                         retList.Add(new ntns
                         {
                             matchkey = matchKey,
@@ -210,8 +210,8 @@ namespace XferImportPrivira
 
                     default:
                         // With no category, the code is looked up in both lists. A code found in
-                        // neither list is classed as NT with the default id, so this branch always
-                        // yields exactly one of the two ids.
+                        // neither list is classed as NT with the default id, if any, so this branch
+                        // yields at most one of the two ids.
                         int? ntidAtDefault = null;
                         int? nsidAtDefault = null;
 
@@ -223,7 +223,7 @@ namespace XferImportPrivira
                         else
                             ntidAtDefault = ntidDefault();
 
-                        var categoryAt = ntidAtDefault.HasValue ? "NT" : "NS";
+                        var categoryAt = nsidAtDefault.HasValue ? "NS" : "NT";
 
                         retList.Add(new ntns
                         {

@@ -216,6 +216,25 @@ namespace SuperAce22.Tests
             Assert.Contains("S7", importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7" }).Keys);
         }
 
+        [Fact]
+        public void An08NonTimberedStandKeepsItsCodeWithNoIdInAProjectWithNoNonTimberedSet()
+        {
+            _proj.ShadowSetForSupple.SuppleNonTimberedShadowId = null;
+            _db.Save();
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7", Catagory = "NT", Non_Forest = "ZM" },
+                new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S8", Non_Forest = "ZM" });
+            Assert.All(new[] { s["S7"], s["S8"] }, x => Assert.Equal(("NT", "ZM", (int?)null, (int?)null), (x.NtnsCategory, x.NtnsSubCode, x.NonTimberedId, x.NonStockedId)));
+        }
+
+        [Fact]
+        public void An08NonStockedStandKeepsItsCodeWithNoIdInAProjectWithNoNonStockedSet()
+        {
+            _proj.ShadowSetForSupple.SuppleNonStockedShadowId = null;
+            _db.Save();
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7", Catagory = "NS", Non_Forest = "BR" });
+            Assert.Equal(("NS", "BR", (int?)null, (int?)null), (s["S7"].NtnsCategory, s["S7"].NtnsSubCode, s["S7"].NonStockedId, s["S7"].NonTimberedId));
+        }
+
         [Theory]
         [InlineData("GENERAL")]
         [InlineData("WEST")]
