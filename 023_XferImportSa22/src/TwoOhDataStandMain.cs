@@ -116,12 +116,12 @@ namespace XferImportSa22
                                 break;
                             }
                         case "NS": {
-                                // The "NS" fallback is read only when an "NS" stand is reached, so
-                                // dn_ns must hold at least one code once that happens.
-                                var temp_ns = dn_ns.First();
-                                int ns_fallback = temp_ns.Value;
+                                // The "NS" fallback is read only when an "NS" stand is reached;
+                                // with no "NS" codes there is none.
+                                var temp_ns = dn_ns.FirstOrDefault();
+                                int? ns_fallback = dn_ns.Count > 0 ? temp_ns.Value : (int?)null;
 
-                                int ns_id = dn_ns.ContainsKey(nsCode) ? dn_ns[nsCode] : ns_fallback;
+                                int? ns_id = dn_ns.ContainsKey(nsCode) ? dn_ns[nsCode] : ns_fallback;
 
 
                                 list.Add(new ntns() {

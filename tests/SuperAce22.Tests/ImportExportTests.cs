@@ -227,6 +227,22 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void ANonStockedStandOfAProjectWithNoNonStockedSetKeepsItsCodeThroughA2020Csv()
+        {
+            _proj.ShadowSetForSupple.SuppleNonStockedShadowId = null;
+            _stand.NtnsCategory = "NS"; _stand.NtnsSubCode = "BR";
+            _db.Save();
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+            {
+                var s = db.DataProjects.ReadAll().Single(x => x.ProjectName == "P2").DataStandMains.Single();
+                Assert.Equal(("NS", "BR", (int?)null), (s.NtnsCategory, s.NtnsSubCode, s.NonStockedId));
+            }
+        }
+
+        [Fact]
         public void AStandsCruiserHeldBySeveralFoldersGivesOneStandPerStandThroughA2020Csv()
         {
             // cruiser JD, as its company user's code
