@@ -50,17 +50,17 @@ namespace XferImportPrivira
                 GetNames(id_CompanyFolder);
 
             var shadowId = project.ShadowSetForSupple;
-            // When the project has no non-stocked shadow set, the list stays null instead of being
-            // read.
+            // When the project has no non-stocked or non-timbered shadow set, that list is left
+            // empty instead of being read.
             var ntl = shadowId.SuppleNonStockedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(
                 shadowId.SuppleNonStockedShadowId.Value,
-                nameof(SuppleTitles.NONSTOCKED)) : null;
+                nameof(SuppleTitles.NONSTOCKED)) : new List<SupplementaryData>();
 
             var nsl = shadowId.SuppleNonTimberedShadowId.HasValue ?
                 ohOne._One8Handler.SuppleData.ReadExtended(
                 shadowId.SuppleNonTimberedShadowId.Value,
-                nameof(SuppleTitles.NONTIMBERED)) : null;
+                nameof(SuppleTitles.NONTIMBERED)) : new List<SupplementaryData>();
 
             var dsecs = ohOne._One8Handler.Sections.
                 ReadMany(x => x.DataProjectMainId == project.Id);
@@ -99,7 +99,7 @@ namespace XferImportPrivira
                          s.Tract),
 
                      DataProjectMainId = project.Id,
-                     DataSectionMainId = dsec.Id,
+                     DataSectionMainId = dsec?.Id,
                      GroupCruisersId = usr?.Id,
                      ZZv2d2_StandSourceCode = s.Source?.Trim()?.Substring(0, 2),
                      StandName = s.Type,
@@ -165,8 +165,8 @@ namespace XferImportPrivira
             }
 
             // default ntid when the code is in neither dictionary:
-            // the first entry in ntDictionary, read only when a row needs it
-            Func<int> ntidDefault = () => ntDictionary.First().Value;
+            // the first entry in ntDictionary, read only when a row needs it; none when it is empty
+            Func<int?> ntidDefault = () => ntDictionary.Count > 0 ? ntDictionary.First().Value : (int?)null;
 
             foreach (var s in source)
             {
@@ -195,10 +195,10 @@ namespace XferImportPrivira
                         break;
 
                     case "NS":
-                        // An unknown code falls back to the first stored entry. The second list
-                        // must not be empty, or First() throws here.
+                        // An unknown code falls back to the first stored entry, or to none when the
+                        // second list is empty.
                         var nsid = nsDictionary.
-                            ContainsKey(non_F) ? nsDictionary[non_F] : nsDictionary.First().Value;
+                            ContainsKey(non_F) ? nsDictionary[non_F] : nsDictionary.Count > 0 ? nsDictionary.First().Value : (int?)null;
                         retList.Add(new ntns
                         {
                             matchkey = matchKey,
@@ -210,8 +210,8 @@ namespace XferImportPrivira
 
                     default:
                         // With no category, the code is looked up in both lists. A code found in
-                        // neither list is classed as NT with the default id, so this branch always
-                        // yields exactly one of the two ids.
+                        // neither list is classed as NT with the default id, if any, so this branch
+                        // yields at most one of the two ids.
                         int? ntidAtDefault = null;
                         int? nsidAtDefault = null;
 
@@ -223,7 +223,7 @@ namespace XferImportPrivira
                         else
                             ntidAtDefault = ntidDefault();
 
-                        var categoryAt = ntidAtDefault.HasValue ? "NT" : "NS";
+                        var categoryAt = nsidAtDefault.HasValue ? "NS" : "NT";
 
                         retList.Add(new ntns
                         {

@@ -183,6 +183,58 @@ namespace SuperAce22.Tests
             }
         }
 
+        // the stands of an '08 master table imported into P1; the stands of P1 by name
+        Dictionary<string, DataStandMain> importStands(params object[] masters)
+        {
+            var client = Path.Combine(_dir, "client.db");
+            oh8(client, "TMASTER", typeof(Db_Oh8.TMASTER), masters);
+            oh8(client, "TSECDATA", typeof(Db_Oh8.TSECDATA));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.Client, null, client));
+            var sid = new Session().SetupProjectImport(_folder.CompanyMainId, "P1", "F", _dir, client).Value;
+            using (var imp = new DbHandler(WhichDb.Import)._ImportHandler)
+            {
+                imp.ImportSessions.GetOne(sid).DataProjectMainId = _proj.Id;
+                imp.Save();
+            }
+            Assert.Equal(masters.Length, new PriviraData().ImportTable(sid, ImportReader.GetTableInfo(sid, "DataStandMain").Id, "DataStandMain", false, new TransferOptions()).Item1);
+            using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
+                return db.Stands.ReadAll().Where(x => x.DataProjectMainId == _proj.Id).ToDictionary(x => x.StandName);
+        }
+
+        [Fact]
+        public void An08StandOfASectionThatIsNotInTheProjectIsImportedWithNoSection()
+        {
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "9", Tract = "T1", Type = "S9" });
+            Assert.Null(s["S9"].DataSectionMainId);
+        }
+
+        [Fact]
+        public void An08StandIsImportedIntoAProjectWithNoNonTimberedSet()
+        {
+            _proj.ShadowSetForSupple.SuppleNonTimberedShadowId = null;
+            _db.Save();
+            Assert.Contains("S7", importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7" }).Keys);
+        }
+
+        [Fact]
+        public void An08NonTimberedStandKeepsItsCodeWithNoIdInAProjectWithNoNonTimberedSet()
+        {
+            _proj.ShadowSetForSupple.SuppleNonTimberedShadowId = null;
+            _db.Save();
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7", Catagory = "NT", Non_Forest = "ZM" },
+                new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S8", Non_Forest = "ZM" });
+            Assert.All(new[] { s["S7"], s["S8"] }, x => Assert.Equal(("NT", "ZM", (int?)null, (int?)null), (x.NtnsCategory, x.NtnsSubCode, x.NonTimberedId, x.NonStockedId)));
+        }
+
+        [Fact]
+        public void An08NonStockedStandKeepsItsCodeWithNoIdInAProjectWithNoNonStockedSet()
+        {
+            _proj.ShadowSetForSupple.SuppleNonStockedShadowId = null;
+            _db.Save();
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7", Catagory = "NS", Non_Forest = "BR" });
+            Assert.Equal(("NS", "BR", (int?)null, (int?)null), (s["S7"].NtnsCategory, s["S7"].NtnsSubCode, s["S7"].NonStockedId, s["S7"].NonTimberedId));
+        }
+
         [Theory]
         [InlineData("GENERAL")]
         [InlineData("WEST")]
