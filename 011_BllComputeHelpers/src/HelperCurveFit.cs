@@ -24,9 +24,8 @@ namespace BllComputeHelpers
 			public float calcValue(double? delta)
 			{
 				// A null delta compares false, so it falls through and yields null cast to float.
-				// A zero or negative slope clamps to the base, so falling curves stay flat instead
-				// of interpolating.
-				if (delta <= 0 || _increment <= 0) return (float)_base;
+				// A zero delta gives the base; a negative slope interpolates downward like a rising one.
+				if (delta <= 0) return (float)_base;
 				// Example: base 100, increment 5, delta 3 gives 115.
 				return (float)(_base + delta * _increment);
 			}

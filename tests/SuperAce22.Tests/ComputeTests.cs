@@ -341,5 +341,21 @@ namespace SuperAce22.Tests
             var tree = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees.Single();
             Assert.Equal(58.5f, tree.Results.Revenues.PerPiece, 2);
         }
+
+        [Fact]
+        public void ACountTreeTakesTheFormFactorBetweenItsMeasuredNeighbours()
+        {
+            // Measured trees of 16 and 20 inches at form factors 0.80 and 0.70; a count tree of
+            // 18 inches lies halfway between them, at 0.75.
+            var id = makeProject(false, new[] { new[] { new T { dbh = 16, segs = new[] { saw(16) } }, new T { dbh = 20, ff = 70, segs = new[] { saw(16) } },
+                new T { dbh = 18, segs = new (short, string, string, short)[0] } } });
+            var count = _h.Context.Set<DataTreeMain>().Single(x => x.Dbh == 18);
+            count.IsCountTree = true; count.BoleHeight = null; count.FormFactor = null;
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, id, new OptionsReport());
+            var trees = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees;
+            Assert.Equal(0.75f, trees.Single(x => x._IsCountTree).Results.Metrics.FF.Value, 3);
+        }
     }
 }
