@@ -466,6 +466,7 @@ namespace BllCompute
             {
                 tree.logSegWarning($"Top segment min dimensions (Diam: {tree.Species.MinDia}, Len: {tree.Species.MinLen}) error. Removing top segment.",
                     Adjustments, (int)SegmentErrorId.MIN_DIAMETER_ERROR, top._DbData.Id);
+                markEndSegments(segs);
                 return;
             }
 

@@ -357,5 +357,15 @@ namespace SuperAce22.Tests
             var trees = cp.GetComputed(_dbh, new OptionsCompute(), _h.Stands.ReadAll().Single().Id).ComputedTrees;
             Assert.Equal(0.75f, trees.Single(x => x._IsCountTree).Results.Metrics.FF.Value, 3);
         }
+
+        [Fact]
+        public void ATopWithoutRoomForALogIsDroppedAndTheLogBelowBecomesTheTop()
+        {
+            // The species' minimum diameter is reached at 50.9 feet, so an 8-foot top at 44 feet
+            // has no room for a log; it goes and the 12-foot log below it is the top.
+            var segs = ((ComputeTree)compute(new[] { new T { segs = new[] { saw(16), saw(16), saw(12), saw(8) } } }).ComputedTrees.Single()).GetComputeSegments();
+            Assert.Equal(3, segs.Length);
+            Assert.True(segs[2]._SG.TopSegment);
+        }
     }
 }
