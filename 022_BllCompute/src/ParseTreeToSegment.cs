@@ -571,7 +571,7 @@ namespace BllCompute
                 i++;
                 j++;
             }
-
+            markEndSegments(segs);
         }
 
         public static int? AdjustShortPnPs(DataTreeSegment seg, ClassesLogSort logsort, DataTreeSegment prev)

@@ -367,5 +367,13 @@ namespace SuperAce22.Tests
             Assert.Equal(3, segs.Length);
             Assert.True(segs[2]._SG.TopSegment);
         }
+
+        [Fact]
+        public void ALogJoinedToTheTopBecomesTheTop()
+        {
+            // The butt log's join code merges the two logs into one, which is both butt and top.
+            var seg = ((ComputeTree)compute(new[] { new T { pd = "+", segs = new[] { saw(16), saw(16) } } }).ComputedTrees.Single()).GetComputeSegments().Single();
+            Assert.True(seg._SG.TopSegment);
+        }
     }
 }
