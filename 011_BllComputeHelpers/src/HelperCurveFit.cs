@@ -24,7 +24,7 @@ namespace BllComputeHelpers
 			public float calcValue(double? delta)
 			{
 				// A null delta compares false, so it falls through and yields null cast to float.
-				// A zero delta gives the base; a negative slope interpolates downward like a rising one.
+				// A zero or negative delta gives the base; a falling curve interpolates like a rising one.
 				if (delta <= 0) return (float)_base;
 				// Example: base 100, increment 5, delta 3 gives 115.
 				return (float)(_base + delta * _increment);
