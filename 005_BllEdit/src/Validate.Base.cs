@@ -359,17 +359,16 @@ namespace BllEdit
                 case "Priority":
                 case "LbsPerCuFt":
                 case "SplitLogLen":
-                    // The parse runs without range limits, so a value outside the short range is
-                    // narrowed by the cast rather than rejected.
-                    return (short?)Valids.parseValidInt(val, null, null, membername, errors);
+                    // The parse is limited to the short range, so a value outside it is rejected
+                    // rather than narrowed by the cast.
+                    return (short?)Valids.parseValidInt(val, short.MinValue, short.MaxValue, membername, errors);
 
                 case "MinimumRingsPerInch":
                 case "PercentSurfaceClear":
                 case "KnotsPerFoot":
                 case "PrintOrder":
-                    // The range passed is -127..128, but byte holds 0..255. Negative values and
-                    // those above 255 are changed by the cast.
-                    return (byte?)(Valids.parseValidInt(val, -127, 128, membername, errors));
+                    // The range passed is the byte range, so the cast cannot change the value.
+                    return (byte?)(Valids.parseValidInt(val, byte.MinValue, byte.MaxValue, membername, errors));
 
                 case "BoardFootMultiplier":
                 case "CubicFootMultiplier":
@@ -397,6 +396,7 @@ namespace BllEdit
                 case "Intercept":
                 case "Avalue":
                 case "Bvalue":
+                case "Cvalue":
                 case "BioMass":
                 case "PercentCarbon":
                 case "PercentDryWeight":

@@ -257,6 +257,19 @@ namespace SuperAce22.Tests
             Assert.Equal("Primary column cannot be empty", errs.joined);
         }
         [Fact]
+        public void ACoefficientCOfAnASubORuleIsTakenAsANumber()
+        {
+            var result = new ValidateASubO().ValidateAndAssign(_db, _folder, _proj, new RulesASubO(), "Cvalue", "-6.15", new Errors());
+            Assert.Equal(-6.15, result.Item2);
+        }
+        [Fact]
+        public void AWholeNumberOutsideItsColumnsRangeIsRefused()
+        {
+            var grade = new DTOs.FormsLogGradeRecord { logGrade = new ClassesLogGrade() };
+            Assert.Null(new ValidateGrade().ValidateAndAssign(_db, _folder, _proj, grade, "KnotsPerFoot", "-1", new Errors()));
+            Assert.Null(new ValidateGrade().ValidateAndAssign(_db, _folder, _proj, grade, "Length", "40000", new Errors()));
+        }
+        [Fact]
         public void ShadowTablesAreSavedAsSetAsDefaultRefusedInUseAndDeleted()
         {
             int copy = _sm.FindOrAddShadowTableName(_db, _folder.Id, "ACI");
