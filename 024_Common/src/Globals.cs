@@ -34,9 +34,9 @@ namespace Common
 			stop = version.IndexOf(".", start);
 			var build = version.Substring(start, stop - start).parse_i();
 
-			// For example, 4.7.3190 gives major 4, minor 7 and build 3190, which is at least 2, so
-			// the flag is true.
-			IS_DOT_NET_4_7_2 = (major > 4) || (major == 4 && minor > 7) || (major == 4 && minor == 7 && build >= 2);
+			// For example, 4.7.3190 gives major 4, minor 7 and build 3190, which is at least 3062
+			// (the first 4.7.2 build), so the flag is true; 4.7.1's 4.7.2558 leaves it false.
+			IS_DOT_NET_4_7_2 = (major > 4) || (major == 4 && minor > 7) || (major == 4 && minor == 7 && build >= 3062);
 		}
 	}
 }
