@@ -106,6 +106,9 @@ INSERT OR REPLACE INTO _Ids (csv)
 			_tablename = UnderlyingTablename;
 			_sql_read = string.Format(@"SELECT * FROM {0}", _tablename);
 			_sql_count = string.Format(@"SELECT COUNT(1) FROM {0}", _tablename);
+			// The connection comes from getConnection; the project database's connector builds
+			// the commands for it.
+			_connect = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAce22);
 		}
 
 
@@ -164,8 +167,8 @@ INSERT OR REPLACE INTO _Ids (csv)
 		List<TEntity> read(string sql, params DbParameter[] prms)
 		{
 			DbConnection conn = getConnection();
-			// _connect is set only by the DbBase constructor; with the other constructors this
-			// dereference throws.
+			// _connect is set by the DbBase and connection-string constructors; with the
+			// parameterless one this dereference throws.
 			var cmd = _connect.GetCommand(sql, conn);
 
 			if (prms != null && prms.Length != 0)

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -128,6 +129,28 @@ namespace SuperAce22.Tests
             var header = _h.Stands.SpeedReadMultiStandHeader(_h, new[] { s1.Id, s2.Id }).Single();
             Assert.Equal("S1 : S2", header.StandName);
             Assert.Equal("ACI-2018", header.PricesTable);
+        }
+
+        class ShadowNames : SqlReader<string>
+        {
+            readonly DbConnection _conn;
+            public ShadowNames(DbConnection conn) : base(conn.ConnectionString, "Shadow") => _conn = conn;
+            protected override DbConnection getConnection() => _conn;
+            protected override string parseRow(DbDataReader row, int rownumber) => row.GetString(2);
+        }
+
+        [Fact]
+        public void AReaderMadeFromAConnectionStringCountsAndReadsItsTable()
+        {
+            _h.Shadows.Add(new Shadow { Name = "GENERAL", CompanyFolder = _folder });
+            _h.Save();
+            using (var conn = new SQLiteConnection($"Data Source={_file};Version=3"))
+            {
+                conn.Open();
+                var names = new ShadowNames(conn).ReadAll();
+                Assert.Contains("GENERAL", names);
+                Assert.Equal(names.Count, new ShadowNames(conn).Count());
+            }
         }
 
         [Fact]
