@@ -125,6 +125,7 @@ INSERT OR REPLACE INTO _Ids (csv)
 
 		public SqlReader()
 		{
+			_connect = ConnectorFactory._connectors.GetConnector(Common.WhichDb.SuperAce22);
 		}
 
 		// for providers auto auto detection, so we don't have to implement all in all derivations
@@ -167,8 +168,6 @@ INSERT OR REPLACE INTO _Ids (csv)
 		List<TEntity> read(string sql, params DbParameter[] prms)
 		{
 			DbConnection conn = getConnection();
-			// _connect is set by the DbBase and connection-string constructors; with the
-			// parameterless one this dereference throws.
 			var cmd = _connect.GetCommand(sql, conn);
 
 			if (prms != null && prms.Length != 0)

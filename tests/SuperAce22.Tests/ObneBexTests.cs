@@ -135,12 +135,13 @@ namespace SuperAce22.Tests
         {
             readonly DbConnection _conn;
             public ShadowNames(DbConnection conn) : base(conn.ConnectionString, "Shadow") => _conn = conn;
+            public ShadowNames(DbConnection conn, string table) { _conn = conn; SetUnderlyingTablename(table); }
             protected override DbConnection getConnection() => _conn;
             protected override string parseRow(DbDataReader row, int rownumber) => row.GetString(2);
         }
 
         [Fact]
-        public void AReaderMadeFromAConnectionStringCountsAndReadsItsTable()
+        public void AReaderMadeFromAConnectionStringOrATableNameCountsAndReadsItsTable()
         {
             _h.Shadows.Add(new Shadow { Name = "GENERAL", CompanyFolder = _folder });
             _h.Save();
@@ -150,6 +151,7 @@ namespace SuperAce22.Tests
                 var names = new ShadowNames(conn).ReadAll();
                 Assert.Contains("GENERAL", names);
                 Assert.Equal(names.Count, new ShadowNames(conn).Count());
+                Assert.Equal(names.Count, new ShadowNames(conn, "Shadow").Count());
             }
         }
 
