@@ -91,6 +91,14 @@ namespace SuperAce22.Tests
         string exportProject(string file, List<int> stands = null) =>
             new vmExport().ExportProjectAndLexicon(file, new TransferOptions(), _folder.CompanyMainId, "F", "P1", stands).Result.Item1 == null ? null : file;
 
+        /// <summary>Exports project P1 to a 2020 csv and imports it as project P2 of a new folder F2.</summary>
+        void importIntoP2()
+        {
+            var file = exportProject(Path.Combine(_dir, "p1.csv"));
+            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
+            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+        }
+
         [Fact]
         public void ChosenStandsWithTheLexiconGoTo2020CsvAndImportIntoANewFolder()
         {
@@ -145,9 +153,7 @@ namespace SuperAce22.Tests
             _db.HaulingCosts.Add(new ClassesHaulingCost { Shadow = cls, Destination = "MILL" });
             _proj.ShadowSetForData.ClassesYardingSystemShadowId = _proj.ShadowSetForData.ClassesHaulingCostShadowId = cls.Id;
             _db.Save();
-            var file = exportProject(Path.Combine(_dir, "p1.csv"));
-            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
-            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            importIntoP2();
             using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 Assert.Equal(new[] { "T Tractor" }, db.YardingSystems.ReadAll().Where(x => x.Shadow.CompanyFolder.Name == "F2").Select(x => x.Code + " " + x.Description));
@@ -176,9 +182,7 @@ namespace SuperAce22.Tests
             _db.LogPrices.Add(new PricesLog { Price = 500, IsActive = true, ClassesLogLength = new ClassesLogLength { Shadow = cls, Lower = 16, Upper = 40 },
                 ClassesLogPricing = new ClassesLogPricing { Shadow = cls, ProductName = "SAW", StaticsUnitTypeId = _db.UnitTypes.ReadAll().First().Id, SpecSpeciesCombo = new SpecSpeciesCombo { SpcsAbrvGroup = "DF" } } });
             _db.Save();
-            var file = exportProject(Path.Combine(_dir, "p1.csv"));
-            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
-            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            importIntoP2();
             using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
                 Assert.Equal(new double?[] { 500 }, db.LogPrices.ReadAll().Where(x => x.ClassesLogPricing.Shadow.CompanyFolder.Name == "F2").Select(x => x.Price));
         }
@@ -190,9 +194,7 @@ namespace SuperAce22.Tests
             _db.Shadows.Get(_folder.Id, "ACI-2023").Name = "SPECIES";
             foreach (var sd in _db.SuppleData.GetMany(x => true)) sd.Category = null;
             _db.Save();
-            var file = exportProject(Path.Combine(_dir, "p1.csv"));
-            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
-            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            importIntoP2();
             // the new project opens, as the window opens one with lazy loading off, and computes the source project's figures
             (float?, float?) figures(string project)
             {
@@ -216,9 +218,7 @@ namespace SuperAce22.Tests
         {
             _stand.NtnsCategory = "NT"; _stand.NtnsSubCode = "TI"; _stand.NonTimberedId = _db.SuppleData.ReadAll().Single(x => x.Code == "TI").Id;
             _db.Save();
-            var file = exportProject(Path.Combine(_dir, "p1.csv"));
-            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
-            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            importIntoP2();
             using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 var s = db.DataProjects.ReadAll().Single(x => x.ProjectName == "P2").DataStandMains.Single();
@@ -232,9 +232,7 @@ namespace SuperAce22.Tests
             _proj.ShadowSetForSupple.SuppleNonStockedShadowId = null;
             _stand.NtnsCategory = "NS"; _stand.NtnsSubCode = "BR";
             _db.Save();
-            var file = exportProject(Path.Combine(_dir, "p1.csv"));
-            Assert.True(DbHandler.SetDbConnection(WhichDb.SuperAce2020, null, file));
-            Assert.True(new vmImport().ImportProjectAndLexicon(_folder.CompanyMainId, new TransferOptions(), "F2", "P2", file, fromwhere: ImportFrom.SA_2020).Result.Item2 > 0);
+            importIntoP2();
             using (var db = new DbHandler(WhichDb.SuperAce22)._One8Handler)
             {
                 var s = db.DataProjects.ReadAll().Single(x => x.ProjectName == "P2").DataStandMains.Single();

@@ -148,47 +148,37 @@ namespace SuperAce22.Tests
             }
         }
 
+        /// <summary>The pole and piling pricing forms open without a message and offer DF in their species boxes.</summary>
+        static void poleAndPilingPricingListDf(MainForm form)
+        {
+            var said = new List<string>();
+            var listed = new List<bool>();
+            bool df(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Any(c => c.Properties.Items.Contains("DF"));
+            open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed.Add(df(f)), said);
+            open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => listed.Add(df(f)), said);
+            Assert.Empty(said);
+            Assert.Equal(new[] { true, true }, listed);
+        }
+
         [Fact]
         public async Task PoleAndPilingPricingListASpeciesWithoutADescription()
         {
             using (var form = await TheWindow.Open((db, p) => TheWindow.PriceDf(db, p)))
-            {
-                var said = new List<string>();
-                var listed = new List<bool>();
-                bool df(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Any(c => c.Properties.Items.Contains("DF"));
-                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed.Add(df(f)), said);
-                open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => listed.Add(df(f)), said);
-                Assert.Empty(said);
-                Assert.Equal(new[] { true, true }, listed);
-            }
+                poleAndPilingPricingListDf(form);
         }
 
         [Fact]
-        public async Task PolePricingListsEverySpeciesWhenNoSpeciesTableIsSet()
+        public async Task PoleAndPilingPricingListEverySpeciesWhenNoSpeciesTableIsSet()
         {
             using (var form = await TheWindow.Open((db, p) => { TheWindow.PriceDf(db, p); p.ShadowSetForData.ClassesTreeSpeciesShadowId = null; db.Save(); }))
-            {
-                var said = new List<string>();
-                var listed = false;
-                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed = TheWindow.Find<ComboBoxEdit>(f, "cbSpecies_1").Properties.Items.Contains("DF"), said);
-                Assert.Empty(said);
-                Assert.True(listed);
-            }
+                poleAndPilingPricingListDf(form);
         }
 
         [Fact]
         public async Task PoleAndPilingPricingListEverySpeciesWhenTheSpeciesTableIsEmpty()
         {
             using (var form = await TheWindow.Open((db, p) => { TheWindow.PriceDf(db, p); p.ShadowSetForData.ClassesTreeSpeciesShadowId = table(db, p, "EMPTY").Id; db.Save(); }))
-            {
-                var said = new List<string>();
-                var listed = new List<bool>();
-                bool df(Form f) => TheWindow.All(f).OfType<ComboBoxEdit>().Any(c => c.Properties.Items.Contains("DF"));
-                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => listed.Add(df(f)), said);
-                open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => listed.Add(df(f)), said);
-                Assert.Empty(said);
-                Assert.Equal(new[] { true, true }, listed);
-            }
+                poleAndPilingPricingListDf(form);
         }
 
         /// <summary>A pole pricing table of the project whose species set holds WH.</summary>
