@@ -389,16 +389,16 @@ namespace BllCompute
 
         /// <summary>
         /// Acreage precedence is gross geographic, then net geographic, then legal acres; when none
-        /// is positive it returns legal acres or 0, so ProofedAcres is never null here and the
-        /// default-acreage branch in readProperties does not run from this path.
+        /// is positive it returns legal acres, which is null when no acreage is recorded, so the
+        /// default-acreage branch in readProperties can apply.
         /// </summary>
-        public static float GetStandAcreage(Db_Two2.DataStandMain stand)
+        public static float? GetStandAcreage(Db_Two2.DataStandMain stand)
         { 
             if (stand.GrossGeographicAcres > 0)
                 return (float)stand.GrossGeographicAcres;
             if (stand.NetGeographicAcres > 0)
                 return (float)stand.NetGeographicAcres;
-            return (float)(stand.LegalAcres??0) ;
+            return (float?)stand.LegalAcres ;
         }
 
         protected override bool parseProperties(One8Handler fenratro)

@@ -187,9 +187,8 @@ namespace Common
 
         public static float Floor(this float item)
         {
-            // This truncates toward zero, so -1.5 gives -1, not -2. The result is returned as a
-            // float.
-            return (int)item;
+            // This rounds down, so -1.5 gives -2, not -1. The result is returned as a float.
+            return (float)Math.Floor(item);
         }
 
 

@@ -393,14 +393,11 @@ namespace Common
 		{
 			if (filename == null)
 				return null;
-			var directory = Path.GetDirectoryName(filename);
-			// The +1 skips the separator. With a bare file name, directory is "" and the first
-			// character is cut off.
-			var left = filename.Substring((directory?.Length ?? 0) + 1 /* for folder seperator backslash*/);
-			var stop = left.IndexOf('.');
-			// Everything from the first dot is removed, e.g. "a.b.csv" gives "a". A name with no
-			// dot makes Substring throw.
-			return left.Substring(0, stop);
+			var left = Path.GetFileName(filename);
+			var stop = left.LastIndexOf('.');
+			// Only the last dot's extension is removed, e.g. "a.b.csv" gives "a.b"; a name with no
+			// dot is returned whole.
+			return stop < 0 ? left : left.Substring(0, stop);
 		}
 
 		public static string genUniqueName(IList<string> names, string baseline)

@@ -23,6 +23,7 @@ namespace SuperAce22.Tests
             Assert.Equal(2, whole.RoundUp());
             Assert.Equal(3, part.RoundUp());
             Assert.Equal(-2, ComputeCore.Round(-2.5f));
+            Assert.Equal(-2f, (-1.5f).Floor());
         }
 
         [Fact]
@@ -37,6 +38,13 @@ namespace SuperAce22.Tests
             var errors = new Errors();
             Assert.Null(parsePfType("?x", errors, "PF"));
             Assert.Equal(1, errors.Count);
+        }
+
+        [Fact]
+        public void AFileNameLosesOnlyItsExtension()
+        {
+            Assert.Equal("stand", Helper.parseFilename("stand"));
+            Assert.Equal("stand.v2", Helper.parseFilename(System.IO.Path.Combine("exports", "stand.v2.csv")));
         }
 
         [Fact]

@@ -182,6 +182,22 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public void AStandWithoutAcreageIsComputedAsOneAcre()
+        {
+            // The tree of the first test, 1170 net board feet an acre, on a stand with no acres
+            // recorded: the default acreage of 1 gives 1.17 MBF in all.
+            var id = makeProject(false, new[] { new[] { new T { segs = new[] { saw(16), saw(16, 2), saw(16) } } } });
+            var s = _h.Context.Set<DataStandMain>().Single();
+            s.NetGeographicAcres = null; s.LegalAcres = null;
+            _h.Save();
+            var cp = new ComputeProject(false);
+            cp.SetProject(_h, id, new OptionsReport());
+            var stand = cp.GetComputed(_dbh, new OptionsCompute { UseDefaultAcreage = true }, s.Id);
+            Assert.Equal(1f, stand.StandMetrics.ProofedAcres);
+            Assert.Equal(1.17, stand.StandMetrics.TotalMbf.Value, 3);
+        }
+
+        [Fact]
         public void TheStandSummarysDefectIsAShareOfTheGrossBoardFeet()
         {
             // The tree of the first test: 1370 gross and 1170 net board feet an acre, so a defect
