@@ -57,12 +57,12 @@ namespace BllEdit
                 case "InputCode":
                     if (species == null) return false;
                     // On the default table, InputCode and SpcsAbrv count as editable only when the
-                    // value equals the stored one, so any change is refused. A record with a null
-                    // value throws here.
+                    // value equals the stored one, so any change is refused. A null stored value
+                    // matches only a null value.
                     return species.InputCode.Equals( val );
                 case "SpcsAbrv":
                     if (species == null)  return false;
-                    return species.SpcsAbrv.Equals( val );
+                    return Equals( species.SpcsAbrv, val );
             }
             return true;
         }
@@ -74,6 +74,8 @@ namespace BllEdit
         {
             if (_uniqueness != null)
                 _uniqueness.Clear();
+            _supples_wt = new List<Db_Two2.SupplementaryData>();
+            _supples_co = new List<Db_Two2.SupplementaryData>();
             if (ShadowId == null )
                 return;
 
@@ -81,8 +83,8 @@ namespace BllEdit
             _uniqueness = db.Species.ShadowGet( ShadowId.Value )
                             .Select(x => x.SpcsAbrv)
                             .ToList();
-            // Each supplementary list loads only when its shadow id is set. Otherwise it keeps its
-            // earlier contents or stays null.
+            // Each supplementary list loads only when its shadow id is set. Otherwise it stays
+            // empty, so codes pass through as entered.
             var suppleId = project.ShadowSetForSupple.SuppleWoodtypeShadowId;
             if ( suppleId != null )
                 _supples_wt = db.SuppleData.ShadowGet( suppleId.Value )

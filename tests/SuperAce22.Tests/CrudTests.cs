@@ -257,6 +257,38 @@ namespace SuperAce22.Tests
             Assert.Equal("Primary column cannot be empty", errs.joined);
         }
         [Fact]
+        public void SpeciesWoodtypeAndComponentUseOnlyTheLoadedProjectsTables()
+        {
+            var title = _db.SuppleTitles.GetMany(x => x.Name == "WOODTYPE").Single();
+            _db.SuppleData.Add(new SupplementaryData { ShadowId = _spcs.Id, SupplementaryTitle = title, Code = "H", Description = "Hardwood" });
+            var p2 = project("P2");
+            p2.ShadowSetForSupple.SuppleWoodtypeShadowId = _spcs.Id;
+            _db.Save();
+            var rec = new DTOs.FormsSpeciesRecord { species = new ClassesTreeSpecy() };
+            var v = new ValidateSpecies();
+            v.LoadValidator(_db, p2, _spcs.Id);
+            Assert.Equal("H", v.ValidateAndAssign(_db, _folder, p2, rec, "WoodtypeCode", "Hardwood", new Errors()).Item2);
+            Assert.Equal("X", v.ValidateAndAssign(_db, _folder, p2, rec, "ComponentCode", "X", new Errors()).Item2);
+            // P1 has no woodtype table, so the text is kept as entered.
+            v.LoadValidator(_db, _proj, _spcs.Id);
+            Assert.Equal("Hardwood", v.ValidateAndAssign(_db, _folder, _proj, rec, "WoodtypeCode", "Hardwood", new Errors()).Item2);
+        }
+        [Fact]
+        public void ADefaultSpeciesWithNoAbbreviationIsNotEditable()
+        {
+            var rec = new DTOs.FormsSpeciesRecord { species = new ClassesTreeSpecy() };
+            Assert.False(new ValidateSpecies().CanEditItem(true, "SpcsAbrv", rec, "DF"));
+        }
+        [Fact]
+        public void ACloneOfASuppleSetKeepsEveryTitlesTable()
+        {
+            var ids = typeof(ShadowSetForSupple).GetProperties().Where(x => x.Name.StartsWith("Supple") && x.Name.EndsWith("ShadowId")).ToList();
+            foreach (var id in ids)
+                id.SetValue(_proj.ShadowSetForSupple, _spcs.Id);
+            var copy = _sm.Clone(_db, _proj.ShadowSetForSupple);
+            Assert.All(ids, id => Assert.Equal(_spcs.Id, id.GetValue(copy)));
+        }
+        [Fact]
         public void ACoefficientCOfAnASubORuleIsTakenAsANumber()
         {
             var result = new ValidateASubO().ValidateAndAssign(_db, _folder, _proj, new RulesASubO(), "Cvalue", "-6.15", new Errors());
