@@ -191,7 +191,7 @@ namespace VmFalcon {
 				if (BllReportsMain.AlwaysAll(rt)) {
 					encacheFullList(dbh, options, rptOptions, mProject);
 					}
-				var tocompute = getStandsToReport(rt);
+				var tocompute = getStandsToReport(rt)?.Where(x => x != null).ToList();
 				// This catches both a null list and an empty one; the TopmostOnly path returns
 				// null when no stand qualifies.
 				if (!(tocompute?.Count > 0)) {
