@@ -678,9 +678,9 @@ namespace VmFalcon
                 if (sideA == null && sideB == null) { return bup; }
                 return null;
             }
-            // The result is shown in the blowup box and saved as the PfValue of the rectangle
-            // entry.
-            return ComputePlotAcres(sideA, sideB);
+            // The blowup, the inverse of the plot's acres as in the area rows, is shown in the
+            // blowup box and saved as the PfValue of the rectangle entry.
+            return ComputeInverse(ComputePlotAcres(sideA, sideB));
         }
 
 

@@ -283,6 +283,22 @@ namespace SuperAce22.Tests
                 Assert.Equal(0.25, h._One8Handler.Stands.GetStandPlotFactors(_stand.Id).Single(x => x.InputCode == "A1").PfValue);
         }
 
+        // Sides of 100 by 108.9 feet make a quarter acre, so a blowup of 4, as the area rows show.
+        [Fact]
+        public async Task SamplingSavesTheBlowupOfARectangularPlotFromItsSides()
+        {
+            await wireAndLoadHome();
+            var rect = new[] { new TextEdit { Tag = "1" }, new TextEdit { Tag = "1" }, new TextEdit { Tag = "1" } };
+            var pfs = loadSampling(grid(new BindingSource(), new GridColumn { FieldName = "GrowthYears" }), new TextEdit { Tag = "1" }, new ComboBoxEdit(), new TextEdit(), rect);
+            rect[0].Text = "100";
+            rect[1].Text = "108.9";
+            Assert.Equal("4.000", rect[2].Text);
+            typeof(VmPlotFactors).GetMethod("tbRect_Validating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(pfs, new object[] { rect[1], new System.ComponentModel.CancelEventArgs() });
+            using (var h = new DbHandler(WhichDb.SuperAce22))
+                Assert.Equal(4, h._One8Handler.Stands.GetStandPlotFactors(_stand.Id).Single(x => x.InputCode == "A1").PfValue.Value, 3);
+        }
+
         [Fact]
         public async Task SamplingListsTheStandsPermPlots()
         {
