@@ -235,6 +235,15 @@ namespace SuperAce22.Tests
             Assert.Equal(("NS", "BR", (int?)null, (int?)null), (s["S7"].NtnsCategory, s["S7"].NtnsSubCode, s["S7"].NonStockedId, s["S7"].NonTimberedId));
         }
 
+        // A one-letter source code is kept as it is, and a month of 0 is taken as January, as a day of 0 is.
+        [Fact]
+        public void An08StandWithAOneLetterSourceOrMonthZeroIsImported()
+        {
+            var s = importStands(new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S7", Source = "K ", Year = (short)2001, Month = (short)0, Day = (short)0 },
+                new { Township = "1N", Range = "2W", Section = "3", Tract = "T1", Type = "S8", Source = " TCX" });
+            Assert.Equal(("K", (DateTime?)new DateTime(2001, 1, 1), "TC"), (s["S7"].ZZv2d2_StandSourceCode, s["S7"].DateOfStandData, s["S8"].ZZv2d2_StandSourceCode));
+        }
+
         [Theory]
         [InlineData("GENERAL")]
         [InlineData("WEST")]
