@@ -376,10 +376,11 @@ namespace IxteTro
       else if (e.IsSetData)
       {
         object o = e.Value;
-        // A value that does not parse becomes null, and editDiamOrPrice treats null as deleting
-        // the stored item.
-        var newval = Valids.parseValidFloat(o, null, null, null);
-        editDiamOrPrice(e.Row, newval, e.Column);
+        // An empty value becomes null, and editDiamOrPrice treats null as deleting the stored
+        // item; a value that does not parse changes nothing.
+        var newval = Valids.parseNullableFloat(o, null, null, null);
+        if (newval.Item1)
+          editDiamOrPrice(e.Row, newval.Item2, e.Column);
       }
     }
 
@@ -391,7 +392,7 @@ namespace IxteTro
       if (rec.LengthId == null) return;
       // Falls back to 0 when no pricing spec matches the species set in use, so a new dimension
       // row is then linked to id 0.
-      var speciesComboId = _pilingspecs.FirstOrDefault(x => x.SpecSpeciesComboId == _speciesComboInUse)?.Id ?? 0;
+      var speciesComboId = _pilingspecs?.FirstOrDefault(x => x.SpecSpeciesComboId == _speciesComboInUse)?.Id ?? 0;
       // Each grade owns two adjacent grid columns: column tags 0 and 1 map to grade 0, tags 2 and
       // 3 to grade 1 (tag 3 >> 1 = 1). Even tags hold the diameter at 3 ft, odd tags the top
       // diameter.
@@ -429,7 +430,7 @@ namespace IxteTro
       if ((colum as GridColumn)?.Tag is not int cnum) return null;
       if (row is not FormsPilingPriceRecord rec) return null;
       if (rec.LengthId == null) return null;
-      var gs = _pilingspecs.FirstOrDefault(x => x.SpecSpeciesComboId == _speciesComboInUse)?.Id;
+      var gs = _pilingspecs?.FirstOrDefault(x => x.SpecSpeciesComboId == _speciesComboInUse)?.Id;
       if (gs == null) return null;
       int gradeIndex = cnum >> 1;
       if (gradeIndex >= _pilingGradeIds.Length) return null;
@@ -540,7 +541,8 @@ namespace IxteTro
         var pp = item as SpecPilingPrice;
         pp.Price = value;
       }
-      _dbforms.TrySave();
+      if (_dbforms.TrySave() is List<string> errors)
+        HandleError(errors[0]);
     }
 
     private void deleteItem(object item)
@@ -557,7 +559,8 @@ namespace IxteTro
         _dbforms.PilingPrices.Remove(x);
         _pilingprices.Remove(x);
       }
-      _dbforms.TrySave();
+      if (_dbforms.TrySave() is List<string> errors)
+        HandleError(errors[0]);
     }
 
     private void flagError(CancelEventArgs e, Errors errors)
@@ -580,9 +583,9 @@ namespace IxteTro
     #region Specified FormsBase implements
     public override System.Collections.Generic.IList<FormsPilingPriceRecord> shadowgetFiltered(int ShadowId)
     {
-      _pilingdatarows = _dbforms.DataProjects.ShadowGetPilingPriceFormRecords(_pilingLengthTableInUse?.Id, ShadowId).ToList();
-      // An empty record list returns null, and the selectors are left as they were.
-      if (_pilingdatarows.Count() <= 0)
+      _pilingdatarows = _dbforms.DataProjects.ShadowGetPilingPriceFormRecords(_pilingLengthTableInUse?.Id, ShadowId)?.ToList();
+      // An empty or missing record list returns null, and the selectors are left as they were.
+      if (!(_pilingdatarows?.Count > 0))
         return null;
       // Specs, dimensions, species, units and prices are reloaded only when both the length and
       // grade tables are known. Otherwise the earlier lists stay in place.

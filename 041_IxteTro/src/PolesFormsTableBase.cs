@@ -237,7 +237,7 @@ namespace IxteTro
             SpecPoleTop item = res.HasValue ? res.Value.row : null;
             double? dia = res.HasValue ? res.Value.val : null;
             item.MinTopDib = dia;
-            _dbforms.SaveNoRethrow();
+            if (_dbforms.TrySave() is List<string> errs) { HandleError(errs[0]); return; }
             AnyChanges = true;
         }
         protected void topDob_Validated(object sender, EventArgs e)
@@ -249,7 +249,7 @@ namespace IxteTro
             SpecPoleTop item = res.HasValue ? res.Value.row : null;
             double? dia = res.HasValue ? res.Value.val : null;
             item.MinTopDob = dia;
-            _dbforms.SaveNoRethrow();
+            if (_dbforms.TrySave() is List<string> errs) { HandleError(errs[0]); return; }
             AnyChanges = true;
         }
         /// <summary>
@@ -420,10 +420,10 @@ namespace IxteTro
             if (e.IsSetData)
             {
                 Object val = e.Value;
-                // Text that does not parse gives null, and editDiamOrPrice treats null as deleting
-                // the cell's record.
-                float? dbl = Valids.parseValidFloat(val, null, null, null, null, ErrorCategory.PolesAndPilingsValidation);
-                editDiamOrPrice(e.Row, (double?)dbl, e.Column);
+                // Empty text gives null, and editDiamOrPrice treats null as deleting the cell's
+                // record; text that does not parse changes nothing.
+                (bool, float?) dbl = Valids.parseNullableFloat(val, null, null, null, null, ErrorCategory.PolesAndPilingsValidation);
+                if (dbl.Item1) { editDiamOrPrice(e.Row, (double?)dbl.Item2, e.Column); }
                 return;
             }
         }
@@ -459,10 +459,9 @@ namespace IxteTro
 
         private void reloadPrices(int ShadowId, int lthShadowId, int gradeShadowId)
         {
-            // Without a unit row for the chosen unit, _poleprices keeps the prices it already
-            // holds.
+            // Without a unit row for the chosen unit there are no prices to show.
             SpecPoleUnitPrice unitrow = _poleunits.FirstOrDefault(x => x.StaticsUnitTypeId == _unitId);
-            if (unitrow == null) { return; }
+            if (unitrow == null) { _poleprices = new List<SpecPolePrice>(); return; }
             _poleprices = _dbforms.PolePrices.ShadowGet(ShadowId, lthShadowId, gradeShadowId, (UnitType)unitrow.StaticsUnitType.EnumValue.Value).ToList();
         }
         private double? getDiamOrPrice(object row, object colum)
@@ -558,7 +557,7 @@ namespace IxteTro
         {
             if (!_rbPrice.Checked) { ((SpecPoleDia)item).MinDob = value; } else { ((SpecPolePrice)item).Price = value; }
             AnyChanges = true;
-            _dbforms.TrySave();
+            if (_dbforms.TrySave() is List<string> errs) { HandleError(errs[0]); }
         }
         private void deleteItem(object item)
         {
@@ -567,7 +566,7 @@ namespace IxteTro
             else
             { SpecPolePrice curitem = (SpecPolePrice)item; _dbforms.PolePrices.Remove(curitem); _poleprices.Remove(curitem); }
             AnyChanges = true;
-            _dbforms.TrySave();
+            if (_dbforms.TrySave() is List<string> errs) { HandleError(errs[0]); }
         }
 
         private void flagError(CancelEventArgs e, Errors errors)

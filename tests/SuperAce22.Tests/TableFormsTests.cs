@@ -252,6 +252,87 @@ namespace SuperAce22.Tests
         }
 
         [Fact]
+        public async Task APilingPricingWithALengthTableButNoGradeTableShowsItsLengthsEmpty()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                TheWindow.PriceDf(db, p);
+                Shadow pl = table(db, p, "PL"), pp = table(db, p, "PP");
+                db.PilingLengths.Add(new ClassesPilingLength { ShadowId = pl.Id, Length = 30, Lower = 30, Upper = 40 });
+                ShadowSetForData d = p.ShadowSetForData; d.ClassesPilingLengthShadowId = pl.Id; d.ClassesPilingPricingShadowId = pp.Id; d.ClassesPilingGradeShadowId = null;
+                db.Save();
+            }))
+            {
+                var said = new List<string>();
+                var shown = "?";
+                open<IxteTro.PilingsForm>(form, "barBtnTablePilingPricing", f => shown = grid(f).RowCount + ":" + grid(f).GetRowCellDisplayText(0, "0"), said);
+                Assert.Empty(said);
+                Assert.Equal("1:", shown);
+            }
+        }
+
+        /// <summary>The WH pole pricing with a diameter of 10 in its one cell.</summary>
+        static void whPoleDiameter(ObneBex.One8Handler db, DataProjectMain p)
+        {
+            whPolePricing(db, p);
+            db.PoleDiams.GetOne(x => true).MinDob = 10;
+            db.Save();
+        }
+
+        [Fact]
+        public async Task APolePricingCellGivenTextThatIsNoNumberKeepsItsValue()
+        {
+            using (var form = await TheWindow.Open(whPoleDiameter))
+            {
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f => grid(f).SetRowCellValue(0, grid(f).Columns["0"], "ten"), new List<string>());
+                Assert.Equal(10.0, TheWindow.Sql(DbConfigure.SqliteFilename, "select MinDob from SpecPoleDia"));
+            }
+        }
+
+        [Fact]
+        public async Task APolePricingUnitWithoutPricesShowsNoPrices()
+        {
+            using (var form = await TheWindow.Open((db, p) =>
+            {
+                whPolePricing(db, p);
+                var d = db.PoleDiams.ReadAll().First();
+                db.PolePrices.Add(new SpecPolePrice { SpecPoleUnitPriceId = db.PoleUnitPrices.ReadAll().First().Id, ClassesPoleGradeId = d.ClassesPoleGradeId, ClassesPoleLengthId = d.ClassesPoleLengthId, Price = 5 });
+                db.Save();
+            }))
+            {
+                var shown = new List<string>();
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f =>
+                {
+                    TheWindow.Find<RadioButton>(f, "rbPrices").Checked = true;
+                    foreach (var u in new[] { "PIECE", "MBF" }) { TheWindow.Find<ComboBoxEdit>(f, "cbUnits").EditValue = u; shown.Add(grid(f).GetRowCellDisplayText(0, "0")); }
+                }, new List<string>());
+                Assert.Equal(new[] { "5.00", "" }, shown);
+            }
+        }
+
+        [Theory]
+        [InlineData("12")]
+        [InlineData("")]
+        public async Task APolePricingCellWhoseSaveFailsSaysSoAndShowsTheStoredValue(string typed)
+        {
+            using (var form = await TheWindow.Open(whPoleDiameter))
+            {
+                TheWindow.Sql(DbConfigure.SqliteFilename, "create trigger keepu before update on SpecPoleDia begin select raise(abort, 'kept'); end;"
+                    + "create trigger keepd before delete on SpecPoleDia begin select raise(abort, 'kept'); end;");
+                var said = new List<string>();
+                var shown = "";
+                open<IxteTro.PolesFormTable>(form, "barBtnTablePolePricing", f =>
+                {
+                    grid(f).SetRowCellValue(0, grid(f).Columns["0"], typed);
+                    shown = grid(f).GetRowCellDisplayText(0, "0");
+                    TheWindow.Sql(DbConfigure.SqliteFilename, "drop trigger keepu; drop trigger keepd;");
+                }, said);
+                Assert.Single(said);
+                Assert.Equal("10.0", shown);
+            }
+        }
+
+        [Fact]
         public async Task ANewDatabasesEmptyLengthTableTakesItsFirstRow()
         {
             using (var form = await TheWindow.Open())
