@@ -237,7 +237,7 @@ namespace IxteTro
             SpecPoleTop item = res.HasValue ? res.Value.row : null;
             double? dia = res.HasValue ? res.Value.val : null;
             item.MinTopDib = dia;
-            if (_dbforms.TrySave() is List<string> errs) { HandleError(errs[0]); return; }
+            _dbforms.SaveNoRethrow();
             AnyChanges = true;
         }
         protected void topDob_Validated(object sender, EventArgs e)
@@ -249,7 +249,7 @@ namespace IxteTro
             SpecPoleTop item = res.HasValue ? res.Value.row : null;
             double? dia = res.HasValue ? res.Value.val : null;
             item.MinTopDob = dia;
-            if (_dbforms.TrySave() is List<string> errs) { HandleError(errs[0]); return; }
+            _dbforms.SaveNoRethrow();
             AnyChanges = true;
         }
         /// <summary>
